@@ -1,0 +1,33 @@
+using System.Net;
+
+namespace OBTETIX.Apis
+{
+    /// <summary>
+    /// Dynamic DNS updater. The last IP sent is kept in a static field, so the update runs only
+    /// when the public IP changes.
+    /// </summary>
+    public static class APIGoogledomains
+    {
+
+        public static string url;
+        public static string IP;
+        public static void ValidarIPDominio(string usuario, string senha, string hostname)
+        {
+            string MyIP = APISuporteIXBETIA.IpServer();
+            // If IpServer returns null or empty and IP is still null or empty, no update is sent.
+            if (MyIP != IP)
+            {
+                // IP is stored before the request; if DownloadString throws, the same IP is not
+                // retried on the next call.
+                IP = MyIP;
+                //Setando variavel senha e usuario
+                url = "https://domains.google.com/nic/update?hostname=" + hostname + "&myip=" + IP;
+                WebClient client = new WebClient();
+                client.Credentials = new NetworkCredential(usuario, senha);
+
+                // Download string from the URL
+                client.DownloadString(url);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace OBTETIX.Model.Configuracao
+{
+    /// <summary>
+    /// Sincrono is 0, so an unset value means synchronous sending.
+    /// </summary>
+    public enum TipoDeEnvioNFe
+    {
+        Sincrono = 0,
+        Assincrono = 1
+    }
+}

@@ -1,0 +1,55 @@
+using OBTETIX.ConexoesSignalrCore;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.ModelNoBD.ModelRelatorioNoDB;
+using OBTETIX.Model.RelatorioModel;
+using OBTETIX.SharedModel.ModelConfiguracao;
+using OBTETIX.SharedModel.ModelPropaganda;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace OBTETIX.Model.ModelNoBD
+{
+    /// <summary>
+    /// Report catalogue with every report joined to its subgroup and group.
+    /// </summary>
+    public class RelatorioSelecionado
+    {
+        public List<RelatorioCompleto> Relatorios { get; set; }
+        public ProgramaExibir Programa { get { return ConfiguracaoSistema.Programa; } set { } }
+
+        public RelatorioSelecionado Get()
+        {
+            try
+            {
+                var relatorios = new Relatorio().Get();
+                var grupos = new RelatorioGrupo().Get();
+                var subGrupos = new RelatorioSubGrupo().Get();
+
+                // A report with no matching subgroup makes subGrupo null and the group lookup
+                // throws; the catch then returns null for the whole catalogue.
+                var rel = (from n in relatorios
+                           let subGrupo = subGrupos.Where(g => g.idRelatorioSubGrupo == n.idRelatorioSubGrupo).FirstOrDefault()
+                           let grupo = grupos.Where(g => g.idRelatorioGrupo == subGrupo.idRelatorioGrupo).FirstOrDefault()
+                           select new RelatorioCompleto()
+                           {
+                               Relatorio = n,
+                               SubGrupo = subGrupo,
+                               Grupo = grupo
+                           }).ToList();
+
+                var selecionado = new RelatorioSelecionado();
+
+                selecionado.Relatorios = rel?.ToList();
+                return selecionado;
+            }
+            catch (Exception ex)
+            {
+
+                LogPdv.Instance.Error(ex);
+                return null;
+            }
+
+        }
+    }
+}

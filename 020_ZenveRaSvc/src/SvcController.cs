@@ -1,0 +1,208 @@
+using System;
+using System.IO;
+using System.Net.Security;
+using System.Reflection;
+using System.ServiceProcess;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Timers;
+using RalsaVik.Domain;
+using RalsaVik.Domain.Dominio;
+
+namespace ZenveRa.Svc
+{
+    /// <summary>
+    /// Runs the main service work: either watches spreadsheets or polls on a schedule, and always
+    /// starts two online workers.
+    /// </summary>
+    public class SvcController
+    {
+        private readonly string DiretorioServico;
+        private readonly ServiceBase Service;
+        private PlanilhaWatcher Wathcer;
+
+        public SvcController()
+        {
+            // The service's working folder is the directory of the entry executable; logs, config
+            // and the domain library are resolved from it.
+            DiretorioServico = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+        }
+
+        public SvcController(ServiceBase service)
+            : this()
+        {
+            Service = service;
+        }
+
+        public string GetPathLog(string tipo)
+        {
+            return DiretorioServico + "\\Log\\" + tipo;        
+        }
+
+       
+
+
+
+
+        private bool Cancelar = false;
+        private AutoResetEvent mStop = new AutoResetEvent(false);
+        private Thread mWorker;
+        private Thread mWorkerOnline;
+        private Thread mWorkerSignalR;
+
+        public void Iniciar()
+        {
+            var log = new LogAgente(GetPathLog("AgenteGestor"));
+
+            var config = ConfiguracaoHelper.Load(DiretorioServico);
+            // The config key decides the mode: file import uses the spreadsheet watcher, otherwise
+            // the timed update thread runs.
+            if (IntegracaoUteis.ImportacaoArquivo(config.Chave))
+            {
+                Wathcer = new PlanilhaWatcher(DiretorioServico);
+                Wathcer.Watch();
+            }
+            else
+            {
+                this.mWorker = new Thread(DoWork);
+                this.mWorker.Start();
+            }
+
+            this.mWorkerOnline = new Thread(DoWorkOnline);
+            this.mWorkerOnline.Start();
+            this.mWorkerSignalR = new Thread(DoWorkSignalR);
+            this.mWorkerSignalR.Start();
+        }
+
+        public void DoWorkSignalR(object obj)
+        {
+            try
+            {
+
+                string pathLib = Path.Combine(DiretorioServico, "ZenveRa.Domain.dll");
+                // Loaded by reflection at run time from the service folder, so a copied-in
+                // replacement library is picked up on the next start.
+                var assemby = Assembly.LoadFrom(pathLib);
+                var iApi = assemby.GetType("RalsaVik.Domain.AtualizadorOnlineSR");                
+                var instanceFinterAPI = Activator.CreateInstance(iApi, new object[] { DiretorioServico });
+                iApi.InvokeMember("Iniciar", BindingFlags.InvokeMethod, null, instanceFinterAPI, null);
+                
+            }
+            catch (Exception ex)
+            {
+                string caminhoLog = Path.Combine(DiretorioServico, "ErroSr.txt");
+                // Overwrites any earlier error file; only the last failure is kept.
+                File.WriteAllText(caminhoLog, ex.ToString());
+            }
+        }
+
+        public void DoWorkOnline(object arg)
+        {
+            try
+            {          
+                
+                string pathLib = Path.Combine(DiretorioServico, "ZenveRa.Domain.dll");
+                var assemby = Assembly.LoadFrom(pathLib);
+                var iApi = assemby.GetType("RalsaVik.Domain.AtualizadorOnline");
+                var instanceFinterAPI = Activator.CreateInstance(iApi, new object[] { DiretorioServico});
+                iApi.InvokeMember("Iniciar", BindingFlags.InvokeMethod, null, instanceFinterAPI, null);
+                // If Iniciar returns, the whole service is stopped; the companion service is then
+                // expected to restart it.
+                if (Service != null)
+                    Service.Stop();
+
+            }
+            catch (Exception ex)
+            {
+                string caminhoLog = Path.Combine(DiretorioServico, "Erro.txt");
+                File.WriteAllText(caminhoLog, ex.ToString());
+            }
+        }
+
+        public void DoWork(object arg)
+        {
+            try
+            {
+                this.AtualizarUpdateSvc();
+                // Executar only returns when Cancelar is set, so Service.Stop is reached only
+                // after the loop ends or on no exception.
+                this.Executar(new LogAgente(GetPathLog("AgenteGestor")));
+                if (Service != null)
+                    Service.Stop();
+                
+            }
+            catch (Exception ex)
+            {
+                string caminhoLog = Path.Combine(DiretorioServico, "Erro.txt");
+                File.WriteAllText(caminhoLog, ex.ToString());
+            }
+        }
+
+        
+        public void AtualizarUpdateSvc()
+        {
+            string pathLib = Path.Combine(DiretorioServico, "ZenveRa.Domain.dll");
+            var assemby = Assembly.LoadFrom(pathLib);
+            var tipoC = assemby.GetType("RalsaVik.Domain.UpdateCenterController");
+            var instanceC = Activator.CreateInstance(tipoC, new object[] { DiretorioServico });
+            tipoC.InvokeMember("AtualizarUpdateSvc", BindingFlags.InvokeMethod, null, instanceC, null);
+        }
+
+        /// <summary>
+        /// Loops until cancelled: runs an update, then sleeps for the interval it returns, at least
+        /// 10 minutes.
+        /// </summary>
+        public void Executar(LogAgente log)
+        {
+            DateTime? dataInicioAtualizacao = null;
+            while (!this.Cancelar)
+            {
+                try
+                {
+
+                    TimeSpan totalEsperar = new TimeSpan(3, 0, 0); //default 3 horas
+
+                    log.AddRegistro("Iniciando atualizacao: " + DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"));
+                    DateTime dataInicioEsperar;
+                    try
+                    {
+
+                        Atualizador atualizador = new Atualizador(DiretorioServico, null, log);
+                        totalEsperar = atualizador.Start();
+
+                        dataInicioAtualizacao = DateTime.Now;
+                    }
+                    catch (Exception ex)
+                    {
+                        log.AddRegistro(ex);
+                        // A failed run retries after 15 minutes instead of the 3-hour default.
+                        totalEsperar = new TimeSpan(0, 15, 0); //em caso de erro retorna depois de 15 minutos
+                    }
+
+                    // Floor of 10 minutes; for example a returned 2 minutes becomes 10, keeping
+                    // the loop from spinning.
+                    if(totalEsperar.TotalMinutes<10)
+                        totalEsperar = new TimeSpan(0, 10, 0);
+
+                    dataInicioEsperar = DateTime.Now.Add(totalEsperar);
+
+                    log.AddRegistro("Aguardando nova atualização  em " + dataInicioEsperar);
+
+
+                    // Blocking sleep; setting Cancelar takes effect only after the current wait
+                    // ends.
+                    Thread.Sleep(totalEsperar);
+
+                    log.SaveFile();
+
+
+                }
+                catch (Exception)
+                {
+                }
+            }
+            log.AddRegistro("Parando o serviço... " + DateTime.Now.ToString());
+            log.SaveFile();
+        }
+    }
+}
