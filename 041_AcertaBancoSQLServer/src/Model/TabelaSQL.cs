@@ -1,5 +1,6 @@
 using AcertaBancoSQLServer.Control;
 using AcertaBancoSQLServer.Model.Erros;
+using Enums = AcertaBancoSQLServer.Model.Erros.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
