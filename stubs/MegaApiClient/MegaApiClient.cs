@@ -18,6 +18,14 @@ namespace CG.Web.MegaApiClient
         NodeType Type { get; }
     }
 
+    /// <summary>
+    /// The session a login opens.
+    /// </summary>
+    public class Sessao
+    {
+        public string SessionId { get; set; }
+    }
+
     public class MegaApiClient
     {
         private class Node : INode
@@ -40,6 +48,22 @@ namespace CG.Web.MegaApiClient
         }
 
         public void Logout() => _conta = null;
+
+        public bool IsLoggedIn => _conta != null;
+
+        public Task<Sessao> LoginAsync(string email, string password)
+        {
+            Login(email, password);
+            return Task.FromResult(new Sessao { SessionId = Guid.NewGuid().ToString("N") });
+        }
+
+        public Task LogoutAsync()
+        {
+            Logout();
+            return Task.CompletedTask;
+        }
+
+        public Task<IEnumerable<INode>> GetNodesAsync() => Task.FromResult(GetNodes());
 
         private void Conectado()
         {

@@ -1,0 +1,8 @@
+// Namespace CydaRia.Utilidades.LocalPicPay.PixPicPay of the project's own: 032_OBTETIXTelas (FormOrdemDeServico.10.cs) names it in a using and calls nothing in it.
+namespace CydaRia.Utilidades.LocalPicPay.PixPicPay
+{
+    // A namespace reaches other assemblies only through a type in it; this one holds nothing.
+    internal static class EspacoDeNomes
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Namespace Dive.NotFiscal of the project's own: 032_OBTETIXTelas (CadastroDeProduto.9.cs) names it in a using and calls nothing in it.
+namespace Dive.NotFiscal
+{
+    // A namespace reaches other assemblies only through a type in it; this one holds nothing.
+    internal static class EspacoDeNomes
+    {
+    }
+}

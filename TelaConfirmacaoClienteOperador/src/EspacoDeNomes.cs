@@ -1,0 +1,8 @@
+// Namespace TelaConfirmacaoClienteOperador of the project's own: 032_OBTETIXTelas (FormNFeAvulsa.cs) names it in a using and calls nothing in it.
+namespace TelaConfirmacaoClienteOperador
+{
+    // A namespace reaches other assemblies only through a type in it; this one holds nothing.
+    internal static class EspacoDeNomes
+    {
+    }
+}
