@@ -35,6 +35,15 @@ namespace RalsaVik.UCService
             mWorker = new Thread(new ParameterizedThreadStart(DoWork));
             mWorker.Start();
         }
+
+        public void Parar()
+        {
+            Cancelar = true;
+            mStop.Set();
+            // DoWork ends by stopping the service, which calls back here on the worker itself.
+            if (Thread.CurrentThread != mWorker)
+                mWorker.Join();
+        }
         public void DoWork(object arg)
         {
             try
@@ -164,7 +173,7 @@ namespace RalsaVik.UCService
                 if (SegundosRestantes > 0)
                 {
                     log.AddRegistro("Aguardando nova verificação em " + HoraFim);
-                    System.Threading.Thread.Sleep(SegundosRestantes * 1000);
+                    mStop.WaitOne(SegundosRestantes * 1000);
                 }
                 
                 log.SaveFile();

@@ -67,7 +67,7 @@ namespace RalsaVik.Domain
         public Atualizador(string dir, IApiIntegracao api = null, ILogAgente log = null)
         {
             Diretorio = dir;
-            this._api = api ?? new ApiIntegracaoV2("https://dados-api.example/api/dados", false);
+            this._api = api ?? new ApiIntegracaoV2(null, false);
             this._log = log;
 
             var c = ConfiguracaoHelper.Load(dir);
@@ -98,7 +98,7 @@ namespace RalsaVik.Domain
             if (!String.IsNullOrWhiteSpace(alias))
                 Alias = alias;
 
-            this._api = api ?? new ApiIntegracaoV2("https://dados-api.example/api/dados", false);
+            this._api = api ?? new ApiIntegracaoV2(null, false);
             this._log = log;
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace RalsaVik.Domain
 
             // Preparar Api
 
-            var url = "https://dados-api.example/api/dados";
+            var url = IntegracaoUteis.GetUrl("UrlApiDados", "https://dados-api.example/api/dados");
 
             _api.SetUrl(url);
             this.UrlApi = url;

@@ -1135,11 +1135,11 @@ namespace RalsaVik.Domain
 
         public AnaliseVendasResponse GetAnaliseVendasLojaSimples(string cdLoja, AnaliseVendasRequest request)
         {
-            DateTime dtComprasIni = AtualizadorOnline.DateFromString(request.DtIniCompras);
-            DateTime dtComprasFim = AtualizadorOnline.DateFromString(request.DtFimCompras).AddHours(23).AddMinutes(59).AddSeconds(59);
-            DateTime dtVendasIni = AtualizadorOnline.DateFromString(request.DtIniVendas);
-            DateTime dtVendasFim = AtualizadorOnline.DateFromString(request.DtFimVendas).AddHours(23).AddMinutes(59).AddSeconds(59);
-            DateTime dtEstoque = AtualizadorOnline.DateFromString(request.DtEstoque).AddHours(23).AddMinutes(59).AddSeconds(59);
+            DateTime dtComprasIni = AtualizadorOnlineSR.DateFromString(request.DtIniCompras);
+            DateTime dtComprasFim = AtualizadorOnlineSR.DateFromString(request.DtFimCompras).AddHours(23).AddMinutes(59).AddSeconds(59);
+            DateTime dtVendasIni = AtualizadorOnlineSR.DateFromString(request.DtIniVendas);
+            DateTime dtVendasFim = AtualizadorOnlineSR.DateFromString(request.DtFimVendas).AddHours(23).AddMinutes(59).AddSeconds(59);
+            DateTime dtEstoque = AtualizadorOnlineSR.DateFromString(request.DtEstoque).AddHours(23).AddMinutes(59).AddSeconds(59);
 
 
             string CmdCompra = @"SELECT ISNULL(SUM(valor_total), 0) 
@@ -1261,11 +1261,11 @@ namespace RalsaVik.Domain
 
         public AnaliseVendasResponse GetAnaliseVendasLoja(string cdLoja, AnaliseVendasRequest request)
         {
-            DateTime dtComprasIni = AtualizadorOnline.DateFromString(request.DtIniCompras);
-            DateTime dtComprasFim = AtualizadorOnline.DateFromString(request.DtFimCompras).AddHours(23).AddMinutes(59).AddSeconds(59);
-            DateTime dtVendasIni = AtualizadorOnline.DateFromString(request.DtIniVendas);
-            DateTime dtVendasFim = AtualizadorOnline.DateFromString(request.DtFimVendas).AddHours(23).AddMinutes(59).AddSeconds(59);
-            DateTime dtEstoque = AtualizadorOnline.DateFromString(request.DtEstoque).AddHours(23).AddMinutes(59).AddSeconds(59);
+            DateTime dtComprasIni = AtualizadorOnlineSR.DateFromString(request.DtIniCompras);
+            DateTime dtComprasFim = AtualizadorOnlineSR.DateFromString(request.DtFimCompras).AddHours(23).AddMinutes(59).AddSeconds(59);
+            DateTime dtVendasIni = AtualizadorOnlineSR.DateFromString(request.DtIniVendas);
+            DateTime dtVendasFim = AtualizadorOnlineSR.DateFromString(request.DtFimVendas).AddHours(23).AddMinutes(59).AddSeconds(59);
+            DateTime dtEstoque = AtualizadorOnlineSR.DateFromString(request.DtEstoque).AddHours(23).AddMinutes(59).AddSeconds(59);
 
 
             string CmdCompra = @"SELECT ISNULL(SUM(valor), 0) FROM (

@@ -24,7 +24,7 @@ namespace RalsaVik.Domain
             // Every machine except G-PC uses the remote endpoint. On G-PC an AtuCliente.cfg file
             // also selects it; without that file the client keeps its configured endpoint.
             if (System.Environment.MachineName != "G-PC" || File.Exists(filePath))
-                ws.Endpoint.Address = new System.ServiceModel.EndpointAddress("http://servidor.example/Dados/Integracao.svc");
+                ws.Endpoint.Address = new System.ServiceModel.EndpointAddress(GetUrl("UrlWsIntegracao", "http://servidor.example/Dados/Integracao.svc"));
 
             return ws;
         }
@@ -39,9 +39,17 @@ namespace RalsaVik.Domain
             // Same rule as GetWs: only G-PC without AtuCliente.cfg gets the local API on port
             // 7071.
             if (System.Environment.MachineName != "G-PC" || File.Exists(filePath))
-                return "http://www.servidor.example/api/dados";
+                return GetUrl("UrlApiDados", "http://www.servidor.example/api/dados");
 
             return "http://localhost:7071/api/dados";
+        }
+
+        /// <summary>
+        /// The address set under this name in the program's settings (appSettings), else padrao.
+        /// </summary>
+        public static string GetUrl(string nome, string padrao)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[nome] ?? padrao;
         }
 
         public static bool ImportacaoArquivo(string chave)

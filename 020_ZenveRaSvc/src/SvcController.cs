@@ -68,10 +68,21 @@ namespace ZenveRa.Svc
                 this.mWorker.Start();
             }
 
-            this.mWorkerOnline = new Thread(DoWorkOnline);
+            // The online workers have no stop of their own; as background threads they end with
+            // the service's process.
+            this.mWorkerOnline = new Thread(DoWorkOnline) { IsBackground = true };
             this.mWorkerOnline.Start();
-            this.mWorkerSignalR = new Thread(DoWorkSignalR);
+            this.mWorkerSignalR = new Thread(DoWorkSignalR) { IsBackground = true };
             this.mWorkerSignalR.Start();
+        }
+
+        public void Parar()
+        {
+            this.Cancelar = true;
+            this.mStop.Set();
+            // DoWork ends by stopping the service, which calls back here on the worker itself.
+            if (this.mWorker != null && Thread.CurrentThread != this.mWorker)
+                this.mWorker.Join();
         }
 
         public void DoWorkSignalR(object obj)
@@ -189,9 +200,8 @@ namespace ZenveRa.Svc
                     log.AddRegistro("Aguardando nova atualização  em " + dataInicioEsperar);
 
 
-                    // Blocking sleep; setting Cancelar takes effect only after the current wait
-                    // ends.
-                    Thread.Sleep(totalEsperar);
+                    // Parar ends the wait at once.
+                    this.mStop.WaitOne(totalEsperar);
 
                     log.SaveFile();
 

@@ -56,6 +56,15 @@ namespace ZenveRa.Svc
             this.mWorker.Start();
         }
 
+        public void Parar()
+        {
+            this.Cancelar = true;
+            this.mStop.Set();
+            // DoWork ends by stopping the service, which calls back here on the worker itself.
+            if (Thread.CurrentThread != this.mWorker)
+                this.mWorker.Join();
+        }
+
         public void DoWork(object arg)
         {
             try
@@ -224,7 +233,7 @@ namespace ZenveRa.Svc
                 if (totalEsperar > 0)
                 {
                     log.AddRegistro("Aguardando nova verificação em " + dataFim.ToString());
-                    Thread.Sleep(totalEsperar * 1000);
+                    this.mStop.WaitOne(totalEsperar * 1000);
                 }
 
                 log.SaveFile();

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ServiceProcess;
 using System.IO;
 using System.Threading;
-using GestorBase.Objetos;
 using RalsaVik.UI;
 using RalsaVik.Domain;
 
@@ -51,7 +50,7 @@ namespace RalsaVik
                     string caminhoLib = Path.Combine(pastaPrinc, "RalsaVik.Domain.dll");
                     var biblioteca = Assembly.LoadFrom(caminhoLib);
                     var typeAtualizador = biblioteca.GetType("RalsaVik.Domain.Atualizador");
-                    var objAtu = Activator.CreateInstance(typeAtualizador, pastaPrinc);
+                    var objAtu = Activator.CreateInstance(typeAtualizador, new object[] { pastaPrinc, null, null });
                     // The type and "Start" are found by name, so renaming either breaks only at
                     // run time.
                     typeAtualizador.InvokeMember("Start", BindingFlags.InvokeMethod, null, objAtu, null);

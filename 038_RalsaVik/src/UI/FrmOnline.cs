@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using LibBase.Log;
 
 namespace RalsaVik.UI
 {
@@ -9,7 +8,7 @@ namespace RalsaVik.UI
     {
         /// <summary>
         /// Cancelling this token only stops the task if it has not started yet; the token is not
-        /// passed into AtualizadorOnline.
+        /// passed into AtualizadorOnlineSR.
         /// </summary>
         CancellationTokenSource cts;
 
@@ -39,7 +38,7 @@ namespace RalsaVik.UI
 
         void IniciarOnline() 
         {
-            Domain.AtualizadorOnline ao = new Domain.AtualizadorOnline();
+            Domain.AtualizadorOnlineSR ao = new Domain.AtualizadorOnlineSR(AppDomain.CurrentDomain.BaseDirectory);
             ao.Iniciar();
         }
         

@@ -9,9 +9,7 @@ using System.Data.SqlClient;
 
 using ZenveRa.Domain;
 
-using LibBase.Log;
 using LibBase;
-using LibBase.Crypt;
 
 using RalsaVik.Domain;
 

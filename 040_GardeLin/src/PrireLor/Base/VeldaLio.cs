@@ -55,7 +55,17 @@ namespace PrireLor.Base
         FullScreen,
         Objetiva,
         Gminas,
-        RedeLegitima
+        RedeLegitima,
+        Elvirix,
+        GarriVio,
+        Solrilix,
+        Norvara,
+        SyviNix,
+        CalreLia,
+        MelleTia,
+        BelbeTec,
+        Seldelin,
+        RedeConstruir
     }
 
     public enum eParceiro
@@ -98,7 +108,24 @@ namespace PrireLor.Base
         Objetiva,
         Gminas,
         Legitima,
-        Opytex
+        Opytex,
+        Norvara,
+        SyviNix,
+        CalreLia,
+        MelleTia,
+        BelbeTec,
+        Seldelin,
+        Elvirix,
+        GarriVio,
+        Solrilix,
+        MatheusJovenasso,
+        RuyEugenio,
+        CityFarma,
+        RedeConstruir,
+        FelipeGoncalves,
+        RedeConstruirAlomata,
+        FelipeDevatz,
+        RogerioAlves
     }
 
     public enum eFormaIntegracao
@@ -107,6 +134,11 @@ namespace PrireLor.Base
         Agente,
         Manual,
         Online,
-        Remota
+        Remota,
+        Servico,
+        PorDemanda,
+        OnLineFull,
+        Automatica,
+        SemCadastro
     }
 }

@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using Newtonsoft.Json;
+using Npgsql;
+using RalsaVik.Domain;
+using RalsaVik.Domain.Dominio;
+using WsVeldaLioServidor;
+using Xunit;
+
+namespace Agente.Tests
+{
+    /// <summary>
+    /// The agent's run against a PostgreSQL source database. The server comes from AGENTE_PG_SERVIDOR
+    /// (host:port), AGENTE_PG_USUARIO, AGENTE_PG_SENHA and AGENTE_PG_DB, by default
+    /// 127.0.0.1:5432, agente, agente, agente.
+    /// </summary>
+    public class AgenteTests
+    {
+        static string Env(string nome, string padrao) => Environment.GetEnvironmentVariable(nome) ?? padrao;
+
+        [Fact]
+        public void AgenteLeOBancoPeloLayoutEEnviaAsLinhasAoWebService()
+        {
+            string servidor = Env("AGENTE_PG_SERVIDOR", "127.0.0.1:5432"), usuario = Env("AGENTE_PG_USUARIO", "agente"),
+                   senha = Env("AGENTE_PG_SENHA", "agente"), db = Env("AGENTE_PG_DB", "agente");
+            var hostPorta = servidor.Split(':');
+            using (var conn = new NpgsqlConnection($"Server={hostPorta[0]};Port={hostPorta[1]};User Id={usuario};Password={senha};Database={db}"))
+            {
+                conn.Open();
+                new NpgsqlCommand("drop table if exists venda_agente_teste; create table venda_agente_teste (id int, descricao varchar(40), valor numeric(12,2))", conn).ExecuteNonQuery();
+                foreach (var (id, descricao, valor) in new[] { (1, "Cafe", 10.25m), (2, "Pao", 20.00m), (3, "Leite", 30.25m) })
+                {
+                    var insert = new NpgsqlCommand("insert into venda_agente_teste values (@id, @descricao, @valor)", conn);
+                    insert.Parameters.AddWithValue("id", id);
+                    insert.Parameters.AddWithValue("descricao", descricao);
+                    insert.Parameters.AddWithValue("valor", valor);
+                    insert.ExecuteNonQuery();
+                }
+            }
+
+            string pastaAgente = Pastas.Nova();
+            ConfiguracaoHelper.Save(new DadosConfiguracao { Chave = "chave-agente-teste", Servidor = servidor, Usuario = usuario, Senha = senha, Db = db, Alias = "estacao-teste" }, pastaAgente);
+
+            using (var ws = new ServidorWsVeldaLio(Pastas.Nova(), Pastas.Url("UrlWsIntegracao"), Pastas.Url("UrlApiDados")))
+            {
+                ws.GravarLayout("chave-agente-teste", new Layout
+                {
+                    Intervalo = TimeSpan.FromMinutes(45),
+                    Consultas = new[]
+                    {
+                        new ConsultaModel
+                        {
+                            Dbms = "Postgre",
+                            Consultas = new[]
+                            {
+                                new ConsultaDadosModel { Nome = "Venda", Modelo = "SumDecimal", Sql = "select valor from venda_agente_teste" },
+                                new ConsultaDadosModel { Nome = "Itens", Modelo = "List", Sql = "select id, descricao from venda_agente_teste order by id" },
+                            }
+                        }
+                    }
+                });
+
+                // As RalsaVik.Inicializador.IniciarAgente runs it.
+                var atualizador = (Atualizador)Activator.CreateInstance(typeof(Atualizador), new object[] { pastaAgente, null, null });
+                var intervalo = atualizador.Start();
+
+                Assert.True(ws.Recebidos.TryTake(out var recebido, 5000), "o web service não recebeu nada");
+                Assert.True(recebido.Operacao == "SendConsultas", recebido.Operacao + ": " + recebido.Dados);
+                Assert.Equal("estacao-teste", (string)recebido.Dados["estacao"]);
+                var consultas = recebido.Dados["models"].ToObject<ConsultaModel[]>().Single().Consultas;
+                Assert.Equal(60.50m, Convert.ToDecimal(consultas.Single(x => x.Nome == "Venda").Valor));
+                Assert.Equal(new[] { "[1,\"Cafe\"]", "[2,\"Pao\"]", "[3,\"Leite\"]" },
+                             consultas.Where(x => x.Nome == "Itens").Select(x => (string)x.Valor));
+                Assert.All(consultas, x => Assert.Null(x.Sql));
+                Assert.Equal(TimeSpan.FromMinutes(45), intervalo);
+            }
+        }
+    }
+}
