@@ -18,6 +18,7 @@ namespace OBTETIX.MDFeUtil
     using MDFe.Servicos.RecepcaoMDFe;
     using MDFe.Servicos.RetRecepcaoMDFe;
     using MDFe.Utils.Flags;
+    using VersaoServico = global::MDFe.Utils.Flags.VersaoServico;
     using OBTETIX.ConexoesSignalrCore;
     using OBTETIX.ImageUtil;
     using OBTETIX.Model.Configuracao;
