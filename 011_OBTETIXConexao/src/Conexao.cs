@@ -70,7 +70,7 @@ namespace OBTETIX.Conexao
         /// <param name="objeto">Objeto a ser gravado</param>
         /// <param name="nomeTabela">Tabela a ser gravada</param>
         /// <param name="omitirColunas">Omite a coluna</param>
-        public static int Insert(object objeto, string nomeTabela, string[] omitirColunas = null, string bancoDeDados = null, bool gravarIntegracao = true)
+        public static int Insert(object objeto, string nomeTabela, string[] omitirColunas = null, string bancoDeDados = null, bool integracao = true)
         {
             try
             {
@@ -92,7 +92,7 @@ namespace OBTETIX.Conexao
                 con.Dispose();
              
                 #region Integração
-                if (gravarIntegracao)
+                if (integracao)
                     GravarIntegracao(pmIsert, objeto);
                 #endregion
 
@@ -131,40 +131,26 @@ namespace OBTETIX.Conexao
 
         /// <param name="nomeTabela">Tabela a ser alterada</param>
         /// <param name="omitirColunas">Colunas a serem ignoradas</param>
-        public static int Update(object objeto, string nomeTabela, string colunaChavePrimaria, string[] omitirColunas = null, string BancoDeDados = null, bool gravarIntegracao = true)
+        public static int Update(object objeto, string nomeTabela, string colunaChavePrimaria, string[] omitirColunas = null, string BancoDeDados = null, bool integracao = true)
         {
-            string where = string.Empty;
             try
             {
                 SqlConnection SqlCon = (SqlConnection)CreateConnection(false);
                 if (SqlCon == null)
                     return 0;
 
-                foreach (PropertyInfo propriedade in objeto.GetType().GetProperties())
-                {
-                    if (propriedade.ReflectedType?.Name == nomeTabela)
-                    {
-                        if (!(omitirColunas ?? new[] {""}).Contains(propriedade.Name))
-                        {
-                            where += "," + propriedade.Name + " = @" + propriedade.Name;
-                        }
-                    }
-                }
-                where = where.Substring(1 , where.Length - 1);
-
-
                 var nomeBanco = SqlCon.Database;
                 if (!string.IsNullOrEmpty(BancoDeDados))
                     nomeBanco = BancoDeDados;
 
 
-                var updateQuery = $"UPDATE {nomeBanco}..{nomeTabela} SET {where} WHERE {colunaChavePrimaria} = @{colunaChavePrimaria}";
+                var updateQuery = StringUpdate(objeto, nomeTabela, colunaChavePrimaria, nomeBanco, omitirColunas);
 
                 var conection = SqlCon.Execute(updateQuery, objeto);
                 SqlCon.Dispose();
 
                 #region Integração
-                if (gravarIntegracao)
+                if (integracao)
                     GravarIntegracao(updateQuery, objeto); 
                 #endregion
                 return conection;
@@ -176,6 +162,28 @@ namespace OBTETIX.Conexao
             {
                 throw new Exception(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The UPDATE that Update runs: every property of the object, when the object's class has
+        /// the table's name, set from the parameter of the same name, on the row of the key.
+        /// </summary>
+        public static string StringUpdate(object objeto, string nomeTabela, string colunaChavePrimaria, string bancoDeDados, string[] omitirColunas = null)
+        {
+            string where = string.Empty;
+            foreach (PropertyInfo propriedade in objeto.GetType().GetProperties())
+            {
+                if (propriedade.ReflectedType?.Name == nomeTabela)
+                {
+                    if (!(omitirColunas ?? new[] {""}).Contains(propriedade.Name))
+                    {
+                        where += "," + propriedade.Name + " = @" + propriedade.Name;
+                    }
+                }
+            }
+            where = where.Substring(1 , where.Length - 1);
+
+            return $"UPDATE {bancoDeDados}..{nomeTabela} SET {where} WHERE {colunaChavePrimaria} = @{colunaChavePrimaria}";
         }
 
         public static string TratarStringConexaoMaster(bool tratarServer = true)
@@ -458,18 +466,18 @@ namespace OBTETIX.Conexao
                 return conn.Query<T>(sql, parameters, buffered: buffered, commandTimeout: timeOut).ToList();
             }
         }
-        public static int Execute(string sql, object parameters = null, bool gravarIntegracao = false)
+        public static int Execute(string sql, object parameters = null, bool integracao = false)
         {
             using (IDbConnection conn = CreateConnection())
             {
                 // GRAVA INTEGRAÇÃO NO MODO EXECUTE (somente execucao raw)
-                if (gravarIntegracao)
+                if (integracao)
                     GravarIntegracao(sql, parameters);
 
                 return conn.Execute(sql, parameters);
             }
         }
-        public static IDbConnection CreateConnection(bool integracao = false, int timeOut = 600)
+        public static SqlConnection CreateConnection(bool integracao = false, int timeOut = 600)
         {
             return new SqlConnection(integracao ? stringConexaoIntegracao : stringConexao);
         }

@@ -96,7 +96,7 @@ namespace OBTETIX.Conexao
 
             try
             {
-                chaveAcesso.ToCharArray().Reverse().ToList().ForEach(f =>
+                chaveAcesso.Reverse().ToList().ForEach(f =>
                 {
                     soma += Convert.ToInt32(f.ToString()) * peso;
                     peso = peso == 9 ? 2 : peso + 1;

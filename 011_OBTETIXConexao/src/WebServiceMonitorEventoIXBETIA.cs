@@ -15,7 +15,11 @@ namespace OBTETIX.Conexao
     public class WebServiceMonitorEventoIXBETIA
     {
         private readonly HttpClient client = new HttpClient();
-        private readonly string _URL = $"http://logevento.example";
+        /// <summary>
+        /// Address of the event web service: the appSetting UrlMonitorEvento of the program's
+        /// config file, this machine when the setting is absent.
+        /// </summary>
+        private readonly string _URL = System.Configuration.ConfigurationManager.AppSettings["UrlMonitorEvento"] ?? "http://localhost/";
         private readonly string key = "API_KEY_PLACEHOLDER";
         private readonly string api = $"Cadastro";
 

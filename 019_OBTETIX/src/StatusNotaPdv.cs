@@ -7,5 +7,11 @@ public enum StatusNotaPdv
     Cancelado = 2,
     Rejeitado = 3,
     Offline = 4,
-    Devolvida = 5
+    Devolvida = 5,
+
+    Denegado = 6,
+    ProntaEnvio = 7,
+    // Names other screens use for the same values.
+    Autorizado = Normal,
+    Denegada = Denegado
 }

@@ -4,5 +4,6 @@
 public enum TipoReceitaPBM
 {
     NaoRequerReceita = 0,
-    RequerReceita = 1
+    RequerReceita = 1,
+    SemRequer = NaoRequerReceita
 }

@@ -14,5 +14,13 @@ public enum TipoTabela
     CenariosBI = 9,
     LayoutFornecedor = 10,
     Propagandas = 11,
-    NCM = 12
+    NCM = 12,
+
+    // Names other screens use for the same tables.
+    ImpostosIBPT = IBPT,
+    Cest = CEST,
+    Cfop = CFOP,
+    Ncm = NCM,
+    ImpostoBeneficio = Beneficio,
+    AliquotaUfDestino = ICMSInterestadual
 }

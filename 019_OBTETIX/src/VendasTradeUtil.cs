@@ -1,8 +1,9 @@
 using OBTETIX.Model;
-using OBTETIX.Model.VendasTrade;
 using System;
 using System.IO;
 using System.Text;
+
+namespace OBTETIX.Model.Repasse.Vendas_Trade;
 
 /// <summary>
 /// Helpers for reading trade sales files, whose records are separated by "||#||" and whose fields

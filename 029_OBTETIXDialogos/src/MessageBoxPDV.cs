@@ -132,7 +132,7 @@ namespace OBTETIX.Dialogos
         /// Logs the blocked option, then shows the licence notice; any failure is logged and
         /// swallowed so a missing feature never breaks the sale flow.
         /// </summary>
-        public static void OpcaoIndisponivel(string opcao)
+        public static void OpcaoIndisponivel(string opcao = null)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace OBTETIX.Dialogos
                 if (informacoes.MultiSelect)
                 {
                     frm.gridViewGrupos.OptionsSelection.MultiSelect = true;
-                    frm.gridViewGrupos.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CheckBoxRowsSelect;
+                    frm.gridViewGrupos.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CheckBoxRowSelect;
                 }
 
                 Font fontes = new Font("Segoe WP",12);

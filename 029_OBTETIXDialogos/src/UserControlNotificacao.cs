@@ -13,7 +13,7 @@ namespace OBTETIX.Dialogos
     /// NotificacaoPDV it is given. Clicking any part of it runs the caller's Click and then closes
     /// it.
     /// </summary>
-    public class UserControlNotificacao : UserControl
+    public partial class UserControlNotificacao : UserControl
     {
         public NotificacaoPDV NotificacaoAtual;
         public EventHandler eventoClick;

@@ -15,13 +15,19 @@ namespace OBTETIX.Conexao
     public class APICosmos
     {
         private HttpClient client = new HttpClient();
-        private string _URL = "https://api.cosmos.bluesoft.com.br/";
         /// <summary>
-        /// The token is read once here, so later configuration changes need a new instance.
+        /// The address comes from the settings (ConfiguracaoApp.EnderecoApiCosmos); with none set
+        /// the client has no address and every lookup returns null.
+        /// </summary>
+        private string _URL = ConfiguracaoSistema._configuracoes?.EnderecoApiCosmos;
+        /// <summary>
+        /// The token and the address are read once here, so later configuration changes need a new
+        /// instance.
         /// </summary>
         public APICosmos()
         {
-            client.BaseAddress = new Uri(_URL);
+            if (!string.IsNullOrEmpty(_URL))
+                client.BaseAddress = new Uri(_URL);
             client.DefaultRequestHeaders.Accept.Clear();
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
             client.DefaultRequestHeaders.Add("X-Cosmos-Token", ConfiguracaoSistema.ConfiguracaoGeralSistema.TokenAcessoCosmos);

@@ -5,7 +5,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 namespace OBTETIX.Model
 {
-    public static class ExString
+    internal static class ExString
     {
         /// <summary>
         /// Keeps only ASCII digits. Null or empty gives an empty string.

@@ -8,6 +8,9 @@ namespace OBTETIX.Model
     public enum ModulosSistemaIXBETIA
     {
         [Description("OBTETIX")]
-        OBTETIX = 1
+        OBTETIX = 1,
+
+        [Description("Pedido de Venda")]
+        Pedido_De_Venda = 2
     }
 }

@@ -105,7 +105,7 @@ namespace OBTETIX.Model
             try
             {
                 var data = this;
-                Conexao.Conexao.Update(data, "Municipios", keyFieldNames: "idMunicipio");
+                Conexao.Conexao.Update(data, "Municipios", colunaChavePrimaria: "idMunicipio");
                 return data;
             }
             catch (Exception ex)

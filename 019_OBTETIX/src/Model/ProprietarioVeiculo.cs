@@ -85,7 +85,7 @@ namespace OBTETIX.Model
             try
             {
                 var entidade = this;
-                Conexao.Conexao.Update(entidade, "ProprietarioVeiculo", keyFieldNames: "idProprietarioVeiculo");
+                Conexao.Conexao.Update(entidade, "ProprietarioVeiculo", colunaChavePrimaria: "idProprietarioVeiculo");
                 return entidade;
             }
             catch (Exception ex) 

@@ -39,7 +39,7 @@ namespace OBTETIX.Model
 
                 // useIdentity false, so idVersaoSistema is written as a value instead of being
                 // left to the database.
-                Conexao.Conexao.Insert(versao, "VersaoSistema", useIdentity: false);
+                Conexao.Conexao.Insert(versao, "VersaoSistema");
                 return versao;
             }
             catch (Exception ex)
@@ -54,7 +54,7 @@ namespace OBTETIX.Model
             {
                 var versao = this;
                 // Updated by idVersaoSistema, which must already be set.
-                Conexao.Conexao.Update(versao, "VersaoSistema", keyFieldNames: "idVersaoSistema", useIdentity: false);
+                Conexao.Conexao.Update(versao, "VersaoSistema", colunaChavePrimaria: "idVersaoSistema");
                 return versao;
             }
             catch (Exception ex)

@@ -1,8 +1,6 @@
 using Dapper;
 using OBTETIX.Conexao;
-using OBTETIX.Model.ModelNoBD.VendasNoDB;
 using OBTETIX.SharedModel.Comissao;
-using OBTETIX.SharedModel.SharedVenda;
 using System;
 using System.Collections.Generic;
 using System.Linq;

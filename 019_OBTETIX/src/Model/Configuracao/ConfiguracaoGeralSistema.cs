@@ -44,6 +44,7 @@ namespace OBTETIX.Model.Configuracao
 
         public long? SegundosEnviarServidorIntegracao { get; set; }
         public string TokenAcessoCosmos { get; set; }
+        public string TokenAcessoAPILormeNo { get; set; }
         public string TokenAcessoAPIRCAMais { get; set; }
         /// <summary>
         /// Reads never return null or empty. An empty stored value reads back as "CONDICIONAL", so
@@ -166,7 +167,7 @@ namespace OBTETIX.Model.Configuracao
         /// A null stored value reads as Sim, so this getter never returns null even though the type
         /// is nullable.
         /// </summary>
-        public TipoDecisaoPDV? MostrarDebitoAtualVendaCrediario { get => _MostrarDebitoAtualVendaCrediario.HasValue ? _MostrarDebitoAtualVendaCrediario : TipoDecisaoPDV.Sim; set => _MostrarDebitoAtualVendaCrediario = value; }
+        public TipoDecisaoPDV? MostrarDebitoAtualVendaCrediario { get => _MostrarDebitoAtualVendaCrediario.HasValue ? _MostrarDebitoAtualVendaCrediario : TipoDecisaoPDV.PerguntarPadraoSim; set => _MostrarDebitoAtualVendaCrediario = value; }
         public TipoDecisaoPDV? ImpressaoComprovanteDevolucao { get; set; }
         private TipoDecisaoPDV _TipoImpressaoDevolucao { get; set; }
         public bool? Danfe_MostrarDesconto { get; set; }
@@ -406,7 +407,7 @@ namespace OBTETIX.Model.Configuracao
                         ImprimirPreVenda = false,
                         ImprimirItensPreVenda = false,
                         TrabalharComRetaguarda = false,
-                        AplicarAlteracaoPrecoFilialProd = TipoDecisaoPDV.Nao,
+                        AplicarAlteracaoPrecoFilialProd = TipoDecisaoPDV.Nunca,
                         SegundaViaNFCe = true,
                         ServidorIntegracao = lstConfiguracao?.Count <= 0,
                         ComandosServidorIntegracao = 30,

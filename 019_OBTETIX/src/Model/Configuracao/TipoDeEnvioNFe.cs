@@ -6,6 +6,9 @@ namespace OBTETIX.Model.Configuracao
     public enum TipoDeEnvioNFe
     {
         Sincrono = 0,
-        Assincrono = 1
+        Assincrono = 1,
+
+        // The queued sending is the asynchronous one.
+        Queue = Assincrono
     }
 }

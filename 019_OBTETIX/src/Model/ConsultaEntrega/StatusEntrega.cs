@@ -11,5 +11,7 @@ namespace OBTETIX.Model.ConsultaEntrega
         Finalizada = 2,
         Cancelada = 3,
         EmUso = 4,
+        EmRota = 5,
+        Finalizado = Finalizada,
     }
 }

@@ -1,6 +1,6 @@
 namespace OBTETIX.Model.Devolucao
 {
-    using Conexao;
+    using GeradorCodigo = OBTETIX.Conexao.GeradorCodigo;
     using System;
     using System.Collections.Generic;
     using System.Linq;

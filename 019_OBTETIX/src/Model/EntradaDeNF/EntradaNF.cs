@@ -130,7 +130,7 @@ namespace OBTETIX.Model.EntradaDeNF
                 {
                     l.dhSaiEnt = null;
                 }
-                Conexao.Conexao.Insert(l, tableName: "EntradaNF");
+                Conexao.Conexao.Insert(l, "EntradaNF");
                 return l;
             }
             catch (Exception e)
@@ -143,7 +143,7 @@ namespace OBTETIX.Model.EntradaDeNF
         {
             try
             {
-                return Conexao.Conexao.Update(this, tableName: "EntradaNF", primaryKey: "idEntradaNF");
+                return Conexao.Conexao.Update(this, "EntradaNF", "idEntradaNF");
             }
             catch (Exception e)
             {

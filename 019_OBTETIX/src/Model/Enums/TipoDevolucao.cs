@@ -11,6 +11,10 @@ namespace OBTETIX.Model.Enums
         [XmlEnum("1")]
         dvFornecedor,
         [XmlEnum("2")]
-        dvRemessaConserto
+        dvRemessaConserto,
+
+        // Names the return screen uses.
+        devolucao = dvFornecedor,
+        remessaDeConserto = dvRemessaConserto
     }
 }

@@ -14,6 +14,14 @@ namespace OBTETIX.Model.Etiquetas
         [Description("Caixa")]
         Caixa = 2,
         [Description("Linha")]
-        Linha = 3
+        Linha = 3,
+
+        // Names the label layouts use.
+        TEXTO = Texto,
+        BARRAS = Barras,
+        CÓDIGO__DE__BARRAS = Barras,
+        CAIXA = Caixa,
+        RETANGULO = Caixa,
+        LINHA = Linha
     }
 }

@@ -51,7 +51,7 @@ namespace OBTETIX.Model.Financeiro
                 if(string.IsNullOrEmpty(item.idFinanceiroPagamentoParcial))
                     item.idFinanceiroPagamentoParcial = GeradorCodigo.GerarCodigoID("FinanceiroPagamentoParcial", "idFinanceiroPagamentoParcial");
 
-                Conexao.Conexao.Insert(item);
+                Conexao.Conexao.Insert(item, nameof(FinanceiroPagamentoParcial));
                 return item;
             }
             catch (Exception ex)
@@ -73,7 +73,7 @@ namespace OBTETIX.Model.Financeiro
             try
             {
                 var item = this;
-                Conexao.Conexao.Update(item);
+                Conexao.Conexao.Update(item, nameof(FinanceiroPagamentoParcial), nameof(idFinanceiroPagamentoParcial));
                 return item;
             }
             catch (Exception ex)

@@ -97,7 +97,7 @@ SELECT * ,ROW_NUMBER() OVER (Order by indicadorpagamento desc, idformapagamento)
                 if(string.IsNullOrEmpty(item.idFormaPagamento))
                      item.idFormaPagamento = GeradorCodigo.GerarCodigoID("FrmPagamento", "idFormaPagamento");
 
-                Conexao.Conexao.Insert(item);
+                Conexao.Conexao.Insert(item, nameof(FrmPagamento));
                 return item;
             }
             catch (Exception ex)

@@ -260,6 +260,30 @@ namespace OBTETIX.Model.Financeiro
         public DateTime Data { get; set; }
         public string idVendasRecarga { get; set; }
         public string idOrdemDeServico { get; set; }
+        /// <summary>
+        /// Payment form of the movement when a query brings it; not a column of the table.
+        /// </summary>
+        public string idFormaPagamento { get; set; }
+        /// <summary>
+        /// Active bank movements made for this movement, read when first used; not a column.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public IList<MovimentacaoBancaria.ContaMovimentacao> ContasMovimentacao
+        {
+            get => _contasMovimentacao ?? (_contasMovimentacao = new MovimentacaoBancaria.ContaMovimentacao().GetLista(idFinanceiroMovimento) ?? new List<MovimentacaoBancaria.ContaMovimentacao>());
+            set => _contasMovimentacao = value;
+        }
+        private IList<MovimentacaoBancaria.ContaMovimentacao> _contasMovimentacao;
+        private static readonly string[] NaoColunas = { nameof(idFormaPagamento), nameof(ContasMovimentacao) };
+
+        /// <summary>
+        /// Payments of this movement.
+        /// </summary>
+        public List<FinanceiroPagamento> GetFinanceiroPagamentos()
+        {
+            return new FinanceiroPagamento().GetidFinanceiroMovimento(idFinanceiroMovimento) ?? new List<FinanceiroPagamento>();
+        }
+
         public override string ToString()
         {
             return base.ToString();
@@ -356,7 +380,7 @@ namespace OBTETIX.Model.Financeiro
                 {
                     iten.idFinanceiroMovimento = iten.idFinanceiroMovimento = GeradorCodigo.GerarCodigoID("FinanceiroMovimento", "idFinanceiroMovimento");
                 }
-                Conexao.Conexao.Insert(iten, "FinanceiroMovimento");
+                Conexao.Conexao.Insert(iten, "FinanceiroMovimento", NaoColunas);
                 return iten;
             }
             catch (Exception e)
@@ -414,7 +438,7 @@ namespace OBTETIX.Model.Financeiro
             try
             {
                 var iten = this;
-                Conexao.Conexao.Update(iten, "FinanceiroMovimento", "idFinanceiroMovimento");
+                Conexao.Conexao.Update(iten, "FinanceiroMovimento", "idFinanceiroMovimento", NaoColunas);
                 return iten;
             }
             catch (Exception e)

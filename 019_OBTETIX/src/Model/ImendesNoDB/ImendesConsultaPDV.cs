@@ -1,5 +1,5 @@
 using OBTETIX.Conexao;
-using OBTETIX.Model.Configuracao.ConfiguracaoSistema;
+using static OBTETIX.Model.Configuracao.ConfiguracaoSistema;
 using System;
 using System.Collections.Generic;
 using System.Linq;

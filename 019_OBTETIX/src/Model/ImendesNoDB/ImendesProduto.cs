@@ -1,5 +1,5 @@
 using OBTETIX.Conexao;
-using OBTETIX.Model.Configuracao.ConfiguracaoSistema;
+using static OBTETIX.Model.Configuracao.ConfiguracaoSistema;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -106,7 +106,7 @@ namespace OBTETIX.Model.ImendesNoDB
                     {
                         prod.idImendesProduto = GeradorCodigo.GerarCodigoID("ImendesProduto", "idImendesProduto");
                     }
-                    Conexao.Conexao.Insert(prod);
+                    Conexao.Conexao.Insert(prod, nameof(ImendesProduto));
                     retorno = prod;
                     break;
                 }
@@ -128,7 +128,7 @@ namespace OBTETIX.Model.ImendesNoDB
             try
             {
                 ImendesProduto retorno = this;
-                Conexao.Conexao.Update(retorno);
+                Conexao.Conexao.Update(retorno, nameof(ImendesProduto), nameof(idImendesProduto));
                 return retorno;
             }
             catch (Exception e)

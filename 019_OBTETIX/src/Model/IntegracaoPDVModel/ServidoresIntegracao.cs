@@ -61,7 +61,7 @@ namespace OBTETIX.Model.IntegracaoPDVModel
                 var item = this;
                 if (String.IsNullOrEmpty(item.idServidoresIntegracao))
                 {
-                    item.idServidoresIntegracao = GeradorCodigo.GerarCodigoID("ServidoresIntegracao", "idServidoresIntegracao", integracao: false);
+                    item.idServidoresIntegracao = GeradorCodigo.GerarCodigoID("ServidoresIntegracao", "idServidoresIntegracao");
                 }
                 Conexao.Conexao.Insert(item, "ServidoresIntegracao", integracao: integracao);
                 return item;

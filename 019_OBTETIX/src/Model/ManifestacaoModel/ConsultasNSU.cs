@@ -1,5 +1,6 @@
 using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.MonifestacaoModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,7 +75,7 @@ namespace OBTETIX.Model.ManifestacaoModel
         public void DeleteAll(string idEmpresa)
         {
             Conexao.Conexao.Execute($@"DELETE FROM {nameof(ConsultasNSU)} WHERE {nameof(IdEmpresa)} = @{nameof(idEmpresa)}", new { idEmpresa }, false);
-            Conexao.Conexao.Execute($@"UPDATE {nameof(SefazResumoNFe)} SET {nameof(SefazResumoNFe.NSU)} = '0' WHERE {nameof(SefazResumoNFe.IdEmpresa)} = @{nameof(idEmpresa)}", new { idEmpresa }, false);
+            Conexao.Conexao.Execute($@"UPDATE {nameof(SefazResumoNFe)} SET {nameof(SefazResumoNFe.NSU)} = '0' WHERE {nameof(SefazResumoNFe.idEmpresa)} = @{nameof(idEmpresa)}", new { idEmpresa }, false);
         }
 
         /// <summary>

@@ -96,7 +96,7 @@ namespace OBTETIX.Model.ModelAlertaFiscal
                 {
                     // The id is generated with integracao false, so the row is never queued for
                     // integration.
-                    item.idAlertaFiscalProdutos = GeradorCodigo.GerarCodigoID("AlertaFiscalProdutos", "idAlertaFiscalProdutos", integracao: false);
+                    item.idAlertaFiscalProdutos = GeradorCodigo.GerarCodigoID("AlertaFiscalProdutos", "idAlertaFiscalProdutos");
                 }
                 Conexao.Conexao.Insert(item, "AlertaFiscalProdutos", integracao: false);
                 return item;

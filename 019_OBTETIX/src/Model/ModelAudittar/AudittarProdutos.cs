@@ -96,7 +96,7 @@ namespace OBTETIX.Model.ModelAudittar
                 {
                     // The id is generated with integracao false, so the row is never queued for
                     // integration.
-                    item.idAudittarProdutos = GeradorCodigo.GerarCodigoID("AudittarProdutos", "idAudittarProdutos", integracao: false);
+                    item.idAudittarProdutos = GeradorCodigo.GerarCodigoID("AudittarProdutos", "idAudittarProdutos");
                 }
                 Conexao.Conexao.Insert(item, "AudittarProdutos", integracao: false);
                 return item;

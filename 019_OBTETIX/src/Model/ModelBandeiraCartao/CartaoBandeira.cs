@@ -110,7 +110,7 @@ namespace OBTETIX.Model.ModelBandeiraCartao
         {
             try
             {
-                return OBTETIX.Conexao.Conexao.Update(this, tableName: "CartaoBandeira", primaryKey: "IdCartaoBandeira");
+                return OBTETIX.Conexao.Conexao.Update(this, "CartaoBandeira", "IdCartaoBandeira");
             }
             catch (Exception e)
             {

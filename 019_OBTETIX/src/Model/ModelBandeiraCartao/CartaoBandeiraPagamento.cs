@@ -107,7 +107,7 @@ namespace OBTETIX.Model.ModelBandeiraCartao
         {
             try
             {
-                return OBTETIX.Conexao.Conexao.Update(this, tableName: "CartaoBandeiraPagamento", primaryKey: "IdCartaoBandeiraPagamento");
+                return OBTETIX.Conexao.Conexao.Update(this, "CartaoBandeiraPagamento", "IdCartaoBandeiraPagamento");
             }
             catch (Exception e)
             {

@@ -9,6 +9,11 @@ namespace OBTETIX.Model.ModelBiDashboard
         Financeiro,
         Compra,
         Estoque,
-        Cadastro
+        Cadastro,
+
+        // Names the menu uses.
+        DashBoardVenda = Venda,
+        DashBoardFinanceiro = Financeiro,
+        DashBoardPosicaoEstoque = Estoque
     }
 }

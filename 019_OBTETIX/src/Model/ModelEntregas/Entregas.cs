@@ -1,7 +1,6 @@
 using Dapper;
 using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Usuario;
 using System;
 using System.Collections.Generic;
 using static System.Environment;

@@ -101,7 +101,7 @@ namespace OBTETIX.Model.ModelKit
             try
             {
                 var entity = this;
-                Conexao.Conexao.Update(entity, "Kit", idName: "IdKit");
+                Conexao.Conexao.Update(entity, "Kit", colunaChavePrimaria: "IdKit");
                 return entity;
             }
             catch (Exception e)

@@ -61,7 +61,7 @@ namespace OBTETIX.Model.ModelKit
                 $@"{ $"\n SELECT kitp.{nameof(IdKit)},  kitp.idProduto"}" +
                 $"\n FROM {nameof(KitProdutos)} as kitp  " +
                 $"\n INNER JOIN {nameof(Kit)} as kit on (kit.{nameof(IdKit)} = kitp.{nameof(IdKit)} AND CAST(kit.{nameof(Kit.DataInicio)} as DATE) <= CAST(GETDATE() AS DATE) AND CAST(ISNULL(kit.{nameof(Kit.DataFim)},GETDATE()) AS DATE) >= CAST(GETDATE() AS DATE) AND ISNULL(kit.{nameof(Inativo)},0) = 0 )    " +
-                $"\n INNER JOIN {nameof(KitEmpresas)} as kitEmp on (kitEmp.{nameof(IdKit)} = kit.{nameof(IdKit)} and isnull(kitEmp.{nameof(Inativo)},0) = 0 AND kitEmp.{nameof(IdEmpresa)} = @{nameof(idEmpresa)} ) " +
+                $"\n INNER JOIN {nameof(KitEmpresas)} as kitEmp on (kitEmp.{nameof(IdKit)} = kit.{nameof(IdKit)} and isnull(kitEmp.{nameof(Inativo)},0) = 0 AND kitEmp.{nameof(KitEmpresas.IdEmpresa)} = @{nameof(idEmpresa)} ) " +
                 $"\n WHERE isnull(kitp.{nameof(Inativo)},0) = 0 ";
                 return Conexao.Conexao.Query<KitProdutos>(strQuery, new { idEmpresa });
             }
@@ -157,7 +157,7 @@ namespace OBTETIX.Model.ModelKit
                 $"\n INNER JOIN {nameof(KitEmpresas)} as ke ON (ke.{nameof(IdKit)} = k.{nameof(IdKit)}) " +
                 $"\n WHERE CAST(k.{nameof(Kit.DataInicio)} AS date) <= cast(GETDATE() as date) " +
                 $"\n AND CAST(ISNULL(k.{nameof(Kit.DataFim)},GETDATE()) AS date) >= cast(GETDATE() as date) " +
-                $"\n AND ke.{nameof(IdEmpresa)} = @{nameof(idEmpresa)} AND ke.{nameof(Inativo)} = 0 " +
+                $"\n AND ke.{nameof(KitEmpresas.IdEmpresa)} = @{nameof(idEmpresa)} AND ke.{nameof(Inativo)} = 0 " +
                 $"\n AND kp.IdProduto = @{nameof(idProduto)} " +
                 $"\n AND isnull(kp.IdProdutoGrade,0) = isnull(@{nameof(idProdutoGrade)},0) " +
                 $"\n AND kp.{nameof(Inativo)} = 0 " +

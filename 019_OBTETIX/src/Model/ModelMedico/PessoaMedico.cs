@@ -81,7 +81,7 @@ namespace OBTETIX.Model.ModelMedico
             try
             {
                 var entity = this;
-                Conexao.Conexao.Update(entity, "PessoaMedico", idName: "IdMedico");
+                Conexao.Conexao.Update(entity, "PessoaMedico", colunaChavePrimaria: "IdMedico");
                 return entity;
             }
             catch (Exception e)

@@ -60,7 +60,7 @@ namespace OBTETIX.Model.ModelNoBD
  inner join VendasNumero as vn on (vn.idVendas = vc.idVendas AND vn.IdEmpresa = vc.IdEmpresa)
  inner join VendasItens as vi on (vc.idVendas = vi.idVendas)
  inner join ProdutoChamada as pc on (pc.idProduto = vi.idProduto)
- WHERE vi.Cancelado = {0}", new { idCliente }, onlyCreate: true).ToList();
+ WHERE vi.Cancelado = {0}", new { idCliente }).ToList();
             }
             catch (Exception e)
             {
@@ -101,7 +101,7 @@ namespace OBTETIX.Model.ModelNoBD
  inner join VendasNumero as vn on (vn.idVendas = vc.idVendas AND vn.IdEmpresa = vc.IdEmpresa)
  inner join VendasItens as vi on (vc.idVendas = vi.idVendas)
  inner join ProdutoChamada as pc on (pc.idProduto = vi.idProduto)
- WHERE vi.Cancelado = {0}", new { idVendasCrediario }, onlyCreate: true).ToList();
+ WHERE vi.Cancelado = {0}", new { idVendasCrediario }).ToList();
                 return agrupamentoItens;
             }
             catch (Exception e)

@@ -26,6 +26,7 @@ namespace OBTETIX.Model.ModelNoBD
         public string IdEmpresa { get { return this.Empresa.IdEmpresa; } }
         public string Filial { get { return this.Empresa.Filial; } }
         public string Razao { get { return this.pessoa.RazaoSocial; } }
+        public string RazaoSocial => Razao;
         public string DisplayCombo { get { return (this.Filial + " - " + this.Razao); } }
 
         public string EmpresaFormatada

@@ -76,7 +76,7 @@ namespace OBTETIX.Model.ModelNoBD
                 if (string.IsNullOrEmpty(i.idImpostosIBPT))
                     i.idImpostosIBPT = GeradorCodigo.GerarCodigoID("ImpostosIBPT", "idImpostosIBPT");
 
-                Conexao.Conexao.Insert(i);
+                Conexao.Conexao.Insert(i, nameof(ImpostosIBPT));
 
                 return i;
             }
@@ -91,7 +91,7 @@ namespace OBTETIX.Model.ModelNoBD
             try
             {
                 ImpostosIBPT i = this;
-                Conexao.Conexao.Update(i);
+                Conexao.Conexao.Update(i, nameof(ImpostosIBPT), nameof(idImpostosIBPT));
                 return i;
             }
             catch (Exception e)

@@ -2,7 +2,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD.ModelRelatorioNoDB;
 using OBTETIX.Model.RelatorioModel;
-using OBTETIX.SharedModel.ModelConfiguracao;
 using OBTETIX.SharedModel.ModelPropaganda;
 using System;
 using System.Collections.Generic;
@@ -10,6 +9,7 @@ using System.Linq;
 
 namespace OBTETIX.Model.ModelNoBD
 {
+    using Relatorio = OBTETIX.Model.RelatorioModel.Relatorio;
     /// <summary>
     /// Report catalogue with every report joined to its subgroup and group.
     /// </summary>

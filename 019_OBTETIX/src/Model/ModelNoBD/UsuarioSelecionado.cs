@@ -33,6 +33,10 @@ namespace OBTETIX.Model.ModelNoBD
         public string Nome => PessoaUsuario.Nome;
 
         public bool Removido { get; set; }
+        /// <summary>
+        /// Whether the user may change promotion prices along with the price change.
+        /// </summary>
+        public bool? PagamentoPromocao { get; set; }
 
         /// <summary>
         /// Falls back to the placeholder icon only when Foto is null or empty; a nonempty Foto is

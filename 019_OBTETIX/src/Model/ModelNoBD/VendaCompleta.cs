@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using NFe.Classes;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.Funcionario;
 using OBTETIX.Model.ModelBandeiraCartao;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
@@ -570,6 +569,91 @@ namespace OBTETIX.Model.ModelNoBD
             {
                 OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
                 return (0);
+            }
+        }
+
+        /// <summary>
+        /// Puts back on every item the discount it had before the final discount (DescontoOriginal,
+        /// zero for an item not found there) and recomputes the movement totals, cut at 2 places.
+        /// </summary>
+        public void RestaurarDesconto()
+        {
+            try
+            {
+                if (DescontoOriginal?.Count > 0)
+                {
+                    foreach (ProdutoSelecionado item in ListaProdutoSelecionados)
+                        item.ValorDesconto = DescontoOriginal.FirstOrDefault(n => n.nIten.Equals(item.nIten))?.ValorDesconto ?? decimal.Zero;
+                    AtualizarTotaisMovimento();
+                }
+            }
+            catch (Exception ex)
+            {
+                OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// Same as RestaurarDesconto for the surcharge.
+        /// </summary>
+        public void RestaurarAcrescimo()
+        {
+            try
+            {
+                if (DescontoOriginal?.Count > 0)
+                {
+                    foreach (ProdutoSelecionado item in ListaProdutoSelecionados)
+                        item.ValorAcrescimo = DescontoOriginal.FirstOrDefault(n => n.nIten.Equals(item.nIten))?.ValorAcrescimo ?? decimal.Zero;
+                    AtualizarTotaisMovimento();
+                }
+            }
+            catch (Exception ex)
+            {
+                OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+            }
+        }
+
+        private void AtualizarTotaisMovimento()
+        {
+            if (financeiroMovimento == null)
+                return;
+            financeiroMovimento.TotalLiquido = Truncar(TotalLiquido());
+            financeiroMovimento.TotalBruto = Truncar(TotalBruto());
+            financeiroMovimento.TotalDesconto = Truncar(TotalDesconto() ?? 0);
+            financeiroMovimento.TotalAcrescimo = Truncar(TotalAcrescimo() ?? 0);
+        }
+
+        private static decimal Truncar(decimal valor)
+        {
+            return Math.Truncate(valor * 100) / 100;
+        }
+
+        /// <summary>
+        /// True when the final discount goes over the configured maximum (DescontoMaximoFinal, a
+        /// percentage of the gross total; zero or less turns the check off): either the discounts
+        /// already given on non-promotional items, or those plus the percentage asked for. Any
+        /// failure (a zero gross total included) counts as exceeded, so it blocks the discount.
+        /// </summary>
+        public bool ValidarDescontoMaxFinal(decimal perDesconto)
+        {
+            try
+            {
+                decimal descMaxFinal = Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema?.DescontoMaximoFinal ?? 0;
+                decimal vlrDescAtual = DescontoOriginal?.Where(n => !(n?.Promocao ?? false))?.Sum(n => n.ValorDesconto) ?? 0;
+                decimal totalProdutos = TotalBruto();
+
+                bool excedido = vlrDescAtual / totalProdutos * 100 > descMaxFinal && descMaxFinal > 0;
+                if (!excedido && descMaxFinal > 0)
+                {
+                    decimal descNovo = totalProdutos / 100 * perDesconto + vlrDescAtual;
+                    excedido = descNovo / totalProdutos * 100 > descMaxFinal;
+                }
+                return excedido;
+            }
+            catch (Exception ex)
+            {
+                OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                return true;
             }
         }
     }

@@ -1,5 +1,5 @@
 using OBTETIX.Conexao;
-using OBTETIX.Model.ModelMedico;
+using EnumMedico = OBTETIX.Model.ModelMedico.EnumMedico;
 using System;
 using System.Collections.Generic;
 using System.Linq;

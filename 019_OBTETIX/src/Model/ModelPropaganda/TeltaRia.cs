@@ -1,7 +1,6 @@
 using OBTETIX.Conexao;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ImageUtil;
-using OBTETIX.Menssagens;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.SharedModel.ModelPropaganda;
 using System;
@@ -92,7 +91,7 @@ namespace OBTETIX.Model.ModelPropaganda
                             "idTeltaRia", false);
                 }
 
-                Conexao.Conexao.Insert(modelModelTeltaRia);
+                Conexao.Conexao.Insert(modelModelTeltaRia, nameof(TeltaRia));
 
                 return modelModelTeltaRia;
             }
@@ -105,7 +104,7 @@ namespace OBTETIX.Model.ModelPropaganda
         {
             try
             {
-                return Conexao.Conexao.Update(this);
+                return Conexao.Conexao.Update(this, nameof(TeltaRia), nameof(idTeltaRia));
 
             }
             catch (System.Exception e)

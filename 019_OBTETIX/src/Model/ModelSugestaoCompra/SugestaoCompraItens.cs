@@ -1,6 +1,5 @@
 using Dapper;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.ProdutoGrade;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

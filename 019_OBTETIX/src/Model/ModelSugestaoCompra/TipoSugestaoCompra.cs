@@ -14,7 +14,23 @@ namespace OBTETIX.Model.ModelSugestaoCompra
         [Description("Venda no Periodo")]
         VendaNoPeriodo = 3,
         [Description("Média de Venda")]
-        MediaDeVenda = 4
+        MediaDeVenda = 4,
+
+        // Names other screens use for the same kinds.
+        [Description("Mínimo")]
+        EstoqueMinimo = Minimo,
+        [Description("Mínimo")]
+        MenorEstoque = Minimo,
+        [Description("Máximo")]
+        EstoqueMaximo = Maximo,
+        [Description("Máximo")]
+        MaiorEstoque = Maximo,
+        [Description("Venda no Periodo")]
+        MaisVendidos = VendaNoPeriodo,
+        [Description("Média de Venda")]
+        Media = MediaDeVenda,
+        [Description("Média de Venda")]
+        MenosVendidos = MediaDeVenda
 
     }
 }

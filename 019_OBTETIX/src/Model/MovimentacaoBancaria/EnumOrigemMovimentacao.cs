@@ -45,7 +45,24 @@ namespace OBTETIX.Model.MovimentacaoBancaria
         [Description("Cartão")]
         Cartao,
         [Description("Transferida")]
-        Transferida
+        Transferida,
+
+        // Names other screens use for the same origins.
+        MovimentoManual = Manual,
+        Movimentacao = Transferencia,
+        Vendas = Venda,
+        Receita = Venda,
+        CancelamentoEntrega = CancelarVenda,
+        Recebimento = SangriaSuprimento,
+        reRecArrecadacao = Crediario,
+        EstornoRecebimentoCrediario = EstornoDeCrediario,
+        CheckList = Cheque,
+        Conta = ContasAPagar,
+        Baixa_Pagamento_Conta = ContasAPagar,
+        Estornado = Estornada,
+        Card = Cartao,
+        BaixaCartao = Cartao,
+        CARTAO_BANDEIRA = Cartao
 
     }
 }

@@ -7,6 +7,14 @@ namespace OBTETIX.Model.NaturezaDeOperacao
     {
         Venda,
         Custo,
-        Compra
+        Compra,
+
+        Atacado = 3,
+        // Names other screens use for the same prices.
+        VendaAVista = Venda,
+        PrecoVenda = Venda,
+        UltimoCusto = Venda,
+        CustoUltimaCompra = Custo,
+        CustoMedioICMS = Compra
     }
 }

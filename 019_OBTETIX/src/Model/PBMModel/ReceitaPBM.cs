@@ -78,7 +78,7 @@ namespace OBTETIX.Model.PBMModel
                     }
                 }
 
-                var _resultado = Conexao.Conexao.Query<ReceitaPBM>(sql, param: param).ToList();
+                var _resultado = Conexao.Conexao.Query<ReceitaPBM>(sql, parameters: param).ToList();
                 foreach (var item in _resultado)
                 {
                     item.ImagemBase64 = ConexoesSignalrCore.StringToBase64PDV.DecompressText(item.ImagemBase64);

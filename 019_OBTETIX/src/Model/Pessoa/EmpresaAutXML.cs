@@ -61,7 +61,7 @@ namespace OBTETIX.Model.Pessoa
                             model.idEmpresaAutXML = GeradorCodigo.GerarCodigoID("EmpresaAutXML", "IdEmpresaAutXML", false);
                         }
 
-                        Conexao.Conexao.Insert(model, integracao: true);
+                        Conexao.Conexao.Insert(model, nameof(EmpresaAutXML), integracao: true);
 
                         return model;
                     }
@@ -91,7 +91,7 @@ namespace OBTETIX.Model.Pessoa
             {
                 var model = this;
 
-                Conexao.Conexao.Update(model, integracao: true);
+                Conexao.Conexao.Update(model, nameof(EmpresaAutXML), nameof(idEmpresaAutXML), integracao: true);
 
                 return model;
             }

@@ -104,7 +104,7 @@ namespace OBTETIX.Model.Pessoa
                             model.IdPessoaCaracteristica = GeradorCodigo.GerarCodigoID("PessoaCaracteristica", "IdPessoaCaracteristica", false);
                         }
 
-                        Conexao.Conexao.Insert(model, integracao: true);
+                        Conexao.Conexao.Insert(model, nameof(PessoaCaracteristica), integracao: true);
 
                         return model;
                     }
@@ -130,7 +130,7 @@ namespace OBTETIX.Model.Pessoa
             try
             {
                 var model = this;
-                Conexao.Conexao.Update(model, integracao: true);
+                Conexao.Conexao.Update(model, nameof(PessoaCaracteristica), nameof(IdPessoaCaracteristica), integracao: true);
                 return model;
             }
             catch (System.Exception e)

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using static NFe.Classes.cUF;
-using static OBTETIX.Model.Enuns.Enuns;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Configuracao;
 using System.ComponentModel.DataAnnotations;

@@ -1,6 +1,4 @@
 using OBTETIX.Conexao;
-using OBTETIX.Menssagens;
-using OBTETIX.Model.Entradas;
 using OBTETIX.Model.Venda;
 using OBTETIX.Model.Configuracao;
 using System;
@@ -75,7 +73,7 @@ namespace OBTETIX.Model.Pessoa
                     model.idPessoaClientePreco = GeradorCodigo.GerarCodigoID("PessoaClientePreco", "idPessoaClientePreco", false);
                 }
 
-                Conexao.Conexao.Insert(model, integracao: true);
+                Conexao.Conexao.Insert(model, nameof(PessoaClientePreco), integracao: true);
 
                 return model;
             }
@@ -89,7 +87,7 @@ namespace OBTETIX.Model.Pessoa
             try
             {
 
-                return Conexao.Conexao.Update(this);
+                return Conexao.Conexao.Update(this, nameof(PessoaClientePreco), nameof(idPessoaClientePreco));
             }
             catch (System.Exception e)
             {

@@ -109,7 +109,7 @@ namespace OBTETIX.Model.Pessoa
                     model.IdPessoaConvenio = GeradorCodigo.GerarCodigoID("PessoaConvenio", "IdPessoaConvenio", false);
                 }
 
-                Conexao.Conexao.Insert(model, integracao: true);
+                Conexao.Conexao.Insert(model, nameof(PessoaConvenio), integracao: true);
 
                 return model;
             }
@@ -123,7 +123,7 @@ namespace OBTETIX.Model.Pessoa
             try
             {
 
-                return Conexao.Conexao.Update(this);
+                return Conexao.Conexao.Update(this, nameof(PessoaConvenio), nameof(IdPessoaConvenio));
             }
             catch (System.Exception e)
             {
@@ -360,7 +360,7 @@ namespace OBTETIX.Model.Pessoa
                             "IdPessoaConvenioCliente", false);
                 }
 
-                Conexao.Conexao.Insert(model, integracao: integracao);
+                Conexao.Conexao.Insert(model, nameof(PessoaConvenioCliente), integracao: integracao);
 
 
                 return model;
@@ -412,7 +412,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                return Conexao.Conexao.Update(this);
+                return Conexao.Conexao.Update(this, nameof(PessoaConvenioCliente), nameof(IdPessoaConvenioCliente));
             }
             catch (System.Exception e)
             {

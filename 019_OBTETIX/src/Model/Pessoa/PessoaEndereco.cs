@@ -4,11 +4,9 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using static NFe.Classes.cUF;
-using static OBTETIX.Model.Enuns.Enuns;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Configuracao;
 using System.ComponentModel.DataAnnotations;
-using OBTETIX.Identificacoes;
 
 namespace OBTETIX.Model.Pessoa
 {

@@ -58,7 +58,7 @@ namespace OBTETIX.Model.Pessoa
                             model.idPessoaUsuarioEmpresa = GeradorCodigo.GerarCodigoID("PessoaUsuarioEmpresa", "idPessoaUsuarioEmpresa", false);
                         }
 
-                        Conexao.Conexao.Insert(model, integracao: true);
+                        Conexao.Conexao.Insert(model, nameof(PessoaUsuarioEmpresa), integracao: true);
 
                         return model;
                     }
@@ -84,7 +84,7 @@ namespace OBTETIX.Model.Pessoa
             try
             {
                 var model = this;
-                Conexao.Conexao.Update(model, integracao: true);
+                Conexao.Conexao.Update(model, nameof(PessoaUsuarioEmpresa), nameof(idPessoaUsuarioEmpresa), integracao: true);
                 return model;
             }
             catch (System.Exception e)

@@ -122,7 +122,7 @@ namespace OBTETIX.Model.Produto
             {
                 var P = this;
 
-                Conexao.Conexao.Update(P,nomeTabela: "CodigosFornecedor", NomeColunaKey: "idCodigosFornecedor");
+                Conexao.Conexao.Update(P,nomeTabela: "CodigosFornecedor", colunaChavePrimaria: "idCodigosFornecedor");
                 return P;
             }
             catch (Exception ex)

@@ -83,7 +83,7 @@ namespace OBTETIX.Model.Produto
                 if (string.IsNullOrEmpty(Modelo.idColecao))
                     Modelo.idColecao = GeradorCodigo.GerarCodigoID("Colecao", "idColecao");
 
-                Conexao.Insert(Modelo, "Colecao", gravarIntegracao: gravarIntegracao);
+                Conexao.Insert(Modelo, "Colecao", integracao: gravarIntegracao);
                 return Modelo;
             }
             catch (Exception exception)

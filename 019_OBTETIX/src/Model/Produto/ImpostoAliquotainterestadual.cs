@@ -101,7 +101,7 @@ namespace OBTETIX.Model.Produto
                         Modelo.IdImpostoAliquotainterestadual = GeradorCodigo.GerarCodigoID("ImpostoAliquotainterestadual", "idImpostoAliquotainterestadual");
                     }
 
-                    Conexao.Insert(Modelo, "ImpostoAliquotainterestadual", gravarIntegracao: gravarIntegracao);
+                    Conexao.Insert(Modelo, "ImpostoAliquotainterestadual", integracao: gravarIntegracao);
                     return Modelo;
                 }
                 catch (System.Exception e)

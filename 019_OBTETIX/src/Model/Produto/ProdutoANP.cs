@@ -142,6 +142,22 @@ namespace OBTETIX.Model.Produto
             while (true);
         }
         /// <summary>
+        /// Checked at start-up: an empty ANP table is logged, since the codes are then only added
+        /// as product taxes are imported.
+        /// </summary>
+        public void Validar()
+        {
+            try
+            {
+                if (Count() <= 0)
+                    LogPdv.Instance.Warn("Tabela ProdutoANP sem registros.");
+            }
+            catch (Exception ex)
+            {
+                LogPdv.Instance.Error(ex);
+            }
+        }
+        /// <summary>
         /// Informa a quantidade de registros
         /// </summary>
         /// <returns>Retorna a quantidades de registros</returns>

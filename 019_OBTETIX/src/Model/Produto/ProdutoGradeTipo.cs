@@ -85,7 +85,7 @@ namespace OBTETIX.Model.Produto
             try
             {
                 var P = this;
-                Conexao.Conexao.Update(P, nomeTabela: "ProdutoGradeTipo", NomeColunaKey: "idProdutoGradeTipo");
+                Conexao.Conexao.Update(P, nomeTabela: "ProdutoGradeTipo", colunaChavePrimaria: "idProdutoGradeTipo");
                 return P;
             }
             catch (Exception ex)

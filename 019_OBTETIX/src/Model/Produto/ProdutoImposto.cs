@@ -580,7 +580,7 @@ namespace OBTETIX.Model.Produto
                     ICMS_pDif = pDif,
                     AliquotaDesoneracao = desonerado,
                     IPI_CSTIPI = IPI_CSTIPI,
-                    MotivoDesoneracao = Informacoes.Detalhe.Tributacao.Estadual.Tipos.MotivoDesoneracaoIcms.msdOutros,
+                    MotivoDesoneracao = Informacoes.Detalhe.Tributacao.Estadual.Tipos.MotivoDesoneracaoIcms.MdiOutros,
                     idProdutoEnquadramentoIPI = enquadramentoIPI?.idProdutoEnquadramentoIPI
                     
                 };
@@ -664,7 +664,7 @@ namespace OBTETIX.Model.Produto
 
                         // Every profile built from this import gets msdOutros as its exemption
                         // reason.
-                        impostoProduto.MotivoDesoneracao = Informacoes.Detalhe.Tributacao.Estadual.Tipos.MotivoDesoneracaoIcms.msdOutros;
+                        impostoProduto.MotivoDesoneracao = Informacoes.Detalhe.Tributacao.Estadual.Tipos.MotivoDesoneracaoIcms.MdiOutros;
                         impostoProduto.idProdutoEnquadramentoIPI = enquadramentoIPI?.idProdutoEnquadramentoIPI;
                         // Post inserts the cloned profile with the values set above. Fields not
                         // assigned here keep the default profile's values.

@@ -168,7 +168,7 @@ namespace OBTETIX.Model.Produto
                 @", " + string.Format("DataAtualizacao = {0}", DataAtualizacao) +
                        @" WHERE idProdutoImpostoEmpresa = " + idProdutoImpostoEmpresa);
 
-                Conexao.Conexao.Update(P, nomeTabela: "ProdutoImpostoEmpresa", NomeColunaKey: "idProdutoImpostoEmpresa", integracao: integracao);
+                Conexao.Conexao.Update(P, nomeTabela: "ProdutoImpostoEmpresa", colunaChavePrimaria: "idProdutoImpostoEmpresa", integracao: integracao);
                 return P;
             }
             catch (Exception ex)

@@ -109,7 +109,7 @@ namespace OBTETIX.Model.Produto
                 if (string.IsNullOrEmpty(P.idProdutoLocalizacao))
                     P.idProdutoLocalizacao = GeradorCodigo.GerarCodigoID("ProdutoLocalizacao", "idProdutoLocalizacao", false);
 
-                Conexao.Conexao.Update(P,nomeTabela: "ProdutoLocalizacao", NomeColunaKey: "idProdutoLocalizacao");
+                Conexao.Conexao.Update(P,nomeTabela: "ProdutoLocalizacao", colunaChavePrimaria: "idProdutoLocalizacao");
                 return P;
             }
             catch (Exception ex)

@@ -359,7 +359,7 @@ namespace OBTETIX.Model.Produto
 						produtoQtd.IdProdutoQtd = GeradorCodigo.GerarCodigoID("ProdutoQtd", "IdProdutoQtd");
 					}
 
-					Conexao.Conexao.Insert(produtoQtd, "ProdutoQtd", gravarIntegracao: gravarIntegracao);
+					Conexao.Conexao.Insert(produtoQtd, "ProdutoQtd", integracao: gravarIntegracao);
 
 					return produtoQtd;
 				}
@@ -392,7 +392,7 @@ namespace OBTETIX.Model.Produto
 						produtoQtd.IdProdutoQtd = GeradorCodigo.GerarCodigoID("ProdutoQtd", "IdProdutoQtd");
 					}
 
-					Conexao.Conexao.Insert(produtoQtd, "ProdutoQtd", gravarIntegracao: false);
+					Conexao.Conexao.Insert(produtoQtd, "ProdutoQtd", integracao: false);
 
 					return produtoQtd;
 				}

@@ -244,7 +244,7 @@ namespace OBTETIX.Model.Produto
             {
                 var P = this;
 
-                Conexao.Conexao.Update(P,nomeTabela: "ProdutoReferencia", NomeColunaKey: "IdProdutoReferencia");
+                Conexao.Conexao.Update(P,nomeTabela: "ProdutoReferencia", colunaChavePrimaria: "IdProdutoReferencia");
                 return P;
             }
             catch (Exception ex)

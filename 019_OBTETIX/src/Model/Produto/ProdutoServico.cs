@@ -85,7 +85,7 @@ namespace OBTETIX.Model.Produto
             try
             {
                 var P = this;
-                Conexao.Conexao.Update(P,nomeTabela: "ProdutoServico", NomeColunaKey: "IdProdutoServico");
+                Conexao.Conexao.Update(P,nomeTabela: "ProdutoServico", colunaChavePrimaria: "IdProdutoServico");
                 return P;
             }
             catch (Exception ex)

@@ -73,7 +73,7 @@ namespace OBTETIX.Model.Produto
                     ProdutoSubGrupo.idSubGrupo = Conexao.GeradorCodigo.GerarCodigoID("ProdutoSubGrupo", "idSubGrupo");
                 }
 
-                Conexao.Conexao.Insert(ProdutoSubGrupo, "ProdutoSubGrupo", gravarIntegracao: integracao);
+                Conexao.Conexao.Insert(ProdutoSubGrupo, "ProdutoSubGrupo", integracao: integracao);
 
                 return ProdutoSubGrupo;
             }
@@ -118,7 +118,7 @@ namespace OBTETIX.Model.Produto
                     ProdutoSubGrupo.idSubGrupo = Conexao.GeradorCodigo.GerarCodigoID("ProdutoSubGrupo", "idSubGrupo");
                 }
 
-                Conexao.Conexao.Insert(ProdutoSubGrupo, "ProdutoSubGrupo", gravarIntegracao: false);
+                Conexao.Conexao.Insert(ProdutoSubGrupo, "ProdutoSubGrupo", integracao: false);
 
                 return ProdutoSubGrupo;
             }

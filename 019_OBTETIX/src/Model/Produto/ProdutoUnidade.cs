@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
-using OBTETIX.Model.Vendas;
 
 namespace OBTETIX.Model.Produto
 {

@@ -1,5 +1,4 @@
 using OBTETIX.Conexao;
-using OBTETIX.Conexao.DTO;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -90,7 +90,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 var entidade = this;
-                Conexao.Conexao.Update(entidade, "ClienteNFceVenda", keyFieldNames: "idClienteNFceVenda");
+                Conexao.Conexao.Update(entidade, "ClienteNFceVenda", colunaChavePrimaria: "idClienteNFceVenda");
                 return entidade;
             }
             catch (Exception ex)

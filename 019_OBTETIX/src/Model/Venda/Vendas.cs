@@ -257,7 +257,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 // Updates by idVendas. IdVendas must already be set.
-                OBTETIX.Conexao.Conexao.Update(this, "Vendas", whereColumns: "idVendas");
+                OBTETIX.Conexao.Conexao.Update(this, "Vendas", colunaChavePrimaria: "idVendas");
 
                 return this;
             }

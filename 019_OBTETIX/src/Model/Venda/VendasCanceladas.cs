@@ -137,7 +137,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 // Updates by idVendasCanceladas. IdVendasCanceladas must already be set.
-                OBTETIX.Conexao.Conexao.Update(this, "VendasCanceladas", whereColumns: "idVendasCanceladas");
+                OBTETIX.Conexao.Conexao.Update(this, "VendasCanceladas", colunaChavePrimaria: "idVendasCanceladas");
 
                 return this;
             }

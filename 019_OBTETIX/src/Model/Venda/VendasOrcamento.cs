@@ -122,7 +122,7 @@ namespace OBTETIX.Model.Venda
                     Model.Numero = GeradorCodigo.GerarCodigoChamada("VendasOrcamento", "Numero", Model.IdEmpresa);
                 }
 
-                Conexao.Conexao.Insert(Model);
+                Conexao.Conexao.Insert(Model, nameof(VendasOrcamento));
 
                 return Model;
             }
@@ -149,7 +149,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 VendasOrcamento Model = this;
-                Conexao.Conexao.Update(Model);
+                Conexao.Conexao.Update(Model, nameof(VendasOrcamento), nameof(idVendasOrcamento));
                 return Model;
             }
             catch (Exception e)

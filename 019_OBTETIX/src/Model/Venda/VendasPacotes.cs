@@ -93,7 +93,7 @@ SELECT * FROM VendasPacotes Where idVendasPacotes IS NOT NULL
                     Model.idVendasPacotes = GeradorCodigo.GerarCodigoID("VendasPacotes", "idVendasPacotes");
                 }
 
-                Conexao.Conexao.Insert(Model);
+                Conexao.Conexao.Insert(Model, nameof(VendasPacotes));
 
                 return Model;
             }
@@ -142,7 +142,7 @@ SELECT * FROM VendasPacotes Where idVendasPacotes IS NOT NULL
                     Model.idVendasPacotes = GeradorCodigo.GerarCodigoID("VendasPacotes", "idVendasPacotes");
                 }
 
-                Conexao.Conexao.Update(Model);
+                Conexao.Conexao.Update(Model, nameof(VendasPacotes), nameof(idVendasPacotes));
 
                 return Model;
             }

@@ -99,7 +99,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 VendasPicPay Model = this;
-                Conexao.Conexao.Update(Model);
+                Conexao.Conexao.Update(Model, nameof(VendasPicPay), nameof(IdVendasPicPay));
                 return Model;
             }
             catch (Exception e)

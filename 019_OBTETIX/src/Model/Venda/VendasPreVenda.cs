@@ -311,7 +311,7 @@ namespace OBTETIX.Model.Venda
                     if (string.IsNullOrEmpty(obj.idPreVenda))
                         obj.idPreVenda = GeradorCodigo.GerarCodigoID("VendasPreVenda","IdPreVenda",false);
 
-                    Conexao.Conexao.Insert<VendasPreVenda>(obj, "VendasPreVenda");
+                    Conexao.Conexao.Insert(obj, "VendasPreVenda");
 
                     return obj;
                 }
@@ -333,7 +333,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 VendasPreVenda obj = this;
-                Conexao.Conexao.Update<VendasPreVenda>(obj, "VendasPreVenda", "idPreVenda");
+                Conexao.Conexao.Update(obj, "VendasPreVenda", "idPreVenda");
                 return obj;
             }
             catch (Exception e)

@@ -100,7 +100,7 @@ namespace OBTETIX.Model.Venda
                     if (string.IsNullOrEmpty(obj.idVendasRecarga))
                         obj.idVendasRecarga = GeradorCodigo.GerarCodigoID("VendasRecarga", "idVendasRecarga", false);
 
-                    Conexao.Conexao.Insert<VendasRecarga>(obj, "VendasRecarga");
+                    Conexao.Conexao.Insert(obj, "VendasRecarga");
 
                     return obj;
                 }
@@ -122,7 +122,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 VendasRecarga obj = this;
-                Conexao.Conexao.Update<VendasRecarga>(obj, "VendasRecarga", "idVendasRecarga");
+                Conexao.Conexao.Update(obj, "VendasRecarga", "idVendasRecarga");
                 return obj;
             }
             catch (Exception e)

@@ -132,7 +132,7 @@ namespace OBTETIX.Model.Venda
                     if (string.IsNullOrEmpty(obj.IdVendasValePresente))
                         obj.IdVendasValePresente = GeradorCodigo.GerarCodigoID("VendasValePresente", "IdVendasValePresente", false);
 
-                    Conexao.Conexao.Insert<VendasValePresente>(obj, "VendasValePresente");
+                    Conexao.Conexao.Insert(obj, "VendasValePresente");
                     // Reads the row back after inserting it, so the object returned holds the
                     // values stored in the database rather than this instance.
                     return Get(obj.IdVendasValePresente);
@@ -213,7 +213,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 VendasValePresente obj = this;
-                Conexao.Conexao.Update<VendasValePresente>(obj, "VendasValePresente", "IdVendasValePresente");
+                Conexao.Conexao.Update(obj, "VendasValePresente", "IdVendasValePresente");
                 return obj;
             }
             catch (Exception e)

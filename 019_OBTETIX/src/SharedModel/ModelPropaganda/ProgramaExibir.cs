@@ -11,6 +11,12 @@ namespace OBTETIX.SharedModel.ModelPropaganda
         [Description("IXBETIA Farma")]
         Farma = 2,
         [Description("IXBETIA API Servico")]
-        APIServico = 3
+        APIServico = 3,
+
+        [Description("Parkana")]
+        Parkana = 4,
+        // Names other screens use for the same values.
+        Farmacia = Farma,
+        ApiServico = APIServico
     }
 }

@@ -14,6 +14,10 @@ namespace OBTETIX.SharedModel.ModelPropaganda
         [Description("Sucesso")]
         Sucesso = 2,
         [Description("Informação")]
-        Informacao = 3
+        Informacao = 3,
+
+        // Names the back office uses.
+        Alerta = Erro,
+        Informativo = Informacao
     }
 }

@@ -27,6 +27,45 @@ namespace OBTETIX.SharedModel.SharedCartaoBandeira
         [Description("Crédito Cliente")]
         CreditoCliente = 9,
         [Description("Sinal O.S.")]
-        SinalOs = 10
+        SinalOs = 10,
+
+        [Description("Entrada")]
+        Entrada = 11,
+        [Description("Débito à Vista")]
+        DebitoAVista = 12,
+        [Description("Débito Pré-datado")]
+        DebitoPreValor = 13,
+        [Description("Débito a Prazo")]
+        DebitoPrazo = 14,
+        [Description("Crédito à Vista")]
+        CreditoAVista = 15,
+        [Description("Crédito Parcelado")]
+        CreditoParcelado = 16,
+        [Description("Crédito a Prazo")]
+        CreditoPrazo = 17,
+        [Description("Financiamento Loja")]
+        FinanciamentoLoja = 18,
+        [Description("Voucher")]
+        Voucher = 19,
+        [Description("PicPay")]
+        PicPay = 20,
+        [Description("PicPay Cancelamento")]
+        PicPayCancellation = 21,
+        [Description("PicPay Estorno")]
+        PicPayEstorno = 22,
+        [Description("PicPay Devolução")]
+        PicPayRefund = 23,
+        [Description("PicPay Reversão de Crédito")]
+        PicPayReversionCredit = 24,
+        // Names other screens use for the same values.
+        VENDA = Venda,
+        VendaPDV = Venda,
+        PGTO = Venda,
+        FinalizarVendaPrevenda = Venda,
+        Servico = OrdemDeServico,
+        OrdemDeServicoSinal = SinalOs,
+        SangriaSuprimento = Suprimento,
+        DebitoAvista = DebitoAVista,
+        CreditoAvista = CreditoAVista
     }
 }

@@ -16,6 +16,11 @@ namespace OBTETIX.SharedModel.SharedCheque
         [Description("Sustado")]
         Sustado,
         [Description("Devolvido")]
-        Devolvido
+        Devolvido,
+
+        // Names other screens use for the same values.
+        Normal = Aberto,
+        DEVOLVIDO = Devolvido,
+        CANCELADO_SEPARADO = Cancelado
     }
 }

@@ -16,6 +16,17 @@ namespace OBTETIX.SharedModel.SharedTransferencia
         [Description("Cancelada")]
         Cancelada,
         [Description("Rejeitada")]
-        Rejeitada
+        Rejeitada,
+
+        [Description("Processando")]
+        Processando = 5,
+        // Names other screens use for the same values.
+        Aberta = Editando,
+        Enviado = Pendente,
+        Pendetes = Pendente,
+        Concluido = Finalizada,
+        Finalizado = Finalizada,
+        Cancelado = Cancelada,
+        Rejeitado = Rejeitada
     }
 }

@@ -1,7 +1,6 @@
 using Dapper;
 using OBTETIX.Conexao;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.SharedModel.Comissao.Consulta;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.SharedModel.Comissao;
-using OBTETIX.SharedModel.SharedVenda;
 using OBTETIX.TelaEspera;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Venda;
-using OBTETIX.SharedModel.Comissao.NoDB;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.SharedModel.Comissao.NoDB;
 using System;
 using System.Collections.Generic;
 using System.Linq;

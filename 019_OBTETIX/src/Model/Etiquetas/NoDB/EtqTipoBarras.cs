@@ -30,5 +30,18 @@ namespace OBTETIX.Model.Etiquetas.NoDB
         [Description("Code 11")]
         CODE11 = 10,
 
+        [Description("Automático")]
+        Auto = 11,
+        [Description("Ajustado")]
+        Fit = 12,
+        // Names the label printing uses.
+        Standard = STANDARD,
+        ITF = INTERLEAVED,
+        Code128 = CODE128,
+        Code39 = CODE39,
+        Code93 = CODE93,
+        Codabar = CODABAR,
+        Code11 = CODE11
+
     }
 }

@@ -3,6 +3,7 @@ using OBTETIX.Conexao;
 using OBTETIX.Dialogos;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Repasse.ContasAPagar;
+using OBTETIX.Model.Repasse.Vendas_Trade;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -56,7 +57,7 @@ namespace OBTETIX.Model.Financeiro.ContasAPagar
                 if (string.IsNullOrEmpty(item.IdContasAPagar))
                     item.IdContasAPagar = GeradorCodigo.GerarCodigoID("ContasAPagar", "IdContasAPagar", false);
 
-                Conexao.Conexao.Insert(item);
+                Conexao.Conexao.Insert(item, nameof(ContasAPagar));
 
                 return item;
             }

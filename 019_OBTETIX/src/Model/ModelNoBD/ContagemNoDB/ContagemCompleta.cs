@@ -1,6 +1,5 @@
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model;
-using OBTETIX.Model.Identificacao;
 using OBTETIX.Model.Produto.Service;
 using System;
 using System.Collections.Generic;
@@ -27,7 +26,7 @@ namespace OBTETIX.Model.ModelNoBD.ContagemNoDB
             try
             {
                 var cont = new Contagem().GetById(idContagem);
-                var itens = ProdutoService.GetContagemItens(idContagem, false, exibirTodos: true);
+                var itens = ProdutoService.GetContagemItens(idContagem, false, filtrarCancelado: false);
                 var completa = new ContagemCompleta
                 {
                     Contagem = cont,

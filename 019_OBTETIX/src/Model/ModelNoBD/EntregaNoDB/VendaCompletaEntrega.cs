@@ -8,7 +8,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model;
 using OBTETIX.Model.ConsultaEntrega;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.Identificacao;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
@@ -111,7 +110,7 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
             try
             {
                 return this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(n => n.ValorFrete) +
-                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.QtdFaltaEntregar)) + (b.ValorAcrescimo) - (b.ValorDesconto)), 3) ?? 0;
+                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.QtdFaltaEntregar)) + (b.ValorAcrescimo ?? 0) - (b.ValorDesconto ?? 0)), 3) ?? 0;
             }
             catch (Exception e)
             {
@@ -122,14 +121,16 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
 
         /// <summary>
         /// Full sale value: freight plus price times quantity, surcharge and discount for every
-        /// non-cancelled item. ValorVenda and Troco depend on it.
+        /// non-cancelled item, rounded to 2 places. A missing surcharge or discount counts as 0
+        /// (left null it would drop the whole item from the sum). ValorVenda and Troco depend on it.
         /// </summary>
         public decimal TotalVendaEntrega()
         {
             try
             {
-                return Valor.Arredondar(this?.ProdutosDaVenda?.Where(n => !n.Cancelado).Sum(n => n?.ValorFrete) +
-                    Valor.Arredondar(this?.ProdutosDaVenda?.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.Quantidade)) + (b.ValorAcrescimo) - (b.ValorDesconto)), 3) ?? 0) ?? 0;
+                var frete = this?.ProdutosDaVenda?.Where(n => !n.Cancelado).Sum(n => n?.ValorFrete) ?? 0;
+                var produtos = Valor.Arredondar(this?.ProdutosDaVenda?.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.Quantidade)) + (b.ValorAcrescimo ?? 0) - (b.ValorDesconto ?? 0)), 3) ?? 0;
+                return Valor.Arredondar(frete + produtos);
             }
             catch (Exception e)
             {
@@ -149,7 +150,7 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
                 decimal valor = 0;
 
                 valor = this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(n => n.ValorFrete) +
-                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.QtdEntregue)) + (b.ValorAcrescimo) - (b.ValorDesconto)), 3) ?? 0;
+                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.QtdEntregue)) + (b.ValorAcrescimo ?? 0) - (b.ValorDesconto ?? 0)), 3) ?? 0;
 
                 if (valor < 0)
                     valor = 0;
@@ -290,7 +291,7 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
                 var valor = 0m;
 
                 valor = this.TotalFreteEntrega +
-                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.QtdEntregaAtual)) + (b.ValorAcrescimo) - (b.ValorDesconto)), 3) ?? 0;
+                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.QtdEntregaAtual)) + (b.ValorAcrescimo ?? 0) - (b.ValorDesconto ?? 0)), 3);
 
                 if (valor < 0)
                     valor = 0;
@@ -306,8 +307,8 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
         }
 
         /// <summary>
-        /// Same as TotalVendaEntrega but unrounded overall and clamped at 0. A null item field
-        /// drops its term through the nullable arithmetic.
+        /// Same as TotalVendaEntrega but unrounded overall and clamped at 0. A missing surcharge
+        /// or discount counts as 0.
         /// </summary>
         public decimal TotalLiquidoVendaEntrega()
         {
@@ -316,7 +317,7 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
                 var valor = 0m;
 
                 valor = this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(n => n.ValorFrete) +
-                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.Quantidade)) + (b.ValorAcrescimo) - (b.ValorDesconto)), 3) ?? 0;
+                    Valor.Arredondar(this.ProdutosDaVenda.Where(n => !n.Cancelado).Sum(b => (b.PrecoVenda * (b.Quantidade)) + (b.ValorAcrescimo ?? 0) - (b.ValorDesconto ?? 0)), 3) ?? 0;
 
                 if (valor < 0)
                     valor = 0;

@@ -1,9 +1,9 @@
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Model.Identificacao;
 using OBTETIX.Model.RelatorioModel;
 
 namespace OBTETIX.Model.ModelNoBD.ModelRelatorioNoDB
 {
+    using Relatorio = OBTETIX.Model.RelatorioModel.Relatorio;
     /// <summary>
     /// Groups a report with its group and subgroup.
     /// </summary>

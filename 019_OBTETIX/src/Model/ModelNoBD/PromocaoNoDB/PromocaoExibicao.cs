@@ -1,6 +1,6 @@
 using OBTETIX.Conexao;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Model.Base;
+using OBTETIX.ImageUtil;
 using OBTETIX.Model.ImagensModel;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.PromocaoModel;

@@ -7,7 +7,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.SAT.ModelNoBD;
 using OBTETIX.TelaEspera;
 
 namespace OBTETIX.Model.ModelSugestaoCompra.NoDb

@@ -9,6 +9,17 @@ namespace OBTETIX.Model.Pessoa.Enums
         Online,
         Offline,
         Servidor,
-        Desconfigurado
+        Desconfigurado,
+
+        // Names the multi-store status uses: no licence and not set up read as none or misconfigured,
+        // the head office is the server, a branch is online and a failed connection offline.
+        SemLicenca = Nenhum,
+        NAO_IMPLEMENTADO = Nenhum,
+        NaoConfigurado = Desconfigurado,
+        Matriz = Servidor,
+        MATRIZ = Servidor,
+        Multi_Loja = Servidor,
+        Filial = Online,
+        FalhaConexao = Offline
     }
 }

@@ -9,6 +9,13 @@ namespace OBTETIX.Model.Pessoa.Enums
         Pet,
         Celular,
         Eletronico,
-        Geral
+        Geral,
+
+        // Names other screens use: a dependent is shown on the general screen, a device on the
+        // electronics one.
+        CarroMoto = Veiculo,
+        Aparelho = Eletronico,
+        Generico = Geral,
+        Dependente = Geral
     }
 }

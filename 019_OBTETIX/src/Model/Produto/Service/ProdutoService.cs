@@ -5,13 +5,11 @@ using NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Federal;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Federal.Tipos;
-using OBTETIX.Conexao.UsuariosDAO;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ComplementoICMS;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelContagem;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.ModelNoBD.Entidades;
 using OBTETIX.Model.NFeAvulsa;
 using OBTETIX.SharedModel.Contagem.ViewModels;
 using OBTETIX.TelaEspera;
@@ -816,7 +814,7 @@ namespace OBTETIX.Model.Produto.Service
                         vPis = PISAliq.vPIS;
                         // A missing CST falls back to Cst99, written as an enum name like the
                         // other branches.
-                        CstPis = PISAliq?.CST.ToString() ?? CSTPIS.Cst99.ToString();
+                        CstPis = PISAliq?.CST.ToString() ?? CSTPIS.pis99.ToString();
                         break;
 
                     case PISQtde PISQtde:
@@ -852,7 +850,7 @@ namespace OBTETIX.Model.Produto.Service
                         cstIcms = ICMS00?.CST.ToString();
                         // A missing modBC becomes the name of ValorDaOperacao, so modBC always
                         // holds an enum name for this CST and never null.
-                        modBC = ICMS00?.modBC?.ToString() ?? DeterminacaoBaseIcms.ValorDaOperacao.ToString();
+                        modBC = ICMS00?.modBC?.ToString() ?? DeterminacaoBaseIcms.DbiValorOperacao.ToString();
                         orig = ICMS00.orig.ToString();
                         vBcIcms = ICMS00.vBC;
                         pIcms = ICMS00.pICMS;
@@ -863,8 +861,8 @@ namespace OBTETIX.Model.Produto.Service
 
                     case ICMS10 ICMS10:
                         cstIcms = ICMS10?.CST.ToString();
-                        modBC = ICMS10?.modBC?.ToString() ?? DeterminacaoBaseIcms.ValorDaOperacao.ToString();
-                        modBCST = ICMS10?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBC = ICMS10?.modBC?.ToString() ?? DeterminacaoBaseIcms.DbiValorOperacao.ToString();
+                        modBCST = ICMS10?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         orig = ICMS10.orig.ToString();
                         vBcIcms = ICMS10.vBC;
                         pIcms = ICMS10.pICMS;
@@ -884,7 +882,7 @@ namespace OBTETIX.Model.Produto.Service
 
                     case ICMS20 ICMS20:
                         cstIcms = ICMS20?.CST.ToString();
-                        modBC = ICMS20?.modBC?.ToString() ?? DeterminacaoBaseIcms.ValorDaOperacao.ToString();
+                        modBC = ICMS20?.modBC?.ToString() ?? DeterminacaoBaseIcms.DbiValorOperacao.ToString();
                         orig = ICMS20.orig.ToString();
                         pRedBc = ICMS20.pRedBC;
                         vBcIcms = ICMS20.vBC;
@@ -906,7 +904,7 @@ namespace OBTETIX.Model.Produto.Service
 
                     case ICMS30 ICMS30:
                         cstIcms = ICMS30?.CST.ToString();
-                        modBCST = ICMS30?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBCST = ICMS30?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         orig = ICMS30.orig.ToString();
                         // CST 30 has no own-operation ICMS group. The ST base, rate and value are
                         // therefore copied into the plain ICMS fields as well as the ST fields,
@@ -976,8 +974,8 @@ namespace OBTETIX.Model.Produto.Service
 
                     case ICMS70 ICMS70:
                         cstIcms = ICMS70?.CST.ToString();
-                        modBC = ICMS70?.modBC?.ToString() ?? DeterminacaoBaseIcms.ValorDaOperacao.ToString();
-                        modBCST = ICMS70?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBC = ICMS70?.modBC?.ToString() ?? DeterminacaoBaseIcms.DbiValorOperacao.ToString();
+                        modBCST = ICMS70?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         orig = ICMS70.orig.ToString();
                         vBcIcms = ICMS70.vBC;
                         pIcms = ICMS70.pICMS;
@@ -1006,8 +1004,8 @@ namespace OBTETIX.Model.Produto.Service
                         // CST 90 falls back to MargemValorAgregado for the ST base mode. Every
                         // other group here falls back to ValorDaOperacao, so this default differs
                         // on purpose and must not be unified blindly.
-                        modBC = (ICMS90?.modBC ?? DeterminacaoBaseIcms.ValorDaOperacao).ToString();
-                        modBCST = (ICMS90?.modBCST ?? DeterminacaoBaseIcmsSt.MargemValorAgregado).ToString();
+                        modBC = (ICMS90?.modBC ?? DeterminacaoBaseIcms.DbiValorOperacao).ToString();
+                        modBCST = (ICMS90?.modBCST ?? DeterminacaoBaseIcmsSt.DbisMargemValorAgregado).ToString();
                         orig = ICMS90.orig.ToString();
                         vBcIcms = ICMS90.vBC;
                         pRedBc = ICMS90.pRedBC;
@@ -1036,8 +1034,8 @@ namespace OBTETIX.Model.Produto.Service
                         // In this group modBC and modBCST are already strings, so the fallback is
                         // the enum name as text, the same form the other groups produce with
                         // ToString.
-                        modBC = ICMSPart?.modBC ?? DeterminacaoBaseIcms.ValorDaOperacao.ToString();
-                        modBCST = ICMSPart?.modBCST??DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBC = ICMSPart?.modBC ?? DeterminacaoBaseIcms.DbiValorOperacao.ToString();
+                        modBCST = ICMSPart?.modBCST??DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         orig = ICMSPart.orig.ToString();
                         vBcIcms = ICMSPart.vBC;
                         pIcms = ICMSPart.pICMS;
@@ -1084,7 +1082,7 @@ namespace OBTETIX.Model.Produto.Service
                         break;
 
                     case ICMSSN201 ICMSSN201:
-                        modBCST = ICMSSN201?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBCST = ICMSSN201?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         csosn = ICMSSN201.CSOSN.ToString();
                         orig = ICMSSN201.orig.ToString();
                         vBcSTIcms = ICMSSN201.vBCST;
@@ -1100,7 +1098,7 @@ namespace OBTETIX.Model.Produto.Service
                         break;
 
                     case ICMSSN202 ICMSSN202:
-                        modBCST = ICMSSN202?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBCST = ICMSSN202?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         csosn = ICMSSN202.CSOSN.ToString();
                         orig = ICMSSN202.orig.ToString();
                         vBcSTIcms = ICMSSN202.vBCST;
@@ -1129,8 +1127,8 @@ namespace OBTETIX.Model.Produto.Service
                         break;
 
                     case ICMSSN900 ICMSSN900:
-                        modBC = ICMSSN900?.modBC?.ToString() ?? DeterminacaoBaseIcms.ValorDaOperacao.ToString();
-                        modBCST = ICMSSN900?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.ValorDaOperacao.ToString();
+                        modBC = ICMSSN900?.modBC?.ToString() ?? DeterminacaoBaseIcms.DbiValorOperacao.ToString();
+                        modBCST = ICMSSN900?.modBCST?.ToString() ?? DeterminacaoBaseIcmsSt.DbisValorOperacao.ToString();
                         csosn = ICMSSN900.CSOSN.ToString();
                         orig = ICMSSN900.orig.ToString();
                         vBcIcms = ICMSSN900.vBC;

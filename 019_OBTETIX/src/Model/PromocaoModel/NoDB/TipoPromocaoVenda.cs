@@ -7,6 +7,14 @@ namespace OBTETIX.Model.PromocaoModel.NoDB
     {
         Nenhum,
         Substituir,
-        Incluir
+        Incluir,
+
+        XPorY = 3,
+        // Names other screens use: none, a new promotion included, or one summed into an equal item.
+        Nenhuma = Nenhum,
+        None = Nenhum,
+        SemPromocao = Nenhum,
+        Nova = Incluir,
+        Somada = Substituir
     }
 }

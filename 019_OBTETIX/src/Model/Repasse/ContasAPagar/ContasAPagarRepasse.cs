@@ -1,5 +1,4 @@
 using OBTETIX.Conexao;
-using OBTETIX.Conexoes.SignalrCore;
 using OBTETIX.Dialogos;
 using System;
 

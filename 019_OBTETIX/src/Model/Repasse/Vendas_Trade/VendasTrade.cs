@@ -114,7 +114,7 @@ namespace OBTETIX.Model.Repasse.Vendas_Trade
                 {
                     var idProdTroca = string.Empty;
                     var itenstrade = new List<VendasItensTrade>();
-                    var produtos = new Produto.Produto().Get(null);
+                    var produtos = new Model.Produto.Produto().Get(null);
                     var fabricantes = new ProdutoFabricante().GetLista(false);
                     var grupos = new ProdutoGrupo().GetLista(false);
                     var subGrupos = new ProdutoSubGrupo().GetLista(false);
@@ -136,7 +136,7 @@ namespace OBTETIX.Model.Repasse.Vendas_Trade
                             var transferencia = produtos?.Where(d => d?.Descricao == "REPASSE DE VENDAS - TRADE")?.FirstOrDefault();
                             if (transferencia == null)
                             {
-                                var prod = new Produto.Produto
+                                var prod = new Model.Produto.Produto
                                 {
                                     Descricao = "REPASSE DE VENDAS - TRADE",
                                     DataCadastro = DateTime.Now,

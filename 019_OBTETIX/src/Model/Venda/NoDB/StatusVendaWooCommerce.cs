@@ -7,6 +7,10 @@ namespace OBTETIX.Model.Venda.NoDB
     {
         Processando,
         Finalizada,
-        Cancelada
+        Cancelada,
+
+        // Names the online order screen uses.
+        AGUARDANDO_EMISSAO_NOTA = Processando,
+        GERADO = Finalizada
     }
 }

@@ -13,6 +13,10 @@ namespace OBTETIX.SharedModel.Contagem.Enum
         [Description("Em  Conferência")]
         EmConferencia,
         [Description("Finalizada")]
-        Finalizada
+        Finalizada,
+
+        // Names other screens use for the same values.
+        Conferindo = EmConferencia,
+        Acertada = Finalizada
     }
 }

@@ -128,6 +128,34 @@ namespace OBTETIX.Model.Venda.NoDB.TefNoDB
         /// ranges must include them.
         /// </summary>
         Fechamento = 999,
-        VoucherPapel = 1000
+        VoucherPapel = 1000,
+
+        // Names the card screens use for the functions above.
+        CARTAO_CREDITO = Credito,
+        CARTAO_DEBITO = Debito,
+        CreditoAVista = Credito,
+        Voucher = CartaoBeneficio,
+        Gift = VendaCartaoGift,
+        ADMINISTRATIVO = MenuTransacoesGerenciais,
+        TEF_CreditoAVista = Credito,
+        TEF_CancelamentoNormal = CancelamentoNormal,
+        TEF_CancelamentoCredito = CancelamentoVendaCartaoCredito,
+        TEF_CancelamentoDebito = CancelamentoVendaCartaoDebito,
+        TEF_IniciaAdmCartoes = MenuTransacoesGerenciais,
+        TEF_ReImpressaoOperacao = MenuReImpressao,
+        // Operations of the TEF screen that have no function code of their own above.
+        TEF_CreditoParcelado = 2001,
+        TEF_CreditoParceladoADM = 2002,
+        TEF_CreditoEmParcelas = 2003,
+        TEF_ConfiguraParcelasCredito = 2004,
+        TEF_CartaoSenha = 2005,
+        TEF_SaqueBanco = 2006,
+        TEF_DiaPago = 2007,
+        TEF_CartaoPrivateLabel = 2008,
+        TEF_LimitaReImpressao = 2009,
+        TEF_PegaCodigoAdm = 2010,
+        TEF_EOT = 2011,
+        TEF_REsumoVendas = 2012,
+        TEF_RefazTransacao = 2013
     }
 }

@@ -1,0 +1,73 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace OBTETIX.TelaEspera
+{
+    /// <summary>
+    /// The wait screen shown while a job runs. It lives on a thread of its own with its own message
+    /// loop, so it keeps painting while the caller's thread is busy; every call may come from any
+    /// thread. Exibir shows it (or only updates it when it is already up), DefinirMensagem changes
+    /// the two lines, Fechar closes it, and Cancelado tells the job that the user pressed Cancelar.
+    /// </summary>
+    public static class TelaEspera
+    {
+        private static readonly object _trava = new object();
+        private static FormTelaEspera _tela;
+
+        /// <summary>
+        /// True once the user has pressed Cancelar on the screen shown by the last Exibir.
+        /// </summary>
+        public static bool Cancelado { get; private set; }
+
+        public static void Exibir(string mensagem = null, string descricao = null, bool exibirBtnCancel = false)
+        {
+            lock (_trava)
+            {
+                Cancelado = false;
+                if (_tela != null)
+                {
+                    DefinirMensagem(mensagem, descricao);
+                    _tela.Invocar(() => _tela.MostrarCancelar(exibirBtnCancel));
+                    return;
+                }
+
+                var pronta = new ManualResetEventSlim(false);
+                var tela = new FormTelaEspera(mensagem, descricao, exibirBtnCancel);
+                tela.CancelarClicado += (s, e) => Cancelado = true;
+                // Exibir returns once the screen is up, so a Fechar right after it finds it whole.
+                tela.Shown += (s, e) => pronta.Set();
+                var thread = new Thread(() =>
+                {
+                    try { Application.Run(tela); }
+                    catch (Exception) { pronta.Set(); }
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                pronta.Wait(TimeSpan.FromSeconds(10));
+                _tela = tela;
+            }
+        }
+
+        /// <summary>
+        /// A null line keeps the text it had; the description may be left out.
+        /// </summary>
+        public static void DefinirMensagem(string mensagem = null, string descricao = null)
+        {
+            var tela = _tela;
+            tela?.Invocar(() => tela.Definir(mensagem, descricao));
+        }
+
+        public static void Fechar()
+        {
+            FormTelaEspera tela;
+            lock (_trava)
+            {
+                tela = _tela;
+                _tela = null;
+            }
+            tela?.Invocar(() => tela.Close());
+        }
+    }
+}

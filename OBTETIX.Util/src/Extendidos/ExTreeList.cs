@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using DevExpress.XtraTreeList;
+using OBTETIX.Model.Financeiro.ContasAPagar;
+
+namespace OBTETIX.Util.Extendidos
+{
+    public static class ExTreeList
+    {
+        /// <summary>
+        /// Shows a chart of accounts as a tree: each account under the account whose code is its
+        /// CodigoContaPai, with the code and the description as the only columns.
+        /// </summary>
+        public static void FormatarTreeListGridPlanoContas(this TreeList tree, List<PlanoDeContasDetalhe> lista, bool editavel)
+        {
+            tree.KeyFieldName = nameof(PlanoDeContasDetalhe.CodigoConta);
+            tree.ParentFieldName = nameof(PlanoDeContasDetalhe.CodigoContaPai);
+            tree.DataSource = lista;
+            tree.PopulateColumns();
+            foreach (var coluna in tree.Columns)
+                coluna.Visible = coluna.FieldName == nameof(PlanoDeContasDetalhe.CodigoConta) || coluna.FieldName == nameof(PlanoDeContasDetalhe.Descricao);
+            tree.Columns[nameof(PlanoDeContasDetalhe.CodigoConta)].VisibleIndex = 0;
+            tree.Columns[nameof(PlanoDeContasDetalhe.Descricao)].VisibleIndex = 1;
+            tree.OptionsBehavior.Editable = editavel;
+        }
+    }
+}

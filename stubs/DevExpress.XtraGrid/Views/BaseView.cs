@@ -1,0 +1,202 @@
+// Stands in for DevExpress.XtraGrid.Views.Base (DevExpress is not served here): the view base, its events and their arguments.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public enum ScrollVisibility { Never, Always, Auto }
+    public enum GridAnimationType { Default, AnimateAllContent, AnimateFocusedItem, NeverAnimate }
+
+    /// A view of a grid control: what it shows and the events it raises.
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        GridControl gridControl;
+        internal bool initializing;
+
+        public GridControl GridControl
+        {
+            get => gridControl;
+            set { if (gridControl == value) return; gridControl = value; value?.AttachView(this); }
+        }
+        public string Name { get; set; } = "";
+        public string ViewCaption { get; set; } = "";
+        public string LevelName { get; internal set; } = "";
+        public BaseView ParentView { get; internal set; }
+        public int SourceRowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+        public bool IsDetailView => ParentView != null;
+        public BorderStyles BorderStyle { get; set; }
+        public int DetailHeight { get; set; } = 350;
+        public object Tag { get; set; }
+        public bool IsLoading => initializing;
+
+        public event EventHandler Click, DoubleClick, GotFocus, LostFocus, DataSourceChanged;
+        public event KeyEventHandler KeyDown, KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event MouseEventHandler MouseDown, MouseUp, MouseMove, MouseWheel;
+
+        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
+        internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
+        internal void RaiseGotFocus() => GotFocus?.Invoke(this, EventArgs.Empty);
+        internal void RaiseLostFocus() => LostFocus?.Invoke(this, EventArgs.Empty);
+        internal void RaiseDataSourceChanged() => DataSourceChanged?.Invoke(this, EventArgs.Empty);
+        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
+        internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
+        internal void RaiseMouseWheel(MouseEventArgs e) => MouseWheel?.Invoke(this, e);
+
+        public virtual void BeginInit() { initializing = true; }
+        public virtual void EndInit() { initializing = false; }
+
+        public abstract void RefreshData();
+        public virtual void LayoutChanged() { }
+        public virtual void Focus() { }
+        public virtual bool IsFocusedView => false;
+        public void BeginUpdate() { updating++; }
+        public void EndUpdate() { if (--updating <= 0) { updating = 0; LayoutChanged(); } }
+        public void BeginDataUpdate() => BeginUpdate();
+        public void EndDataUpdate() { updating = Math.Max(0, updating - 1); RefreshData(); }
+        internal int updating;
+
+        public virtual void SaveLayoutToStream(Stream stream) { }
+        public virtual void RestoreLayoutFromStream(Stream stream) { }
+        public void SaveLayoutToXml(string file) { using (var s = File.Create(file)) SaveLayoutToStream(s); }
+        public void RestoreLayoutFromXml(string file) { if (File.Exists(file)) using (var s = File.OpenRead(file)) RestoreLayoutFromStream(s); }
+
+        public virtual void ShowPrintPreview() { }
+        public virtual void Print() { }
+        public virtual void ExportToXlsx(string filePath) { }
+    }
+
+    public class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; }
+    }
+
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+
+    public class RowObjectEventArgs : RowEventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) : base(rowHandle) { Row = row; }
+        public object Row { get; }
+    }
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowObjectChangedEventArgs : RowObjectEventArgs
+    {
+        public FocusedRowObjectChangedEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+    }
+    public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    /// A cell of a row: its handle, column and value.
+    public class CustomRowCellEventArgs : EventArgs
+    {
+        public CustomRowCellEventArgs(int rowHandle, GridColumn column, object cellValue) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; protected set; }
+    }
+
+    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, object cellValue, RepositoryItem item) : base(rowHandle, column, cellValue) { RepositoryItem = item; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
+    /// Lets a handler paint a cell, or change its text and colours before it is painted.
+    public class RowCellCustomDrawEventArgs : CustomRowCellEventArgs
+    {
+        public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText, object cell)
+            : base(rowHandle, column, cellValue)
+        { Graphics = graphics; Bounds = bounds; Appearance = appearance; DisplayText = displayText; Cell = cell; }
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public string DisplayText { get; set; }
+        public new object CellValue { get => base.CellValue; set => base.CellValue = value; }
+        public object Cell { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    /// Values of an unbound column: asked for (IsGetData) or handed back after an edit (IsSetData).
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
+        { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGetData; }
+        public GridColumn Column { get; }
+        public int ListSourceRowIndex { get; }
+        public object Row { get; }
+        public object Value { get; set; }
+        public bool IsGetData { get; }
+        public bool IsSetData => !IsGetData;
+    }
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
+        { Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; DisplayText = displayText; }
+        public GridColumn Column { get; }
+        public int ListSourceRowIndex { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    /// A column header dragged and dropped to a new place (or out of the view).
+    public class DragObjectDropEventArgs : EventArgs
+    {
+        public DragObjectDropEventArgs(object dragObject, object dropInfo) { DragObject = dragObject; DropInfo = dropInfo; }
+        public object DragObject { get; }
+        public object DropInfo { get; }
+    }
+    public delegate void DragObjectDropEventHandler(object sender, DragObjectDropEventArgs e);
+
+    public class ValidateRowEventArgs : RowObjectEventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+}
