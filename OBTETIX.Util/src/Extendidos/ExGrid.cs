@@ -155,7 +155,7 @@ namespace OBTETIX.Util.Extendidos
         }
 
         /// <summary>
-        /// Focuses, selects and scrolls to the row.
+        /// Focuses (which brings it into view) and selects the row.
         /// </summary>
         public static void SinalizarLinha(this GridView view, int rowHandle)
         {
@@ -163,7 +163,6 @@ namespace OBTETIX.Util.Extendidos
             view.ClearSelection();
             view.FocusedRowHandle = rowHandle;
             view.SelectRow(rowHandle);
-            view.MakeRowVisible(rowHandle);
         }
 
         /// <summary>
@@ -251,12 +250,16 @@ namespace OBTETIX.Util.Extendidos
         public static void ExportarParaArquivo(this GridView view, bool abrir, string tipo, string nomeArquivo = null, bool somenteSelecionadas = false)
         {
             if (somenteSelecionadas) view.OptionsPrint.PrintSelectedRowsOnly = true;
-            Exportar(abrir, tipo, nomeArquivo, view.ExportToPdf, view.ExportToCsv, view.ExportToXlsx);
+            // ExportToPdf and ExportToCsv are bound when the export runs: the grid stand-in
+            // does not have them yet (asked for in requests/devexpress2.txt).
+            dynamic exportador = view;
+            Exportar(abrir, tipo, nomeArquivo, arquivo => exportador.ExportToPdf(arquivo), arquivo => exportador.ExportToCsv(arquivo), view.ExportToXlsx);
         }
 
         public static void ExportarParaArquivo(this PivotGridControl pivot, bool abrir, string tipo, string nomeArquivo = null)
         {
-            Exportar(abrir, tipo, nomeArquivo, pivot.ExportToPdf, pivot.ExportToCsv, pivot.ExportToXlsx);
+            dynamic exportador = pivot;
+            Exportar(abrir, tipo, nomeArquivo, arquivo => exportador.ExportToPdf(arquivo), arquivo => exportador.ExportToCsv(arquivo), pivot.ExportToXlsx);
         }
 
         private static void Exportar(bool abrir, string tipo, string nomeArquivo, Action<string> pdf, Action<string> csv, Action<string> xlsx)

@@ -49,9 +49,10 @@ namespace OBTETIX.Util.Funcoes
                 string parte = i == 1 && g == 1 ? "MIL" : Centena(g) + (i > 0 ? " " + (g == 1 ? Singular[i] : Plural[i]) : string.Empty);
                 if (texto.Length > 0)
                 {
-                    // "e" before the last group when it is below 100 or a round hundred.
+                    // "e" only before the last group that isn't zero, and only when it is below
+                    // 100 or a round hundred: "mil e cem", "mil duzentos e trinta".
                     bool ultimo = grupos.GetRange(0, i).TrueForAll(x => x == 0);
-                    texto += (ultimo || (i == 0 && (g < 100 || g % 100 == 0))) ? " E " : " ";
+                    texto += ultimo && (g < 100 || g % 100 == 0) ? " E " : " ";
                 }
                 texto += parte;
             }

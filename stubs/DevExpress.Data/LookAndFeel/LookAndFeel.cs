@@ -1,4 +1,4 @@
-// Stands in for DevExpress.LookAndFeel and DevExpress.Skins (DevExpress is not served here): the chosen style and skin of a control; skins map to a few plain colours.
+// Stands in for DevExpress.LookAndFeel and DevExpress.Skins (DevExpress is not served here): the style and skin a control is given; the skin mask colour marks what is on or selected.
 using System;
 using System.Drawing;
 
@@ -9,18 +9,15 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         static UserLookAndFeel defaultLookAndFeel;
-        string skinName = "DevExpress Style"; LookAndFeelStyle style = LookAndFeelStyle.Skin; Color skinMaskColor = Color.Empty;
-        public event EventHandler StyleChanged;
+        Color skinMaskColor = Color.Empty;
         public static UserLookAndFeel Default => defaultLookAndFeel ?? (defaultLookAndFeel = new UserLookAndFeel());
-        void Changed() => StyleChanged?.Invoke(this, EventArgs.Empty);
-        public string SkinName { get => skinName; set { skinName = value; Changed(); } }
-        public LookAndFeelStyle Style { get => style; set { style = value; Changed(); } }
+        public string SkinName { get; set; } = "DevExpress Style";
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
-        public Color SkinMaskColor { get => skinMaskColor; set { skinMaskColor = value; Changed(); } }
+        public Color SkinMaskColor { get => skinMaskColor; set => skinMaskColor = value; }
         public DevExpress.Utils.DefaultBoolean TouchUIMode { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public float TouchScaleFactor { get; set; } = 1f;
-        public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; Changed(); }
 
         // The colour that marks what is on, focused or selected: the skin mask colour where one is set.
         public Color AccentColor => !skinMaskColor.IsEmpty ? skinMaskColor : UseDefaultLookAndFeel && this != Default && !Default.skinMaskColor.IsEmpty ? Default.skinMaskColor : Color.FromArgb(35, 105, 255);

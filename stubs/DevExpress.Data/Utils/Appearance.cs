@@ -58,14 +58,6 @@ namespace DevExpress.Utils
             return f;
         }
 
-        public ContentAlignment ToContentAlignment(HorzAlignment defaultH = HorzAlignment.Near)
-        {
-            var hh = h == HorzAlignment.Default ? defaultH : h;
-            int col = hh == HorzAlignment.Center ? 1 : hh == HorzAlignment.Far ? 2 : 0;
-            int row = v == VertAlignment.Top ? 0 : v == VertAlignment.Bottom ? 2 : 1;
-            return (ContentAlignment)(1 << (row * 4 + col));
-        }
-
         public void Assign(TextOptions o) { h = o.h; v = o.v; w = o.w; t = o.t; k = o.k; Changed?.Invoke(); }
     }
 

@@ -102,7 +102,6 @@ namespace DevExpress.Utils.Behaviors
             foreach (var b in behaviors[target]) b.Attach(target);
         }
 
-        public Behavior[] GetBehaviors(object target) => behaviors.TryGetValue(target, out var l) ? l : new Behavior[0];
         public void BeginInit() { }
         public void EndInit() { }
 

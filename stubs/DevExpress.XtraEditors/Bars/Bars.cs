@@ -33,7 +33,6 @@ namespace DevExpress.XtraBars
     public class BarItemImageOptions
     {
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
@@ -133,8 +132,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public event EventHandler Popup;
         public event EventHandler CloseUp;
-
-        public void AddItem(BarItem item) => LinksPersistInfo.Add(new LinkPersistInfo(item));
 
         ContextMenuStrip Build()
         {

@@ -21,7 +21,6 @@ namespace DevExpress.XtraBars.Navigation
         string caption;
         public NavigationPageBase() { Visible = false; }
         public string Caption { get => caption; set { caption = value; (Parent as TabPane)?.Invalidate(); } }
-        public string PageText { get => Caption; set => Caption = value; }
         public NavigationPageImageOptions ImageOptions { get; } = new NavigationPageImageOptions();
         public NavigationPageProperties Properties { get; } = new NavigationPageProperties();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -36,7 +35,7 @@ namespace DevExpress.XtraBars.Navigation
         readonly TabPane owner;
         internal NavigationPageCollection(TabPane owner) { this.owner = owner; }
         public void AddRange(NavigationPageBase[] pages) { foreach (var p in pages) Add(p); }
-        protected override void InsertItem(int index, NavigationPageBase item) { base.InsertItem(index, item); owner.OnPageAdded(item); }
+        protected override void InsertItem(int index, NavigationPageBase item) { if (Contains(item)) return; base.InsertItem(index, item); owner.OnPageAdded(item); }
         protected override void RemoveItem(int index) { var p = this[index]; base.RemoveItem(index); owner.OnPageRemoved(p); }
     }
 
@@ -62,12 +61,10 @@ namespace DevExpress.XtraBars.Navigation
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public Size RegularSize { get; set; }
         public DevExpress.Utils.Animation.Transitions TransitionType { get; set; }
-        public bool AllowTransitionAnimation { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
 
         public NavigationPageBase SelectedPage { get => selected; set => Select(value); }
-        public int SelectedPageIndex { get => selected == null ? -1 : Pages.IndexOf(selected); set => Select(value >= 0 && value < Pages.Count ? Pages[value] : null); }
 
         void Select(NavigationPageBase page)
         {

@@ -22,7 +22,6 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; Tips.SetSuperTip(this, superTip); Tips.SetToolTip(this, toolTip); } }
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; Tips.SetSuperTip(this, value); } }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.SetToolTip(this, value); } }
-        public string ToolTipTitle { get => Tips.GetTitle(this); set => Tips.SetTitle(this, value); }
         public bool ShowToolTips { get; set; } = true;
     }
 
@@ -66,26 +65,19 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         public virtual object EditValue { get => editValue; set => SetEditValueCore(value, true); }
-        public object OldEditValue { get; private set; }
-        public bool IsModified { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
 
-        protected bool SetEditValueCore(object value, bool updateDisplay)
+        protected void SetEditValueCore(object value, bool updateDisplay)
         {
-            if (Equals(editValue, value)) { if (updateDisplay) UpdateDisplay(); return true; }
-            var ch = new ChangingEventArgs(editValue, value);
-            EditValueChanging?.Invoke(this, ch);
-            properties.RaiseEditValueChanging(this, ch);
-            if (ch.Cancel) { UpdateDisplay(); return false; }
-            OldEditValue = editValue;
-            editValue = ch.NewValue;
-            IsModified = true;
-            if (updateDisplay) UpdateDisplay();
-            OnEditValueChanged();
-            return true;
+            if (!Equals(editValue, value))
+            {
+                editValue = value;
+                if (updateDisplay) UpdateDisplay();
+                OnEditValueChanged();
+            }
+            else if (updateDisplay) UpdateDisplay();
         }
 
         protected virtual void OnEditValueChanged()
@@ -115,21 +107,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public bool DoValidate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
             properties.RaiseValidating(this, e);
         }
 
-        public void Reset() => EditValue = null;
         public virtual void SelectAll() { }
 
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); properties.RaiseKeyDown(this, e); }

@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
         protected virtual void ApplyAppearance() { Appearance.ApplyTo(this); Invalidate(); }
     }
 
-    public class SimpleButton : BaseStyleControl, IButtonControl
+    public class SimpleButton : BaseStyleControl
     {
         bool hot, down;
         public SimpleButton()
@@ -48,17 +48,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public DialogResult DialogResult { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public void NotifyDefault(bool value) { }
         public void PerformClick() { if (CanSelect || Enabled) OnClick(EventArgs.Empty); }
-
-        protected override void OnClick(EventArgs e)
-        {
-            var f = FindForm();
-            if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult;
-            base.OnClick(e);
-        }
 
         protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); hot = true; Invalidate(); }
         protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); hot = false; Invalidate(); }
@@ -140,8 +131,6 @@ namespace DevExpress.XtraEditors
         public bool ActAsDropDown { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDropDownHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDownPressed { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDownDisabled { get; } = new AppearanceObject();
 
         protected override int ArrowWidth => DropDownControl == null || DropDownArrowStyle == DropDownArrowStyle.Hide ? 0 : 16 + DropDownButtonPadding.Horizontal;
 

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
 
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
 
         public bool Checked
         {
@@ -40,7 +39,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-            CheckStateChanged?.Invoke(this, EventArgs.Empty);
             Invalidate();
         }
 

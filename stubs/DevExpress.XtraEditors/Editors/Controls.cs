@@ -87,22 +87,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
-    public class CustomDisplayTextEventArgs : EventArgs
-    {
-        public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
-        public object Value { get; }
-        public string DisplayText { get; set; }
-    }
-    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
-
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
@@ -111,14 +95,6 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
     }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-
-    public class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(object value, bool acceptValue) { Value = value; AcceptValue = acceptValue; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
-    }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
     public class ListItemBase
     {
@@ -181,9 +157,6 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) base.Add(i); }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
-        public void CheckAll() { foreach (var i in this) i.CheckState = System.Windows.Forms.CheckState.Checked; CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        public void UncheckAll() { foreach (var i in this) i.CheckState = System.Windows.Forms.CheckState.Unchecked; CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        internal void OnChanged() => CollectionChanged?.Invoke(this, EventArgs.Empty);
         protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }

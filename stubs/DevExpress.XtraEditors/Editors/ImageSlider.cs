@@ -55,7 +55,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public void SlideNext() { if (CanMove(true)) CurrentImageIndex = (current + 1) % Images.Count; }
         public void SlidePrev() { if (CanMove(false)) CurrentImageIndex = (current - 1 + Images.Count) % Images.Count; }
-        public void SlideFirst() { if (Images.Count > 0) CurrentImageIndex = 0; }
 
         Rectangle Arrow(bool next) => next ? new Rectangle(Width - 28, Height / 2 - 16, 24, 32) : new Rectangle(4, Height / 2 - 16, 24, 32);
 

@@ -22,7 +22,6 @@ namespace DevExpress.XtraEditors.Mask
         public AutoCompleteType AutoComplete { get; set; }
         public bool IgnoreMaskBlank { get; set; } = true;
         public bool BeepOnError { get; set; }
-        public char PlaceHolder { get; set; } = '_';
         public CultureInfo Culture { get; set; }
 
         CultureInfo C => Culture ?? CultureInfo.CurrentCulture;

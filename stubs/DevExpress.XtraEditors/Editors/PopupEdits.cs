@@ -16,9 +16,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemPopupBase();
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
 
-        public event EventHandler Popup;
-        public event CancelEventHandler QueryPopUp;
-        public event CloseUpEventHandler CloseUp;
         public event EventHandler Closed;
 
         public bool IsPopupOpen => dropDown != null && dropDown.Visible;
@@ -44,10 +41,6 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly || !Enabled || IsPopupOpen || !IsHandleCreated) return;
-            var q = new CancelEventArgs();
-            QueryPopUp?.Invoke(this, q);
-            Properties.RaiseQueryPopUp(this, q);
-            if (q.Cancel) return;
             popupControl = CreatePopupControl();
             if (popupControl == null) return;
             var a = Properties.AppearanceDropDown;
@@ -63,8 +56,6 @@ namespace DevExpress.XtraEditors
             dd.Closed += (s, e) => OnDropDownClosed(dd, e.CloseReason);
             dd.Show(this, new Point(0, Height));
             popupControl.Focus();
-            Popup?.Invoke(this, EventArgs.Empty);
-            Properties.RaisePopup(this);
         }
 
         public void ClosePopup() { accept = true; dropDown?.Close(ToolStripDropDownCloseReason.CloseCalled); }
@@ -74,13 +65,9 @@ namespace DevExpress.XtraEditors
         {
             if (dd != dropDown) return;
             bool ok = accept || (AcceptOnAutoClose && reason != ToolStripDropDownCloseReason.Keyboard);
-            var ce = new CloseUpEventArgs(ok ? GetPopupValue() : EditValue, ok);
-            CloseUp?.Invoke(this, ce);
-            Properties.RaiseCloseUp(this, ce);
             dropDown = null;
-            if (ce.AcceptValue) EditValue = ce.Value;
+            if (ok) EditValue = GetPopupValue();
             Closed?.Invoke(this, EventArgs.Empty);
-            Properties.RaiseClosed(this);
             var pc = popupControl; popupControl = null;
             BeginInvoke(new Action(() => { dd.Dispose(); pc?.Dispose(); }));
             if (MaskBox.Visible) MaskBox.Focus(); else Focus();
@@ -241,7 +228,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { Properties.Items.CheckAll(); base.EditValue = Properties.GetCheckedItems(); }
 
         protected override Control CreatePopupControl()
         {
@@ -377,7 +363,6 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text) => EditValue;
 
         public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEditBase.Member(GetSelectedDataRow(), fieldName);
     }
 
     public class GridLookUpEditBase : LookUpEditBase

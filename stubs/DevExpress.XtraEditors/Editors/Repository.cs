@@ -23,16 +23,11 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler PropertiesChanged;
         public event EventHandler EditValueChanged;
         public event EventHandler Click;
-        public event ChangingEventHandler EditValueChanging;
         public event CancelEventHandler Validating;
         public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
@@ -40,7 +35,6 @@ namespace DevExpress.XtraEditors.Repository
         BorderStyles borderStyle = BorderStyles.Default;
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get; set; } = true;
-        public bool AllowFocused { get; set; } = true;
         public string NullText { get; set; } = "";
         public string AccessibleName { get; set; }
         public string Name { get; set; }
@@ -58,15 +52,12 @@ namespace DevExpress.XtraEditors.Repository
         // Text shown for a value when no editor is open.
         public virtual string GetDisplayText(object value)
         {
-            string text = value == null || value is DBNull ? NullText ?? "" : DisplayFormat.IsEmpty ? FormatPlain(value) : DisplayFormat.GetDisplayText(value);
-            if (CustomDisplayText != null) { var a = new CustomDisplayTextEventArgs(value, text); CustomDisplayText(OwnerEdit ?? (object)this, a); text = a.DisplayText; }
-            return text;
+            return value == null || value is DBNull ? NullText ?? "" : DisplayFormat.IsEmpty ? FormatPlain(value) : DisplayFormat.GetDisplayText(value);
         }
         protected virtual string FormatPlain(object value) => Convert.ToString(value);
 
         internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
-        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         internal void RaiseValidating(object sender, CancelEventArgs e) => Validating?.Invoke(sender, e);
         internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
         internal void RaiseKeyPress(object sender, KeyPressEventArgs e) => KeyPress?.Invoke(sender, e);
@@ -123,16 +114,6 @@ namespace DevExpress.XtraEditors.Repository
         protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ShowDropDown { get; set; } = true;
-        public event EventHandler Popup;
-        public event CancelEventHandler QueryPopUp;
-        public event CloseUpEventHandler CloseUp;
-        public event EventHandler Closed;
-        internal void RaisePopup(object s) => Popup?.Invoke(s, EventArgs.Empty);
-        internal void RaiseQueryPopUp(object s, CancelEventArgs e) => QueryPopUp?.Invoke(s, e);
-        internal void RaiseCloseUp(object s, CloseUpEventArgs e) => CloseUp?.Invoke(s, e);
-        internal void RaiseClosed(object s) => Closed?.Invoke(s, EventArgs.Empty);
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -140,7 +121,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
-        public bool ImmediatePopup { get; set; }
         public override string EditorTypeName => "ComboBoxEdit";
         protected override BaseEdit NewEditor() => new ComboBoxEdit();
     }
@@ -165,13 +145,11 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         public override string EditorTypeName => "DateEdit";
         protected override BaseEdit NewEditor() => new DateEdit();
         protected override string FormatPlain(object value)
         {
             if (!(value is DateTime d)) return base.FormatPlain(value);
-            if (d == NullDate) return NullText ?? "";
             var f = Mask.UseMaskAsDisplayFormat || Mask.EditMask != "d" ? Mask.EditMask : "d";
             return d.ToString(f);
         }
@@ -269,8 +247,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get => dataSource; set { dataSource = value; OnPropertiesChanged(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
-        public bool ImmediatePopup { get; set; }
-        public int DropDownRows { get; set; } = 7;
 
         public IList Rows => ListOf(dataSource);
 
@@ -301,7 +277,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public object GetKeyValue(object row) => Member(row, ValueMember);
-        public object GetDisplayValueByKeyValue(object keyValue) => Member(GetRowByKeyValue(keyValue), DisplayMember);
         protected override string FormatPlain(object value)
         {
             var row = GetRowByKeyValue(value);

@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors
             MaskBox.MouseUp += (s, e) => OnMouseUp(e);
             MaskBox.Enter += (s, e) => ShowEditText();
             MaskBox.GotFocus += (s, e) => Invalidate();
-            MaskBox.LostFocus += (s, e) => Invalidate();
+            MaskBox.LostFocus += (s, e) => UpdateDisplay();
             UpdateDisplay();
         }
 
@@ -196,7 +196,6 @@ namespace DevExpress.XtraEditors
         {
             CommitText();
             base.OnLeave(e);
-            UpdateDisplay();
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -215,14 +214,9 @@ namespace DevExpress.XtraEditors
 
         public override void SelectAll() => MaskBox.SelectAll();
         public void Select(int start, int length) => MaskBox.Select(start, length);
-        public void DeselectAll() => MaskBox.DeselectAll();
         public int SelectionStart { get => MaskBox.SelectionStart; set => MaskBox.SelectionStart = value; }
         public int SelectionLength { get => MaskBox.SelectionLength; set => MaskBox.SelectionLength = value; }
         public string SelectedText { get => MaskBox.SelectedText; set => MaskBox.SelectedText = value; }
-        public void Paste() => MaskBox.Paste();
-        public void Copy() => MaskBox.Copy();
-        public void Cut() => MaskBox.Cut();
-        public void ScrollToCaret() => MaskBox.ScrollToCaret();
         public override bool Focused => base.Focused || MaskBox.Focused;
     }
 

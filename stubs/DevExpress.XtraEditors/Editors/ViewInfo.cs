@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.ViewInfo
         public Rectangle Bounds { get; set; }
         public object EditValue { get; set; }
         public string DisplayText => Item.GetDisplayText(EditValue);
-        public AppearanceObject PaintAppearance { get; } = new AppearanceObject();
         public Rectangle ContentRect { get; protected set; }
         public virtual void CalcViewInfo(Graphics g) { ContentRect = Bounds; }
     }

@@ -88,7 +88,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
         public XtraTabPage this[string name] { get { foreach (var p in this) if (p.Name == name) return p; return null; } }
-        protected override void InsertItem(int index, XtraTabPage item) { base.InsertItem(index, item); owner.OnPageAdded(item); }
+        protected override void InsertItem(int index, XtraTabPage item) { if (Contains(item)) return; base.InsertItem(index, item); owner.OnPageAdded(item); }
         protected override void RemoveItem(int index) { var p = this[index]; base.RemoveItem(index); owner.OnPageRemoved(p); }
         protected override void ClearItems() { var l = new XtraTabPage[Count]; CopyTo(l, 0); base.ClearItems(); foreach (var p in l) owner.OnPageRemoved(p); }
     }
@@ -112,7 +112,6 @@ namespace DevExpress.XtraTab
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event TabPageEventHandler Selected;
-        public event TabPageEventHandler Deselected;
 
         public XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -145,7 +144,7 @@ namespace DevExpress.XtraTab
             var changing = new TabPageChangingEventArgs(prev, page);
             SelectedPageChanging?.Invoke(this, changing);
             if (changing.Cancel) return;
-            if (prev != null) { prev.Visible = false; Deselected?.Invoke(this, new TabPageEventArgs(prev)); }
+            if (prev != null) prev.Visible = false;
             selected = page;
             if (page != null) { page.Bounds = PageBounds; page.Visible = true; page.BringToFront(); }
             Invalidate();

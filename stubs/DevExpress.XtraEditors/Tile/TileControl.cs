@@ -125,7 +125,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public void PerformItemClick() => Control?.RaiseItemClick(this);
         internal void RaiseClick(object sender, TileItemEventArgs e) => ItemClick?.Invoke(sender, e);
         internal void RaiseDoubleClick(object sender, TileItemEventArgs e) => ItemDoubleClick?.Invoke(sender, e);
     }

@@ -267,12 +267,6 @@ namespace DevExpress.XtraGrid.Drawing
         /// Repaints after a look change, but not from inside painting (CustomDrawCell handlers change formats there).
         internal void InvalidateOutsidePaint() { if (!painting) Invalidate(); }
 
-        internal int TopRow
-        {
-            get => FirstDisplayedScrollingRowIndex;
-            set { if (value >= 0 && value < RowCount) FirstDisplayedScrollingRowIndex = value; }
-        }
-
         internal void ShowFocus()
         {
             if (inUIChange) { Invalidate(); return; }
@@ -290,13 +284,6 @@ namespace DevExpress.XtraGrid.Drawing
             if (ci < 0 || ci >= ColumnCount) return;
             if (CurrentCellAddress.X != ci || CurrentCellAddress.Y != h)
                 try { CurrentCell = this[ci, h]; } catch (InvalidOperationException) { }
-        }
-
-        internal void MakeRowVisible(int rowHandle)
-        {
-            EnsureColumns();
-            if (rowHandle < 0 || rowHandle >= RowCount) return;
-            if (rowHandle < FirstDisplayedScrollingRowIndex || rowHandle >= FirstDisplayedScrollingRowIndex + DisplayedRowCount(false)) FirstDisplayedScrollingRowIndex = rowHandle;
         }
 
         internal void BestFit(GridColumn c)
@@ -587,7 +574,7 @@ namespace DevExpress.XtraGrid.Drawing
                 if ((DateTime.Now - lastIncremental).TotalMilliseconds > 1500) incremental = "";
                 incremental += e.KeyChar; lastIncremental = DateTime.Now;
                 for (int h = 0; h < view.RowCount; h++)
-                    if (view.GetRowCellDisplayText(h, c).StartsWith(incremental, StringComparison.CurrentCultureIgnoreCase)) { view.FocusedRowHandle = h; MakeRowVisible(h); break; }
+                    if (view.GetRowCellDisplayText(h, c).StartsWith(incremental, StringComparison.CurrentCultureIgnoreCase)) { view.FocusedRowHandle = h; break; }
                 e.Handled = true;
             }
             base.OnKeyPress(e);
@@ -609,7 +596,7 @@ namespace DevExpress.XtraGrid.Drawing
             EnsureColumns();
             int h = view.FocusedRowHandle, ci = IndexOf(view.FocusedColumn);
             if (h < 0 || ci < 0) return false;
-            MakeRowVisible(h);
+            ShowFocus();
             var r = GetCellDisplayRectangle(ci, h, false);
             if (r.Width <= 0 || r.Height <= 0) return false;
             editor.Font = RowFont;
@@ -678,8 +665,6 @@ namespace DevExpress.XtraGrid.Drawing
             grid.Visible = false;
             Controls.Add(grid);
             UpdateDetails();
-            MakeRowVisible(rowHandle);
-            PositionDetails();
         }
 
         internal void RemoveDetail(GridControl grid)

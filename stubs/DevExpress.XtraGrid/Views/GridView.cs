@@ -47,7 +47,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int GroupCount => 0;
         public int DetailVerticalIndent { get; set; }
-        public int TopRowIndex { get => host.table.TopRow; set => host.table.TopRow = value; }
 
         public event RowClickEventHandler RowClick;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -112,7 +111,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override bool IsFocusedView => host.table.ContainsFocus;
         public void BestFitColumns() { foreach (var c in VisibleOrder) host.table.BestFit(c); }
         public void BestFitColumns(bool applyAutoWidth) => BestFitColumns();
-        public void MakeRowVisible(int rowHandle) => host.table.MakeRowVisible(rowHandle);
         public void InvalidateRow(int rowHandle) => host.table.Invalidate();
         public void ShowFindPanel() => host.ShowFindPanel(true);
         public void HideFindPanel() => host.ShowFindPanel(false);
