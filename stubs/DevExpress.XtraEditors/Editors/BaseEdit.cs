@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; Tips.SetSuperTip(this, superTip); Tips.SetToolTip(this, toolTip); } }
         public SuperToolTip SuperTip { get => superTip; set { superTip = value; Tips.SetSuperTip(this, value); } }
         public string ToolTip { get => toolTip; set { toolTip = value; Tips.SetToolTip(this, value); } }
+        public string ToolTipTitle { get => Tips.GetTitle(this); set => Tips.SetTitle(this, value); }
         public bool ShowToolTips { get; set; } = true;
     }
 
