@@ -16,13 +16,11 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowFocus { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FixedWidth { get; set; }
-        public bool AllowSize { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool Printable { get; set; } = true;
+        public DefaultBoolean Printable { get; set; }
         public bool ShowCaption { get; set; } = true;
     }
 
@@ -33,21 +31,20 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; } = "";
         public string DisplayFormat { get; set; } = "";
         public object Tag { get; set; }
-        public object SummaryValue { get; internal set; }
 
         internal object Calculate(ColumnView view, GridColumn owner)
         {
-            if (SummaryType == SummaryItemType.None) return SummaryValue = null;
+            if (SummaryType == SummaryItemType.None) return null;
             var col = string.IsNullOrEmpty(FieldName) ? owner : view.Columns[FieldName] ?? owner;
             var values = Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, col)).Where(v => v != null && !(v is DBNull)).ToList();
             switch (SummaryType)
             {
-                case SummaryItemType.Count: return SummaryValue = view.RowCount;
-                case SummaryItemType.Sum: return SummaryValue = values.Sum(v => Convert.ToDecimal(v));
-                case SummaryItemType.Average: return SummaryValue = values.Count == 0 ? 0m : values.Average(v => Convert.ToDecimal(v));
-                case SummaryItemType.Min: return SummaryValue = values.Count == 0 ? null : values.Min();
-                case SummaryItemType.Max: return SummaryValue = values.Count == 0 ? null : values.Max();
-                default: return SummaryValue;
+                case SummaryItemType.Count: return view.RowCount;
+                case SummaryItemType.Sum: return values.Sum(v => Convert.ToDecimal(v));
+                case SummaryItemType.Average: return values.Count == 0 ? 0m : values.Average(v => Convert.ToDecimal(v));
+                case SummaryItemType.Min: return values.Count == 0 ? null : values.Min();
+                case SummaryItemType.Max: return values.Count == 0 ? null : values.Max();
+                default: return null;
             }
         }
 
@@ -78,7 +75,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; } = "";
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; view?.OnColumnsChanged(); } }
         public string Caption { get => caption ?? SplitName(fieldName); set { caption = value; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public int Width { get => width; set { width = Math.Max(value, MinWidth); Changed(); } }
@@ -93,9 +89,6 @@ namespace DevExpress.XtraGrid.Columns
         public UnboundColumnType UnboundType { get; set; }
         public ColumnView View => view;
         public int AbsoluteIndex => view == null ? -1 : view.Columns.IndexOf(this);
-        public int ColumnHandle => AbsoluteIndex;
-        public string GetCaption() => Caption;
-        public string GetTextCaption() => Caption;
 
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
         /// The editor that shows and edits the cells: the column's own, or one made for its value type.
@@ -160,7 +153,6 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public bool Resizable => OptionsColumn.AllowSize;
         public void BestFit() => view?.BestFitColumn(this);
 
         void Changed() => view?.OnLayoutChanged();
@@ -195,14 +187,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public void Add(GridColumn column) { List.Add(column); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName, string caption = null)
-        {
-            var c = AddField(fieldName);
-            if (caption != null) c.Caption = caption;
-            c.Visible = true;
-            return c;
-        }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public void Remove(GridColumn column) { if (List.Contains(column)) List.Remove(column); }
         public int IndexOf(GridColumn column) => List.IndexOf(column);

@@ -37,15 +37,14 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public RepositoryItemCollection ExternalRepository { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
+        /// When set, a row shows only the detail lists that the level tree names.
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public bool AllowRestoreSelectionAndFocusedRow { get; set; }
-        public BaseView DefaultView => mainView;
-        public BaseView FocusedView => mainView;
+        /// The view with the keyboard focus: an open detail view, else the main view.
+        public BaseView FocusedView => (mainView as GridView)?.ExpandedDetails.Select(d => d.Value.Grid).FirstOrDefault(g => g.ContainsFocus)?.FocusedView ?? mainView;
+        public DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
 
         public event EventHandler DataSourceChanged;
         public event KeyEventHandler ProcessGridKey;
@@ -95,12 +94,6 @@ namespace DevExpress.XtraGrid
         }
 
         public void RefreshDataSource() => mainView?.RefreshData();
-        public void ForceInitialize() { if (initializing) EndInit(); }
-        public void BeginUpdate() => mainView?.BeginUpdate();
-        public void EndUpdate() => mainView?.EndUpdate();
-        public void ShowPrintPreview() => mainView?.ShowPrintPreview();
-        public void Print() => mainView?.Print();
-        public void ExportToXlsx(string filePath) => mainView?.ExportToXlsx(filePath);
 
         public void BeginInit() { initializing = true; }
         public void EndInit()
@@ -157,7 +150,10 @@ namespace DevExpress.XtraGrid
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
         public bool Contains(BaseView view) => List.Contains(view);
         public void Remove(BaseView view) { if (List.Contains(view)) List.Remove(view); }
-        protected override void OnInsertComplete(int index, object value) { if (((BaseView)value).GridControl != grid) ((BaseView)value).GridControl = grid; }
+        bool keepGrid;
+        /// Lists an open detail view with its master's views; it keeps its own grid control.
+        internal void AddDetail(BaseView view) { keepGrid = true; try { Add(view); } finally { keepGrid = false; } }
+        protected override void OnInsertComplete(int index, object value) { if (!keepGrid && ((BaseView)value).GridControl != grid) ((BaseView)value).GridControl = grid; }
         public new IEnumerator<BaseView> GetEnumerator() => InnerList.Cast<BaseView>().ToList().GetEnumerator();
     }
 
@@ -166,11 +162,8 @@ namespace DevExpress.XtraGrid
     {
         public GridLevelNode() { Nodes = new GridLevelNodeCollection(this); }
         public string RelationName { get; set; } = "";
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; }
-        public GridLevelNode Parent { get; internal set; }
         internal GridControl Grid;
-        public bool HasChildren => Nodes.Count > 0;
     }
 
     public class GridLevelNodeCollection : CollectionBase, IEnumerable<GridLevelNode>
@@ -179,10 +172,9 @@ namespace DevExpress.XtraGrid
         internal GridLevelNodeCollection(GridLevelNode owner) { this.owner = owner; }
         public GridLevelNode this[int index] => (GridLevelNode)List[index];
         public GridLevelNode this[string relationName] => this.FirstOrDefault(n => n.RelationName == relationName);
-        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
         public void Add(GridLevelNode node) => List.Add(node);
         public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); }
-        protected override void OnInsertComplete(int index, object value) { ((GridLevelNode)value).Parent = owner; ((GridLevelNode)value).Grid = owner.Grid; }
+        protected override void OnInsertComplete(int index, object value) { ((GridLevelNode)value).Grid = owner.Grid; }
         public new IEnumerator<GridLevelNode> GetEnumerator() => InnerList.Cast<GridLevelNode>().ToList().GetEnumerator();
     }
 }
@@ -193,7 +185,7 @@ namespace DevExpress.XtraGrid.Controls
     public class GridControlNavigator
     {
         public AccessibleRole AccessibleRole { get; set; }
-        public bool AllowHtmlTextInToolTip { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public Padding Margin { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTipTitle { get; set; } = "";

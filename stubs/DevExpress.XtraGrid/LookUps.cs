@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public GridView View { get; set; } = new GridView();
-        public GridView PopupView => View;
         protected override BaseEdit NewEditor() => new GridLookUpEdit();
     }
 

@@ -20,7 +20,6 @@ namespace DevExpress.XtraGrid.Drawing
     {
         readonly GridView view;
         internal readonly GridTable table;
-        readonly Label caption = new Label { Dock = DockStyle.Top, Visible = false, TextAlign = ContentAlignment.MiddleCenter, Height = 24 };
         readonly Panel findPanel = new Panel { Dock = DockStyle.Top, Height = 30, Visible = false, Padding = new Padding(4) };
         readonly TextBox findBox = new TextBox { Dock = DockStyle.Fill };
         readonly Control footer = new FooterBar { Dock = DockStyle.Bottom, Height = 24, Visible = false };
@@ -40,7 +39,6 @@ namespace DevExpress.XtraGrid.Drawing
             Controls.Add(table);
             Controls.Add(footer);
             Controls.Add(findPanel);
-            Controls.Add(caption);
         }
 
         internal GridView View => view;
@@ -59,11 +57,7 @@ namespace DevExpress.XtraGrid.Drawing
 
         internal void SyncColumns()
         {
-            caption.Visible = view.OptionsView.ShowViewCaption;
-            caption.Text = view.ViewCaption;
-            if (view.Appearance.ViewCaption.Options.UseFont) caption.Font = view.Appearance.ViewCaption.Font;
             footer.Visible = view.OptionsView.ShowFooter;
-            if (view.OptionsFind.AlwaysVisible) ShowFindPanel(true);
             BackColor = table.BackgroundColor = view.Appearance.Empty.Options.UseBackColor ? view.Appearance.Empty.BackColor : SystemColors.Window;
             table.SyncColumns();
             footer.Invalidate();
@@ -78,7 +72,7 @@ namespace DevExpress.XtraGrid.Drawing
         internal GridHitInfo CalcHitInfo(Point p)
         {
             table.EnsureColumns();
-            var info = new GridHitInfo { View = view, HitPoint = p };
+            var info = new GridHitInfo { View = view };
             if (!table.Bounds.Contains(p)) { info.HitTest = footer.Visible && footer.Bounds.Contains(p) ? GridHitTest.Footer : GridHitTest.None; return info; }
             var ht = table.HitTest(p.X - table.Left, p.Y - table.Top);
             var col = ht.ColumnIndex >= 0 ? table.Columns[ht.ColumnIndex].Tag as GridColumn : null;
@@ -138,7 +132,8 @@ namespace DevExpress.XtraGrid.Drawing
             VirtualMode = true;
             AutoGenerateColumns = false;
             ReadOnly = true;
-            AllowUserToAddRows = AllowUserToDeleteRows = AllowUserToResizeRows = AllowUserToOrderColumns = false;
+            AllowUserToAddRows = AllowUserToDeleteRows = AllowUserToResizeRows = false;
+            AllowUserToOrderColumns = true;
             MultiSelect = false;
             SelectionMode = DataGridViewSelectionMode.CellSelect;
             EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -189,9 +184,9 @@ namespace DevExpress.XtraGrid.Drawing
                 tallRows.Clear();
                 var so = view.OptionsSelection;
                 if (so.MultiSelect && so.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
-                    Columns.Add(new DataGridViewCheckBoxColumn { Tag = SelectorTag, Width = so.CheckBoxSelectorColumnWidth > 0 ? so.CheckBoxSelectorColumnWidth : 30, HeaderText = "", Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable, FillWeight = 1, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+                    Columns.Add(new DataGridViewCheckBoxColumn { Tag = SelectorTag, Frozen = true, Width = so.CheckBoxSelectorColumnWidth > 0 ? so.CheckBoxSelectorColumnWidth : 30, HeaderText = "", Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable, FillWeight = 1, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
                 if (view.OptionsDetail.EnableMasterViewMode && view.OptionsView.ShowDetailButtons && (view.Properties.Cast<System.ComponentModel.PropertyDescriptor>().Any(Views.Base.ColumnView.IsDetailProperty) || (view.list as System.Data.DataView)?.Table.ChildRelations.Count > 0))
-                    Columns.Add(new DataGridViewTextBoxColumn { Tag = DetailTag, Width = 22, HeaderText = "", Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable, FillWeight = 1, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
+                    Columns.Add(new DataGridViewTextBoxColumn { Tag = DetailTag, Frozen = true, Width = 22, HeaderText = "", Resizable = DataGridViewTriState.False, SortMode = DataGridViewColumnSortMode.NotSortable, FillWeight = 1, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
                 foreach (var c in view.VisibleOrder)
                 {
                     var item = c.RealColumnEdit;
@@ -203,7 +198,7 @@ namespace DevExpress.XtraGrid.Drawing
                     dc.Width = Math.Max(dc.MinimumWidth, c.Width);
                     dc.FillWeight = Math.Max(1, Math.Min(c.Width, 1000));
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    dc.Resizable = c.OptionsColumn.AllowSize && view.OptionsCustomization.AllowColumnResizing ? DataGridViewTriState.True : DataGridViewTriState.False;
+                    dc.Resizable = DataGridViewTriState.True;
                     if (c.OptionsColumn.FixedWidth) dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                     var ha = c.AppearanceHeader.TextOptions.HAlignment;
@@ -218,11 +213,11 @@ namespace DevExpress.XtraGrid.Drawing
                 ScrollBars = h && v ? ScrollBars.Both : h ? ScrollBars.Horizontal : v ? ScrollBars.Vertical : ScrollBars.None;
                 var font = RowFont;
                 DefaultCellStyle.Font = font;
-                RowTemplate.Height = view.RowHeight > 0 ? view.RowHeight : font.Height + 8;
+                RowTemplate.Height = font.Height + 8;
                 var hf = view.Appearance.HeaderPanel.Options.UseFont ? view.Appearance.HeaderPanel.Font : font;
                 ColumnHeadersDefaultCellStyle.Font = hf;
-                ColumnHeadersHeight = Math.Max(20, view.ColumnPanelRowHeight > 0 ? view.ColumnPanelRowHeight : hf.Height + 10);
-                GridColor = view.Appearance.HorzLine.Options.UseBackColor ? view.Appearance.HorzLine.BackColor : SystemColors.ControlLight;
+                ColumnHeadersHeight = Math.Max(20, hf.Height + 10);
+                GridColor = SystemColors.ControlLight;
                 CellBorderStyle = view.OptionsView.ShowVerticalLines == DefaultBoolean.False ? (view.OptionsView.ShowHorizontalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.None : DataGridViewCellBorderStyle.SingleHorizontal)
                     : view.OptionsView.ShowHorizontalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.Single;
             }
@@ -253,9 +248,9 @@ namespace DevExpress.XtraGrid.Drawing
         string LayoutKey()
         {
             var o = view.OptionsView; var s = view.OptionsSelection;
-            return string.Join("|", o.ShowFooter, o.ShowIndicator, o.ShowColumnHeaders, o.ColumnAutoWidth, o.ShowViewCaption, o.ShowDetailButtons, o.ShowHorizontalLines, o.ShowVerticalLines,
-                s.MultiSelect, s.MultiSelectMode, s.CheckBoxSelectorColumnWidth, view.OptionsDetail.EnableMasterViewMode, view.HorzScrollVisibility, view.VertScrollVisibility, view.RowHeight,
-                view.Appearance.Row.Options.UseFont ? view.Appearance.Row.Font : null, view.Appearance.Empty.BackColor, view.OptionsFind.AlwaysVisible);
+            return string.Join("|", o.ShowFooter, o.ShowIndicator, o.ShowColumnHeaders, o.ColumnAutoWidth, o.ShowDetailButtons, o.ShowHorizontalLines, o.ShowVerticalLines,
+                s.MultiSelect, s.MultiSelectMode, s.CheckBoxSelectorColumnWidth, view.OptionsDetail.EnableMasterViewMode, view.HorzScrollVisibility, view.VertScrollVisibility,
+                view.Appearance.Row.Options.UseFont ? view.Appearance.Row.Font : null, view.Appearance.Empty.BackColor);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -295,7 +290,7 @@ namespace DevExpress.XtraGrid.Drawing
             {
                 int w = TextRenderer.MeasureText(g, c.Caption, ColumnHeadersDefaultCellStyle.Font ?? Font).Width + 24;
                 var font = RowFont;
-                int max = view.OptionsView.BestFitMaxRowCount > 0 ? Math.Min(view.RowCount, view.OptionsView.BestFitMaxRowCount) : view.RowCount;
+                int max = view.RowCount;
                 for (int h = 0; h < max; h++) w = Math.Max(w, TextRenderer.MeasureText(g, view.GetRowCellDisplayText(h, c), font).Width + 10);
                 c.Width = w;
                 Columns[i].Width = w;
@@ -438,13 +433,12 @@ namespace DevExpress.XtraGrid.Drawing
         {
             base.OnMouseUp(e);
             var he = ToHost(e);
-            view.RaiseMouseUp(he);
             Grid?.ForwardMouse(1, he);
         }
 
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); var he = ToHost(e); view.RaiseMouseMove(he); Grid?.ForwardMouse(2, he); }
         protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); view.RaiseMouseWheel(ToHost(e)); }
-        protected override void OnClick(EventArgs e) { base.OnClick(e); view.RaiseClick(e); Grid?.ForwardMouse(3, null); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); Grid?.ForwardMouse(3, null); }
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
@@ -457,14 +451,9 @@ namespace DevExpress.XtraGrid.Drawing
         {
             base.OnCellMouseClick(e);
             if (afterDoubleClick) { afterDoubleClick = false; return; }
-            if (e.RowIndex < 0)
-            {
-                if (e.Button == MouseButtons.Left) HeaderClick(e.ColumnIndex);
-                return;
-            }
-            if (e.RowIndex >= view.RowCount) return;
+            if (e.RowIndex < 0 || e.RowIndex >= view.RowCount) return;
             var me = ToHost(new MouseEventArgs(e.Button, 1, e.X + GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).X, e.Y + GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Y, 0));
-            var rc = new RowClickEventArgs(me, e.RowIndex, view.CalcHitInfo(me.Location));
+            var rc = new RowClickEventArgs(me, e.RowIndex);
             view.RaiseRowClick(rc);
             if (rc.Handled || e.Button != MouseButtons.Left || (ModifierKeys & (Keys.Control | Keys.Shift)) != 0) return;
             if (IsDetail(e.ColumnIndex)) { ToggleDetail(e.RowIndex); return; }
@@ -481,7 +470,13 @@ namespace DevExpress.XtraGrid.Drawing
             afterDoubleClick = true;
             var r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             var me = ToHost(new MouseEventArgs(e.Button, 2, e.X + r.X, e.Y + r.Y, 0));
-            view.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex, view.CalcHitInfo(me.Location)));
+            view.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex));
+        }
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnColumnHeaderMouseClick(e);
+            if (e.Button == MouseButtons.Left) HeaderClick(e.ColumnIndex);
         }
 
         void HeaderClick(int columnIndex)
@@ -492,7 +487,7 @@ namespace DevExpress.XtraGrid.Drawing
                 InvalidateColumn(columnIndex);
                 return;
             }
-            if (!(ColumnAt(columnIndex) is GridColumn c) || !view.OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            if (!(ColumnAt(columnIndex) is GridColumn c) || !view.OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var next = (ModifierKeys & Keys.Control) != 0 ? ColumnSortOrder.None : c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             if ((ModifierKeys & Keys.Shift) == 0) foreach (var o in view.SortedColumns.ToList()) if (o != c) o.SortOrder = ColumnSortOrder.None;
             c.SortOrder = next;
@@ -560,7 +555,7 @@ namespace DevExpress.XtraGrid.Drawing
             base.OnKeyDown(e);
         }
 
-        protected override void OnKeyUp(KeyEventArgs e) { view.RaiseKeyUp(e); if (!e.Handled) Grid?.ForwardKeyUp(e); if (!e.Handled) base.OnKeyUp(e); }
+        protected override void OnKeyUp(KeyEventArgs e) { Grid?.ForwardKeyUp(e); if (!e.Handled) base.OnKeyUp(e); }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
@@ -721,6 +716,24 @@ namespace DevExpress.XtraGrid.Drawing
         }
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PositionDetails(); RaiseScroll(); }
+        bool movePending;
+        /// A header dragged to a new place moves the column among the shown ones, then DragObjectDrop tells the view's handlers.
+        protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnDisplayIndexChanged(e);
+            if (syncing || movePending || !(e.Column.Tag is GridColumn)) return;
+            movePending = true;
+            BeginInvoke(new Action(() =>
+            {
+                movePending = false;
+                var order = Columns.Cast<DataGridViewColumn>().Where(c => c.Tag is GridColumn).OrderBy(c => c.DisplayIndex).Select(c => (GridColumn)c.Tag).ToList();
+                if (order.SequenceEqual(view.VisibleOrder)) return;
+                view.VisibleOrder.Clear();
+                view.VisibleOrder.AddRange(order);
+                view.RaiseDragObjectDrop(new Views.Base.DragObjectDropEventArgs());
+            }));
+        }
+
         protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
         {
             base.OnColumnWidthChanged(e);
@@ -750,7 +763,7 @@ namespace DevExpress.XtraGrid.Drawing
             try { base.OnBindingContextChanged(e); } finally { syncing = false; }
             ShowFocus();
         }
-        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); view.RaiseGotFocus(); Invalidate(); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); if (!ContainsFocus) view.RaiseLostFocus(); Invalidate(); }
         #endregion
 
@@ -759,12 +772,14 @@ namespace DevExpress.XtraGrid.Drawing
         {
             EnsureColumns();
             var l = new List<GridRowInfo>();
-            int first = FirstDisplayedScrollingRowIndex;
+            // The row under the top edge (Mono's FirstDisplayedScrollingRowIndex lags behind scrolling).
+            int first = HitTest(1, (ColumnHeadersVisible ? ColumnHeadersHeight : 0) + 1).RowIndex;
+            if (first < 0) first = FirstDisplayedScrollingRowIndex;
             if (first < 0) return l;
-            int n = DisplayedRowCount(true);
-            for (int h = first; h < Math.Min(RowCount, first + n); h++)
+            for (int h = first; h < RowCount; h++)
             {
                 var r = GetRowDisplayRectangle(h, true);
+                if (r.Height <= 0) break;
                 r.Offset(Left, Top);
                 l.Add(new GridRowInfo(h, r));
             }

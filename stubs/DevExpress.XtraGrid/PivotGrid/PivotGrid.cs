@@ -31,7 +31,7 @@ namespace DevExpress.XtraPivotGrid
         public string Caption { get => caption ?? DevExpress.XtraGrid.Columns.GridColumn.SplitName(FieldName); set => caption = value; }
         public string HeaderDisplayText => Caption;
         public PivotArea Area { get => area; set { if (area != value) AreaIndex = int.MaxValue; area = value; } }
-        public int AreaIndex { get; set; } = int.MaxValue;
+        internal int AreaIndex { get; set; } = int.MaxValue;
         public bool Visible { get => visible; set => visible = value; }
         public int Width { get; set; } = 100;
         public UnboundColumnType UnboundType { get; set; }
@@ -42,7 +42,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotTopValueType TopValueType { get; set; }
         public FormatInfo CellFormat { get; } = new FormatInfo();
         public FormatInfo TotalCellFormat { get; } = new FormatInfo();
-        public FormatInfo ValueFormat { get; } = new FormatInfo();
         public object Tag { get; set; }
         internal bool IsCalculated => !string.IsNullOrEmpty(UnboundExpression);
     }
@@ -65,7 +64,7 @@ namespace DevExpress.XtraPivotGrid
         IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
     }
 
-    public class PivotGridOptionsLayoutColumns { public bool RemoveOldColumns { get; set; } = true; public bool AddNewColumns { get; set; } = true; public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } }
+    public class PivotGridOptionsLayoutColumns { public bool RemoveOldColumns { get; set; } = true; }
     public class PivotGridOptionsLayout
     {
         public PivotGridOptionsLayoutColumns Columns { get; } = new PivotGridOptionsLayoutColumns();
@@ -77,8 +76,6 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridOptionsView
     {
         public bool ShowGrandTotalsForSingleValues { get; set; }
-        public bool ShowColumnGrandTotals { get; set; } = true;
-        public bool ShowRowGrandTotals { get; set; } = true;
     }
     public class PivotGridAppearances
     {
@@ -192,10 +189,10 @@ namespace DevExpress.XtraPivotGrid
         {
             var rowF = GetFieldsByArea(PivotArea.RowArea); var colF = GetFieldsByArea(PivotArea.ColumnArea); var dataF = GetFieldsByArea(PivotArea.DataArea);
             var rows = list?.Cast<object>().ToList() ?? new List<object>();
-            string Key(object r, List<PivotGridField> fs) => string.Join("\u0001", fs.Select(f => f.ValueFormat.IsEmpty ? Convert.ToString(Value(r, f)) : f.ValueFormat.GetDisplayText(Value(r, f))));
+            string Key(object r, List<PivotGridField> fs) => string.Join("\u0001", fs.Select(f => Convert.ToString(Value(r, f))));
             var rowKeys = rows.Select(r => Key(r, rowF)).Distinct().OrderBy(k => k, StringComparer.CurrentCulture).ToList();
             var colKeys = rows.Select(r => Key(r, colF)).Distinct().OrderBy(k => k, StringComparer.CurrentCulture).ToList();
-            bool colTotals = colF.Count > 0 && OptionsView.ShowRowGrandTotals, rowTotals = OptionsView.ShowColumnGrandTotals && rowF.Count > 0;
+            bool colTotals = colF.Count > 0, rowTotals = rowF.Count > 0;
             table.SuspendLayout();
             table.Rows.Clear(); table.Columns.Clear();
             foreach (var f in rowF) table.Columns.Add("r" + table.ColumnCount, f.Caption);
@@ -319,7 +316,7 @@ namespace DevExpress.XtraPivotGrid
             foreach (var e in x.Elements("Field"))
             {
                 var f = Fields.FirstOrDefault(o => o.Name == (string)e.Attribute("Name")) ?? Fields[(string)e.Attribute("FieldName")];
-                if (f == null) { if (!OptionsLayout.Columns.AddNewColumns) continue; Fields.Add(f = new PivotGridField { Name = (string)e.Attribute("Name"), FieldName = (string)e.Attribute("FieldName") }); }
+                if (f == null) { Fields.Add(f = new PivotGridField { Name = (string)e.Attribute("Name"), FieldName = (string)e.Attribute("FieldName") }); }
                 f.Caption = (string)e.Attribute("Caption");
                 f.Area = E<PivotArea>(e, "Area"); f.AreaIndex = (int)e.Attribute("AreaIndex"); f.Visible = (bool)e.Attribute("Visible");
                 f.SummaryType = E<PivotSummaryType>(e, "SummaryType"); f.SummaryDisplayType = E<PivotSummaryDisplayType>(e, "SummaryDisplayType"); f.TopValueType = E<PivotTopValueType>(e, "TopValueType");
@@ -340,6 +337,8 @@ namespace DevExpress.XtraPivotGrid
         public void ShowPrintPreview() => DevExpress.XtraGrid.Views.Printing.TablePrinter.ShowPreview(FindForm(), Text, PrintTable());
         public void Print() => DevExpress.XtraGrid.Views.Printing.TablePrinter.Print(Text, PrintTable());
         public void ExportToXlsx(string filePath) => DevExpress.XtraGrid.Views.Printing.TablePrinter.ExportToXlsx(filePath, PrintTable());
+        public void ExportToPdf(string filePath) => DevExpress.XtraGrid.Views.Printing.TablePrinter.ExportToPdf(filePath, Text, PrintTable());
+        public void ExportToCsv(string filePath) => DevExpress.XtraGrid.Views.Printing.TablePrinter.ExportToCsv(filePath, PrintTable());
     }
 
     /// Reckons a field expression: [Field], numbers, 'text', + - * /, comparisons, Iif(c, a, b) and, on groups, Sum/Count/Avg/Min/Max(...).

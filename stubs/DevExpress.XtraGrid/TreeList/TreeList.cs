@@ -22,15 +22,12 @@ namespace DevExpress.XtraTreeList
     {
         public bool Editable { get; set; } = true;
         public bool AllowRecursiveNodeChecking { get; set; }
-        public bool ReadOnly { get; set; }
     }
     public class TreeListOptionsView
     {
         public bool ShowButtons { get; set; } = true;
         public bool ShowCaption { get; set; }
-        public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
         public NodeCheckBoxStyle RootCheckBoxStyle { get; set; }
     }
@@ -41,8 +38,7 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; }
+        public FocusedNodeChangedEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
@@ -81,7 +77,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumnCollection Columns { get; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
-        public object RootValue { get; set; }
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
         public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
@@ -89,7 +84,6 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new TreeListOptionsScrollAnnotations();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public string Caption { get; set; } = "";
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
@@ -120,7 +114,7 @@ namespace DevExpress.XtraTreeList
             foreach (var n in nodes)
             {
                 var pk = parent?.GetValue(n.Row);
-                if (pk != null && !Equals(pk, RootValue) && byKey.TryGetValue(pk, out var p) && p != n) p.Nodes.Add(n); else Nodes.Add(n);
+                if (pk != null && byKey.TryGetValue(pk, out var p) && p != n) p.Nodes.Add(n); else Nodes.Add(n);
             }
             foreach (var n in AllNodes()) n.expanded = expanded.Contains(n.GetValue(KeyFieldName) ?? new object());
             ApplyFind();
@@ -159,7 +153,6 @@ namespace DevExpress.XtraTreeList
             set { findFilterText = value ?? ""; if (findBox.Text != findFilterText) findBox.Text = findFilterText; ApplyFind(); }
         }
         public void ShowFindPanel() { findBox.Visible = true; findBox.Focus(); }
-        public void HideFindPanel() { findBox.Visible = false; FindFilterText = ""; }
 
         public TreeListNode FocusedNode { get => focusedNode; set => SetFocusedNode(value, false); }
         internal void SetFocusedNode(TreeListNode node, bool force)
@@ -169,24 +162,20 @@ namespace DevExpress.XtraTreeList
             var old = focusedNode;
             focusedNode = node;
             table.ShowFocus();
-            if (old != node) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+            if (old != node) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(node));
         }
 
         public TreeListColumn FocusedColumn { get => focusedColumn ?? Columns.VisibleColumns.FirstOrDefault(); set { focusedColumn = value; table.ShowFocus(); } }
 
         public object GetRow(int nodeId) => list != null && nodeId >= 0 && nodeId < list.Count ? list[nodeId] : null;
         public object GetFocusedRow() => focusedNode == null ? null : GetRow(focusedNode.Id);
-        public object GetFocusedRowCellValue(string fieldName) => focusedNode?.GetValue(fieldName);
         public TreeListNode FindNodeByFieldValue(string fieldName, object value) => AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), value));
-        public TreeListNode FindNodeByID(int nodeId) => AllNodes().FirstOrDefault(n => n.Id == nodeId);
         public void ExpandAll() { foreach (var n in AllNodes()) n.expanded = true; ApplyFind(); }
         public void CollapseAll() { foreach (var n in AllNodes()) n.expanded = false; ApplyFind(); if (focusedNode != null && !shown.Contains(focusedNode)) SetFocusedNode(focusedNode.RootNode, false); }
-        public void MoveFirst() => FocusedNode = shown.FirstOrDefault();
         public void MoveLast() => FocusedNode = shown.LastOrDefault();
         public void RefreshNode(TreeListNode node) => table.Invalidate();
         public TreeListHitInfo CalcHitInfo(Point p) => table.HitInfo(p);
         public void ShowEditor() => table.ShowEditor();
-        public void CloseEditor() => table.EndEdit();
 
         internal bool Validate(TreeListColumn column, ref object value)
         {
@@ -227,7 +216,7 @@ namespace DevExpress.XtraTreeList
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             }
 
-            int CheckOffset(TreeListNode n) => tree.OptionsView.ShowCheckBoxes || tree.OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check
+            int CheckOffset(TreeListNode n) => tree.OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check
                 || (n.ParentNode == null && tree.OptionsView.RootCheckBoxStyle == NodeCheckBoxStyle.Check) ? 18 : 0;
             int TextStart(TreeListNode n) => n.Level * Indent + (tree.OptionsView.ShowButtons ? Indent : 4);
 
@@ -244,7 +233,6 @@ namespace DevExpress.XtraTreeList
                         foreach (var c in cols) Columns.Add(new DataGridViewTextBoxColumn { Tag = c, HeaderText = c.Caption, FillWeight = Math.Max(1, Math.Min(c.Width, 1000)), SortMode = DataGridViewColumnSortMode.NotSortable });
                     }
                     RowCount = ColumnCount == 0 ? 0 : tree.shown.Count;
-                    ColumnHeadersVisible = tree.OptionsView.ShowColumns;
                     RowHeadersVisible = tree.OptionsView.ShowIndicator;
                     ShowFocusCore();
                 }
@@ -305,7 +293,8 @@ namespace DevExpress.XtraTreeList
                 base.OnCellPainting(e);
                 if (e.RowIndex < 0 || e.RowIndex >= tree.shown.Count || e.ColumnIndex != 0) return;
                 var n = tree.shown[e.RowIndex];
-                e.PaintBackground(e.ClipBounds, true);
+                bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
+                using (var bg = new SolidBrush(sel ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(bg, e.CellBounds);
                 var r = e.CellBounds;
                 int x = r.X + n.Level * Indent;
                 if (tree.OptionsView.ShowButtons && n.HasChildren)
@@ -323,7 +312,6 @@ namespace DevExpress.XtraTreeList
                         n.CheckState == CheckState.Checked ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : n.CheckState == CheckState.Indeterminate ? System.Windows.Forms.VisualStyles.CheckBoxState.MixedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
                     tx += CheckOffset(n);
                 }
-                bool sel = (e.State & DataGridViewElementStates.Selected) != 0;
                 TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, new Rectangle(tx, r.Y, Math.Max(0, r.Right - tx), r.Height),
                     sel ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
@@ -359,7 +347,7 @@ namespace DevExpress.XtraTreeList
 
             internal void ShowEditor()
             {
-                if (!tree.OptionsBehavior.Editable || tree.OptionsBehavior.ReadOnly || !(tree.FocusedColumn?.OptionsColumn.AllowEdit ?? false) || CurrentCell == null) return;
+                if (!tree.OptionsBehavior.Editable || !(tree.FocusedColumn?.OptionsColumn.AllowEdit ?? false) || CurrentCell == null) return;
                 BeginEdit(true);
             }
 
@@ -387,20 +375,16 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public int Id { get; }
         public TreeListNodes Nodes { get; }
-        public TreeListNode ParentNode { get; internal set; }
-        public TreeList TreeList => tree;
+        internal TreeListNode ParentNode { get; set; }
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
         public bool HasChildren => Nodes.Count > 0;
         public bool Visible { get => visible; set { visible = value; tree.ApplyFind(); } }
-        public TreeListNode RootNode => ParentNode == null ? this : ParentNode.RootNode;
-        public bool Focused => tree.FocusedNode == this;
-        public object Tag { get; set; }
+        internal TreeListNode RootNode => ParentNode == null ? this : ParentNode.RootNode;
         internal object Row => tree.GetRow(Id);
 
         public bool Expanded { get => expanded; set { if (expanded == value) return; expanded = value; tree.ApplyFind(); } }
         public void Expand() => Expanded = true;
         public void Collapse() => Expanded = false;
-        public void ExpandAll() { foreach (var n in Self()) n.expanded = true; tree.ApplyFind(); }
 
         public bool Checked { get => checkState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
 
@@ -420,9 +404,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public object GetValue(string fieldName) { var pd = tree.props.Find(fieldName ?? "", true); var r = Row; return pd == null || r == null ? null : pd.GetValue(r); }
         public object GetValue(TreeListColumn column) => GetValue(column?.FieldName);
-        public void SetValue(string fieldName, object value) { var pd = tree.props.Find(fieldName ?? "", true); if (pd != null && Row != null) pd.SetValue(Row, value); tree.RefreshNode(this); }
         public string GetDisplayText(TreeListColumn column) { var v = GetValue(column); return column.Format.IsEmpty ? (v == null || v is DBNull ? "" : Convert.ToString(v)) : column.Format.GetDisplayText(v); }
-        public string GetDisplayText(string fieldName) => Convert.ToString(GetValue(fieldName));
 
         internal IEnumerable<TreeListNode> Self() => new[] { this }.Concat(Nodes.SelectMany(n => n.Self()));
     }
@@ -434,9 +416,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(TreeList tree, TreeListNode owner) { this.tree = tree; this.owner = owner; }
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
-        public TreeListNode FirstNode => list.FirstOrDefault();
-        public TreeListNode LastNode => list.LastOrDefault();
-        public TreeListNode ParentNode => owner;
         internal void Add(TreeListNode n) { n.ParentNode = owner; list.Add(n); }
         internal void Clear() => list.Clear();
         public IEnumerator<TreeListNode> GetEnumerator() => list.GetEnumerator();
@@ -472,11 +451,7 @@ namespace DevExpress.XtraTreeList.Columns
         public int Count => list.Count;
         public TreeListColumn this[int index] => list[index];
         public TreeListColumn this[string fieldName] => list.FirstOrDefault(c => c.FieldName == fieldName) ?? list.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
-        public TreeListColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public void Add(TreeListColumn c) { c.tree = tree; list.Add(c); tree.ApplyFind(); }
-        public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
-        public TreeListColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
-        public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
         public void Clear() { list.Clear(); tree.ApplyFind(); }
         internal IEnumerable<TreeListColumn> VisibleColumns => list.Where(c => c.Visible).OrderBy(c => c.SortKey);
         public IEnumerator<TreeListColumn> GetEnumerator() => list.GetEnumerator();

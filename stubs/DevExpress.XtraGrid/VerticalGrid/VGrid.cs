@@ -23,7 +23,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public string Caption { get => caption ?? DevExpress.XtraGrid.Columns.GridColumn.SplitName(fieldName); set { caption = value; row?.Changed(); } }
         /// The shown value when the grid has no data source.
         public object Value { get; set; }
-        public RepositoryItem RowEdit { get; set; }
         public bool ReadOnly { get; set; }
         public FormatInfo Format { get; } = new FormatInfo();
     }
@@ -80,7 +79,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public GetCustomRowCellEditEventArgs(BaseRow row, int recordIndex, RepositoryItem item) { Row = row; RecordIndex = recordIndex; RepositoryItem = item; }
         public BaseRow Row { get; }
         public int RecordIndex { get; }
-        public int CellIndex => 0;
         public RepositoryItem RepositoryItem { get; set; }
     }
     public delegate void GetCustomRowCellEditEventHandler(object sender, GetCustomRowCellEditEventArgs e);
@@ -90,7 +88,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public GetCustomRowCellStyleEventArgs(BaseRow row, int recordIndex, AppearanceObject appearance) { Row = row; RecordIndex = recordIndex; Appearance = appearance; }
         public BaseRow Row { get; }
         public int RecordIndex { get; }
-        public int CellIndex => 0;
         public AppearanceObject Appearance { get; }
     }
     public delegate void GetCustomRowCellStyleEventHandler(object sender, GetCustomRowCellStyleEventArgs e);
@@ -141,7 +138,6 @@ namespace DevExpress.XtraVerticalGrid
         public VGridAppearanceCollection Appearance { get; } = new VGridAppearanceCollection();
         public int RecordWidth { get; set; } = 100;
         public int RowHeaderWidth { get; set; } = 100;
-        public int RecordCount => list?.Count ?? 1;
         public event GetCustomRowCellEditEventHandler CustomRecordCellEdit;
         public event GetCustomRowCellStyleEventHandler RecordCellStyle;
 
@@ -198,20 +194,11 @@ namespace DevExpress.XtraVerticalGrid
             finally { syncing = false; }
         }
 
-        public object GetCellValue(BaseRow row, int recordIndex)
+        internal object GetCellValue(BaseRow row, int recordIndex)
         {
             if (list == null) return row.Properties.Value;
             var pd = props.Find(row.Properties.FieldName, true);
             return pd == null || recordIndex < 0 || recordIndex >= list.Count ? null : pd.GetValue(list[recordIndex]);
-        }
-
-        public void SetCellValue(BaseRow row, int recordIndex, object value)
-        {
-            if (list == null) { row.Properties.Value = value; SyncRows(); return; }
-            var pd = props.Find(row.Properties.FieldName, true);
-            if (pd == null || pd.IsReadOnly || recordIndex < 0 || recordIndex >= list.Count) return;
-            pd.SetValue(list[recordIndex], ColumnView.ConvertTo(value, pd.PropertyType, list[recordIndex] is System.Data.DataRowView));
-            SyncRows();
         }
 
         void WriteCell(int rowIndex, int record, object value)
@@ -246,7 +233,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (e.RowIndex >= shown.Count || e.ColumnIndex < 1) return;
             var row = shown[e.RowIndex];
-            var ce = new GetCustomRowCellEditEventArgs(row, e.ColumnIndex - 1, row.Properties.RowEdit);
+            var ce = new GetCustomRowCellEditEventArgs(row, e.ColumnIndex - 1, null);
             CustomRecordCellEdit?.Invoke(this, ce);
             if (ce.RepositoryItem == null) return;
             e.Cancel = true;

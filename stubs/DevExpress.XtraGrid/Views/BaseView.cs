@@ -28,29 +28,21 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; } = "";
         public string ViewCaption { get; set; } = "";
         public string LevelName { get; internal set; } = "";
-        public BaseView ParentView { get; internal set; }
-        public int SourceRowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public bool IsDetailView => ParentView != null;
         public BorderStyles BorderStyle { get; set; }
         public int DetailHeight { get; set; } = 350;
         public object Tag { get; set; }
         public bool IsLoading => initializing;
 
-        public event EventHandler Click, DoubleClick, GotFocus, LostFocus, DataSourceChanged;
-        public event KeyEventHandler KeyDown, KeyUp;
+        public event EventHandler DoubleClick, LostFocus;
+        public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
-        public event MouseEventHandler MouseDown, MouseUp, MouseMove, MouseWheel;
+        public event MouseEventHandler MouseDown, MouseMove, MouseWheel;
 
-        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
-        internal void RaiseGotFocus() => GotFocus?.Invoke(this, EventArgs.Empty);
         internal void RaiseLostFocus() => LostFocus?.Invoke(this, EventArgs.Empty);
-        internal void RaiseDataSourceChanged() => DataSourceChanged?.Invoke(this, EventArgs.Empty);
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
-        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
         internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
         internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
-        internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
         internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
         internal void RaiseMouseWheel(MouseEventArgs e) => MouseWheel?.Invoke(this, e);
 
@@ -60,11 +52,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public abstract void RefreshData();
         public virtual void LayoutChanged() { }
         public virtual void Focus() { }
-        public virtual bool IsFocusedView => false;
         public void BeginUpdate() { updating++; }
         public void EndUpdate() { if (--updating <= 0) { updating = 0; LayoutChanged(); } }
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() { updating = Math.Max(0, updating - 1); RefreshData(); }
         internal int updating;
 
         public virtual void SaveLayoutToStream(Stream stream) { }
@@ -75,12 +64,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void ShowPrintPreview() { }
         public virtual void Print() { }
         public virtual void ExportToXlsx(string filePath) { }
-    }
-
-    public class ColumnEventArgs : EventArgs
-    {
-        public ColumnEventArgs(GridColumn column) { Column = column; }
-        public GridColumn Column { get; }
+        public virtual void ExportToPdf(string filePath) { }
+        public virtual void ExportToCsv(string filePath) { }
     }
 
     public class RowEventArgs : EventArgs
@@ -106,8 +91,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
@@ -120,8 +104,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedColumnChangedEventArgs : EventArgs
     {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
-        public GridColumn PrevFocusedColumn { get; }
+        public FocusedColumnChangedEventArgs(GridColumn focusedColumn) { FocusedColumn = focusedColumn; }
         public GridColumn FocusedColumn { get; }
     }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
@@ -134,13 +117,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; }
         public object CellValue { get; protected set; }
     }
-
-    public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
-    {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, object cellValue, RepositoryItem item) : base(rowHandle, column, cellValue) { RepositoryItem = item; }
-        public RepositoryItem RepositoryItem { get; set; }
-    }
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
     /// Lets a handler paint a cell, or change its text and colours before it is painted.
     public class RowCellCustomDrawEventArgs : CustomRowCellEventArgs
@@ -161,42 +137,16 @@ namespace DevExpress.XtraGrid.Views.Base
     /// Values of an unbound column: asked for (IsGetData) or handed back after an edit (IsSetData).
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
-        { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGetData; }
+        public CustomColumnDataEventArgs(GridColumn column, object row, object value, bool isGetData) { Column = column; Row = row; Value = value; IsGetData = isGetData; }
         public GridColumn Column { get; }
-        public int ListSourceRowIndex { get; }
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
-    public class CustomColumnDisplayTextEventArgs : EventArgs
-    {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
-        { Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; DisplayText = displayText; }
-        public GridColumn Column { get; }
-        public int ListSourceRowIndex { get; }
-        public object Value { get; }
-        public string DisplayText { get; set; }
-    }
-    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-
     /// A column header dragged and dropped to a new place (or out of the view).
-    public class DragObjectDropEventArgs : EventArgs
-    {
-        public DragObjectDropEventArgs(object dragObject, object dropInfo) { DragObject = dragObject; DropInfo = dropInfo; }
-        public object DragObject { get; }
-        public object DropInfo { get; }
-    }
+    public class DragObjectDropEventArgs : EventArgs { }
     public delegate void DragObjectDropEventHandler(object sender, DragObjectDropEventArgs e);
 
-    public class ValidateRowEventArgs : RowObjectEventArgs
-    {
-        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; } = "";
-    }
-    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 }

@@ -57,12 +57,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event SelectionChangedEventHandler SelectionChanged;
         public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor, HiddenEditor, StartSorting, EndSorting, ColumnFilterChanged;
+        public event EventHandler ShownEditor, StartSorting, EndSorting;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
-        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
-        public event ValidateRowEventHandler ValidateRow;
         public event DragObjectDropEventHandler DragObjectDrop;
 
         #region data
@@ -79,11 +76,10 @@ namespace DevExpress.XtraGrid.Views.Base
             unboundValues.Clear();
             selection.Clear();
             if (list is IBindingList bl) bl.ListChanged += OnListChanged;
-            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && list != null) PopulateColumns();
+            if (Columns.Count == 0 && list != null) PopulateColumns();
             BuildRows();
             SetFocusedRowCore(RowCount > 0 ? 0 : GridControl.InvalidRowHandle, true);
             OnDataChanged(true);
-            RaiseDataSourceChanged();
         }
 
         static IList ResolveList(object ds, string member)
@@ -138,7 +134,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsUnbound(col))
             {
                 unboundValues.TryGetValue((listIndex, col), out var stored);
-                var e = new CustomColumnDataEventArgs(col, listIndex, row, stored, true);
+                var e = new CustomColumnDataEventArgs(col, row, stored, true);
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value;
             }
@@ -153,7 +149,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsUnbound(col))
             {
                 unboundValues[(listIndex, col)] = value;
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(col, listIndex, row, value, false));
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(col, row, value, false));
                 return;
             }
             var pd = GetDescriptor(col?.FieldName ?? field);
@@ -264,10 +260,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         #region values
         public object GetRow(int rowHandle) => ListRow(ListIndex(rowHandle));
-        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(focusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(focusedRowHandle);
-        public int GetDataSourceRowIndex(int rowHandle) => ListIndex(rowHandle);
         public int GetFocusedDataSourceRowIndex() => ListIndex(focusedRowHandle);
 
         /// Whether the focused row reports an error for one of its shown columns (IDataErrorInfo, or a DataRow's column errors).
@@ -280,16 +273,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 return row is IDataErrorInfo ei && VisibleOrder.Any(c => !string.IsNullOrEmpty(ei[c.FieldName]));
             }
         }
-        public int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
+        internal int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsGroupRow(int rowHandle) => rowHandle < 0 && rowHandle > GridControl.AutoFilterRowHandle;
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetListValue(ListIndex(rowHandle), column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetListValue(ListIndex(rowHandle), Columns.ColumnByFieldName(fieldName), fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
-        public object GetFocusedValue() => focusedColumn == null ? null : GetFocusedRowCellValue(focusedColumn);
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => GetDisplayText(GetRowCellValue(rowHandle, column), column, ListIndex(rowHandle));
         public string GetRowCellDisplayText(int rowHandle, string fieldName)
@@ -299,7 +290,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
-        public string GetFocusedDisplayText() => focusedColumn == null ? "" : GetFocusedRowCellDisplayText(focusedColumn);
 
         /// Text of a value in a column: the column's format, else its editor's text, else the value itself.
         internal string GetDisplayText(object value, GridColumn column, int listIndex)
@@ -310,12 +300,6 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (column.ColumnEdit != null) text = column.ColumnEdit.GetDisplayText(value);
             else if (value is DateTime d) text = d.TimeOfDay == TimeSpan.Zero ? d.ToString("d") : d.ToString("g");
             else text = value == null || value is DBNull ? "" : Convert.ToString(value);
-            if (CustomColumnDisplayText != null && column != null)
-            {
-                var e = new CustomColumnDisplayTextEventArgs(column, listIndex, value, text);
-                CustomColumnDisplayText(this, e);
-                text = e.DisplayText;
-            }
             return text ?? "";
         }
 
@@ -336,7 +320,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focusedRowHandle, column, value);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focusedRowHandle, fieldName, value);
-        public void SetFocusedValue(object value) { if (focusedColumn != null) SetFocusedRowCellValue(focusedColumn, value); }
 
         /// Handle of the first row that holds this object, or InvalidRowHandle.
         public int FindRow(object row)
@@ -373,7 +356,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var prev = focusedColumn;
                 focusedColumn = value;
                 OnFocusChanged();
-                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value));
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(value));
             }
         }
 
@@ -393,7 +376,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 else if ((modifiers & Keys.Control) == 0 || !fromUser) { selectionAnchor = h; SetSelection(new[] { ListIndex(h) }); }
             }
             OnFocusChanged();
-            if (prev != h) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
+            if (prev != h) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(h));
             FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(h, obj));
         }
 
@@ -441,16 +424,11 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseSelectionChanged(CollectionChangeAction.Remove, rowHandle);
         }
         public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { if (IsMultiSelect) SelectRangeCore(startRowHandle, endRowHandle, false); }
         public void SelectAll() { if (IsMultiSelect) SetSelection(rows); }
         public void ClearSelection() { if (IsMultiSelect) SetSelection(new int[0]); }
 
-        public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = rows.Count - 1;
-        public void MoveLastVisible() => MoveLast();
         public void MoveNext() { if (focusedRowHandle < rows.Count - 1) FocusedRowHandle = focusedRowHandle + 1; }
-        public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
-        public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, focusedRowHandle + delta);
         public bool IsFirstRow => focusedRowHandle == 0;
         public bool IsLastRow => focusedRowHandle >= 0 && focusedRowHandle == rows.Count - 1;
         public bool IsLastVisibleRow => IsLastRow;
@@ -467,15 +445,9 @@ namespace DevExpress.XtraGrid.Views.Base
             EndSorting?.Invoke(this, EventArgs.Empty);
         }
 
-        public void ClearSorting()
-        {
-            foreach (var c in SortedColumns.ToList()) c.SortOrder = ColumnSortOrder.None;
-        }
-
         public bool ActiveFilterEnabled { get => activeFilterEnabled; set { if (activeFilterEnabled == value) return; activeFilterEnabled = value; FilterChanged(); } }
         public CriteriaOperator ActiveFilterCriteria { get => activeFilter; set { activeFilter = value; FilterChanged(); } }
         public string ActiveFilterString { get => activeFilter?.ToString() ?? ""; set => ActiveFilterCriteria = CriteriaOperator.Parse(value); }
-        public void ClearColumnsFilter() => ActiveFilterCriteria = null;
 
         /// Shows only the rows where every word (or the whole "quoted" text) is found in a searched column.
         public string FindFilterText
@@ -489,7 +461,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (initializing) return;
             RefreshData();
-            ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
         }
         #endregion
 
@@ -499,21 +470,10 @@ namespace DevExpress.XtraGrid.Views.Base
         internal int editingRowHandle = GridControl.InvalidRowHandle;
 
         public bool IsEditing => activeEditor != null;
-        public BaseEdit ActiveEditor => activeEditor;
-        public object EditingValue { get => activeEditor?.EditValue; set { if (activeEditor != null) activeEditor.EditValue = value; } }
+        internal BaseEdit ActiveEditor => activeEditor;
 
         internal bool CanEdit(GridColumn c) => c != null && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly
             && (IsUnbound(c) || GetDescriptor(c)?.IsReadOnly == false);
-
-        /// The repository item that edits a cell: CustomRowCellEdit's choice, else the column's.
-        internal RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
-        {
-            var item = column.RealColumnEdit;
-            if (CustomRowCellEdit == null) return item;
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), item);
-            CustomRowCellEdit(this, e);
-            return e.RepositoryItem ?? item;
-        }
 
         internal virtual RepositoryItem CreateDefaultEdit(GridColumn c)
         {
@@ -525,8 +485,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ShowEditor() => ShowEditorCore(null);
         public void ShowEditorByMouse() => ShowEditorCore(null);
-        public void ShowEditorByKey(KeyEventArgs e) => ShowEditorCore(null);
-        public void ShowEditorByKeyPress(KeyPressEventArgs e) => ShowEditorCore(e.KeyChar);
+        internal void ShowEditorByKeyPress(KeyPressEventArgs e) => ShowEditorCore(e.KeyChar);
 
         internal void ShowEditorCore(char? firstChar)
         {
@@ -534,7 +493,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var ce = new CancelEventArgs();
             ShowingEditor?.Invoke(this, ce);
             if (ce.Cancel) return;
-            var item = GetRowCellRepositoryItem(focusedRowHandle, focusedColumn);
+            var item = focusedColumn.RealColumnEdit;
             var editor = item.CreateEditor();
             editor.EditValue = GetRowCellValue(focusedRowHandle, focusedColumn);
             editingColumn = focusedColumn;
@@ -554,7 +513,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void RemoveEditor(BaseEdit editor) { }
 
         /// Checks the editor's value with ValidatingEditor and writes it to the cell; false keeps the editor open.
-        public bool PostEditor()
+        internal bool PostEditor()
         {
             if (activeEditor == null) return true;
             var value = activeEditor.EditValue;
@@ -570,24 +529,16 @@ namespace DevExpress.XtraGrid.Views.Base
             return false;
         }
 
-        public void HideEditor()
+        internal void HideEditor()
         {
             var ed = activeEditor;
             if (ed == null) return;
             activeEditor = null;
             ed.EditValueChanged -= OnEditorValueChanging;
             RemoveEditor(ed);
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
-        public void CloseEditor() { if (PostEditor()) HideEditor(); }
-        public bool UpdateCurrentRow()
-        {
-            CloseEditor();
-            var e = new ValidateRowEventArgs(focusedRowHandle, GetFocusedRow());
-            ValidateRow?.Invoke(this, e);
-            return e.Valid;
-        }
+        internal void CloseEditor() { if (PostEditor()) HideEditor(); }
         #endregion
 
         #region layout

@@ -41,11 +41,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int HorzScrollStep { get; set; } = 3;
         public int FixedLineWidth { get; set; } = 2;
         public int GroupRowHeight { get; set; } = -1;
-        public int RowHeight { get; set; } = -1;
-        public int RowSeparatorHeight { get; set; }
-        public int IndicatorWidth { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int GroupCount => 0;
         public int DetailVerticalIndent { get; set; }
 
         public event RowClickEventHandler RowClick;
@@ -53,7 +48,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowStyleEventHandler RowStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event ScrollBarCustomDrawEventHandler CustomDrawScroll;
-        public event CustomMasterRowEventHandler MasterRowExpanded, MasterRowCollapsed;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
         public event MasterRowEmptyEventHandler MasterRowEmpty;
 
         internal bool HasCustomDrawCell => CustomDrawCell != null;
@@ -70,14 +65,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var rs = new RowStyleEventArgs(rowHandle, new AppearanceObject());
                 RowStyle(this, rs);
-                if (rs.HighPriority) a.Combine(rs.Appearance);
-                else { if (focusedCell && OptionsSelection.EnableAppearanceFocusedCell) a.Combine(Appearance.FocusedCell); if (focused || selected) a.Combine(SelectionAppearance(focused)); a.Combine(rs.Appearance); }
+                if (focused || selected) a.Combine(SelectionAppearance(focused));
+                a.Combine(rs.Appearance);
             }
-            if (focusedCell && OptionsSelection.EnableAppearanceFocusedCell) a.Combine(Appearance.FocusedCell);
-            if (focused && OptionsSelection.EnableAppearanceFocusedRow || selected) a.Combine(SelectionAppearance(focused));
+            if (focused || selected) a.Combine(SelectionAppearance(focused));
             if (column != null) a.Combine(column.AppearanceCell);
             if (OptionsView.EnableAppearanceEvenRow && rowHandle % 2 == 0) a.Combine(Appearance.EvenRow);
-            if (OptionsView.EnableAppearanceOddRow && rowHandle % 2 == 1) a.Combine(Appearance.OddRow);
             a.Combine(Appearance.Row);
             if (RowCellStyle != null && column != null)
                 RowCellStyle(this, new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), a));
@@ -87,7 +80,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         AppearanceObject SelectionAppearance(bool focused)
         {
             var s = new AppearanceObject();
-            s.Combine(focused ? Appearance.FocusedRow : Appearance.SelectedRow);
             s.Combine(Appearance.SelectedRow);
             if (!s.Options.UseBackColor) s.BackColor = focused ? Color.FromArgb(200, 224, 248) : Color.FromArgb(222, 236, 250);
             return s;
@@ -108,13 +100,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void RemoveEditor(BaseEdit editor) => host.table.RemoveEditor(editor);
 
         public override void Focus() => host.table.Focus();
-        public override bool IsFocusedView => host.table.ContainsFocus;
         public void BestFitColumns() { foreach (var c in VisibleOrder) host.table.BestFit(c); }
         public void BestFitColumns(bool applyAutoWidth) => BestFitColumns();
-        public void InvalidateRow(int rowHandle) => host.table.Invalidate();
         public void ShowFindPanel() => host.ShowFindPanel(true);
-        public void HideFindPanel() => host.ShowFindPanel(false);
-        public bool IsFindPanelVisible => host.FindPanelVisible;
 
         public GridHitInfo CalcHitInfo(Point point) => host.CalcHitInfo(point);
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
@@ -135,11 +123,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (DataRelation rel in drv.Row.Table.ChildRelations) { var rn = rel.RelationName; r.Add((rn, o => ((DataRowView)o).CreateChildView(rn))); }
             else
                 foreach (PropertyDescriptor pd in Properties) if (IsDetailProperty(pd)) { var p = pd; r.Add((p.Name, o => p.GetValue(o))); }
+            if (GridControl?.ShowOnlyPredefinedDetails == true) r.RemoveAll(x => GridControl.LevelTree.Nodes.All(n => n.RelationName != x.Item1));
             return r;
         }
 
-        public int GetRelationCount(int rowHandle) => GetRelations(GetRow(rowHandle)).Count;
-        public string GetRelationName(int rowHandle, int relationIndex) { var r = GetRelations(GetRow(rowHandle)); return relationIndex >= 0 && relationIndex < r.Count ? r[relationIndex].Name : null; }
 
         internal bool IsMasterRowEmpty(int rowHandle, int relationIndex)
         {
@@ -147,15 +134,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (relationIndex >= r.Count) return true;
             var e = new MasterRowEmptyEventArgs(rowHandle, relationIndex, !(r[relationIndex].Get(GetRow(rowHandle)) is IList l) || l.Count == 0);
             MasterRowEmpty?.Invoke(this, e);
-            return e.IsEmpty && !OptionsDetail.AllowExpandEmptyDetails;
+            return e.IsEmpty;
         }
 
-        internal bool HasDetailButton(int rowHandle) => OptionsView.ShowDetailButtons && GetRelationCount(rowHandle) > 0;
+        internal bool HasDetailButton(int rowHandle) => OptionsView.ShowDetailButtons && GetRelations(GetRow(rowHandle)).Count > 0;
 
-        public bool GetMasterRowExpanded(int rowHandle) => details.ContainsKey(ListIndex(rowHandle));
+        internal bool GetMasterRowExpanded(int rowHandle) => details.ContainsKey(ListIndex(rowHandle));
         public int GetVisibleDetailRelationIndex(int rowHandle) => details.TryGetValue(ListIndex(rowHandle), out var d) ? d.RelationIndex : 0;
         public BaseView GetDetailView(int rowHandle, int relationIndex) => details.TryGetValue(ListIndex(rowHandle), out var d) && d.RelationIndex == relationIndex ? d.View : null;
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { if (expanded) ExpandMasterRow(rowHandle); else CollapseMasterRow(rowHandle); }
         public void ExpandMasterRow(int rowHandle) => ExpandMasterRow(rowHandle, 0);
 
         /// Opens the detail list of a row under it in a view of its own, then raises MasterRowExpanded.
@@ -168,12 +154,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (old != null) RemoveDetail(li);
             var rel = GetRelations(GetRow(rowHandle))[relationIndex];
             var grid = new GridControl();
-            var view = new GridView { ParentView = this, SourceRowHandle = rowHandle, LevelName = rel.Name, ViewCaption = rel.Name };
+            var view = new GridView { LevelName = rel.Name, ViewCaption = rel.Name };
             view.OptionsView.ShowGroupPanel = false;
             grid.MainView = view;
             view.GridControl = grid;
             grid.DataSource = rel.Get(GetRow(rowHandle));
             details[li] = new DetailInfo { RelationIndex = relationIndex, Grid = grid, View = view };
+            GridControl?.ViewCollection.AddDetail(view);
             host.table.AddDetail(rowHandle, grid);
             MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, relationIndex));
         }
@@ -184,7 +171,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             int li = ListIndex(rowHandle);
             if (!details.ContainsKey(li)) return;
             RemoveDetail(li);
-            MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, relationIndex));
         }
 
         public void CollapseAllDetails() { foreach (var li in details.Keys.ToList()) RemoveDetail(li); }
@@ -193,6 +179,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var d = details[listIndex];
             details.Remove(listIndex);
+            GridControl?.ViewCollection.Remove(d.View);
             host.table.RemoveDetail(d.Grid);
             d.Grid.Dispose();
         }
@@ -201,10 +188,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void ShowPrintPreview() => Printing.TablePrinter.ShowPreview(GridControl?.FindForm(), ViewCaption, PrintTable());
         public override void Print() => Printing.TablePrinter.Print(ViewCaption, PrintTable());
         public override void ExportToXlsx(string filePath) => Printing.TablePrinter.ExportToXlsx(filePath, PrintTable());
+        public override void ExportToPdf(string filePath) => Printing.TablePrinter.ExportToPdf(filePath, ViewCaption, PrintTable());
+        public override void ExportToCsv(string filePath) => Printing.TablePrinter.ExportToCsv(filePath, PrintTable());
 
         internal Printing.PrintTable PrintTable()
         {
-            var cols = VisibleOrder.Where(c => c.OptionsColumn.Printable).ToList();
+            var cols = VisibleOrder.Where(c => c.OptionsColumn.Printable != DefaultBoolean.False).ToList();
             var handles = Enumerable.Range(0, RowCount).Where(h => !OptionsPrint.PrintSelectedRowsOnly || IsRowSelected(h));
             return new Printing.PrintTable
             {
@@ -225,9 +214,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowClickEventArgs : MouseEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle, GridHitInfo hitInfo) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; HitInfo = hitInfo; }
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridHitInfo HitInfo { get; }
         public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
@@ -244,7 +232,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) : base(rowHandle) { Appearance = appearance; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 

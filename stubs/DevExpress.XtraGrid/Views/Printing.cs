@@ -71,6 +71,68 @@ namespace DevExpress.XtraGrid.Views.Printing
                 if (dlg.ShowDialog() == DialogResult.OK) dlg.Document.Print();
         }
 
+        /// Writes the rows as text separated by the culture's list separator, with the captions first.
+        internal static void ExportToCsv(string path, PrintTable t)
+        {
+            var sep = CultureInfo.CurrentCulture.TextInfo.ListSeparator;
+            string Q(string s) => s == null ? "" : s.Contains(sep) || s.Contains("\"") || s.Contains("\n") ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
+            var lines = new[] { string.Join(sep, t.Captions.Select(Q)) }.Concat(t.Texts.Select(r => string.Join(sep, r.Select(Q))));
+            File.WriteAllLines(path, lines, Encoding.UTF8);
+        }
+
+        /// Writes the rows as a plain A4 PDF: captions in bold, then one line per row, columns as wide as their share of the page.
+        internal static void ExportToPdf(string path, string title, PrintTable t)
+        {
+            const float left = 30, top = 810, bottom = 30, width = 535, line = 11;
+            float total = Math.Max(1, t.Widths.Sum());
+            var xs = new List<float> { left };
+            foreach (var w in t.Widths) xs.Add(xs.Last() + width * w / total);
+            string Esc(string s) => (s ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\r", " ").Replace("\n", " ");
+            string Cells(IList<string> cells, float y, string font)
+            {
+                var sb = new StringBuilder();
+                for (int i = 0; i < cells.Count && i + 1 < xs.Count; i++)
+                {
+                    int max = Math.Max(1, (int)((xs[i + 1] - xs[i]) / 4.2f));
+                    var c = cells[i] ?? "";
+                    sb.Append($"BT /{font} 8 Tf {xs[i].ToString(CultureInfo.InvariantCulture)} {y.ToString(CultureInfo.InvariantCulture)} Td ({Esc(c.Length > max ? c.Substring(0, max) : c)}) Tj ET\n");
+                }
+                return sb.ToString();
+            }
+            var pages = new List<string>();
+            var page = new StringBuilder(); float yy = top;
+            if (!string.IsNullOrEmpty(title)) { page.Append($"BT /F2 11 Tf {left} {yy} Td ({Esc(title)}) Tj ET\n"); yy -= line * 2; }
+            if (t.PrintHeader) { page.Append(Cells(t.Captions, yy, "F2")); yy -= line; }
+            foreach (var r in t.Texts)
+            {
+                if (yy < bottom) { pages.Add(page.ToString()); page.Clear(); yy = top; if (t.PrintHeader) { page.Append(Cells(t.Captions, yy, "F2")); yy -= line; } }
+                page.Append(Cells(r, yy, "F1")); yy -= line;
+            }
+            pages.Add(page.ToString());
+            var objs = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null,
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>" };
+            var kids = new List<string>();
+            var enc = Encoding.GetEncoding(1252);
+            foreach (var p in pages)
+            {
+                objs.Add($"<< /Length {enc.GetByteCount(p)} >>\nstream\n{p}endstream");
+                objs.Add($"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents {objs.Count} 0 R >>");
+                kids.Add($"{objs.Count} 0 R");
+            }
+            objs[1] = $"<< /Type /Pages /Kids [{string.Join(" ", kids)}] /Count {kids.Count} >>";
+            using (var s = File.Create(path))
+            {
+                var offsets = new List<long>();
+                void W(string x) { var b = enc.GetBytes(x); s.Write(b, 0, b.Length); }
+                W("%PDF-1.4\n");
+                for (int i = 0; i < objs.Count; i++) { offsets.Add(s.Position); W($"{i + 1} 0 obj\n{objs[i]}\nendobj\n"); }
+                long xref = s.Position;
+                W($"xref\n0 {objs.Count + 1}\n0000000000 65535 f \n");
+                foreach (var o in offsets) W($"{o:D10} 00000 n \n");
+                W($"trailer\n<< /Size {objs.Count + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n");
+            }
+        }
+
         /// Writes one worksheet: the captions, then each row, numbers as numbers and the rest as the shown text.
         internal static void ExportToXlsx(string path, PrintTable t)
         {

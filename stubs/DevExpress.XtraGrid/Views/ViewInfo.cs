@@ -17,23 +17,17 @@ namespace DevExpress.XtraGrid.Views.Base.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnPanel, EmptyRow, Footer, HScrollBar, VScrollBar, GroupPanel, MasterTabPageHeader }
+    internal enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnPanel, EmptyRow, Footer, HScrollBar, VScrollBar, GroupPanel, MasterTabPageHeader }
 
     /// What lies under a point of a grid view.
     public class GridHitInfo
     {
         public BaseView View { get; internal set; }
-        public Point HitPoint { get; internal set; }
-        public GridHitTest HitTest { get; internal set; }
+        internal GridHitTest HitTest { get; set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
         public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InGroupRow => false;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InFooter => HitTest == GridHitTest.Footer;
         public bool IsValid => HitTest != GridHitTest.None;
     }
 
@@ -42,7 +36,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         internal GridRowInfo(int rowHandle, Rectangle bounds) { RowHandle = rowHandle; Bounds = bounds; }
         public int RowHandle { get; }
         public Rectangle Bounds { get; }
-        public Rectangle DataBounds => Bounds;
     }
 
     /// A cell being drawn; its editor view info can carry an image shown left of the text.
