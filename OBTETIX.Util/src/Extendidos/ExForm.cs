@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace OBTETIX.Util.Extendidos
@@ -31,6 +32,24 @@ namespace OBTETIX.Util.Extendidos
             form.SelectNextControl(form.ActiveControl ?? sender as Control, true, true, true, true);
             e.Handled = true;
             e.SuppressKeyPress = true;
+        }
+
+        /// <summary>
+        /// The first control inside origem (depth first, in the order of each Controls list) whose
+        /// text holds busca, ignoring case and accents, and whose name is not in ignorar; null when
+        /// there is none. Calling it again with the found name added to ignorar gives the next one.
+        /// </summary>
+        public static Control BuscarComponente(this Control origem, string busca, List<string> ignorar)
+        {
+            foreach (Control controle in origem.Controls)
+            {
+                if (!ignorar.Contains(controle.Name) && controle.Text.RemoveAccents().ContainsInsensitive(busca.RemoveAccents()))
+                    return controle;
+                var encontrado = controle.BuscarComponente(busca, ignorar);
+                if (encontrado != null)
+                    return encontrado;
+            }
+            return null;
         }
     }
 }

@@ -50,7 +50,7 @@ namespace OBTETIX.Util.Extendidos
         public static void BloquearOrdenacao(this GridView view)
         {
             view.OptionsCustomization.AllowSort = false;
-            foreach (GridColumn coluna in view.Columns) coluna.OptionsColumn.AllowSort = false;
+            foreach (GridColumn coluna in view.Columns) coluna.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
         }
 
         public static void EfeitoZebra(this GridView view)
@@ -123,7 +123,7 @@ namespace OBTETIX.Util.Extendidos
             coluna.ColumnEdit = item;
             coluna.UnboundType = DevExpress.Data.UnboundColumnType.Object;
             coluna.OptionsColumn.AllowEdit = true;
-            coluna.OptionsColumn.AllowSort = false;
+            coluna.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             coluna.OptionsColumn.FixedWidth = true;
             coluna.Width = width;
             coluna.Visible = true;
@@ -197,14 +197,14 @@ namespace OBTETIX.Util.Extendidos
         }
 
         /// <summary>
-        /// The rows of the view that are not selected.
+        /// The handles of the rows of the view that are not selected.
         /// </summary>
-        public static List<object> GetUnselectedRows(this ColumnView view)
+        public static List<int> GetUnselectedRows(this ColumnView view)
         {
             var selecionadas = new HashSet<int>(view.GetSelectedRows());
-            var linhas = new List<object>();
+            var linhas = new List<int>();
             for (int i = 0; i < view.RowCount; i++)
-                if (!selecionadas.Contains(i)) linhas.Add(view.GetRow(i));
+                if (!selecionadas.Contains(i)) linhas.Add(i);
             return linhas;
         }
 
@@ -351,6 +351,18 @@ namespace OBTETIX.Util.Extendidos
             var linha = new EditorRow(campo);
             linha.Properties.Caption = caption;
             linha.Properties.ReadOnly = !editavel;
+            grid.Rows.Add(linha);
+        }
+
+        /// <summary>
+        /// Adds a read-only row that shows a value under a caption, for a grid with no data source.
+        /// </summary>
+        public static void AddEditRow(this VGridControl grid, string caption, object valor)
+        {
+            var linha = new EditorRow();
+            linha.Properties.Caption = caption;
+            linha.Properties.Value = valor;
+            linha.Properties.ReadOnly = true;
             grid.Rows.Add(linha);
         }
 

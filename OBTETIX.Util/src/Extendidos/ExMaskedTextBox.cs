@@ -16,5 +16,14 @@ namespace OBTETIX.Util.Extendidos
             campo.Mask = fisica ? "###,###,###-##" : "##,###,###/####-##";
             if (label != null) label.Text = fisica ? "CPF" : "CNPJ";
         }
+
+        /// <summary>
+        /// The same, with the title after the word on the label, e.g. "CNPJ Contratante".
+        /// </summary>
+        public static void LayoutPessoa(this MaskedTextBox campo, ComboBox tipoPessoa, Label label, string titulo)
+        {
+            LayoutPessoa(campo, tipoPessoa, label);
+            if (label != null) label.Text += " " + titulo;
+        }
     }
 }

@@ -42,6 +42,11 @@ namespace OBTETIX.Util.Extendidos
         /// </summary>
         public static bool IsEmpty(this string texto) => string.IsNullOrWhiteSpace(texto);
 
+        /// <summary>
+        /// True for null or empty (blanks count as text).
+        /// </summary>
+        public static bool IsNullOrEmpty(this string texto) => string.IsNullOrEmpty(texto);
+
         public static string RemoveAccents(this string texto)
         {
             if (texto == null) return null;
