@@ -36,7 +36,7 @@ def kinds(cs):
             t = m.group(1)
             found[m.group(3)] = 'string' if m.group(2) == 'String' else 'icon' if t.endswith('Icon') else 'bytes' if t == 'byte[]' else 'image'
     else:
-        for m in re.finditer(r'(?:\(\(([\w.]+)\)\()?resources\.Get(Object|String)\("([^"]+)"', text):
+        for m in re.finditer(r'(?:\(([\w.]+)\)\s*\(?\s*)?resources\.Get(Object|String)\("([^"]+)"', text):
             t = m.group(1) or ''
             found[m.group(3)] = 'string' if m.group(2) == 'String' else 'icon' if t.endswith('Icon') else 'image'
     return found

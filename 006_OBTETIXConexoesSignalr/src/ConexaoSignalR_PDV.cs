@@ -66,7 +66,7 @@ namespace OBTETIX.ConexoesSignalr
                     Corpo = string.Format("Pré Venda:{0}\nTotal:{1}", prevendaRetornada.Numero, prevendaRetornada.TotalVenda.ToString("C")),
                     Titulo = "Fechamento solicitado",
                     Tipo = MessageBoxIcon.None,
-                    Posicao = PosicaoTela.DireitaBaixo,
+                    Posicao = PosicaoTela.RodapeDireia,
                     Tag = prevendaRetornada
                 }, null);
             });

@@ -19,7 +19,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using OBTETIX.ConexoesSignalrCore.EventArgs;
 using OBTETIX.Model.ModelConexaoSignal;
 using OBTETIX.Model.Financeiro;
 
@@ -322,7 +321,7 @@ namespace OBTETIX.ConexoesSignalr
             {
                 var statusIntegracao = CriarStatusIntegracao();
                 List<object> integracaoComandosRecebidos = new IntegracaoComandosRecebidos().GetNaoBuscados();
-                ConexaoSignalr.ConexaoSignalrPdvCore.EnviarStatusAPIServico(OBTETIX.Conexao.Conexao.idEmpresaMatriz, OBTETIX.Conexao.Conexao.nomeMatriz, OBTETIX.Conexao.Conexao.cnpjMatriz, InformacoesComputador.StatusApiServico(), statusIntegracao?.NaoEnviados ?? 0, statusIntegracao?.NaoExecutados ?? 0, integracaoComandosRecebidos, ConfiguracaoSistema.EmpresaSelecionada?.Filial);
+                ConexaoSignalr.ConexaoSignalrPdvCore.EnviarStatusAPIServico(OBTETIX.Conexao.Conexao.idEmpresaMatriz, OBTETIX.Conexao.Conexao.nomeMatriz, OBTETIX.Conexao.Conexao.cnpjMatriz, Configuracao.ServicoOBTETIX.VerificarServico(), statusIntegracao?.NaoEnviados ?? 0, statusIntegracao?.NaoExecutados ?? 0, integracaoComandosRecebidos, ConfiguracaoSistema.EmpresaSelecionada?.Filial);
             }
             catch (InvalidOperationException ex)
             {
@@ -424,7 +423,7 @@ namespace OBTETIX.ConexoesSignalr
 
                     #region EnviarComandosRecebidosEmpresa
                     List<object> integracaoComandosRecebidos = new IntegracaoComandosRecebidos().GetNaoBuscados();
-                    ConexaoSignalr.ConexaoSignalrPdvCore.EnviarStatusAPIServico(OBTETIX.Conexao.Conexao.idEmpresaMatriz, OBTETIX.Conexao.Conexao.nomeMatriz, OBTETIX.Conexao.Conexao.cnpjMatriz, InformacoesComputador.StatusApiServico(), countComandos, countRecebidosNaoExecuados, integracaoComandosRecebidos, ConfiguracaoSistema.EmpresaSelecionada?.Filial);
+                    ConexaoSignalr.ConexaoSignalrPdvCore.EnviarStatusAPIServico(OBTETIX.Conexao.Conexao.idEmpresaMatriz, OBTETIX.Conexao.Conexao.nomeMatriz, OBTETIX.Conexao.Conexao.cnpjMatriz, Configuracao.ServicoOBTETIX.VerificarServico(), countComandos, countRecebidosNaoExecuados, integracaoComandosRecebidos, ConfiguracaoSistema.EmpresaSelecionada?.Filial);
                     #endregion
                 }
             }

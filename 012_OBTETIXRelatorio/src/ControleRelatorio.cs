@@ -21,6 +21,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DFe.Utils;
+using ModelRelatorioNoDB = OBTETIX.Model.ModelNoBD.ModelRelatorioNoDB;
 
 namespace OBTETIX.Relatorio
 {
@@ -77,7 +78,7 @@ namespace OBTETIX.Relatorio
                 // logos and labels.
                 topoRelatorio.Controls.Clear();
 
-                var img = Resources.LogoNova;
+                Image img = Resources.LogoNova;
                 // The configured logo, stored as Base64, replaces the bundled logo only when it is
                 // not empty.
                 if (!string.IsNullOrEmpty(ConfiguracaoSistema.ConfiguracaoGeralSistema?.LogoTelaPDV))
@@ -241,7 +242,7 @@ namespace OBTETIX.Relatorio
         {
             try
             {
-                TelaEspera.TelaEspera.Exibir("Carregando...", "", mostrarProgress: false);
+                TelaEspera.TelaEspera.Exibir("Carregando...", "", false);
 
                 var setupExportar = new RelatorioSelecionado().Get();
 

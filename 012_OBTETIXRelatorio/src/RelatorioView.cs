@@ -8,7 +8,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Configuracao.Maps;
 
 namespace OBTETIX.Relatorio
 {

@@ -5,9 +5,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using static DevExpress.XtraPivotGrid.PivotGridGroup;
-using OBTETIX.Relatorio.DBQueries;
 using DevExpress.XtraPivotGrid.Data;
-using OBTETIX.Relatorios;
 using OBTETIX.Util.Extendidos;
 using DevExpress.XtraReports.UI;
 using OBTETIX.Model.Relatorios;
@@ -103,7 +101,7 @@ namespace OBTETIX.Relatorio
                     CriarCenario(lay);
                 else if (MessageBoxPDV.Pergunta("Deseja criar um novo cenário?", default(string),
                     MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2,
-                    idBotaoAjuda: 10, "Sim", "Não", "Cancelar").Equals(DialogResult.Yes))
+                    10, "Sim", "Não", "Cancelar").Equals(DialogResult.Yes))
                 {
                     CriarCenario(lay);
                 }
@@ -111,7 +109,7 @@ namespace OBTETIX.Relatorio
                 {
                     BiLayout.Layout.Layout = lay;
                     BiLayout.Salvar();
-                    MessageBoxPDV.Sucesso("Cenário salvo com sucesso", default(string), idBotaoAjuda: 10, "Sim", "Não", "Cancelar");
+                    MessageBoxPDV.Sucesso("Cenário salvo com sucesso", default(string), 10, "Sim", "Não", "Cancelar");
                 }
             }
             catch (Exception ex)
@@ -198,7 +196,7 @@ namespace OBTETIX.Relatorio
                 {
                     if (MessageBoxPDV.Pergunta("Deseja criar um novo cenário?", default(string),
                     MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2,
-                    idBotaoAjuda: 10, "Sim", "Não", "Cancelar").Equals(DialogResult.Yes))
+                    10, "Sim", "Não", "Cancelar").Equals(DialogResult.Yes))
                     {
                         CriarCenario(lay);
                     }
@@ -206,7 +204,7 @@ namespace OBTETIX.Relatorio
                     {
                         BiLayout.Layout.Layout = lay;
                         BiLayout.Salvar();
-                        MessageBoxPDV.Sucesso("Cenário salvo com sucesso", default(string), idBotaoAjuda: 10, "Sim", "Não", "Cancelar");
+                        MessageBoxPDV.Sucesso("Cenário salvo com sucesso", default(string), 10, "Sim", "Não", "Cancelar");
                     }
                 }
                 else
@@ -223,7 +221,7 @@ namespace OBTETIX.Relatorio
 
         void CriarCenario(string layout)
         {
-            string nome = MessageBoxPDV.Input("Salvar Cenário", "Nome:", placeHolder: "Salvar");
+            string nome = MessageBoxPDV.Input("Salvar Cenário", "Nome:", textoPadrao: "Salvar");
             // A null name means the input box was cancelled and nothing is saved. An empty name
             // still creates a scenario.
             if (nome == null) return;
@@ -245,7 +243,7 @@ namespace OBTETIX.Relatorio
                 BiLayout.Salvar();
 
                 CarregarCenario(BiLayout.Layout);
-                MessageBoxPDV.Sucesso("Cenário salvo com sucesso", default(string), idBotaoAjuda: 10, "Sim", "Não", "Cancelar");
+                MessageBoxPDV.Sucesso("Cenário salvo com sucesso", default(string), 10, "Sim", "Não", "Cancelar");
             }
             catch (Exception ex)
             {

@@ -13,13 +13,11 @@ using OBTETIX.Model.Configuracao;
 using System.Text;
 using DFe.Utils;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Model.Funcoes;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Dialogos;
 using DFe.Classes.Flags;
 using DFe.Classes.Entidades;
-using OBTETIX.Model.ModelView;
 
 namespace OBTETIX.Configuracao
 {
@@ -37,7 +35,7 @@ namespace OBTETIX.Configuracao
 
                 ConfiguracaoApp.CfgServico.VersaoLayout = VersaoServico.Versao400;
                 ConfiguracaoApp.CfgServico.DefineVersaoServicosAutomaticamente = true;
-                ConfiguracaoApp.ConfiguracaoDanfeNfce.VersaoQrCode = VersaoQrCode.Versao2;
+                ConfiguracaoApp.ConfiguracaoDanfeNfce.VersaoQrCode = VersaoQrCode.QrCodeVersao2;
 
                 // A missing or non-positive timeout falls back to 5000 ms.
                 if (ConfiguracaoApp.CfgServico.TimeOut <= 0)

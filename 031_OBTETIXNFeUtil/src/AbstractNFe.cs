@@ -646,7 +646,7 @@ namespace OBTETIX.NFeUtil
             {
                 tPag = FormaPagamento.fpSemPagamento,
                 vPag = vtotPag,
-                indPag = IndicadorPagamentoDetalhePagamento.ipDetPgVista
+                indPag = IndicadorPagamento.ipVista
             };
             detPagList.Add(detPag);
             pagList.Add(new pag

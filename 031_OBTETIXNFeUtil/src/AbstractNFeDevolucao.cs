@@ -146,7 +146,7 @@ namespace OBTETIX.NFeUtil
                     cProd = item?.ProdutoSelecionado?.ProdutoChamada?.Chamada.ToString() ?? item.CodigoProduto,
                     CFOP = item.CFOP,
                     CEST = item.CEST,
-                    indTot = IndicadorTotal.ValorDoItemCompoeValorTotalNFe,
+                    indTot = IndicadorTotal.ValorDoItemCompoeTotalNF,
                     NCM = item.NCM,
                     qCom = item.QtdeDevolucao,
                     qTrib = item.QtdeDevolucao,
@@ -179,7 +179,7 @@ namespace OBTETIX.NFeUtil
             };
 
             //Validação do Icms Destino quando NOTA  for de operação interestadual
-            if (infNFe != null && infNFe.ide?.idDest == DestinoOperacao.OperacaoInterestadual && infNFe.ide?.indFinal == ConsumidorFinal.Consumidor && infNFe.dest?.indIEDest == indIEDest.NaoContribuinte)
+            if (infNFe != null && infNFe.ide?.idDest == DestinoOperacao.doInterestadual && infNFe.ide?.indFinal == ConsumidorFinal.cfConsumidorFinal && infNFe.dest?.indIEDest == indIEDest.NaoContribuinte)
             {
                 // The destination-state ICMS share is added only for interstate sales to a final
                 // consumer who is not a taxpayer, and only when a rate exists for that origin and

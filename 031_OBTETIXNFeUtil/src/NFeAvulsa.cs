@@ -31,7 +31,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static OBTETIX.Model.ErrorNotaFiscal.ErrorNotaFiscal;
 
 namespace OBTETIX.NFeUtil
 {

@@ -31,7 +31,7 @@ namespace OBTETIX.NFeUtil
             Estado UFEmitente = (Estado)Enum.Parse(typeof(Estado), _configuracoes.EnderecoEmitente.UF.ToString());
             // The number is taken from the stored online counter for this company, model and
             // series; the same value is reused when SalvarVendasNumero records it.
-            var numeroOnline = new VendasNumero().GetMaxNumeroOnline(EmpresaSelecionada.Empresa.IdEmpresa, ModeloDocumento.NFe, _configuracoes.SerieNFe).ToString();
+            var numeroOnline = new VendasNumero().GetMaxNumeroOnline(Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, ModeloDocumento.NFe, _configuracoes.SerieNFe).ToString();
 
 
             //2015-10-02T12:14:38-05:00
@@ -127,13 +127,13 @@ namespace OBTETIX.NFeUtil
             var serieOnline = int.Parse(complNfeProc.Serie.ToString().Trim());
             vn.NumeroOnline = complNfeProc.NNF;
             vn.ModeloDocumento = ModeloDocumento.NFe.ToString();
-            vn.IdEmpresa = EmpresaSelecionada.Empresa.IdEmpresa;
+            vn.IdEmpresa = Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
             vn.IdVendasNumero = null;
             vn.SerieOnline = serieOnline;
             // Offline series mirrors the online one, and the offline number keeps the current
             // maximum, so only the online counter advances.
             vn.SerieOfline = serieOnline;
-            vn.NumeroOfline = vn.GetMaxNumeroOffline(EmpresaSelecionada.Empresa.IdEmpresa, ModeloDocumento.NFe, serieOnline);
+            vn.NumeroOfline = vn.GetMaxNumeroOffline(Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, ModeloDocumento.NFe, serieOnline);
             vn.IdNFeAvulsaNFeProc = null;
             vn.IdComplementoNFeProc = complNfeProc.IdComplementoNFeProc;
             vn.Post(true);

@@ -153,7 +153,7 @@ namespace OBTETIX.NFeUtil
                 dhEmi = DateTime.Now,
                 tpNF = TipoNFe.tnSaida,
                 cMunFG = ConfiguracaoSistema._configuracoes.EnderecoEmitente.cMun,
-                tpImp = TipoImpressao.tiRetrato,
+                tpImp = NFe.Classes.Informacoes.Identificacao.Tipos.TipoImpressao.tiRetrato,
                 tpEmis = TipoEmissao.teNormal,
                 tpAmb = ConfiguracaoSistema._configuracoes.CfgServico.tpAmb,
                 finNFe = FinalidadeNFe.fnDevolucao,
@@ -336,7 +336,7 @@ namespace OBTETIX.NFeUtil
 
             var BasicoIcms = new ICMSGeral
             {
-                orig = string.IsNullOrEmpty(item.Orig) ? OrigemMercadoria.Nacional : (OrigemMercadoria)Enum.Parse(typeof(OrigemMercadoria), item.Orig),
+                orig = string.IsNullOrEmpty(item.Orig) ? OrigemMercadoria.OmNacional : (OrigemMercadoria)Enum.Parse(typeof(OrigemMercadoria), item.Orig),
                 modBC = (DeterminacaoBaseIcms)Enum.Parse(typeof(DeterminacaoBaseIcms), string.IsNullOrEmpty(item.modBC)? item.ProdutoSelecionado?.ProdutoImpostoSelecionado.ProdutoImposto.ICMS_modICMS: item.modBC)
             };
 

@@ -22,17 +22,12 @@ using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model.Cheques;
-using OBTETIX.Model.Comum;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Devolucao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelBandeiraCartao;
-using OBTETIX.Model.ModelCobrancaTipo;
-using OBTETIX.Model.ModelLayout.ModelLayoutBase.Line;
-using OBTETIX.Model.ModelLayout.ModelLayoutBase.Text;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
-using OBTETIX.Model.ModelReceita;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
@@ -232,9 +227,9 @@ namespace OBTETIX.NFeUtil
         /// The identification for a return is an inbound document, with devolution purpose, that
         /// references every original invoice by its 44-digit key.
         /// </summary>
-        protected override Identificacao GetIdentificacao(infNFe infNfe, ModeloDocumento modelo, List<nfeProc> listaNfeProcAtual)
+        protected override ide GetIdentificacao(infNFe infNfe, ModeloDocumento modelo, List<nfeProc> listaNfeProcAtual)
         {
-            var ide = new Identificacao
+            var ide = new NFe.Classes.Informacoes.Identificacao.ide
             {
                 cUF = ConfiguracaoSistema._configuracoes.EnderecoEmitente.UF,
                 natOp = "DEVOLUÇÃO",
@@ -246,7 +241,7 @@ namespace OBTETIX.NFeUtil
                     refNFe = a.NFe?.infNFe?.Id?.Replace("NFe", string.Empty) ?? ""
                 })?.ToList(),
                 cMunFG = ConfiguracaoSistema._configuracoes.EnderecoEmitente.cMun,
-                tpImp = TipoImpressao.tiRetrato,
+                tpImp = NFe.Classes.Informacoes.Identificacao.Tipos.TipoImpressao.tiRetrato,
                 tpEmis = TipoEmissao.teNormal,
                 tpAmb = ConfiguracaoSistema._configuracoes.CfgServico.tpAmb,
                 finNFe = FinalidadeNFe.fnDevolucao,

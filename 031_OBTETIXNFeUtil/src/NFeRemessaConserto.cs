@@ -1,7 +1,6 @@
 using NFe.Classes;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.ImpressaoDocumento.NotaFiscal;
 using System.Collections.Generic;
 using System.Linq;
 using OBTETIX.Model.Devolucao;
@@ -202,5 +201,48 @@ namespace OBTETIX.NFeUtil
         }
 
         #endregion
+
+        /// <summary>
+        /// Puts back in stock every movement the shipment posted for its items, then keeps the
+        /// stored XML with status 101 and the reason, and marks the note cancelled. A failure is
+        /// logged and gives false.
+        /// </summary>
+        protected override bool CancelarDevolucaoBancodeDados(DevolucaoNF notaCancelar, string motivoCancelamento, Caixa caixa)
+        {
+            try
+            {
+                foreach (var item in new DevolucaoNFItem().GetIDdevolucaonf(notaCancelar))
+                {
+                    foreach (var movimento in new OBTETIX.Model.Produto.ProdutoQtd().GetDevolucaoNFItem(item.IdDevolucaoNFItem, item.IdProduto) ?? new List<OBTETIX.Model.Produto.ProdutoQtd>())
+                    {
+                        new OBTETIX.Model.Produto.ProdutoQtd
+                        {
+                            IdEmpresa = movimento.IdEmpresa,
+                            IdProduto = movimento.IdProduto,
+                            DataMovimentacao = DateTime.Now,
+                            Descricao = string.Format("Cancelamento de remessa para conserto N°{0}", notaCancelar.nNF),
+                            idDevolucaoNFItem = item.IdDevolucaoNFItem,
+                            IdProdutoGrade = movimento.IdProdutoGrade,
+                            idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                            Qtd = movimento.Qtd * -1
+                        }.Post(true);
+                    }
+                }
+                var nfeNota = DFe.Utils.FuncoesXml.XmlStringParaClasse<nfeProc>(notaCancelar.XMLNFeProc);
+                nfeNota.protNFe.infProt.cStat = 101;
+                nfeNota.protNFe.infProt.xMotivo = motivoCancelamento.Trim();
+                notaCancelar.XMLNFeProc = DFe.Utils.FuncoesXml.ClasseParaXmlString(nfeNota);
+
+                notaCancelar.DescricaoMotivo = motivoCancelamento;
+                notaCancelar.Cancelado = true;
+                notaCancelar.Salvar();
+                return true;
+            }
+            catch (Exception e)
+            {
+                OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(e);
+                return false;
+            }
+        }
     }
 }

@@ -14,16 +14,12 @@ using NFe.Utils.Excecoes;
 using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.Model.Venda;
-using OBTETIX.NFeUtil.XmlConsulta;
-using OBTETIX.Validar;
 using OBTETIX.Model;
 using OBTETIX.Util;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.DanfeNFCe;
-using OBTETIX.ImpressaoDocumento.Danfe.Fast.NFCe;
 using DFe.Classes.Flags;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Dialogos.LoginUsuario;
 using NFe.Servicos.WebServices;
 using DFe.Utils;
 using NFe.Danfe.Fast.NFCe.ModeloQrCode;
@@ -100,7 +96,7 @@ namespace OBTETIX.NFeUtil
                     // A null model counts as NFCe, so only an explicit model 55 goes to the A4 NFe
                     // DANFE. The else branch dereferences nfeproc without '?.' and throws on a
                     // null nfeproc; that error is caught by the outer handler.
-                    if ((nfeproc?.NFe?.infNFe?.ide?.mod ?? ModeloDocumento.NFCe) == ModeloDocumento.NF55)
+                    if ((nfeproc?.NFe?.infNFe?.ide?.mod ?? ModeloDocumento.NFCe) == ModeloDocumento.NFe)
                     {
                         DANFE_NFe.ImprimirDanfeNFE(nfeproc, caminhoPdf);
                     }
@@ -340,7 +336,7 @@ namespace OBTETIX.NFeUtil
                 ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.ModoImpressao = NfceModoImpressao.ImprimirBobina;                                
                 ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.NfceLayoutQrCode = NfceLayoutQrCode.NovoFormato;                            
                 ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.ImprimeDescontoItem = true;
-                ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.VersaoQrCode = VersaoQrCode.Versao2;
+                ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.VersaoQrCode = VersaoQrCode.QrCodeVersao2;
                 ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.MargemEsquerda = 3f;
                 ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.MargemDireita = 3f;
                 ConfiguracaoSistema._configuracoes.ConfiguracaoDanfeNfce.Logomarca = !string.IsNullOrEmpty(ConfiguracaoSistema.ConfiguracaoGeralSistema.LogoNFe) ? ImageUtil.ImageUtil.ImageBase64ToArray(ConfiguracaoSistema.ConfiguracaoGeralSistema?.LogoNFe) : null;
@@ -522,7 +518,7 @@ namespace OBTETIX.NFeUtil
                                         
                     // Model 55 is always sent, even when IsGerarENaoEmitir was set; only NFCe can
                     // be generated without being sent.
-                    if ((_nfe?.infNFe?.ide?.mod ?? ModeloDocumento.NFCe) == ModeloDocumento.NF55)
+                    if ((_nfe?.infNFe?.ide?.mod ?? ModeloDocumento.NFCe) == ModeloDocumento.NFe)
                         IsGerarENaoEmitir = false;
 
                     if (!IsGerarENaoEmitir)

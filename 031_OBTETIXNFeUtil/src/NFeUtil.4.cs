@@ -23,16 +23,10 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaNFENFCe;
-using OBTETIX.Model.CupomFiscalVinculado;
-using OBTETIX.Model.Empresa;
-using OBTETIX.Model.Enum;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Ralatorios;
 using OBTETIX.Model.Venda;
-using OBTETIX.NFeUtil.Eventos;
-using OBTETIX.NFeUtil.Inutilizar;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
@@ -232,9 +226,9 @@ namespace OBTETIX.NFeUtil
 
             inf.versao = NFe.Utils.Conversao.VersaoServicoParaString(versao);
 
-            if (inf.ide.indIntermed == NFe.Classes.Informacoes.Identificacao.Tipos.IndicadorIntermediador.OperacaoComIntermediador)
+            if (inf.ide.indIntermed == NFe.Classes.Informacoes.Identificacao.Tipos.IndicadorIntermediador.iiSitePlataformaTerceiros)
             {
-                if (inf.ide.indIntermed == NFe.Classes.Informacoes.Identificacao.Tipos.IndicadorIntermediador.OperacaoComIntermediador)
+                if (inf.ide.indIntermed == NFe.Classes.Informacoes.Identificacao.Tipos.IndicadorIntermediador.iiSitePlataformaTerceiros)
                 {
                     inf.infIntermed = GetInfIntermed(ConfiguracaoSistema.EmpresaSelecionada.pessoa.CNPJ_CPF.ApenasNumero(), ConfiguracaoSistema.EmpresaSelecionada.pessoa.RazaoSocial);
                 }

@@ -1,10 +1,9 @@
 using DFe.Classes.Entidades;
 using DFe.Classes.Flags;
+using NFe.Classes;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Gti;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Notas;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;

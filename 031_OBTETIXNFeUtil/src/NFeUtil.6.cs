@@ -6,6 +6,7 @@ using NFe.Classes.Informacoes;
 using NFe.Classes.Informacoes.Destinatario;
 using NFe.Classes.Informacoes.Detalhe;
 using NFe.Classes.Informacoes.Detalhe.ProdEspecifico;
+using NFe.Classes.Informacoes.Detalhe.Tributacao;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Federal;
 using NFe.Classes.Informacoes.Emitente;
@@ -25,32 +26,14 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.Model;
-using OBTETIX.Model.Cadastro;
-using OBTETIX.Model.Cadastro.Cliente;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.DFe;
-using OBTETIX.Model.DFe.DocumentoFiscal;
-using OBTETIX.Model.DFe.Downloads.Modelo;
-using OBTETIX.Model.DFe.Inutilizacao;
-using OBTETIX.Model.DFe.Modelo;
-using OBTETIX.Model.EstoqueItens;
-using OBTETIX.Model.Financeiro.Cheque;
-using OBTETIX.Model.Financeiro.TitulosFinanceiros;
-using OBTETIX.Model.Fiscal;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
-using OBTETIX.NFeSignalIR;
-using OBTETIX.SharedModel.Fiscal;
-using OBTETIX.SharedModel.Fiscal.Request;
-using OBTETIX.SharedModel.Fiscal.Response;
 using OBTETIX.SharedModel.Imposto;
 using OBTETIX.TelaEspera;
-using OBTETIX.Util.Diversos;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
-using OBTETIX.WFCNfeServico;
-using OBTETIX.WFCPDV;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -245,7 +228,7 @@ namespace OBTETIX.NFeUtil
                 vProd = vProd, //PRODUTO.TOTAL DO ITEM
                 vDesc = vDesconto,//item.desconto
                 vUnTrib = vUnidade,//vitem.VLRUNITARIO
-                indTot = IndicadorTotal.ValorDoItemCompoeTotalNFe,
+                indTot = IndicadorTotal.ValorDoItemCompoeTotalNF,
                 vFrete = vFrete, //item totalvenda
                 vOutro = vOutro,
 

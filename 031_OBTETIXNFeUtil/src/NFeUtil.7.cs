@@ -10,7 +10,6 @@ using NFe.Utils.Tributacao.Estadual;
 using NFe.Utils.Tributacao.Federal;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model;
-using OBTETIX.Model.ImpostoEntity;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
@@ -20,9 +19,6 @@ using Valor = NFe.Classes.Valor;
 using DFe.Utils;
 using OBTETIX.Util;
 using System.Collections.Generic;
-using OBTETIX.Model.OperacaoFiscal;
-using OBTETIX.Model.Empresa;
-using OBTETIX.Model.Config;
 using OBTETIX.Configuracao;
 using OBTETIX.Dialogos;
 using NFe.Danfe.Base;
@@ -30,11 +26,7 @@ using System.Windows.Forms;
 using NFe.Danfe.Fast;
 using DFe.Classes;
 using NFe.Servicos;
-using OBTETIX.ConexoesSignalr;
-using OBTETIX.ConexoesSignalr.TaxIntegrator;
-using OBTETIX.ConexoesSignalr.Servicos;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Model.ImpostoEntity.Reforma;
 
 namespace OBTETIX.NFeUtil
 {

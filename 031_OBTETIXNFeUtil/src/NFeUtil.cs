@@ -13,15 +13,10 @@ using NFe.Servicos.Retorno;
 using NFe.Utils;
 using NFe.Utils.NFe;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Model.Cliente;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Enums;
-using OBTETIX.Model.Mensagens;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.ModelNoBD.DTO;
-using OBTETIX.Model.NFeUtil;
 using OBTETIX.Model.Venda;
-using OBTETIX.Valida.Util;
 using OBTETIX.Util.Extendidos;
 using System;
 using System.Collections.Generic;
@@ -29,7 +24,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VendasNumero = OBTETIX.Model.Venda.VendasNumero;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Model.Seguranca.Modulo;
 
 namespace OBTETIX.NFeUtil
 {
@@ -337,7 +331,7 @@ namespace OBTETIX.NFeUtil
                     ModeloDocumento = nfeGravada.NFe?.infNFe?.ide?.mod == null ? "NFCe" : nfeGravada.NFe?.infNFe?.ide?.mod.ToString(),
                     CNF = string.IsNullOrEmpty(nfeGravada.protNFe?.infProt?.nProt) ? "0" : nfeGravada.NFe?.infNFe?.ide?.cNF,
                     TpAmb = ((ConfiguracaoSistema._configuracoes?.CfgServico?.tpAmb).GetValueOrDefault(TipoAmbiente.Producao)).ToString(),
-                    TpImp = (nfeGravada.NFe?.infNFe?.ide?.tpImp == null) ? ((ConfiguracaoSistema._configuracoes?.CfgServico?.ModeloDocumento == ModeloDocumento.NFCe) ? TipoImpressao.tiNFCe : TipoImpressao.tiRetrato).ToString() : (nfeGravada.NFe?.infNFe?.ide.tpImp).GetValueOrDefault().ToString(),
+                    TpImp = (nfeGravada.NFe?.infNFe?.ide?.tpImp == null) ? ((ConfiguracaoSistema._configuracoes?.CfgServico?.ModeloDocumento == ModeloDocumento.NFCe) ? NFe.Classes.Informacoes.Identificacao.Tipos.TipoImpressao.tiNFCe : NFe.Classes.Informacoes.Identificacao.Tipos.TipoImpressao.tiRetrato).ToString() : (nfeGravada.NFe?.infNFe?.ide.tpImp).GetValueOrDefault().ToString(),
                     TpNF = (nfeGravada.NFe?.infNFe?.ide?.tpNF).GetValueOrDefault(TipoNFe.tnSaida).ToString(),
                     DataAutorizacao = string.IsNullOrEmpty(nfeGravada.protNFe?.infProt?.nProt) ? null : nfeGravada.protNFe?.infProt?.dhRecbto.DateTime,
                     nRec = nRec,

@@ -215,7 +215,7 @@ namespace OBTETIX.Telas
                 // Passes the id of the cash register open for the logged-in user at the selected
                 // company, or null when none is open or no user is logged in. A null
                 // EmpresaSelecionada or Empresa still throws, and the error is logged.
-                int? idCaixa = new Caixa().GetAbertoidUsuario(ConfiguracaoSistema.UsuarioLogado?.PessoaUsuario,
+                string idCaixa = new Caixa().GetAbertoidUsuario(ConfiguracaoSistema.UsuarioLogado?.PessoaUsuario,
                     ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa)?.idCaixa;
                 this.Abrir(new FormConsultaNfeNfCe(idCaixa, false), this);
             }
@@ -672,7 +672,7 @@ namespace OBTETIX.Telas
 
         private void tileItemPicPay_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
-            this.Abrir(new TelasPicPay.FormAdmPicPay(null, null), this);
+            this.Abrir(new OBTETIX.TelasPicPay.FormAdmPicPay(null, null), this);
         }
 
         private void tileItemComplementoICMS_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)

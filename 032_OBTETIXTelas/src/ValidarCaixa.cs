@@ -91,7 +91,7 @@ namespace OBTETIX.Telas
         /// and also when the dialog closes without one. Errors are logged and rethrown to the
         /// caller.
         /// </summary>
-        private static Caixa AbrirCaixa()
+        internal static Caixa AbrirCaixa()
         {
             try
             {

@@ -19,7 +19,6 @@ using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Venda;
 using OBTETIX.Util;
 using OBTETIX.Util.ImpressaoUtil;
-using OBTETIX.Util.NFeUtil;
 
 
 namespace OBTETIX.ImpressaoDocumento
@@ -179,7 +178,7 @@ namespace OBTETIX.ImpressaoDocumento
                 var mostrarDebitoAtualVendaCrediario =
                     MessageBoxPDV.DialogoDecisao(
                         ConfiguracaoSistema.ConfiguracaoGeralSistema.MostrarDebitoAtualVendaCrediario ??
-                        TipoDecisaoPDV.SIM, "Exibir débito atual?");
+                        TipoDecisaoPDV.PerguntarPadraoSim, "Exibir débito atual?");
 
                 var ds = new
                 {

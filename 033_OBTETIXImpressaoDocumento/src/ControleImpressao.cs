@@ -22,13 +22,13 @@ namespace OBTETIX.ImpressaoDocumento
             {
                 // A printer-specific failure also shows the exception text to the user, and it is
                 // logged as a warning, not an error.
-                MessageBoxPDV.Atencao($"{errorMessage}{Environment.NewLine}{ex.Message}", exception: $"{ex}");
+                MessageBoxPDV.Atencao($"{errorMessage}{Environment.NewLine}{ex.Message}", DetalheErro: $"{ex}");
                 LogPdv.Instance.Warn($"[FALHA EM IMPRESSÃO] Form: {form.Name}  Mensagem: {errorMessage} Exception: {ex}");
             }
             catch (Exception ex)
             {
                 // Any other failure shows only the caller's message, and it is logged as an error.
-                MessageBoxPDV.Atencao(errorMessage, exception: $"{ex}");
+                MessageBoxPDV.Atencao(errorMessage, DetalheErro: $"{ex}");
                 LogPdv.Instance.Error($"[FALHA EM IMPRESSÃO] Form: {form.Name}  Mensagem: {errorMessage} Exception: {ex}");
             }
         }
@@ -41,12 +41,12 @@ namespace OBTETIX.ImpressaoDocumento
             }
             catch (InvalidPrinterException ex)
             {
-                MessageBoxPDV.Atencao($"{errorMessage}{Environment.NewLine}{ex.Message}", exception: $"{ex}");
+                MessageBoxPDV.Atencao($"{errorMessage}{Environment.NewLine}{ex.Message}", DetalheErro: $"{ex}");
                 LogPdv.Instance.Warn($"[FALHA EM IMPRESSÃO] Object: {form.ToString()}  Mensagem: {errorMessage} Exception: {ex}");
             }
             catch (Exception ex)
             {
-                MessageBoxPDV.Atencao(errorMessage, exception: $"{ex}");
+                MessageBoxPDV.Atencao(errorMessage, DetalheErro: $"{ex}");
                 LogPdv.Instance.Error($"[FALHA EM IMPRESSÃO] Object: {form.ToString()}  Mensagem: {errorMessage} Exception: {ex}");
             }
         }
@@ -59,12 +59,12 @@ namespace OBTETIX.ImpressaoDocumento
             }
             catch (InvalidPrinterException ex)
             {
-                MessageBoxPDV.Atencao($"{errorMessage}{Environment.NewLine}{ex.Message}", exception: $"{ex}");
+                MessageBoxPDV.Atencao($"{errorMessage}{Environment.NewLine}{ex.Message}", DetalheErro: $"{ex}");
                 LogPdv.Instance.Warn($"[FALHA EM IMPRESSÃO] Mensagem: {errorMessage} Exception: {ex}");
             }
             catch (Exception ex)
             {
-                MessageBoxPDV.Atencao(errorMessage, exception: $"{ex}");
+                MessageBoxPDV.Atencao(errorMessage, DetalheErro: $"{ex}");
                 LogPdv.Instance.Error($"[FALHA EM IMPRESSÃO] Mensagem: {errorMessage} Exception: {ex}");
             }
         }
@@ -75,7 +75,7 @@ namespace OBTETIX.ImpressaoDocumento
             // Declining skips printing without any exception.
             while (true)
             {
-                if (!global::Util.ValidarImpressoras())
+                if (!Util.ValidarImpressoras())
                 {
                     if (MessageBoxPDV.Pergunta("Impressora configurada é inválida, deseja abrir a configuração?", "Configurar impressora") != DialogResult.Yes)
                         break;

@@ -311,7 +311,7 @@ namespace OBTETIX.ImpressaoDocumento
                 var debitoAtual = new VendasCrediario().GetTotalCreadiarioAberto(vendaSelected.IdCliente, true);
                 // Asks the user whether to print the open debt, with the configured decision as
                 // the default; with no setting the default is Sim.
-                var exibirDebitoAtual = MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.MostrarDebitoAtualVendaCrediario ?? OBTETIX.Dialogos.Model.TipoDecisaoPDV.Sim, "Exibir débito atual?");
+                var exibirDebitoAtual = MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.MostrarDebitoAtualVendaCrediario ?? OBTETIX.Dialogos.Model.TipoDecisaoPDV.PerguntarPadraoSim, "Exibir débito atual?");
                 var funcionariosVenda = new PessoaUsuario().GetVendedoresVenda(vendaSelected.IdEmpresa, vendaSelected.IdVendas);
                 var funcionarios = string.Empty;
                 if (funcionariosVenda?.Count > 0)

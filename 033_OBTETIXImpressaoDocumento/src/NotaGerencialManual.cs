@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.ImpressaoDocumento.id;
 using OBTETIX.ImageUtil;
 using OBTETIX.ImpressaoDocumento.Ajustes;
 using DevExpress.XtraReports;
@@ -11,7 +10,6 @@ using OBTETIX.ConexoesSignalrCore;
 
 namespace OBTETIX.ImpressaoDocumento
 {
-    using Model.ComprovanteCrediario;
     using Model.ModelNoBD;
     using Model.Venda;
     using OBTETIX.Dialogos;
@@ -57,7 +55,7 @@ namespace OBTETIX.ImpressaoDocumento
 
                 // The stored setting only seeds the dialog; when it is unset the prompt falls back
                 // to yes.
-                bool exibirSaldoAtual = MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.MostrarDebitoAtualVendaCrediario ?? TipoDecisaoPDV.Sim, "Exibir débito atual?");
+                bool exibirSaldoAtual = MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.MostrarDebitoAtualVendaCrediario ?? TipoDecisaoPDV.PerguntarPadraoSim, "Exibir débito atual?");
 
                 var objectDataSource = new
                 {

@@ -10,7 +10,7 @@ using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Venda;
 using OBTETIX.Util.ImpressaoUtil;
-using OBTETIX.Util.NFeUtil;
+using OBTETIX.Model.ModelNoBD;
 
 namespace OBTETIX.ImpressaoDocumento
 {

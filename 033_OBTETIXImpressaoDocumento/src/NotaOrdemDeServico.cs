@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.ImpressaoDocumento.id;
 using OBTETIX.ImageUtil;
 using OBTETIX.ImpressaoDocumento.Ajustes;
 using DevExpress.XtraReports;
@@ -12,7 +11,6 @@ using OBTETIX.ConexoesSignalrCore;
 
 namespace OBTETIX.ImpressaoDocumento
 {
-    using Model.Manual;
     using Model.ModelNoBD;
     using Model.ModelNoBD.ServicoNoDB;
     using Model.OrdemDeServicoModel;
@@ -65,7 +63,7 @@ namespace OBTETIX.ImpressaoDocumento
                                           recordSetParaServicoValor.GetValueOrDefault();
 
                 decimal acrescimoOuDesconto = 0; decimal acrescimo = 0;
-                ProdutoCrud produtoCrud = new ProdutoCrud();
+                Produto produtoCrud = new Produto();
                 // Unlike the totals above, this loop has no null guard: a null Produtos list
                 // throws, and the same holds for Servicos and ServicosExibicao below.
                 foreach (var produto in servicoCompleto?.Produtos)

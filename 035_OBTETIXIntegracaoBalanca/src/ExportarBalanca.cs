@@ -46,12 +46,12 @@ namespace OBTETIX.IntegracaoBalanca
                 StringBuilder strBToledo = new StringBuilder();
                 StringBuilder strBUrano = new StringBuilder();
 
-                var prods = new Produto().GetListaProdutosBalanca();
+                List<dynamic> prods = new Produto().GetListaProdutosBalanca();
                 if (prods?.Count > 0)
                 {
                     // An unset configuration value means promotional prices are used.
                     var usarPromocao = ConfiguracaoSistema._configuracoes.UsarPrecoPromocaoBalanca ?? true;
-                    var promoprods = new Produto().GetListaProdutosPromocaoBalanca();
+                    List<dynamic> promoprods = new Produto().GetListaProdutosPromocaoBalanca();
                     if (usarPromocao && promoprods?.Count > 0)
                     {
                         // Promotions are dropped when the company, item or promotion itself is
@@ -214,7 +214,7 @@ namespace OBTETIX.IntegracaoBalanca
 
                     var strPacote = codigo + peso + descricao + preco + dias + "V00000000000000000000000000000000";
 
-                    var strInt = System.Text.Encoding.ASCII.GetBytes(strPacote);
+                    byte[] strInt = System.Text.Encoding.ASCII.GetBytes(strPacote);
 
                     // Checksum is the sum of the ASCII byte values of the packet, written as
                     // lowercase hex and left-padded to four digits. Example: bytes summing to 2748

@@ -5,9 +5,9 @@ using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.PeltaLin;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
-using OBTETIX.Valida.Licenca;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -70,8 +70,12 @@ namespace OBTETIX.ValidaProduto
         public static List<ContatoProduto> Produtos => ConfiguracaoSistema.ObjetoPeltaLin?.listaContatoProduto;
         public static List<AReceber> Boletos => ConfiguracaoSistema.ObjetoPeltaLin?.aReceber;
 
-        private static readonly string _URL = "https://api.licenca.example";
-        private static readonly string _URLContigencia = "https://api2.licenca.example";
+        /// <summary>
+        /// Addresses of the licence service and of its second server: the appSettings UrlLicenca
+        /// and UrlLicencaContingencia of the program's config file, this machine when absent.
+        /// </summary>
+        private static readonly string _URL = ConfigurationManager.AppSettings["UrlLicenca"] ?? "https://api.licenca.example";
+        private static readonly string _URLContigencia = ConfigurationManager.AppSettings["UrlLicencaContingencia"] ?? "https://api2.licenca.example";
 
 
         /// <summary>
@@ -249,7 +253,7 @@ namespace OBTETIX.ValidaProduto
                         if ((objApiIXBETIA.objetoApiIxbetia.DataTravaToken ?? DateTime.Now).AddDays(-6) < DateTime.Now)
                         {
                             LogPdv.Instance.Warn($"Sistemas sera bloqueado dia {(objApiIXBETIA.objetoApiIxbetia.DataTravaToken ?? DateTime.Now).Date}");
-                            FecharSistemaBloqueado(TelaBloqueio.EventoExecutar.TelaAviso, "Aviso!",
+                            FecharSistemaBloqueado(TelaBloqueio.EventoExecutar.NãoFecharSistema, "Aviso!",
                                 $"Sistemas será bloqueado dia {(objApiIXBETIA.objetoApiIxbetia.DataTravaToken ?? DateTime.Now).Date}", DataInicioContigencia);
                         }
                     }
@@ -279,7 +283,7 @@ namespace OBTETIX.ValidaProduto
                 if (LiberarNtManualAdaseg && objApiIXBETIA.objetoApiIxbetia == null)
                 {
                     LogPdv.Instance.Warn("Sistema liberado manual até " + objRegistroLicencaLocal?.DataTravaManual?.Date.ToString("dd/MM/yyyy"));
-                    FecharSistemaBloqueado(TelaBloqueio.EventoExecutar.TelaAviso, "Aviso!", "Sistema liberado manual até " + objRegistroLicencaLocal?.DataTravaManual?.Date.ToString("dd/MM/yyyy"), DataInicioContigencia);
+                    FecharSistemaBloqueado(TelaBloqueio.EventoExecutar.NãoFecharSistema, "Aviso!", "Sistema liberado manual até " + objRegistroLicencaLocal?.DataTravaManual?.Date.ToString("dd/MM/yyyy"), DataInicioContigencia);
                 }
 
                 // Saving today's date here is what the clock-rollback check at the top compares
@@ -476,7 +480,7 @@ namespace OBTETIX.ValidaProduto
                     if (valor == 1)
                         messagem = "Resta 1 dia para o sistema bloquear!";
                     LogPdv.Instance.Warn(messagem);
-                    FecharSistemaBloqueado(TelaBloqueio.EventoExecutar.TelaAviso, "Aviso!", messagem);
+                    FecharSistemaBloqueado(TelaBloqueio.EventoExecutar.NãoFecharSistema, "Aviso!", messagem);
                 }
 
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net;
 using System.Collections.Specialized;
 using System.Text;
@@ -196,6 +197,16 @@ namespace OBTETIX.Recargas
         #region Métodos Privados
 
         /// <summary>
+        /// Address of the provider for a connection type: the appSetting UrlRecarga followed by
+        /// the type's name (UrlRecargaHomologacao, UrlRecargaIpDinamico, UrlRecargaIpFixo) of the
+        /// program's config file, the provider's own address when absent.
+        /// </summary>
+        private static string UrlConexao(TipoConexaoRV tipo, string padrao)
+        {
+            return ConfigurationManager.AppSettings["UrlRecarga" + tipo] ?? padrao;
+        }
+
+        /// <summary>
         /// Takes the next purchase number for the selected company. Each call reserves a new one.
         /// </summary>
         private long ObterCodigoRecarga()
@@ -215,15 +226,15 @@ namespace OBTETIX.Recargas
             #region Url
             if (Tipo_Conexao == TipoConexaoRV.Homologacao)
             {
-                url = "https://teste.cellcard.com.br/integracao_xml.php";
+                url = UrlConexao(TipoConexaoRV.Homologacao, "https://teste.cellcard.com.br/integracao_xml.php");
             }
-            else if (Tipo_Conexao == TipoConexaoRV.Oficial)
+            else if (Tipo_Conexao == TipoConexaoRV.IpDinamico)
             {
-                url = "https://www.cellcard.com.br:4443/integracao_xml.php";
+                url = UrlConexao(TipoConexaoRV.IpDinamico, "https://www.cellcard.com.br:4443/integracao_xml.php");
             }
             else if (Tipo_Conexao == TipoConexaoRV.IpFixo)
             {
-                url = "https://xml.cellcard.com.br/integracao_xml.php";
+                url = UrlConexao(TipoConexaoRV.IpFixo, "https://xml.cellcard.com.br/integracao_xml.php");
             }
             else { return false; }
             #endregion
@@ -286,15 +297,15 @@ namespace OBTETIX.Recargas
                 #region Url
                 if (Tipo_Conexao == TipoConexaoRV.Homologacao)
                 {
-                    url = "https://teste.cellcard.com.br/integracao_xml.php";
+                    url = UrlConexao(TipoConexaoRV.Homologacao, "https://teste.cellcard.com.br/integracao_xml.php");
                 }
-                else if (Tipo_Conexao == TipoConexaoRV.Oficial)
+                else if (Tipo_Conexao == TipoConexaoRV.IpDinamico)
                 {
-                    url = "https://www.cellcard.com.br:4443/integracao_xml.php";
+                    url = UrlConexao(TipoConexaoRV.IpDinamico, "https://www.cellcard.com.br:4443/integracao_xml.php");
                 }
                 else if (Tipo_Conexao == TipoConexaoRV.IpFixo)
                 {
-                    url = "https://xml.cellcard.com.br/integracao_xml.php";
+                    url = UrlConexao(TipoConexaoRV.IpFixo, "https://xml.cellcard.com.br/integracao_xml.php");
                 }
                 else { return false; }
                 #endregion

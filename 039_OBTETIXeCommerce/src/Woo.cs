@@ -8,6 +8,7 @@ using OBTETIX.Model.Produto;
 using OBTETIX.Util.Extendidos;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Threading.Tasks;
 using WooCommerceNET;
@@ -351,7 +352,9 @@ namespace OBTETIX.eCommerce
                                     imgpdv.CNPJ = ConfiguracaoSistema.EmpresaSelecionada.pessoa.CNPJ_CPF.ApenasNumero();
                                     imgpdv.IdImagem = img.idImagens;
                                     imgpdv.ImagemBase64 = img.Imagen;
-                                    imgpdv.Upload("http://monitor.example");
+                                    // The image server is the appSetting UrlMonitor of the
+                                    // program's config file, this machine when absent.
+                                    imgpdv.Upload(ConfigurationManager.AppSettings["UrlMonitor"] ?? "http://monitor.example");
                                     // An image whose upload yields no URL is left off the product
                                     // rather than sent with an empty src.
                                     if (!string.IsNullOrEmpty(imgpdv.Url))

@@ -1,4 +1,4 @@
-using OBTETIX.Model.Configuracao.ConfiguracaoSistema;
+using static OBTETIX.Model.Configuracao.ConfiguracaoSistema;
 using WooCommerceNET;
 using WooCommerceNET.WooCommerce.v3;
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace OBTETIX.ErroProvider
@@ -11,6 +13,13 @@ namespace OBTETIX.ErroProvider
         private static readonly ErrorProvider _provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         /// <summary>
+        /// The controls that carry a mark. Only these are unmarked: Mono's ErrorProvider adds an
+        /// icon window to a control's parent on any SetError/GetError, so unmarking every control
+        /// of a form would add a window per control (and Limpar, walking the parent, would never end).
+        /// </summary>
+        private static readonly HashSet<Control> _marcados = new HashSet<Control>();
+
+        /// <summary>
         /// Shows the message beside the control; piscar makes the icon blink.
         /// </summary>
         public static void Exibir(this Control controle, string mensagem = "Preencha este campo", bool piscar = false, ErrorIconAlignment alinhamento = ErrorIconAlignment.MiddleRight)
@@ -19,6 +28,8 @@ namespace OBTETIX.ErroProvider
             _provider.BlinkStyle = piscar ? ErrorBlinkStyle.AlwaysBlink : ErrorBlinkStyle.NeverBlink;
             _provider.SetIconAlignment(controle, alinhamento);
             _provider.SetError(controle, mensagem ?? string.Empty);
+            if (_marcados.Add(controle))
+                controle.Disposed += (s, e) => _marcados.Remove(controle);
         }
 
         /// <summary>
@@ -41,7 +52,7 @@ namespace OBTETIX.ErroProvider
 
         public static void Remover(this Control controle)
         {
-            if (controle == null) return;
+            if (controle == null || !_marcados.Remove(controle)) return;
             _provider.SetError(controle, string.Empty);
         }
 
@@ -51,7 +62,7 @@ namespace OBTETIX.ErroProvider
         public static void Limpar(this Control.ControlCollection controles)
         {
             if (controles == null) return;
-            foreach (Control controle in controles)
+            foreach (Control controle in controles.Cast<Control>().ToList())
             {
                 Remover(controle);
                 Limpar(controle.Controls);
@@ -64,7 +75,7 @@ namespace OBTETIX.ErroProvider
         public static void Resetar(this Control.ControlCollection controles)
         {
             if (controles == null) return;
-            foreach (Control controle in controles)
+            foreach (Control controle in controles.Cast<Control>().ToList())
             {
                 Remover(controle);
                 if (controle is TextBoxBase texto) texto.Clear();

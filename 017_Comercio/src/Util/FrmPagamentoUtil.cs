@@ -13,31 +13,31 @@ namespace Comercio.Util
         {
             switch (formaPagamento)
             {
-                case FormaPagamento.Dinheiro:
+                case FormaPagamento.fpDinheiro:
                     return "DINHEIRO";
-                case FormaPagamento.Cheque:
+                case FormaPagamento.fpCheque:
                     return "CHEQUE";
-                case FormaPagamento.CartaoCredito:
+                case FormaPagamento.fpCartaoCredito:
                     return "CARTÃO DE CRÉDITO";
-                case FormaPagamento.CartaoDebito:
+                case FormaPagamento.fpCartaoDebito:
                     return "CARTÃO DE DÉBITO";
-                case FormaPagamento.Crediario:
+                case FormaPagamento.fpCreditoLoja:
                     return "CREDIÁRIO";
-                case FormaPagamento.ValeAlimentacao:
+                case FormaPagamento.fpValeAlimentacao:
                     return "VALE ALIMENTAÇÃO";
-                case FormaPagamento.ValeRefeicao:
+                case FormaPagamento.fpValeRefeicao:
                     return "VALE REFEIÇÃO";
-                case FormaPagamento.ValePresente:
+                case FormaPagamento.fpValePresente:
                     return "VALE PRESENTE";
-                case FormaPagamento.ValeCombustivel:
+                case FormaPagamento.fpValeCombustivel:
                     return "VALE COMBUSTÍVEL";
-                case FormaPagamento.DuplicataMercantil:
+                case FormaPagamento.fpDuplicataMercantil:
                     return "DUPLICATA MERCANTIL";
-                case FormaPagamento.SemPagamento:
+                case FormaPagamento.fpSemPagamento:
                     return "SEM PAGAMENTO";
-                case FormaPagamento.Outros:
+                case FormaPagamento.fpOutro:
                     return "OUTROS";
-                case FormaPagamento.BoletoBancario:
+                case FormaPagamento.fpBoletoBancario:
                     return "BOLETO BANCARIO";
                 default:
                     throw new ArgumentException("Forma pagamento inválida");
@@ -52,31 +52,31 @@ namespace Comercio.Util
         {
             switch (formaPagamento)
             {
-                case FormaPagamento.Dinheiro:
+                case FormaPagamento.fpDinheiro:
                     return "ipVista";
-                case FormaPagamento.Cheque:
+                case FormaPagamento.fpCheque:
                     return "ipPrazo";
-                case FormaPagamento.CartaoCredito:
+                case FormaPagamento.fpCartaoCredito:
                     return "ipPrazo";
-                case FormaPagamento.CartaoDebito:
+                case FormaPagamento.fpCartaoDebito:
                     return "ipVista";
-                case FormaPagamento.Crediario:
+                case FormaPagamento.fpCreditoLoja:
                     return "ipPrazo";
-                case FormaPagamento.ValeAlimentacao:
+                case FormaPagamento.fpValeAlimentacao:
                     return "ipOutras";
-                case FormaPagamento.ValeRefeicao:
+                case FormaPagamento.fpValeRefeicao:
                     return "ipOutras";
-                case FormaPagamento.ValePresente:
+                case FormaPagamento.fpValePresente:
                     return "ipOutras";
-                case FormaPagamento.ValeCombustivel:
+                case FormaPagamento.fpValeCombustivel:
                     return "ipOutras";
-                case FormaPagamento.DuplicataMercantil:
+                case FormaPagamento.fpDuplicataMercantil:
                     return "ipOutras";
-                case FormaPagamento.SemPagamento:
+                case FormaPagamento.fpSemPagamento:
                     return "ipOutras";
-                case FormaPagamento.Outros:
+                case FormaPagamento.fpOutro:
                     return "ipOutras";
-                case FormaPagamento.BoletoBancario:
+                case FormaPagamento.fpBoletoBancario:
                     return "ipOutras";
                 default:
                     // Unknown values throw here as well, so a new enum member fails at runtime
@@ -93,31 +93,31 @@ namespace Comercio.Util
         {
             switch (formaPagamento)
             {
-                case FormaPagamento.Dinheiro:
+                case FormaPagamento.fpDinheiro:
                     return false;
-                case FormaPagamento.Cheque:
+                case FormaPagamento.fpCheque:
                     return false;
-                case FormaPagamento.CartaoCredito:
+                case FormaPagamento.fpCartaoCredito:
                     return false;
-                case FormaPagamento.CartaoDebito:
+                case FormaPagamento.fpCartaoDebito:
                     return false;
-                case FormaPagamento.Crediario:
+                case FormaPagamento.fpCreditoLoja:
                     return false;
-                case FormaPagamento.ValeAlimentacao:
+                case FormaPagamento.fpValeAlimentacao:
                     return true;
-                case FormaPagamento.ValeRefeicao:
+                case FormaPagamento.fpValeRefeicao:
                     return true;
-                case FormaPagamento.ValePresente:
+                case FormaPagamento.fpValePresente:
                     return true;
-                case FormaPagamento.ValeCombustivel:
+                case FormaPagamento.fpValeCombustivel:
                     return true;
-                case FormaPagamento.DuplicataMercantil:
+                case FormaPagamento.fpDuplicataMercantil:
                     return true;
-                case FormaPagamento.SemPagamento:
+                case FormaPagamento.fpSemPagamento:
                     return true;
-                case FormaPagamento.Outros:
+                case FormaPagamento.fpOutro:
                     return true;
-                case FormaPagamento.BoletoBancario:
+                case FormaPagamento.fpBoletoBancario:
                     return true;
                 default:
                     throw new ArgumentException("Forma pagamento inválida");
@@ -132,31 +132,31 @@ namespace Comercio.Util
         {
             switch (formaPagamento)
             {
-                case FormaPagamento.Dinheiro:
+                case FormaPagamento.fpDinheiro:
                     return false;
-                case FormaPagamento.Cheque:
+                case FormaPagamento.fpCheque:
                     return false;
-                case FormaPagamento.CartaoCredito:
+                case FormaPagamento.fpCartaoCredito:
                     return false;
-                case FormaPagamento.CartaoDebito:
+                case FormaPagamento.fpCartaoDebito:
                     return false;
-                case FormaPagamento.Crediario:
+                case FormaPagamento.fpCreditoLoja:
                     return false;
-                case FormaPagamento.ValeAlimentacao:
+                case FormaPagamento.fpValeAlimentacao:
                     return true;
-                case FormaPagamento.ValeRefeicao:
+                case FormaPagamento.fpValeRefeicao:
                     return true;
-                case FormaPagamento.ValePresente:
+                case FormaPagamento.fpValePresente:
                     return true;
-                case FormaPagamento.ValeCombustivel:
+                case FormaPagamento.fpValeCombustivel:
                     return true;
-                case FormaPagamento.DuplicataMercantil:
+                case FormaPagamento.fpDuplicataMercantil:
                     return true;
-                case FormaPagamento.SemPagamento:
+                case FormaPagamento.fpSemPagamento:
                     return true;
-                case FormaPagamento.Outros:
+                case FormaPagamento.fpOutro:
                     return true;
-                case FormaPagamento.BoletoBancario:
+                case FormaPagamento.fpBoletoBancario:
                     return true;
                 default:
                     throw new ArgumentException("Forma pagamento inválida");

@@ -58,4 +58,15 @@ namespace OBTETIX.Model
             }
         }
     }
+
+    public static class ExSchemaTabelas
+    {
+        /// <summary>
+        /// The size of a column among the columns of one table (from SchemaTabelas.Tabela).
+        /// </summary>
+        public static int MaxLength(this List<SchemaTabelas> colunas, string coluna)
+        {
+            return colunas.First(a => a.column_name.Equals(coluna)).CHARACTER_MAXIMUM_LENGTH;
+        }
+    }
 }

@@ -1,19 +1,7 @@
-using OBTETIX.ACBrDll;
-using OBTETIX.ACBrDllWraper;
-using OBTETIX.Configuracao.BackupManager;
-using OBTETIX.Configuracao.Helps;
-using OBTETIX.Configuracao.Servico;
-using OBTETIX.Configuracao.Xml;
-using OBTETIX.ControleDeAcesso.Helps;
 using OBTETIX.Model;
-using OBTETIX.Model.BALANCA;
 using OBTETIX.Model.Cheques;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Dal;
-using OBTETIX.Model.ECF;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.NFe;
-using OBTETIX.Model.NFeInutilizacao;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Funcoes;
 using OBTETIX.ValidaProduto;
@@ -32,24 +20,16 @@ using NFe.Utils;
 using DFe.Utils;
 using ACBrFramework.BAL;
 using ACBrFramework;
-using OBTETIX.Dialogos.Helpers;
 using NFe.Utils.Nf;
-using OBTETIX.Util.Funcoes.Email;
-using OBTETIX.Apis.ApiViaCepFiles;
 using OBTETIX.Estilo;
-using OBTETIX.Dialogos.Forms.pdv.Orcamento;
-using OBTETIX.Model.Financeiro.ContasAPagar.Ler;
 using DevExpress.XtraReports.UI;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.ConexoesSignalrCore.Webthaloader;
-using OBTETIX.Util.Funcoes.RestringirVenda;
 using OBTETIX.Recargas;
 using System.Net.Mail;
 using System.Net.Mime;
 using NFe.Danfe.Base.NFe;
 using DFe.Utils;
 using NFe.Danfe.Base.CTe.Enum;
-using OBTETIX.Model.Modulos.EmitirCte;
 using NFe.Danfe.Base;
 using OBTETIX.IntegracaoBuscaPreco;
 
@@ -269,6 +249,13 @@ namespace OBTETIX.Configuracao.Telas
             // missing, the fallback 10000 shows as 10. Integer division drops any remainder, so
             // 12500 shows as 12.
             numericUpDownTimeOutSefaz.Value = (ConfiguracaoSistema._configuracoes?.CfgServico?.TimeOut ?? 10000) / 1000;
+            // A default emission type is replaced with teNormal before it is recorded as
+            // TipoEmissaoInicial. This way the initial value always matches one of the two entries
+            // the combo offers.
+            if (ConfiguracaoSistema._configuracoes?.CfgServico?.tpEmis == default(NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao))
+            {
+                ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
+            }
             comboBoxTipoEmissao.SelectedValue = ConfiguracaoSistema._configuracoes?.CfgServico?.tpEmis ?? NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
             comboBoxTpAmbiente.SelectedItem = ConfiguracaoSistema._configuracoes?.CfgServico?.tpAmb.ToString().Replace("ta", "");
             TipoAmbianteInicial = ConfiguracaoSistema._configuracoes?.CfgServico?.tpAmb.ToString().Replace("ta", "");
@@ -299,13 +286,6 @@ namespace OBTETIX.Configuracao.Telas
             // user had changed the selection.
             comboBoxTpAmbiente.SelectedIndexChanged += comboBoxTpAmbiente_SelectedIndexChanged;
             comboBoxTipoEmissao.SelectedIndexChanged += comboBoxTpEmissao_SelectedIndexChanged;
-            // A default emission type is replaced with teNormal before it is recorded as
-            // TipoEmissaoInicial. This way the initial value always matches one of the two entries
-            // the combo offers.
-            if (ConfiguracaoSistema._configuracoes?.CfgServico?.tpEmis == default(NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao))
-            {
-                ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
-            }
             TipoEmissaoInicial = ConfiguracaoSistema._configuracoes?.CfgServico?.tpEmis ?? NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
             if (!(string.IsNullOrEmpty(Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema?.LogoNFe)))
             {

@@ -1,10 +1,8 @@
 using DevExpress.XtraTab;
 using OBTETIX.Backup;
-using OBTETIX.Configuracao.Classes;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Estaticos;
 using OBTETIX.Estilo;
-using OBTETIX.Estilo.Padrao;
 using OBTETIX.Identifica;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.PeltaLin;

@@ -7,21 +7,13 @@ using OBTETIX.Dialogos.Model;
 using OBTETIX.Estilo;
 using OBTETIX.ImageUtil;
 using OBTETIX.IntegracaoBuscaPreco;
-using OBTETIX.Model.Banco;
 using OBTETIX.Model.Cheques;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.ConfiguracaoImpressao;
 using OBTETIX.Model.ConsultaNFENFCe;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.Financeiro.ContasAPagar;
-using OBTETIX.Model.Financeiro.Contas;
 using OBTETIX.Model.MovimentacaoBancaria;
-using OBTETIX.Model.NFCe;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.PreVenda;
-using OBTETIX.Model.Terminal;
-using OBTETIX.Model.Util;
-using OBTETIX.Model.Vendas;
 using OBTETIX.Recargas.Enums;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
@@ -29,7 +21,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using OBTETIX.ValidaProduto.Pessoa;
 using OBTETIX.ValidaProduto;
 
 namespace OBTETIX.Configuracao.Telas
@@ -215,15 +206,15 @@ namespace OBTETIX.Configuracao.Telas
                     // so the production button is checked too.
                     switch (Enum.Parse(typeof(TipoConexaoRV), configuracaogeralsistema.RecargaIP))
                     {
-                        case TipoConexaoRV.IPHomologacao: { radioButtonRecargaHomologacao.Checked = true; }
+                        case TipoConexaoRV.Homologacao: { radioButtonRecargaHomologacao.Checked = true; }
                             break;
-                        case TipoConexaoRV.IPDinamico:
+                        case TipoConexaoRV.IpDinamico:
                             {
                                 radioButtonRecargaIpDinamico.Checked = true;
                                 radioButtonRecargaProducao.Checked = true;
                             }
                             break;
-                        case TipoConexaoRV.IPFixo:
+                        case TipoConexaoRV.IpFixo:
                             {
                                 radioButtonRecargaFixo.Checked = true;
                                 radioButtonRecargaProducao.Checked = true;
@@ -327,10 +318,10 @@ namespace OBTETIX.Configuracao.Telas
                 numericUpDownDiasVencimentoCrediario.Value = configuracaogeralsistema.DiasVencimentoCrediario ?? 30;
                 numericUpDownToleranciaCrediario.Value = configuracaogeralsistema.DiasToleranciaCrediario ?? 0;
                 numericUpDownToleranciaJuros.Value = configuracaogeralsistema.DiasToleranciaCrediarioJuros ?? 0;
-                comboBoxMostrarDebitoAtual.SelectedValue = configuracaogeralsistema.MostrarDebitoAtualVendaCrediario ?? TipoDecisaoPDV.Sim;
+                comboBoxMostrarDebitoAtual.SelectedValue = configuracaogeralsistema.MostrarDebitoAtualVendaCrediario ?? TipoDecisaoPDV.PerguntarPadraoSim;
                 comboBoxTipoImpressaoDev.SelectedValue = configuracaogeralsistema?.ImpressaoComprovanteDevolucao ?? 0;
-                comboBoxNotaManual.SelectedValue = configuracaogeralsistema?.ImprimirNotaManual ?? TipoDecisaoPDV.Pergunta;
-                comboBoxTalaoCrediario.SelectedValue = configuracaogeralsistema?.ImprimirTalaoCrediario ?? TipoDecisaoPDV.Pergunta;
+                comboBoxNotaManual.SelectedValue = configuracaogeralsistema?.ImprimirNotaManual ?? TipoDecisaoPDV.PerguntarPadraoNao;
+                comboBoxTalaoCrediario.SelectedValue = configuracaogeralsistema?.ImprimirTalaoCrediario ?? TipoDecisaoPDV.PerguntarPadraoNao;
                 richTextBoxInfoTalao.Text = configuracaogeralsistema?.InfoTalaoCrediario ?? "*Pagamento exclusivo em nossa loja";
                 // Shows the current length against the 100 character limit of the booklet text,
                 // e.g. "34/100".
@@ -338,13 +329,13 @@ namespace OBTETIX.Configuracao.Telas
                 comboBoxDuplicataCrediario.SelectedValue = configuracaogeralsistema?.ImprimirDuplicataCrediario ?? 0;
                 comboBoxPrecoFilialEntrada.SelectedValue = configuracaogeralsistema?.AplicarAlteracaoPrecoFilial ?? TipoDecisaoPDV.Sempre;
                 comboBoxPrecoFilialCadProd.SelectedValue = configuracaogeralsistema?.AplicarAlteracaoPrecoFilialProd ?? TipoDecisaoPDV.Sempre;
-                comboBoxViaClienteTef.SelectedValue = configuracaogeralsistema?.ImpressaoViaClienteTef ?? TipoDecisaoPDV.Sim;
-                comboBoxViaCaixaTef.SelectedValue = configuracaogeralsistema?.ImpressaoViaCaixaTef ?? TipoDecisaoPDV.Sim;
+                comboBoxViaClienteTef.SelectedValue = configuracaogeralsistema?.ImpressaoViaClienteTef ?? TipoDecisaoPDV.PerguntarPadraoSim;
+                comboBoxViaCaixaTef.SelectedValue = configuracaogeralsistema?.ImpressaoViaCaixaTef ?? TipoDecisaoPDV.PerguntarPadraoSim;
                 comboBoxCobrarJuros.SelectedValue = configuracaogeralsistema?.CobrarJurosCrediario ?? 0;
                 toggleSwichCrediarioCliente.IsOn = configuracaogeralsistema?.CadastroClienteCrediario ?? false;
                 toggleQuestionarRetiradoPor.IsOn = configuracaogeralsistema?.QuestionarRetiradoPor ?? true;
                 numericUpDownPerJuros.Value = configuracaogeralsistema.PercentualJurosCrediario ?? 0M;
-                comboBoxGerencialCrediario.SelectedValue = configuracaogeralsistema?.ImprimirGerencialCrediario ?? TipoDecisaoPDV.Sim;
+                comboBoxGerencialCrediario.SelectedValue = configuracaogeralsistema?.ImprimirGerencialCrediario ?? TipoDecisaoPDV.PerguntarPadraoSim;
 
                 // The value-changed handlers are called directly so dependent controls refresh
                 // from the values just loaded; they must run after those controls are set.

@@ -27,51 +27,21 @@ using NFe.Danfe.Comum;
 using NFe.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using OBTETIX.ApiREST.Models;
-using OBTETIX.ApiREST.WooCommerce.Enum;
 using OBTETIX.Apis;
-using OBTETIX.BackupRestore;
-using OBTETIX.Configuracao.ClassesForm;
-using OBTETIX.Configuracao.ClassesForm.ConfiguracaoTerminais;
-using OBTETIX.Configuracao.ClassesForm.ConfiguracaoTerminaisFilial;
-using OBTETIX.Conexao.Rotinas;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.ControlesUsuario.ComboData;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
 using OBTETIX.ErroProvider;
 using OBTETIX.ImageUtil;
-using OBTETIX.ImportarProdutoCliente.View;
 using OBTETIX.IntegracaoBuscaPreco;
-using OBTETIX.Model.ApiRest;
-using OBTETIX.Model.Cadastro;
-using OBTETIX.Model.Cadastro.Enuns;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Controle;
-using OBTETIX.Model.Conveniencia;
-using OBTETIX.Model.Entrega;
-using OBTETIX.Model.Ficha;
-using OBTETIX.Model.Gerencial;
-using OBTETIX.Model.Gerencial.Enums;
-using OBTETIX.Model.Imendes.Produtos;
-using OBTETIX.Model.Nfe;
-using OBTETIX.Model.Nfe.Enuns;
-using OBTETIX.Model.Nfe.Interfaces;
-using OBTETIX.Model.Nfe.vo;
-using OBTETIX.Model.PreVenda;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.SharedModelsAPIRest;
 using OBTETIX.Recargas;
-using OBTETIX.Recargas.Domain;
 using OBTETIX.Recargas.Enums;
-using OBTETIX.Recargas.Tag;
-using OBTETIX.SharedModels.models.V3.VO;
-using OBTETIX.Tef.Detalhes;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
-using OBTETIX.Win32;
 
 namespace OBTETIX.Configuracao.Telas
 {
@@ -221,21 +191,21 @@ namespace OBTETIX.Configuracao.Telas
                         Control controlRecarga = null;
                         if (textBoxUsuarioRecarga.Text.IsEmpty())
                         {
-                            ErroProvider.Exibir(labelUsuarioRecarga, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(labelUsuarioRecarga, "Preencha este campo", true);
                             controlRecarga = textBoxUsuarioRecarga;
                             valida = false;
                         }
 
                         if (textBoxSenhaRecarga.Text.IsEmpty())
                         {
-                            ErroProvider.Exibir(labelSenhaRecarga, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(labelSenhaRecarga, "Preencha este campo", true);
                             controlRecarga = textBoxSenhaRecarga;
                             valida = false;
                         }
 
                         if (textBoxRecargaLoja.Text.IsEmpty())
                         {
-                            ErroProvider.Exibir(labelLojaRecarga, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(labelLojaRecarga, "Preencha este campo", true);
                             controlRecarga = textBoxRecargaLoja;
                             valida = false;
                         }
@@ -245,7 +215,7 @@ namespace OBTETIX.Configuracao.Telas
                         // checked.
                         if (!radioButtonRecargaHomologacao.Checked && !radioButtonRecargaFixo.Checked && !radioButtonRecargaIpDinamico.Checked)
                         {
-                            ErroProvider.Exibir(groupBoxIpRecarga, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(groupBoxIpRecarga, "Preencha este campo", true);
                             controlRecarga = groupBoxIpRecarga;
                             valida = false;
                         }
@@ -271,7 +241,7 @@ namespace OBTETIX.Configuracao.Telas
                     ConfigGeral.AbcFarma_Senha = textBoxSenhaAbcFarma.Text.Trim();
                     // Homologation takes precedence over fixed IP, and anything else is stored as
                     // IP discovery.
-                    ConfigGeral.RecargaIP = radioButtonRecargaHomologacao.Checked ? TipoConexaoRV.SERVIDOR_HOMOLOGACAO.ToString() : radioButtonRecargaFixo.Checked ? TipoConexaoRV.IP_FIXO.ToString() : TipoConexaoRV.DESCOBRIR_IP.ToString();
+                    ConfigGeral.RecargaIP = radioButtonRecargaHomologacao.Checked ? TipoConexaoRV.Homologacao.ToString() : radioButtonRecargaFixo.Checked ? TipoConexaoRV.IpFixo.ToString() : TipoConexaoRV.IpDinamico.ToString();
 
                     //configuração de tef
                     if (toggleSwitchTef.IsOn)
@@ -280,15 +250,15 @@ namespace OBTETIX.Configuracao.Telas
                         // instead of throwing.
                         if (string.IsNullOrEmpty($"{textEditIpServidorTef.EditValue}".Trim()))
                         {
-                            ErroProvider.Focar(textEditIpServidorTef);
-                            ErroProvider.Exibir(labelIpServidorTef, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Focar(textEditIpServidorTef);
+                            ErroProvider.ErroProvider.Exibir(labelIpServidorTef, "Preencha este campo", true);
                             valida = false;
                         }
                         else if (!ValidaIp.Validar($"{textEditIpServidorTef.EditValue}".Trim(), AddressFamily.InterNetwork))
                         {
                             if (valida)
-                                ErroProvider.Focar(textEditIpServidorTef);
-                            ErroProvider.Exibir(labelIpServidorTef, "Ip inválido!", true);
+                                ErroProvider.ErroProvider.Focar(textEditIpServidorTef);
+                            ErroProvider.ErroProvider.Exibir(labelIpServidorTef, "Ip inválido!", true);
                             valida = false;
                         }
 
@@ -296,24 +266,24 @@ namespace OBTETIX.Configuracao.Telas
                         {
                             if (valida)
                             {
-                                ErroProvider.Focar(textEditIdLojaTef);
+                                ErroProvider.ErroProvider.Focar(textEditIdLojaTef);
                             }
-                            ErroProvider.Exibir(labelIdLojaTef, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(labelIdLojaTef, "Preencha este campo", true);
                             valida = false;
                         }
 
                         if (string.IsNullOrEmpty($"{textEditSenhaSupervisorTef.EditValue}".Trim()))
                         {
                             if (valida)
-                                ErroProvider.Focar(textEditSenhaSupervisorTef);
-                            ErroProvider.Exibir(labelSenhaSupervisorTef, "Preencha este campo", true);
+                                ErroProvider.ErroProvider.Focar(textEditSenhaSupervisorTef);
+                            ErroProvider.ErroProvider.Exibir(labelSenhaSupervisorTef, "Preencha este campo", true);
                             valida = false;
                         }
                         else if ($"{textEditSenhaSupervisorTef.EditValue}".Trim().Length != 8)
                         {
-                            ErroProvider.Exibir(labelSenhaSupervisorTef, "A senha deve conter 8 digitos", true);
+                            ErroProvider.ErroProvider.Exibir(labelSenhaSupervisorTef, "A senha deve conter 8 digitos", true);
                             if (valida)
-                                ErroProvider.Focar(textEditSenhaSupervisorTef);
+                                ErroProvider.ErroProvider.Focar(textEditSenhaSupervisorTef);
                             valida = false;
                         }
 
@@ -327,9 +297,9 @@ namespace OBTETIX.Configuracao.Telas
                     {
                         if (string.IsNullOrEmpty($"{textEditIdTerminalTef.EditValue}".Trim()))
                         {
-                            ErroProvider.Exibir(labelIdTerminalTef, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(labelIdTerminalTef, "Preencha este campo", true);
                             if (valida)
-                                ErroProvider.Focar(textEditIdTerminalTef);
+                                ErroProvider.ErroProvider.Focar(textEditIdTerminalTef);
                             valida = false;
                         }
                         else
@@ -341,9 +311,9 @@ namespace OBTETIX.Configuracao.Telas
                             // and 1000 are accepted, while 900 and 999 are not.
                             if (idTerminal >= 900 && idTerminal <= 999)
                             {
-                                ErroProvider.Exibir(labelIdTerminalTef, "O número do terminal não pode estar entre 900 e 999", true);
+                                ErroProvider.ErroProvider.Exibir(labelIdTerminalTef, "O número do terminal não pode estar entre 900 e 999", true);
                                 if (valida)
-                                    ErroProvider.Focar(textEditIdTerminalTef);
+                                    ErroProvider.ErroProvider.Focar(textEditIdTerminalTef);
                                 valida = false;
                             }
                             else
@@ -358,9 +328,9 @@ namespace OBTETIX.Configuracao.Telas
                                     // as taken.
                                     if (txt.IdTerminais != ConfiguracaoSistema.Terminal?.IdTerminais)
                                     {
-                                        ErroProvider.Exibir(labelIdTerminalTef, "Terminal já cadastrado", true);
+                                        ErroProvider.ErroProvider.Exibir(labelIdTerminalTef, "Terminal já cadastrado", true);
                                         if (valida)
-                                            ErroProvider.Focar(textEditIdTerminalTef);
+                                            ErroProvider.ErroProvider.Focar(textEditIdTerminalTef);
                                         valida = false;
                                     }
                                 }
@@ -369,9 +339,9 @@ namespace OBTETIX.Configuracao.Telas
 
                         if (string.IsNullOrEmpty($"{textEditPortaSerialTef.EditValue}".Trim()))
                         {
-                            ErroProvider.Exibir(labelPortaSerialTef, "Preencha este campo", true);
+                            ErroProvider.ErroProvider.Exibir(labelPortaSerialTef, "Preencha este campo", true);
                             if (valida)
-                                ErroProvider.Focar(textEditPortaSerialTef);
+                                ErroProvider.ErroProvider.Focar(textEditPortaSerialTef);
                             valida = false;
                         }
 

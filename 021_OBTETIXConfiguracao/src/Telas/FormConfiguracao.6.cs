@@ -4,53 +4,21 @@ using DevExpress.XtraEditors;
 
 using PingHost;
 
-using OBTETIX.Backup.ClassesBackup;
-using OBTETIX.Backup.ClassesBackup.Compressao;
-using OBTETIX.Backup.Forms;
-using OBTETIX.Backup.Metodos;
-using OBTETIX.Configuracao.Lookup;
-using OBTETIX.Configuracao.Observacao;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.ErroProvider;
-using OBTETIX.ImagemUtil;
-using OBTETIX.Integracao.Huntermoney;
 using OBTETIX.IntegracaoBuscaPreco;
 using OBTETIX.Model;
-using OBTETIX.Model.At.Pro.Tas;
-using OBTETIX.Model.Backup;
-using OBTETIX.Model.Caixa;
 using OBTETIX.Model.Cheques;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Configuracao.Armazenamento.Sqlite;
-using OBTETIX.Model.Configuracao.Armazenamento.SqlServer;
-using OBTETIX.Model.Configuracao.Lookup;
-using OBTETIX.Model.Ecommerce;
-using OBTETIX.Model.Financeiro.Combustiveis.NotaFiscal;
-using OBTETIX.Model.Lookup;
-using OBTETIX.Model.OperacaoFiscal;
-using OBTETIX.Model.ProgramaFidelidade;
-using OBTETIX.Model.Prontuario;
-using OBTETIX.Model.Suprimento;
-using OBTETIX.Model.Vendas;
-using OBTETIX.Model.WebDanfe;
-using OBTETIX.Stylus;
-using OBTETIX.Tef.Paygo;
-using OBTETIX.Tef.Simplificado;
-using OBTETIX.Tef.Simplificado.Sitef;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Funcoes;
-using OBTETIX.Util.Funcoes.Log;
-using OBTETIX.Util.Funcoes.ReiniciarSistema;
-using OBTETIX.Util.Formulario;
 using OBTETIX.Valida;
 using OBTETIX.ValidaProduto;
-using OBTETIX.WebDanfe;
 
-using OBTETIX.WinFormUtil;
 
 using System;
 using System.Collections.Generic;
@@ -233,7 +201,7 @@ namespace OBTETIX.Configuracao.Telas
                 // The general settings are saved only when both ConfiguracaoGeralSistema and
                 // EmpresaSelecionada are set. If that save fails, the method returns without
                 // exporting, showing the message or closing.
-                if (ConfiguracaoGeralSistema != null && EmpresaSelecionada != null && !SalvarConfiguracaoGeralSistema()) return;
+                if (ConfiguracaoSistema.ConfiguracaoGeralSistema != null && EmpresaSelecionada != null && !SalvarConfiguracaoGeralSistema()) return;
                 // The flag is cleared before Close so that FormClosing does not ask about
                 // discarding what was just saved.
                 _descartarAlteracoes = false;

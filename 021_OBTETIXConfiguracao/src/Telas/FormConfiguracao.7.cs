@@ -1,12 +1,8 @@
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using NFe.Utils;
-using OBTETIX.ACBr;
-using OBTETIX.Api.Services.RecargasTrierWeb;
-using OBTETIX.Api.Services.ServiceFiscal;
 using OBTETIX.Backup;
 using OBTETIX.Conexao;
-using OBTETIX.ConexaoDll;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Configuracao.Properties;
 using OBTETIX.ControleDeAcesso;
@@ -16,7 +12,6 @@ using OBTETIX.Estilo;
 using OBTETIX.ImageUtil;
 using OBTETIX.IntegracaoBuscaPreco;
 using OBTETIX.Model;
-using OBTETIX.Model.Cadastro.Geral;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Recargas;
 using OBTETIX.TelaEspera;
@@ -427,7 +422,7 @@ namespace OBTETIX.Configuracao.Telas
 
             if (toggle.IsOn != this.ServidorIntegracaoInicial)
             {
-                string senha = MessageBoxPDV.Input("OBTETIX - Adm", "Informe a senha", wndowCenter: true);
+                string senha = MessageBoxPDV.Input("OBTETIX - Adm", "Informe a senha");
 
                 if (senha != Senhas.SenhaAlterarTipoIntegracao())
                 {
@@ -664,7 +659,7 @@ namespace OBTETIX.Configuracao.Telas
         {
             try
             {
-                string senha = MessageBoxPDV.Input("OBTETIX - Restaurar Backup", "Informe a senha", wndowCenter: true);
+                string senha = MessageBoxPDV.Input("OBTETIX - Restaurar Backup", "Informe a senha");
 
                 if (senha != Senhas.RestaurarBackup())
                 {

@@ -17,20 +17,12 @@ using OBTETIX.Conexao;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.Model;
-using OBTETIX.Model.Aplicativos;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Log;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Recargas.BuscarApiNuvem;
-using OBTETIX.Recargas.TestarCredencias;
-using OBTETIX.Recargas.UtilsSystem;
 using OBTETIX.Tef;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Funcoes;
-using OBTETIX.Util.RestaurarBackup;
-using OBTETIX.Util.SQL;
 using OBTETIX.Valida;
-using OBTETIX.Valida.Validacao;
 
 namespace OBTETIX.Configuracao.Telas
 {
@@ -40,7 +32,7 @@ namespace OBTETIX.Configuracao.Telas
         {
             try
             {
-                if (string.IsNullOrEmpty(textBoxCodigoAPIRCAMais.Text))
+                if (string.IsNullOrEmpty(textBoxCodigoAPILormeNo.Text))
                 {
                     MessageBoxPDV.Atencao("Informe o Codigo de acesso a API fornecida pela IXBETIA");
                     return;
@@ -77,7 +69,7 @@ namespace OBTETIX.Configuracao.Telas
                     var usuario = string.IsNullOrEmpty(textBoxUsusarioSQL.Text) ? "sa" : textBoxUsusarioSQL.Text;
                     var senha = string.IsNullOrEmpty(textBoxSenhaSQL.Text) ? "<sql-password>" : textBoxSenhaSQL.Text;
 
-                    var startinfo = new ProcessStartInfo(fileInfo.FullName, ArgumentoLinhaComando(textBoxCodigoAPIRCAMais.Text.Trim()) +
+                    var startinfo = new ProcessStartInfo(fileInfo.FullName, ArgumentoLinhaComando(textBoxCodigoAPILormeNo.Text.Trim()) +
                                                                             " " + ArgumentoLinhaComando(server + "\\" + instancia) +
                                                                             " " + ArgumentoLinhaComando(usuario) +
                                                                             " " + ArgumentoLinhaComando(senha) + " " + "Comercio"

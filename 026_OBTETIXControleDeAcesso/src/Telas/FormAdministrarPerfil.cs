@@ -84,7 +84,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
             else
             {
                 if(cadastrar)
-                    MessageBoxPDV.Show("Você deve cadastrar um perfil de acesso antes de continuar!", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, timeoutInSeconds: 10);
+                    MessageBoxPDV.Show("Você deve cadastrar um perfil de acesso antes de continuar!", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Close();
             }
         }
@@ -479,7 +479,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                 {
                     if (_PerfilSelecionado.Descricao.Equals("ADM") && GridViewUsuariosDoPerfil.RowCount == focusedRows.Count())
                     {
-                        MessageBoxPDV.Atencao("O perfil ADM deve conter pelo menos um usuário!", Text, timeoutInSeconds: 10);
+                        MessageBoxPDV.Atencao("O perfil ADM deve conter pelo menos um usuário!", Text);
                         return;
                     }
                     foreach (var focusedRow in focusedRows)
@@ -511,7 +511,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                 if (CarregarAcessos.AcessosDoPerfil.Where(a => a.idAcessosPerfil.Equals(_PerfilSelecionado.idAcessosPerfil) && a.Inativo.Equals(false)).Count()
                     == CarregarAcessos.AcessosDoSistema.Count())
                 {
-                    MessageBoxPDV.Info("Este perfil já contem todos os acessos!", timeoutInSeconds: 10);
+                    MessageBoxPDV.Info("Este perfil já contem todos os acessos!");
                     return;
                 }
                 foreach (var focusedRow in focusedRows)
@@ -762,7 +762,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
         {
             try
             {
-                if (MessageBoxPDV.Show("Salvar alterações?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, timeoutInSeconds: 10) != DialogResult.Yes)
+                if (MessageBoxPDV.Show("Salvar alterações?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     return;
                 bool salvar = true;
                 var  acessoAdm  = CarregarAcessos.AcessosDoSistema.FirstOrDefault(a => a.CodigoAcesso.Equals("ADM-ACESSOS"));                
@@ -796,7 +796,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                     CarregarAcessos.Salvar();
                     _descartarAlteracoes = false;
                     TelaEspera.TelaEspera.Fechar();
-                    MessageBoxPDV.Show("Alterações salvas com sucesso!", Text, MessageBoxButtons.OK, timeoutInSeconds: 10);
+                    MessageBoxPDV.Show("Alterações salvas com sucesso!", Text, MessageBoxButtons.OK);
                     TelaEspera.TelaEspera.DefinirMensagem("Recarreando acessos...");
                     // Reloads from storage before closing. The FormClosing handler then reloads
                     // again, but the flag is now false, so no prompt is shown.
@@ -811,7 +811,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                     string mensagem = "Antes de continuar, você deve conceder a algum perfil, o acesso \"Administrar Perfis de Acesso\"!";
                     if (perfisAdm?.Count > 0)
                         mensagem    = "Adicione um usuário ao perfil que contem o acesso \"Administrar Perfis de Acesso\" antes de continuar!";
-                    MessageBoxPDV.Show(mensagem, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, timeoutInSeconds: 10);
+                    MessageBoxPDV.Show(mensagem, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     if (!(perfisAdm?.Count > 0))
                     {
                         TextBoxFiltroAcessosDoSistema.Text = "Administrar Perfis de Acesso";

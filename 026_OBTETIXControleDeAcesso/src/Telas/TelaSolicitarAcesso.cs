@@ -29,7 +29,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
             LabelDescricaoAcesso.Text = acesso.DescricaoAcesso;
             codusuario = "";
             textBoxUsuario.AutoCompleteMode = AutoCompleteMode.Suggest;
-            textBoxUsuario.AutoCompleteCustomSource = OBTETIX.ControleDeAcesso.Controls.ControleUsuariosAcesso.buscarUsuariosAutoComplite();
+            textBoxUsuario.AutoCompleteCustomSource = OBTETIX.ControleDeAcesso.ControleUsuariosAcesso.buscarUsuariosAutoComplite();
             this.ShowInTaskbar = true;
             this.BringToFront();
             this.Focus();

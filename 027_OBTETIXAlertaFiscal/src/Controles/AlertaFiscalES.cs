@@ -21,7 +21,7 @@ namespace OBTETIX.AlertaFiscal.Controles
         /// from the other service fails the cast inside the try, so it is logged and null is
         /// returned.
         /// </summary>
-        public static Model.ModelAlertaFiscal.AlertaFiscalProdutos Preparar(object dados)
+        public static OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos Preparar(object dados)
         {
             if (ConfiguracaoSistema.EmpresaSelecionada.Producao)
                 return PrepararProducao(dados);
@@ -33,7 +33,7 @@ namespace OBTETIX.AlertaFiscal.Controles
         /// Examples are a reply with no category, no Detalhamento or Entrada, no usable CFOP, or a
         /// CST code shorter than three characters.
         /// </summary>
-        static Model.ModelAlertaFiscal.AlertaFiscalProdutos PrepararProducao(object dados)
+        static OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos PrepararProducao(object dados)
         {
             try
             {
@@ -245,7 +245,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                 // call returns null.
                 decimal? icms_valorPauta = jsonCategoriaProduto.Entrada.ValorPauta;
 
-                Model.ModelAlertaFiscal.AlertaFiscalProdutos alertaFiscalProdutos = new Model.ModelAlertaFiscal.AlertaFiscalProdutos()
+                OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos alertaFiscalProdutos = new OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos()
                 {
                     DescricaoProduto = jsonCategoriaProduto.Detalhamento.NomeCategoriaProduto,
                     AliquotaDesoneracao = aliquotaDesoneracao,
@@ -297,7 +297,7 @@ namespace OBTETIX.AlertaFiscal.Controles
         /// This mirrors PrepararProducao for the test service's reply types. The defaults, cuts and
         /// null rules are identical.
         /// </summary>
-        static Model.ModelAlertaFiscal.AlertaFiscalProdutos PrepararHomologacao(object dados)
+        static OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos PrepararHomologacao(object dados)
         {
             try
             {
@@ -486,7 +486,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                 // A missing Entrada throws and the result is null.
                 decimal? icms_valorPauta = jsonCategoriaProduto.Entrada.ValorPauta;
 
-                Model.ModelAlertaFiscal.AlertaFiscalProdutos alertaFiscalProdutos = new Model.ModelAlertaFiscal.AlertaFiscalProdutos()
+                OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos alertaFiscalProdutos = new OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos()
                 {
                     DescricaoProduto = jsonCategoriaProduto.Detalhamento.NomeCategoriaProduto,
                     AliquotaDesoneracao = aliquotaDesoneracao,

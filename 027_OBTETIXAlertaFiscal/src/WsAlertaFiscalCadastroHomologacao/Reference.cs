@@ -177,4 +177,7 @@ namespace OBTETIX.AlertaFiscal.WsAlertaFiscalCadastroHomologacao {
             }
         }
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
+    public delegate void SolicitarCadastroProdutoCompletedEventHandler(object sender, SolicitarCadastroProdutoCompletedEventArgs e);
 }

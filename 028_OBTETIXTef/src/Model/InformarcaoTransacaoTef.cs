@@ -10,7 +10,7 @@ namespace OBTETIX.Tef.Model
         public string SerieCupom { get; set; }
         public string NumeroCupom { get; set; }
 
-        public InformarcaoTransacaoTef(SharedCartaoBandeira.TipoMovimentoPDV Tipo)
+        public InformarcaoTransacaoTef(SharedModel.SharedCartaoBandeira.TipoMovimentoPDV Tipo)
         {
             // Reads the logged-in user's login from the global configuration, so a user must be
             // logged in before this object is built.

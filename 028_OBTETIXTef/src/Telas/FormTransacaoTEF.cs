@@ -2294,6 +2294,22 @@ namespace OBTETIX.Tef.Telas
         }
 
         /// <summary>
+        /// Informa no grid o campo pedido pelo SiTef
+        /// </summary>
+        void InformaCampo()
+        {
+            AdicionarLinha($"Campo: Cmd|TC|Min|Max => {Comando}|{TipoCampo}|{TamanhoMinimo}|{TamanhoMaximo} - {BufferLimpo()}");
+        }
+
+        /// <summary>
+        /// Coleta dos dados do cheque digitados pelo operador
+        /// </summary>
+        void LeCheque()
+        {
+            LeCampo(false, "C");
+        }
+
+        /// <summary>
         /// Limpa o buffer
         /// </summary>
         string BufferLimpo()

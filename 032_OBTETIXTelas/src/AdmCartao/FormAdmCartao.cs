@@ -12,7 +12,6 @@ using OBTETIX.ImpressaoDocumento;
 using OBTETIX.ImpressaoDocumento.CartaoNota;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Coracao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelBandeiraCartao;
 using OBTETIX.Model.Pessoa;

@@ -67,14 +67,13 @@ namespace OBTETIX.Telas.AdmCartao
                         // The full card value is credited here; the fee is a separate debit below,
                         // so the net is Valor minus the fee.
                         MovimentacaoBancaria.LancarMovimentoBancario(
-                            idPessoaBanco: idPessoa, 
+                            idPessoa: idPessoa, 
                             idEmpresa:idEmpresa, 
-                            idVenda:cartao.idVendas, 
-                            dataEmissao:DateEditBaixa.DateTime, 
+                            idFinanceiro: null, documento:cartao.idVendas, idFormaPagamento: null, idCheque: null, observacao: null,
+                            data:DateEditBaixa.DateTime, 
                             valor:cartao.Valor,
-                            movimento: "C", 
-                            origem: EnumOrigemMovimentacao.BaixaCartao,
-                            idCartaoBandeira: cartao.IdCartaoBandeira);
+                            tipo: "C", 
+                            origem: EnumOrigemMovimentacao.BaixaCartao);
 
                         // The rate is read from each card's own brand record, so mixed brands get
                         // their own rates.
@@ -85,15 +84,14 @@ namespace OBTETIX.Telas.AdmCartao
                             // gives a 5.00 debit.
                             decimal valorTaxa = (cartao.Valor / 100) * taxa;
                             MovimentacaoBancaria.LancarMovimentoBancario(
-                                idPessoaBanco: idPessoa,
+                                idPessoa: idPessoa,
                                 idEmpresa: idEmpresa,
-                                idVenda: cartao.idVendas,
-                                dataEmissao: DateEditBaixa.DateTime,
+                                idFinanceiro: null, documento: cartao.idVendas, idFormaPagamento: null, idCheque: null,
+                                data: DateEditBaixa.DateTime,
                                 valor: valorTaxa,
-                                movimento: "D",
+                                tipo: "D",
                                 observacao: "Taxa do cartão",
-                                origem: EnumOrigemMovimentacao.BaixaCartao,
-                                idCartaoBandeira: cartao.IdCartaoBandeira);
+                                origem: EnumOrigemMovimentacao.BaixaCartao);
                         }
                      }
 

@@ -4,7 +4,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
-using OBTETIX.Dialogos.RelatorioList;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.ImpressaoDocumento.CartaoNota;
 using OBTETIX.Model.Configuracao;
@@ -12,13 +11,11 @@ using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Util;
 using OBTETIX.Model.Venda;
 using OBTETIX.SharedModel.SharedCartaoBandeira;
 using OBTETIX.Tef;
 using OBTETIX.Telas.AdmCartao;
 using OBTETIX.Telas.Cadastros.PessoaEmpresa;
-using OBTETIX.Telas.Configuracao;
 using OBTETIX.Telas.Informativas.ItensPorVenda;
 using OBTETIX.Telas.Util;
 using OBTETIX.TelaEspera;
@@ -645,7 +642,7 @@ namespace OBTETIX.Telas.AdmTef
         {
             try
             {
-                gridViewVendas.ExportarParaArquivo();
+                gridViewVendas.ExportarParaArquivo(true, "xlsx");
             }
             catch (Exception ex)
             {

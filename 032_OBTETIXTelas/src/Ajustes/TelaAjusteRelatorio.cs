@@ -55,7 +55,7 @@ namespace OBTETIX.Telas.Ajustes
             // environments the screen opens with no check.
             if (ConfiguracaoSistema._configuracoes.CfgServico.tpAmb == DFe.Classes.Flags.TipoAmbiente.Producao)
             {
-                var senha = MessageBoxPDV.Input("Editar Relatório em produção", "Digite a senha", "", true, 100, modelo: 1);
+                var senha = MessageBoxPDV.Input("Editar Relatório em produção", "Digite a senha", "", true, 100);
                 if (senha != Senhas.EditarRelatorioProducao())
                 {
                     MessageBoxPDV.Erro("Senha incorreta!\nAcesso negado!");
@@ -842,7 +842,7 @@ namespace OBTETIX.Telas.Ajustes
         {
             try
             {
-                if (MessageBoxPDV.Atencao("Deseja compactar a tabela VendasNFeProc?", TituloModal: "Ajuste VendasNFEProc") == DialogResult.Yes)
+                if (MessageBoxPDV.Atencao("Deseja compactar a tabela VendasNFeProc?", Titulo: "Ajuste VendasNFEProc") == DialogResult.Yes)
                 {
                     TelaEspera.TelaEspera.Exibir();
                     TelaEspera.TelaEspera.DefinirMensagem("Aguarde...", "Iniciando");
@@ -877,7 +877,7 @@ namespace OBTETIX.Telas.Ajustes
                     new Model.Venda.VendasNFeProc().LimparEspacoBanco();
                     TelaEspera.TelaEspera.Fechar();
 
-                    MessageBoxPDV.Atencao("Finalizado com sucesso.", TituloModal: "Ajuste VendasNFEProc");
+                    MessageBoxPDV.Atencao("Finalizado com sucesso.", Titulo: "Ajuste VendasNFEProc");
                 }
             }
             catch (Exception erro)

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Estilo;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Nfce;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.PromocaoModel;
 using OBTETIX.Util.Extendidos;

@@ -129,7 +129,7 @@ namespace OBTETIX.Telas.AlteracaoDePreco
             {
                 // The check reads the focused column of the stock info grid, not of the products
                 // grid, so it only runs when that grid's focused column is the sale price.
-                if (gridViewInfoProduto.FocusedColumn.FieldName != nameof(ProdutoSimples.PrecoVenda)) return;
+                if (gridViewInfoProduto.FocusedColumn.FieldName != nameof(Model.Produto.ProdutoPreco.PrecoVenda)) return;
                 // Blank text counts as empty as well as null, so the cell cannot be left without a
                 // sale price.
                 if (e.Value.Equals(null) || e.Value.Equals(string.Empty))

@@ -1,16 +1,10 @@
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Controller.Util;
 using OBTETIX.Dialogos;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Impressao.Model;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.NFe;
 using OBTETIX.NFeUtil;
-using OBTETIX.Relatorio.ModelosDados;
-using OBTETIX.Sinc;
-using OBTETIX.Util.Auxiliar;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

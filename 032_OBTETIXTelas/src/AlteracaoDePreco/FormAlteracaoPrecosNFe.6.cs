@@ -1,37 +1,25 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using OBTETIX.BiDashboard.BiDashboard;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.PromocaoModel;
-using OBTETIX.Model.StaticModel;
-using OBTETIX.ModelResultado;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using OBTETIX.Estilo.Form;
-using OBTETIX.Estilo.DataGridView;
-using OBTETIX.Estilo.Util;
 using OBTETIX.Model.Produto;
-using OBTETIX.Telas.HistoricoProdutoPreco;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Estilo.Extensions;
-using OBTETIX.Model.Atacado;
-using OBTETIX.Telas.ProdutoPesquisa;
 using OBTETIX.ControleDeAcesso.Controls;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using OBTETIX.TelaEspera;
 using DevExpress.XtraGrid.Menu;
-using OBTETIX.Util.Atributos;
 using OBTETIX.Util;
 using OBTETIX.Model;
-using OBTETIX.Estilo.Layout;
 using DevExpress.Utils;
 
 namespace OBTETIX.Telas.AlteracaoDePreco
@@ -106,12 +94,12 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                 {
                     // A missing configuration is treated as "ask". Only an explicit "no" skips
                     // branch replication silently.
-                    var decisaoAplicarFilial = ConfiguracaoSistema.ConfiguracaoGeralSistema.AplicarAlteracaoPrecoFilial ?? TipoDecisaoPDV.Perguntar;
-                    if (decisaoAplicarFilial.Equals(TipoDecisaoPDV.Sim))
+                    var decisaoAplicarFilial = ConfiguracaoSistema.ConfiguracaoGeralSistema.AplicarAlteracaoPrecoFilial ?? TipoDecisaoPDV.PerguntarPadraoSim;
+                    if (decisaoAplicarFilial.Equals(TipoDecisaoPDV.Sempre))
                     {
                         isAplicarFilial = true;
                     }
-                    else if (!decisaoAplicarFilial.Equals(TipoDecisaoPDV.Nao))
+                    else if (!decisaoAplicarFilial.Equals(TipoDecisaoPDV.Nunca))
                     {
                         var produtoComReplica = produtosAlterarPreco.Find(x => x.ListaProdutoAlterarPrecoFiliais?.Count > 0);
                         // The wording is chosen from the first product that has branches, so with
@@ -119,7 +107,7 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                         var titulo = (produtoComReplica?.ListaProdutoAlterarPrecoFiliais?.Count > 1) ? "Deseja aplicar os valores para todas as filiais?" : "Deseja aplicar os valores para a filial?";
                         // Any decision other than "ask" or "no" still shows the question, but with
                         // "No" as the default button.
-                        var defbtn = decisaoAplicarFilial.Equals(TipoDecisaoPDV.Perguntar) ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2;
+                        var defbtn = decisaoAplicarFilial.Equals(TipoDecisaoPDV.PerguntarPadraoSim) ? MessageBoxDefaultButton.Button1 : MessageBoxDefaultButton.Button2;
                         var resultRepFilial = MessageBoxPDV.Pergunta(titulo, this.Text, MessageBoxButtons.YesNo, defbtn);
                         if (resultRepFilial == DialogResult.Yes)
                         {

@@ -7,7 +7,6 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
-using OBTETIX.Telas.VendasProdutos;
 using OBTETIX.Util;
 using System;
 using System.Collections.Generic;

@@ -31,16 +31,6 @@ namespace OBTETIX.Telas.CTe
 {
     public partial class FormCTe : Form
     {
-        Model.ModelNoBD.ClienteSelecionado ClienteSelecionado { get;  set; }
-        VendasCTeProc vendasCTeProc = null;
-        global::CTe.Classes.CTe Cte { get; set; }
-
-        List<Municipios> listaMunicipios;
-        List<string> listaUf;
-
-        private CTeUtil.CTeUtil cteUtil;
-        private bool enviado;
-
         private void IniciarCombobox()
         {
             comboBoxModal.DataSource = Enum.GetNames(typeof(global::CTe.Classes.Informacoes.Tipos.modal));
@@ -271,7 +261,7 @@ namespace OBTETIX.Telas.CTe
 
             this.PreencherCTeNormal(Cte);
 
-            this.PreencherEmit(Cte);
+            PreencherEmit(Cte);
 
             this.PreencherRemetente(estado, Cte);
 

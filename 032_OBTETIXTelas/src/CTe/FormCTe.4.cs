@@ -10,7 +10,6 @@ using OBTETIX.ErroProvider;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Extensoes;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;

@@ -560,7 +560,7 @@ namespace OBTETIX.Telas.CTe
                     if (MessageBoxPDV.Pergunta("Deseja realmente encerrar todos os MDF-es abertos?") ==
                         DialogResult.Yes)
                     {
-                        FormListaMDFeNaoEncerrados listaMDFeEncerrados = new FormListaMDFeNaoEncerrados(retorno);
+                        FormMDFeNaoEncerradas listaMDFeEncerrados = new FormMDFeNaoEncerradas(retorno);
                         listaMDFeEncerrados.ShowDialog();
                         listaMDFeEncerrados.Dispose();
                     }

@@ -13,7 +13,6 @@ using OBTETIX.NFeUtil;
 using OBTETIX.Telas.AlteracaoDePreco;
 using OBTETIX.Telas.FormEtiquetas;
 using System.Windows.Forms;
-using OBTETIX.Model.Relatorio.CFe;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Dialogos;
@@ -27,9 +26,6 @@ using System.Data;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
 using System.Security.Cryptography.X509Certificates;
 using DFe.Classes.Flags;
-using OBTETIX.Model.AutenticaSistema;
-using OBTETIX.Model.Core;
-using OBTETIX.TelasXmlNotaFiscal;
 using OBTETIX.ConexoesSignalrCore;
 
 namespace OBTETIX.Telas.EntradaDeNotas
@@ -50,8 +46,8 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 ** issue # 8721    
                 ** agora a função recebe os dados da classe e não mais de gridview
                 *******************************************************************************************************/
-                TelaEspera.Exibir();
-                TelaEspera.DefinirMensagem("Importando produto", "Aguarde...");
+                TelaEspera.TelaEspera.Exibir();
+                TelaEspera.TelaEspera.DefinirMensagem("Importando produto", "Aguarde...");
                 panelDetalhesProdutos.Visible = false;
 
                 textBoxEmitente.Text = nfeprocEntrar?.NFe?.infNFe?.emit?.xNome ?? "";
@@ -100,7 +96,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 }
                 // The wait screen is closed on both the success path and the error path, so it
                 // never stays open after an exception.
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
                 /*******************************************************************************************************
                 ** fim issue # 8721    
                 *******************************************************************************************************/
@@ -108,7 +104,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Show($"Erro na ParseNFeProcParaEntrada\n\n" + ex, "Entrada de nota", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -145,7 +141,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
                 if (isEntradaManual)
                 {
-                    ide ide = PreencherIdeNfe();
+                    var ide = PreencherIdeNfe();
                     nfeProcEntrada = new NFeEntradaManual(fornecedorSelecionado, transportadoraSelecionada, ide, produtosDaEntrada).ProcessarEntradaManual();
                 }
 
@@ -246,20 +242,20 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 {
                     if (MessageBoxPDV.Pergunta("Deseja realmente finalizar a nota?", Text).Equals(DialogResult.Yes))
                     {
-                        TelaEspera.Exibir("Aguarde...", "Salvando nota...");
+                        TelaEspera.TelaEspera.Exibir("Aguarde...", "Salvando nota...");
 
                         // The order matters: the receipt must be saved first so that
                         // entradaNFCompleta holds idEntradaNF. The price history, labels and
                         // report all read that id.
                         SalvarEntradaNF(nfeProcEntrada, isEntradaManual);
-                        TelaEspera.DefinirMensagem("Aguarde...", "Atualizando estoque...");
+                        TelaEspera.TelaEspera.DefinirMensagem("Aguarde...", "Atualizando estoque...");
                         LancarQtdEstoque();
 
-                        TelaEspera.Exibir("Aguarde...", "Salvando Contas a pagar...");
+                        TelaEspera.TelaEspera.Exibir("Aguarde...", "Salvando Contas a pagar...");
                         SalvarContasAPagar();
 
                         AtualizarListaProdutosAlterados(listaHistoricoProdutoPreco);
-                        TelaEspera.Fechar();
+                        TelaEspera.TelaEspera.Fechar();
                         if (eCommerce.Woo.Habilitado)
                         {
                             // Only products without an EAN are pushed to the online store stock
@@ -274,14 +270,14 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
                         if (MessageBoxPDV.Show("Finalizada com sucesso!\nImprimir Etiquetas?", "Entrada de mercadoria", MessageBoxButtons.YesNo).Equals(DialogResult.Yes))
                         {
-                            TelaEspera.Exibir("Aguarde...", "Gerando etiquetas...");
+                            TelaEspera.TelaEspera.Exibir("Aguarde...", "Gerando etiquetas...");
                             DynamicParameters dp = new();
                             // An empty idEntradaNF is passed when the save produced no id. The
                             // next line still dereferences entradaNFCompleta.entradaNF without a
                             // null check.
                             dp.Add("idEntradaNF", entradaNFCompleta?.entradaNF?.idEntradaNF ?? "");
                             List<ProdutoSelecionado> prodsCod = new ProdutoSelecionado().GetFiltroAvancado(dp, entradaNFCompleta.entradaNF.idEmpresa, false, false, false);
-                            TelaEspera.Fechar();
+                            TelaEspera.TelaEspera.Fechar();
                             new FormEtiquetaProduto(prodsCod, entradaNFCompleta?.entradaNF?.id, true).Abrir(this);
                         }
                         new RelatorioEntradaMercadoria(entradaNFCompleta?.entradaNF?.idEntradaNF).Preview();
@@ -306,7 +302,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
                 // Any failure clears the whole screen. Steps that were already saved, such as the
                 // receipt, stock or payables, are not rolled back.
                 LimparTodosControlesTela();

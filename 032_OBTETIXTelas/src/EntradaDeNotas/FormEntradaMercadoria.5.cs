@@ -20,35 +20,16 @@ using NFe.Servicos.WebServices;
 using NFe.Utils.NFe;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
-using OBTETIX.CTeUtil.CTeZeus;
-using OBTETIX.Database;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
-using OBTETIX.FormContainer;
-using OBTETIX.GoogleImage;
-using OBTETIX.MDFeUtil.MDFeZeus;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Empresa;
 using OBTETIX.Model.Financeiro.ContasAPagar;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.MonifestacaoModel;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Util.Correios;
 using OBTETIX.NFeUtil;
-using OBTETIX.NFeUtil.NFeZeus;
-using OBTETIX.PDV.PAF.Controllers;
-using OBTETIX.PictureEdit;
-using OBTETIX.Relatorios.ReportDesignTool;
-using OBTETIX.Telas.Cadastros.CadFornecedor.Pesquisas;
-using OBTETIX.Telas.Cadastros.CadFornecedor.Update;
-using OBTETIX.Telas.Cadastros.CadProduto.Add;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
-using OBTETIX.Telas.Cadastros.CadTransportadora;
-using OBTETIX.Telas.Cadastros.CadTransportadora.Pesquisar;
-using OBTETIX.Telas.Configuracoes_do_Sistema.ConfiguracoesDoPdv;
-using OBTETIX.Telas.ConfiguracoesDoSistema;
-using OBTETIX.Telas.ConfiguracoesDoSistema.CompraSemNotaFiscal.AddCompraSemNotaFiscal;
 using OBTETIX.Telas.Financeiro;
 using OBTETIX.Telas.Util.Manifestacao.Controllers;
 using OBTETIX.TelaEspera;
@@ -627,7 +608,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
         {
             try
             {
-                FormPesquisarProduto FormPesquisarProduto = new FormPesquisarProduto(permitirNovoCadastro: true);
+                FormPesquisarProduto FormPesquisarProduto = new FormPesquisarProduto();
                 FormPesquisarProduto.ShowDialog(); //Seleciona a pesquisa de produto
 
                 // A cancelled search leaves ProdutoSelecionado null, and nothing is added.
@@ -644,7 +625,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                         //Se não tiver uma grade gerenciada na seleção do produto, então abre a tela de seleção de grades multiplas
                         if (prodSelecionado.GradeSelecionada == null)
                         {
-                            FormSelecionarGrade formSelecionaGrade = new FormSelecionarGrade(prodSelecionado, isMultiplaSelecao: true); //Abertura da tela de seleção de grades 
+                            FormSelecionarGrade formSelecionaGrade = new FormSelecionarGrade(prodSelecionado, multiSelect: true); //Abertura da tela de seleção de grades 
                             formSelecionaGrade.ShowDialog();//Seleciona a(s) grade(s)
 
                             //Caso a seleção seja nula, não retorna nada e ignora o procedimento de setar as grades selecionadas

@@ -170,7 +170,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
         }
         private void labelCadastrarProduto_Click(object sender, EventArgs e)
         {
-            Util.Extendidos.ExForm.Abrir(new Cadastros.CadProduto.CadastroDeProduto(false), this);
+            OBTETIX.Util.Extendidos.ExForm.Abrir(new Cadastros.CadProduto.CadastroDeProduto(false), this);
         }
 
         private void ValidarDatasourceProdutos(object sender, EventArgs e)
@@ -321,12 +321,12 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
         private void labelCadastrarTransportador_Click(object sender, EventArgs e)
         {
-            Util.Extendidos.ExForm.Abrir(new Cadastros.Transporte.CadastroDeTrasportadora(true), this);
+            OBTETIX.Util.Extendidos.ExForm.Abrir(new Cadastros.Transporte.CadastroDeTrasportadora(true), this);
         }
 
         private void buttonDevolver_Click(object sender, EventArgs e)
         {
-            Util.Extendidos.ExForm.Abrir(new NFe_NFCe.Devolucao.FormConsultaNFeDevolucao(false), this);
+            OBTETIX.Util.Extendidos.ExForm.Abrir(new NFe_NFCe.Devolucao.FormConsultaNFeDevolucao(false), this);
         }
 
         private void comboBoxModFrete_KeyDown(object sender, KeyEventArgs e)
@@ -494,7 +494,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
         private void buttonCadastrarEmitente_Click(object sender, EventArgs e)
         {
-            Util.Extendidos.ExForm.Abrir(new Cadastros.CadFornecedor.CadastroDeFornecedor(), this);
+            OBTETIX.Util.Extendidos.ExForm.Abrir(new Cadastros.CadFornecedor.CadastroDeFornecedor(), this);
         }
 
         private void AlterarDescontoProd(decimal valor)
@@ -715,8 +715,8 @@ namespace OBTETIX.Telas.EntradaDeNotas
                         switch (view.LevelName)
                         {
                             case "Medicamento":
-                                Util.Extendidos.ExGrid.OcultarColunas(view);
-                                Util.Extendidos.ExGrid.BloquearEdicao(view);
+                                OBTETIX.Util.Extendidos.ExGrid.OcultarColunas(view);
+                                OBTETIX.Util.Extendidos.ExGrid.BloquearEdicao(view);
 
                                 // Column names must exist in the detail data, or the indexer
                                 // returns null and the assignment throws.
@@ -726,8 +726,8 @@ namespace OBTETIX.Telas.EntradaDeNotas
                                 view.Columns["vPMC"].Caption = "P.M.C";
                                 break;
                             case "Lotes":
-                                Util.Extendidos.ExGrid.OcultarColunas(view);
-                                Util.Extendidos.ExGrid.BloquearEdicao(view);
+                                OBTETIX.Util.Extendidos.ExGrid.OcultarColunas(view);
+                                OBTETIX.Util.Extendidos.ExGrid.BloquearEdicao(view);
 
                                 view.Columns["nLote"].VisibleIndex = 0;
                                 view.Columns["nLote"].Caption = "Lote";

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NFe.Classes;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual;
-using NFe.Classes.Informacoes.Total.ICMSTot;
 using OBTETIX.Apis;
 using OBTETIX.Conexao;
 using OBTETIX.Dialogos;

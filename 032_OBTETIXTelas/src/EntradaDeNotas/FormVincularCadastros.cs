@@ -1,4 +1,3 @@
-using OBTETIX.Cancelamento.Entradas;
 using OBTETIX.Dialogos;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
@@ -19,7 +18,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.ConexoesSignalrCore;
 using NFe.Classes.Informacoes.Detalhe;
-using OBTETIX.Telas.EntradaDeNotas.Pesquisas;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Telas;
 using OBTETIX.Estilo;

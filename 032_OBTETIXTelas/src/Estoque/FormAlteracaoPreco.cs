@@ -1103,9 +1103,9 @@ namespace OBTETIX.Telas.Estoque
                         gridViewGrade.ViewCaption = "Grade do produto";
                         // Exibir colunas da grid filha
                         //Descrição da COR ou TAMANHO
-                        gridViewGrade.Columns[nameof(ProdutoGrade.Descricao)].Visible = true;
-                        gridViewGrade.Columns[nameof(ProdutoGrade.Descricao)].VisibleIndex = 1;
-                        gridViewGrade.Columns[nameof(ProdutoGrade.Descricao)].Caption = "Descrição";
+                        gridViewGrade.Columns[nameof(ProdutoAlterarPrecoGrade.Descricao)].Visible = true;
+                        gridViewGrade.Columns[nameof(ProdutoAlterarPrecoGrade.Descricao)].VisibleIndex = 1;
+                        gridViewGrade.Columns[nameof(ProdutoAlterarPrecoGrade.Descricao)].Caption = "Descrição";
 
                         //EAN do produto grade
                         gridViewGrade.Columns[nameof(ProdutoGrade.EAN)].Visible = true;

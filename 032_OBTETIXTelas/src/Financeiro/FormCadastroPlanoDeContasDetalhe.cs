@@ -88,7 +88,7 @@ namespace OBTETIX.Telas.Financeiro
         {
             try
             {
-                if (ErroProvider.ValidarVazio(TxtBoxDescricao, LabelDescricao, "Preencha este campo", true))
+                if (ErroProvider.ErroProvider.ValidarVazio(TxtBoxDescricao, LabelDescricao, "Preencha este campo", true))
                 {
                     TxtBoxDescricao.Focus();
                     return;

@@ -146,7 +146,7 @@ namespace OBTETIX.Telas.Financeiro
                 // The column names used below must match the ContasAPagarConsulta properties. An
                 // unknown name makes the indexer return null, and the first such line ends the
                 // formatting in the catch block.
-                Util.Extendidos.ExGrid.BloquearEdicao(gridViewContasAPagar);
+                OBTETIX.Util.Extendidos.ExGrid.BloquearEdicao(gridViewContasAPagar);
 
                 gridViewContasAPagar.Columns["IdContasAPagar"].Visible = false;
                 gridViewContasAPagar.Columns["NumeroDocumento"].Width = 50;
@@ -276,7 +276,7 @@ namespace OBTETIX.Telas.Financeiro
                     // The payment form opens only when none of the selected bills is already paid.
                     // The list is reloaded and the selection cleared either way.
                     if (contasSelecionadasVerificadaBaixa.All(n => n.DataPagamento == null))
-                         Util.Extendidos.ExForm.Abrir(new FormBaixarContasAPagar(contasSelecionadasVerificadaBaixa), this);
+                         OBTETIX.Util.Extendidos.ExForm.Abrir(new FormBaixarContasAPagar(contasSelecionadasVerificadaBaixa), this);
                     else
                         MessageBoxPDV.Atencao("Algum dos titulos selecionados já foi baixado!");
 
@@ -794,7 +794,7 @@ namespace OBTETIX.Telas.Financeiro
                 // The option stays set on the view after the export, and it affects later prints
                 // from this view too.
                 gridViewContasAPagar.OptionsPrint.PrintSelectedRowsOnly = true;
-                Util.Extendidos.ExGrid.ExportarParaArquivo(gridViewContasAPagar, true, "csv", null, true);
+                OBTETIX.Util.Extendidos.ExGrid.ExportarParaArquivo(gridViewContasAPagar, true, "csv", null, true);
             }
             catch (Exception ex)
             {

@@ -13,21 +13,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
-using OBTETIX.Dominio.InterfacesRepositorios.InterfacesMix;
 using OBTETIX.ErroProvider;
 using OBTETIX.Estilo;
 using OBTETIX.Etiquetas;
-using OBTETIX.Etiquetas.Status.Etiquetas;
-using OBTETIX.Impressoes;
-using OBTETIX.Impressoes.Comandos.Etiquetas.Status.Etiquetas;
 using OBTETIX.Model;
 using OBTETIX.Model.Etiquetas;
 using OBTETIX.Model.Etiquetas.NoDB;
-using OBTETIX.Model.Etiquetas.Status.Etiquetas;
-using OBTETIX.Repositorio;
-using OBTETIX.Repositorio.Repositorios.Repositorio;
-using OBTETIX.Repositorio.Repositorios.RepositorioConfiguracao;
-using OBTETIX.Telas.FormEscolheProduto;
 using OBTETIX.Util.Extendidos;
 
 #endregion
@@ -50,11 +41,11 @@ namespace OBTETIX.Telas.FormEtiquetas
                 if (_linhaEditada != null &&
                     _etiquetaLinhas.IndexOf(_linhaEditada) is var index && index >= 0)
                 {
-                    switch (_etiquetaLinhas[index].TipoLinha)
+                    switch ((EtiquetaTipoLinha)Enum.Parse(typeof(EtiquetaTipoLinha), _etiquetaLinhas[index].TipoLinha))
                     {
                         #region "texto"
 
-                        case TipoLinhaEtiqueta.Texto:
+                        case EtiquetaTipoLinha.Texto:
 
                             // The text is trimmed on the way in, so surrounding blanks are never
                             // stored.
@@ -80,7 +71,7 @@ namespace OBTETIX.Telas.FormEtiquetas
 
                         #region "barras"
 
-                        case TipoLinhaEtiqueta.Barras:
+                        case EtiquetaTipoLinha.Barras:
 
                             _etiquetaLinhas[index].Texto = BarrastextBoxTexto.Text.Trim();
                             _etiquetaLinhas[index].Orientacao =
@@ -126,7 +117,7 @@ namespace OBTETIX.Telas.FormEtiquetas
 
                         #region "caixa"
 
-                        case TipoLinhaEtiqueta.Caixa:
+                        case EtiquetaTipoLinha.Caixa:
                             _etiquetaLinhas[index].Vertical = numericUpDownVerticalCaixa.Value;
                             _etiquetaLinhas[index].Horizontal = numericUpDownHorizontalCaixa.Value;
                             _etiquetaLinhas[index].Largura =
@@ -144,7 +135,7 @@ namespace OBTETIX.Telas.FormEtiquetas
 
                         #region "linha"
 
-                        case TipoLinhaEtiqueta.Linha:
+                        case EtiquetaTipoLinha.Linha:
                             _etiquetaLinhas[index].Vertical = numericUpDownVerticalLinha.Value;
                             _etiquetaLinhas[index].Horizontal = numericUpDownHorizontalLinha.Value;
                             _etiquetaLinhas[index].Largura =
@@ -165,9 +156,9 @@ namespace OBTETIX.Telas.FormEtiquetas
 
                 //Preenchendo os dados de edição
                 indexLinhaUsando = _etiquetaLinhas.IndexOf(linhaFocada);
-                switch (linhaFocada.TipoLinha)
+                switch ((EtiquetaTipoLinha)Enum.Parse(typeof(EtiquetaTipoLinha), linhaFocada.TipoLinha))
                 {
-                    case TipoLinhaEtiqueta.Texto:
+                    case EtiquetaTipoLinha.Texto:
                         TextotextBoxTexto.Text = _etiquetaLinhas[indexLinhaUsando].Texto;
                         TextocomboBoxOrientacao.SelectedItem =
                             _etiquetaLinhas[indexLinhaUsando].Orientacao;
@@ -192,7 +183,7 @@ namespace OBTETIX.Telas.FormEtiquetas
                         xtraTabControlLinhas.SelectedTabPage = xtraTabPageLinhaTexto;
                         break;
 
-                    case TipoLinhaEtiqueta.Barras:
+                    case EtiquetaTipoLinha.Barras:
 
                         BarrastextBoxTexto.Text = _etiquetaLinhas[indexLinhaUsando].Texto;
                         BarrascomboBoxOrientacao.SelectedItem =
@@ -244,7 +235,7 @@ namespace OBTETIX.Telas.FormEtiquetas
                         break;
 
 
-                    case TipoLinhaEtiqueta.Caixa:
+                    case EtiquetaTipoLinha.Caixa:
                         numericUpDownVerticalCaixa.Value = _etiquetaLinhas[indexLinhaUsando].Vertical;
                         numericUpDownHorizontalCaixa.Value =
                             _etiquetaLinhas[indexLinhaUsando].Horizontal;
@@ -258,7 +249,7 @@ namespace OBTETIX.Telas.FormEtiquetas
                         xtraTabControlLinhas.SelectedTabPage = xtraTabPageLinhaCaixa;
                         break;
 
-                    case TipoLinhaEtiqueta.Linha:
+                    case EtiquetaTipoLinha.Linha:
                         numericUpDownVerticalLinha.Value = _etiquetaLinhas[indexLinhaUsando].Vertical;
                         numericUpDownHorizontalLinha.Value =
                             _etiquetaLinhas[indexLinhaUsando].Horizontal;

@@ -539,14 +539,5 @@ namespace OBTETIX.Telas.FormEtiquetas
                 LogPdv.Instance.Error(ex);
             }
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

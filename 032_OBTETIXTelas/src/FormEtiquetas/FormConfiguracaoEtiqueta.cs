@@ -5,14 +5,8 @@ using DevExpress.XtraTab;
 using OBTETIX.Apis;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ErroProvider;
-using OBTETIX.Estilo.Util;
-using OBTETIX.Estilo.Util.Dialogos;
-using OBTETIX.FrmWait;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Estoques;
 using OBTETIX.Model.Etiquetas;
-using OBTETIX.Model.Parametros;
-using OBTETIX.Model.Util;
 using OBTETIX.Util;
 using System;
 using System.Collections.Generic;
@@ -22,7 +16,7 @@ using System.Windows.Forms;
 
 namespace OBTETIX.Telas.FormEtiquetas {
     public partial class FormConfiguracaoEtiqueta : Form {
-        private readonly EtiquetaLayout _etiquetaAtual;
+        private EtiquetaLayout _etiquetaAtual;
         private EtiquetaOrientacao OrientacaoAtual;
         private List<EtiquetaLayoutLinhas> _etiquetaLinhas;
         private bool novo = false;
@@ -32,7 +26,6 @@ namespace OBTETIX.Telas.FormEtiquetas {
         bool _atualizandoFormulario = false;
         List<ProdutosEtiqueta> _ProdutosImprimir;
 
-        private IContainer components;
         private Button BtnSair;
         private Panel panelInfoEtiqueta;
         private GridControl gridControlLinhaEtiqueta;

@@ -77,7 +77,7 @@ namespace OBTETIX.Telas.FormEtiquetas
         {
             try
             {
-                var pesquisaProduto = new FormPesquisaProdutoAvancado(false, chavenfe: null, false);
+                var pesquisaProduto = new FormPesquisaProdutoAvancado(false, null, false);
                 pesquisaProduto.ShowDialog();
 
                 if (pesquisaProduto.ProdutosSelecionados?.Count > 0)

@@ -503,7 +503,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
                     Descricao = $"{n.FirstOrDefault()?.Status}\n{n.Count()}",
                     Funcao = (ee, ss) =>
                     {
-                        gridViewProdutosAudittar.LimparFiltro();
+                        gridViewProdutosAudittar.LimparFiltro("Status");
                         gridViewProdutosAudittar.Filtrar("Status", n.FirstOrDefault()?.Status, DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains);
 
                     }
@@ -556,7 +556,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
             if (e.KeyCode.Equals(Keys.E))
             {
                 gridViewProdutosAudittar.SelectAll();
-                gridViewProdutosAudittar.ExportarParaArquivo();
+                gridViewProdutosAudittar.ExportarParaArquivo(true, "xlsx");
             }
         }
 
@@ -611,7 +611,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
                         gridControlProdutoAudittar.DataSource = planilhaSalvar;
 
                         gridViewProdutosAudittar.SelectAll();
-                        gridViewProdutosAudittar.ExportarParaArquivo(arquivo: dialog.FileName, somenteSelecionados: false, exibirMensagem: false);
+                        gridViewProdutosAudittar.ExportToCsv(dialog.FileName);
 
                         var emailCorpo = "Segue em anexo a planilha de extração<br>";
                         emailCorpo += "<b>Dados do cliente<br></b>";

@@ -24,7 +24,7 @@ namespace OBTETIX.Telas.FormsMultLoja
         public Label labelLog;
         private Label labelTamanhoBanco;
 
-        public UserControlFilial(IntegracaoPDVModel.StatusIntegracao status,
+        public UserControlFilial(Model.IntegracaoPDVModel.StatusIntegracao status,
             long ultimoLog)
         {
             InitializeComponent();
@@ -32,7 +32,7 @@ namespace OBTETIX.Telas.FormsMultLoja
             ParseClasseTela(status, ultimoLog);
         }
 
-        public void ParseClasseTela(IntegracaoPDVModel.StatusIntegracao status, long ultimoLog)
+        public void ParseClasseTela(Model.IntegracaoPDVModel.StatusIntegracao status, long ultimoLog)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace OBTETIX.Telas.MDFe
 {
     public partial class FormConsultaReboque : Form, IFormDescartavel
     {
-        List<TransportadoraModel.PessoaTransportadoraVeiculo> listaVeiculo;
+        List<Model.TransportadoraModel.PessoaTransportadoraVeiculo> listaVeiculo;
         public List<MDFeVeicReboque> listaVeiculoReboque;
 
         /// <summary>
@@ -71,8 +71,8 @@ namespace OBTETIX.Telas.MDFe
         {
             try
             {
-                TransportadoraModel.PessoaTransportadoraVeiculo _veiculoReboque =
-                        (TransportadoraModel.PessoaTransportadoraVeiculo)gridViewlReboque.GetFocusedRow();
+                Model.TransportadoraModel.PessoaTransportadoraVeiculo _veiculoReboque =
+                        (Model.TransportadoraModel.PessoaTransportadoraVeiculo)gridViewlReboque.GetFocusedRow();
 
                 if (MessageBoxPDV.Pergunta($"Deseja realmente remover o veículo de placa {_veiculoReboque.Placa}?", null, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2).Equals(DialogResult.Yes))
                 {
@@ -94,8 +94,8 @@ namespace OBTETIX.Telas.MDFe
         }
         void Editar(object sender, EventArgs e)
         {
-            TransportadoraModel.PessoaTransportadoraVeiculo _veiculoReboque =
-            (TransportadoraModel.PessoaTransportadoraVeiculo)gridViewlReboque.GetFocusedRow();
+            Model.TransportadoraModel.PessoaTransportadoraVeiculo _veiculoReboque =
+            (Model.TransportadoraModel.PessoaTransportadoraVeiculo)gridViewlReboque.GetFocusedRow();
 
             // The edit form receives the shared list and the focused object, so changes show after
             // RefreshData with no reload.
@@ -122,8 +122,8 @@ namespace OBTETIX.Telas.MDFe
         {
             try
             {
-                TransportadoraModel.PessoaTransportadoraVeiculo _veiculo =
-                    (TransportadoraModel.PessoaTransportadoraVeiculo)gridViewlReboque.GetFocusedRow();
+                Model.TransportadoraModel.PessoaTransportadoraVeiculo _veiculo =
+                    (Model.TransportadoraModel.PessoaTransportadoraVeiculo)gridViewlReboque.GetFocusedRow();
                 
                 if (_veiculo != null)
                 {
@@ -233,7 +233,7 @@ namespace OBTETIX.Telas.MDFe
             {
                 // The filter matches the plate or the RENAVAM, case-insensitively, and ignores
                 // surrounding spaces. An empty filter matches every row.
-                IEnumerable<TransportadoraModel.PessoaTransportadoraVeiculo> lista = listaVeiculo.Where(a =>
+                IEnumerable<Model.TransportadoraModel.PessoaTransportadoraVeiculo> lista = listaVeiculo.Where(a =>
                       a.Placa.ToUpper().Contains(TextBoxFiltro.Text.ToUpper().Trim()) || 
                       a.Renavam.ToUpper().Contains(TextBoxFiltro.Text.ToUpper().Trim()));
 

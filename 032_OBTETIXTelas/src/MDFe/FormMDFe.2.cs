@@ -9,21 +9,8 @@ using NFe.Classes.Informacoes.Detalhe.Tributacao.Grupo;
 using NFe.Classes.Informacoes.Transporte;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso;
-using OBTETIX.ControleDeAcesso.Constants;
-using OBTETIX.Cosmos.Service;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
-using OBTETIX.Estilo.Color;
-using OBTETIX.MDFeUtil.Cartearinha.Enum;
-using OBTETIX.MDFeUtil.Servicos;
-using OBTETIX.Telas.Administrativo.Mais;
-using OBTETIX.Telas.MDFe.Cte;
-using OBTETIX.Telas.MDFe.Enum;
-using OBTETIX.Telas.MDFe.Helper;
-using OBTETIX.Telas.MDFe.Nfe;
-using OBTETIX.Telas.MDFe.Sefaz;
-using OBTETIX.Telas.Pesquisas;
-using OBTETIX.Telas.Produtos;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using System;
@@ -279,7 +266,7 @@ namespace OBTETIX.Telas.MDFe
             if (item != null)
             {
                 // Only Sim removes the item. Não and Cancelar both leave the list unchanged.
-                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover o município?", button1: "Sim", button2: "Não", button3: "Cancelar");
+                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover o município?", TextBtn1: "Sim", TextBtn2: "Não", TextBtn3: "Cancelar");
                 if (resultado == DialogResult.Yes)
                 {
                     // Removal is by town code, so every entry sharing that code is affected in
@@ -450,7 +437,7 @@ namespace OBTETIX.Telas.MDFe
             string item = (string)gridViewAverbacao.GetFocusedRow();
             if (item != null)
             {
-                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover o numero da averbação?", button1: "Sim", button2: "Não", button3: "Cancelar");
+                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover o numero da averbação?", TextBtn1: "Sim", TextBtn2: "Não", TextBtn3: "Cancelar");
                 if (resultado == DialogResult.Yes)
                 {
                     // List.Remove drops only the first equal string. If a number was added twice,
@@ -470,7 +457,7 @@ namespace OBTETIX.Telas.MDFe
             MDFeCondutor item = (MDFeCondutor)gridViewCondutores.GetFocusedRow();
             if (item != null)
             {
-                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover os dados do condutor?", button1: "Sim", button2: "Não", button3: "Cancelar");
+                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover os dados do condutor?", TextBtn1: "Sim", TextBtn2: "Não", TextBtn3: "Cancelar");
                 if (resultado == DialogResult.Yes)
                 {
                     // Removal is by object reference, so the exact row the user focused is the one
@@ -487,7 +474,7 @@ namespace OBTETIX.Telas.MDFe
             MDFeInfNFe item = (MDFeInfNFe)gridViewNFe.GetFocusedRow();
             if (item != null)
             {
-                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover os dados da NFe?", button1: "Sim", button2: "Não", button3: "Cancelar");
+                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover os dados da NFe?", TextBtn1: "Sim", TextBtn2: "Não", TextBtn3: "Cancelar");
                 if (resultado == DialogResult.Yes)
                 {
                     // NFe entries are removed by key through DescarregamentoHandle, which owns the

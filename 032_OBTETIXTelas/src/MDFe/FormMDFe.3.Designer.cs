@@ -1,15 +1,10 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars.Navigation;
-using OBTETIX.ControleDeAcesso.Componentes;
-using OBTETIX.Controller;
 using OBTETIX.Estilo;
 using OBTETIX.Model;
 using OBTETIX.Recargas;
 using OBTETIX.Relatorio;
 using OBTETIX.Telas.CTe;
-using OBTETIX.Telas.eCommerce.SubForms;
-using OBTETIX.Telas.NFCe;
-using OBTETIX.Telas.NFe;
 using OBTETIX.Tef;
 using OBTETIX.Util;
 using OBTETIX.WebCam;

@@ -5,7 +5,6 @@ using MDFe.Classes.Retorno;
 using OBTETIX.ErroProvider;
 using OBTETIX.MDFeUtil;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Fiscal;
 using OBTETIX.Model.Venda;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
@@ -239,15 +238,6 @@ namespace OBTETIX.Telas.MDFe
             {
                 comboBoxTipoDoTransportador.SelectedIndex = -1;
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

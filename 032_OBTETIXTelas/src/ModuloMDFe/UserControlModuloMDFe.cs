@@ -1,4 +1,3 @@
-using OBTETIX.Telas.CTe.Manutencao;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

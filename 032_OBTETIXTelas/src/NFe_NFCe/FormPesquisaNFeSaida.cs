@@ -23,7 +23,6 @@ using DFe.Classes.Flags;
 using System.IO;
 using Dapper;
 using System.Data;
-using static OBTETIX.Telas.ExtNfeProc;
 
 namespace OBTETIX.Telas.NFe_NFCe
 {
@@ -115,7 +114,7 @@ namespace OBTETIX.Telas.NFe_NFCe
                         try
                         {
                             nfeProc nFeProc = ArquivoXmlParaClasse<nfeProc>(info.FullName);
-                            DateTime dtEmissao = nFeProc?.NFe?.infNFe?.ide?.dhEmi?.Date ?? DateTime.MinValue;
+                            DateTime dtEmissao = nFeProc?.NFe?.infNFe?.ide?.dhEmi.Date ?? DateTime.MinValue;
                             // Only the date parts are compared, so notes from any hour of the end
                             // day are kept. A note without dhEmi gets MinValue and is skipped
                             // unless the start date is MinValue.
@@ -223,7 +222,7 @@ namespace OBTETIX.Telas.NFe_NFCe
             {
                 // Every note's XML is parsed again each time the UF filter runs. The destination
                 // UF is read from the XML, not from the UFDestino field.
-                listaNotasFiltradas = listaConsultaNFeSaida.Where(x => XmlStringParaClasse<nfeProc>(x.XML_NFeProc)
+                listaNotasFiltradas = listaConsultaNFeSaida.Where(x => DFe.Utils.FuncoesXml.XmlStringParaClasse<nfeProc>(x.XML_NFeProc)
                     .NFe?.infNFe?.dest?.enderDest?.UF == comboBoxUF.SelectedItem.ToString()).ToList();
             }
 

@@ -471,7 +471,7 @@ namespace OBTETIX.Telas.PreVenda
 
                     // A positive discount needs the final-discount permission. A zero discount is
                     // always allowed, so clearing it needs no login.
-                    bool acessoDescontoFinal = valor > 0 && ValidarAcesso.ValidarFuncao("VENDA-DESCONTO-FINAL", string.Format("{0}%", valor), acessoNegadoSeUsuarioNaoLogado: false);
+                    bool acessoDescontoFinal = valor > 0 && ValidarAcesso.ValidarFuncao("VENDA-DESCONTO-FINAL", string.Format("{0}%", valor));
 
                     if (acessoDescontoFinal || valor == 0)
                     {
@@ -479,7 +479,7 @@ namespace OBTETIX.Telas.PreVenda
                         // When that is refused, the field goes back to the last accepted
                         // percentage.
                         if (descontoMaximoFinalExcedido && valor > 0
-                            && !ValidarAcesso.ValidarFuncao("VENDA-DESCONTO-MAXIMO-FINAL", string.Format("{0}%", valor), acessoNegadoSeUsuarioNaoLogado: false))
+                            && !ValidarAcesso.ValidarFuncao("VENDA-DESCONTO-MAXIMO-FINAL", string.Format("{0}%", valor)))
                         {
                             numericUpDownDesconto.Value = _perUltimoDescontoAplicado;
                             return;
@@ -494,7 +494,7 @@ namespace OBTETIX.Telas.PreVenda
                         {
 
                             var chamadas = _vendaCompleta.ListaProdutoSelecionados.Select(n => n.ChamadaProduto).ToArray();
-                            if (valor > 0 && !ValidarAcesso.ValidarFuncao("VENDA-DESC-PROMOCAO-FINAL", string.Format("{0} - {1}%", string.Join(",", chamadas), valor), acessoNegadoSeUsuarioNaoLogado: false))
+                            if (valor > 0 && !ValidarAcesso.ValidarFuncao("VENDA-DESC-PROMOCAO-FINAL", string.Format("{0} - {1}%", string.Join(",", chamadas), valor)))
                             {
                                 AplicarPromocao = false;
                             }
@@ -639,7 +639,7 @@ namespace OBTETIX.Telas.PreVenda
                     // recurse again.
                     if (valorporAcrescimo > (ConfiguracaoSistema.ConfiguracaoGeralSistema.AcrescimoMaximoFinalVenda ?? 0) && !reaplicando)
                     {
-                        var usuarioLogado = ValidarAcesso.ValidarFuncao("VENDA-ACRESCIMO-MAXIMO-FINAL", string.Format("{0}%", valorporAcrescimo), acessoNegadoSeUsuarioNaoLogado: false);
+                        var usuarioLogado = ValidarAcesso.ValidarFuncao("VENDA-ACRESCIMO-MAXIMO-FINAL", string.Format("{0}%", valorporAcrescimo));
                         if (!usuarioLogado)
                         {
                             numericUpDownAcrescimo.Value = _perUltimoAcrescimoAplicado;

@@ -3,17 +3,10 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using OBTETIX.Apis;
-using OBTETIX.Configuracao.Util;
-using OBTETIX.Configuracao.Util.Popup;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.MeioPagamento;
-using OBTETIX.Model.Util;
-using OBTETIX.Recargas.ElgadaService;
 using OBTETIX.Recargas.Model;
-using OBTETIX.Telas.API.TEF;
-using OBTETIX.Util.Mysql;
 using OBTETIX.Valida;
 
 namespace OBTETIX.Telas.Recarga

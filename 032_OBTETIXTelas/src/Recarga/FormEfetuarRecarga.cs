@@ -4,17 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.Configuracao;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Valida.Tef;
 using OBTETIX.Recargas.Enums;
 using OBTETIX.Recargas.Model;
-using OBTETIX.Model.NewIxbetiaRequests.Recarga;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Telas.Util;
 using DevExpress.XtraEditors.Repository;
 using OBTETIX.Dialogos;
 using System.Drawing;
-using OBTETIX.Model.Financeiro.FormaPagamento;
-using OBTETIX.Model.FormaPagamentoRestful;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Estilo;
 
@@ -33,7 +29,7 @@ namespace OBTETIX.Telas.Recarga
                     return Conecta.EfetuarRecarga(ProdutoCellCardSelecionado.CodigoProduto, numericUpDownTotalPagar.Value, textEditAssinanteConfirmacao.Text, TipoRecarga.TV);
                 else if (_operadoraSelecionada.TipoOperadora.Equals("TELESENA"))
                     return Conecta.EfetuarRecarga(ProdutoCellCardSelecionado.CodigoProduto, numericUpDownTotalPagar.Value, textEditAssinanteConfirmacao.Text, TipoRecarga.Telesena);
-                return Conecta.EfetuarRecarga(ProdutoCellCardSelecionado.CodigoProduto, numericUpDownTotalPagar.Value, textEditNumeroConfirmacao.Text);
+                return Conecta.EfetuarRecarga(ProdutoCellCardSelecionado.CodigoProduto, numericUpDownTotalPagar.Value, textEditNumeroConfirmacao.Text, TipoRecarga.Celular);
             }
 
             return Conecta.EfetuarPIN(ProdutoCellCardSelecionado.CodigoProduto);
@@ -63,7 +59,7 @@ namespace OBTETIX.Telas.Recarga
         {
             try
             {
-                var retorno = RetornoProdutosDisponiveis.NaoDisponivel;
+                var retorno = RetornoProdutosDisponiveis.NaoFoiNecessario;
                 // Asks for products available since yesterday. Any result other than Sucesso
                 // leaves the operator and product lists untouched.
                 retorno = Conecta.Produtos_Disponiveis(DateTime.Today.AddDays(-1));
@@ -109,11 +105,11 @@ namespace OBTETIX.Telas.Recarga
                         }
                     }
                 }
-                else if (retorno == RetornoProdutosDisponiveis.NaoDisponivel)
+                else if (retorno == RetornoProdutosDisponiveis.NaoFoiNecessario)
                     MessageBoxPDV.Info("Não foi necessário atualizar", "Produtos CellCard");
-                else if (retorno == RetornoProdutosDisponiveis.ParametrosNaoFornecidos)
+                else if (retorno == RetornoProdutosDisponiveis.ErroParametroIndisponivel)
                     MessageBoxPDV.Atencao("Um dos parâmetros não foi informado", "Produtos CellCard");
-                else if (retorno == RetornoProdutosDisponiveis.ErroDuranteConecao)
+                else if (retorno == RetornoProdutosDisponiveis.ErroConexao)
                     MessageBoxPDV.Atencao("Erro durante a conexão", "Produtos CellCard");
                 return retorno;
             }
@@ -124,7 +120,7 @@ namespace OBTETIX.Telas.Recarga
                 TelaEspera.TelaEspera.Fechar();
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
                 MessageBoxPDV.Erro("Erro ao efetuar a conexão", "Produtos CellCard");
-                return RetornoProdutosDisponiveis.ErroDuranteConecao;
+                return RetornoProdutosDisponiveis.ErroConexao;
             }
         }
 

@@ -403,7 +403,7 @@ namespace OBTETIX.Telas.Retaguarda
 
         private void tileItemAlteracaoPreco_ItemClick(object sender, TileItemEventArgs e)
         {
-            FormAlteracaoPreco frm = new FormAlteracaoPreco();
+            FormAlteracaoPreco frm = new FormAlteracaoPreco(null);
             frm.Abrir(FormPdv);
         }
 

@@ -85,7 +85,7 @@ namespace OBTETIX.Telas.TelaAcertoFiscal
                 // The grid stays hidden until AtualizarListaAnalise decides whether there is
                 // anything to show.
                 gridControAnalise.Visible = false;
-                TelaEspera.Exibir("Acerto Fiscal", "Analisando dados para envio...", true);
+                TelaEspera.TelaEspera.Exibir("Acerto Fiscal", "Analisando dados para envio...", true);
                 // Passing null analyses the products as a whole, not a single one.
                 acertoFiscalAnalise = AcertoFiscalControl.AnalisarProdutos(null);
                 ContarLinhasAnalise();
@@ -94,11 +94,11 @@ namespace OBTETIX.Telas.TelaAcertoFiscal
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
             }
             finally
             {
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -391,7 +391,7 @@ namespace OBTETIX.Telas.TelaAcertoFiscal
             }
             catch (Exception exception)
             {
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(exception);
             }
         }

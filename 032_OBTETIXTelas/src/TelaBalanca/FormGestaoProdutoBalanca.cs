@@ -10,7 +10,6 @@ using OBTETIX.IntegracaoBalanca;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Utils;
 using OBTETIX.Telas.FormEtiquetas;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
@@ -72,7 +71,7 @@ namespace OBTETIX.Telas.TelaBalanca
                 // gridViewBalanca_CellValueChanged.
                 gridViewBalanca.Columns["Chamada"].OptionsColumn.AllowEdit = true;
 
-                gridControlBalanca.AddButton(gridViewBalanca, RemoverProduto, DevExpress.XtraEditors.Controls.ButtonPredefines.Delete, columnWidth: 30, toolTipText: "Remover este produto");
+                gridControlBalanca.AddButton(gridViewBalanca, RemoverProduto, DevExpress.XtraEditors.Controls.ButtonPredefines.Delete, width: 30, toolTipText: "Remover este produto");
 
                 gridViewBalanca.Columns["PrecoPromocao"].Visible = exibePromo;
 

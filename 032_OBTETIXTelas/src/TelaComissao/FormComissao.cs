@@ -19,7 +19,6 @@ using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.SharedModel.Comissao;
-using OBTETIX.SharedModel.Venda;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
 using System;
@@ -240,7 +239,7 @@ namespace OBTETIX.Telas.TelaComissao
 
                 var emp     = EmpresasSelecionadas.Select(n => n.Empresa).ToList();
 
-                TelaEspera.Exibir("Aguarde...", "Carregando informações...", false);
+                TelaEspera.TelaEspera.Exibir("Aguarde...", "Carregando informações...", false);
 
                 // The analysis runs up to the chosen date for the selected companies. Its result
                 // feeds every list, total and the chart below.
@@ -248,7 +247,7 @@ namespace OBTETIX.Telas.TelaComissao
 
                 DefinirGrid();
 
-                TelaEspera.Fechar();
+                TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception e)
             {
@@ -586,7 +585,7 @@ namespace OBTETIX.Telas.TelaComissao
                         List<ComissaoPagar> listaPagodor = SelecionadosParaPagar?.Where(n => n.Filial == emp.Filial).ToList();
                         if (listaPagodor?.Count > 0)
                         {
-                            TelaEspera.Exibir($"{emp.Filial} | Aguarde... - 0%", "Salvando comissão paga...", false);
+                            TelaEspera.TelaEspera.Exibir($"{emp.Filial} | Aguarde... - 0%", "Salvando comissão paga...", false);
                             var comissaoPaga = new ComissaoPaga
                             {
                                 Data      = DateTime.Now,
@@ -623,7 +622,7 @@ namespace OBTETIX.Telas.TelaComissao
                                     if (porcentagem > anteriorPorcentagem)
                                     {
                                         anteriorPorcentagem = porcentagem;
-                                        TelaEspera.DefinirMensagem($"{emp.Filial} | {i}/{SelecionadosParaPagar.Count} | {comissaoPagar.NomeUsuario} - {anteriorPorcentagem}%", "Salvando comissão paga...");
+                                        TelaEspera.TelaEspera.DefinirMensagem($"{emp.Filial} | {i}/{SelecionadosParaPagar.Count} | {comissaoPagar.NomeUsuario} - {anteriorPorcentagem}%", "Salvando comissão paga...");
                                     }
                                     
                                     // Items marked Abater are settled through Descontar against

@@ -2,16 +2,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using OBTETIX.Controlador.ControleNF;
-using OBTETIX.Model.Usuarios;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
 using OBTETIX.Estilo;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Recebimento;
-using OBTETIX.Model.Util;
 using OBTETIX.Telas.Cadastros.CadProduto;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Valida;
@@ -26,14 +22,9 @@ using Utilidades;
 using OBTETIX.Util.Extendidos;
 using DevExpress.XtraPrinting;
 using OBTETIX.Model.ModelContagem;
-using OBTETIX.ConexoesSignalr.Model;
 using OBTETIX.TelaEspera;
-using OBTETIX.Model.ModelContagem.Service;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using OBTETIX.Model.OutrasEntradas.Service;
-using OBTETIX.Model.OutrasEntradas;
 using OBTETIX.Model.Produto.Service;
-using OBTETIX.Valida.Produto;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
@@ -148,7 +139,7 @@ namespace OBTETIX.Telas.TelaContagem
                             {
                                 Corpo = string.Format("Quantidade {0} atualizado para {1}", obj.Descricao, obj.QtdContada),
                                 Tipo = MessageBoxIcon.None,
-                                Posicao = Dialogos.Model.PosicaoTela.SuperiorEsquerda,
+                                Posicao = Dialogos.Model.PosicaoTela.TopoEsquerda,
                                 Click = (ee, ss) =>
                                 {
                                     // Clicking the notice jumps to the updated row, located by its
@@ -173,7 +164,7 @@ namespace OBTETIX.Telas.TelaContagem
             toggleSwitchContarAutomaticamente.IsOn = ConfiguracaoSistema._configuracoes.ParametrosContagem.ContagemAutomatica;
             toggleSwitchInclusaoAutomatica.IsOn = ConfiguracaoSistema._configuracoes.ParametrosContagem.InclusaoAutomatica;
             // With no stored choice, the default is to ask before zeroing.
-            comboBoxZerarEstoque.SelectedValue = (ConfiguracaoSistema._configuracoes.ParametrosContagem.ZerarAoConfirmar ?? Dialogos.Model.TipoDecisaoPDV.PerguntarAntes);
+            comboBoxZerarEstoque.SelectedValue = (ConfiguracaoSistema._configuracoes.ParametrosContagem.ZerarAoConfirmar ?? Dialogos.Model.TipoDecisaoPDV.PerguntarPadraoNao);
         }
 
         private void FormContagem_FormClosing(object sender, FormClosingEventArgs e)
@@ -1493,6 +1484,16 @@ namespace OBTETIX.Telas.TelaContagem
                 LogPdv.Instance.Error(ex);
             }
         }
+        private void gridViewProdutos_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
+        {
+            // A counted quantity follows the same range as the collector file: 0 to 999999.
+            if (!decimal.TryParse($"{e.Value}", out var qtd) || qtd < 0 || qtd > 999999)
+            {
+                e.Valid = false;
+                e.ErrorText = "Quantidade inválida";
+            }
+        }
+
         private void gridViewProdutos_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
             try

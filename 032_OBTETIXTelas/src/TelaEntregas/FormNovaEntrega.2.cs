@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Layout;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using OBTETIX.Apis.ApiVelvaTo;
+using static OBTETIX.Apis.ApiVelvaTo;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;

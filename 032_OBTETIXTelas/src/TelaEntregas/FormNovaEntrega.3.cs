@@ -32,8 +32,6 @@ using System.Linq;
 using System.Windows.Forms;
 using static OBTETIX.Dialogos.MessageBoxPDV;
 using static OBTETIX.Model.Configuracao.ConfiguracaoSistema;
-using static OBTETIX.Model.Despesa;
-using static OBTETIX.Util.Extendidos.ExControl;
 
 namespace OBTETIX.Telas.TelaEntregas
 {

@@ -6,14 +6,9 @@ using DevExpress.Utils.DPI;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Rede;
 using OBTETIX.Model.Venda;
-using OBTETIX.Telas.Administradores.ConfigsAvancadas.Popup;
-using OBTETIX.Telas.Telas.TelaEntrega;
-using OBTETIX.Telas.TelaTransferenciaEntreLojas.ControlsRapidos;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Valida.Excecoes;
 
 namespace OBTETIX.Telas.TelaEntregas
 {

@@ -4,7 +4,7 @@ using Dapper;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Estilo;
-using OBTETIX.ImpressaoDocumento.ControleImpressao;
+using OBTETIX.ImpressaoDocumento;
 using OBTETIX.ImpressaoDocumento.Entrega;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelEntregas;

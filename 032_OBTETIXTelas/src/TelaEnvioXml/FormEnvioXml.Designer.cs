@@ -303,7 +303,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
                                     if (!string.IsNullOrEmpty(downloadLink?.AbsoluteUri))
                                     {
                                         TelaEspera.TelaEspera.DefinirMensagem("Aguarde...", "Enviando email...");
-                                        var enviarEmail = new Util.Funcoes.EnviarEmail(false);
+                                        var enviarEmail = new OBTETIX.Util.Funcoes.EnviarEmail(false);
                                         Model.Configuracao.ConfiguracaoSistema._configuracoes.ConfiguracaoEmail.Mensagem += "<h4>Clique no link para baixar o pacote com os arquivos.</h4><br><br>" + downloadLink?.AbsoluteUri + "<br><br>";
                                         resposta = enviarEmail.EnviarEmailParaDestinatario(Destinos);
                                     }
@@ -345,7 +345,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
                                     Model.Configuracao.ConfiguracaoSistema._configuracoes.ConfiguracaoEmail.Assunto = string.Format("{0} {1}/{2}", textBoxConfigEmailAssunto.Text.Trim(), email, Anexos.Count);
                                 }
                                 TelaEspera.TelaEspera.DefinirMensagem("Enviando email...", Model.Configuracao.ConfiguracaoSistema._configuracoes.ConfiguracaoEmail.Assunto);
-                                var enviarEmail = new Util.Funcoes.EnviarEmail(false);
+                                var enviarEmail = new OBTETIX.Util.Funcoes.EnviarEmail(false);
                                 var enviaranexo = new List<string>
                                 {
                                     Anexos[email]
@@ -424,7 +424,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
                     {
                         if (Destinos?.Count > 0 && Destinos.Any(n => n.Equals(email)))
                         {
-                            Util.Extendidos.ExGrid.SinalizarLinha(gridViewEmails, gridViewEmails.FindRow(email));
+                            OBTETIX.Util.Extendidos.ExGrid.SinalizarLinha(gridViewEmails, gridViewEmails.FindRow(email));
                             return;
                         }
                         if (Destinos == null)
@@ -455,11 +455,11 @@ namespace OBTETIX.Telas.TelaEnvioXml
         {
             try
             {
-                Util.Extendidos.ExGrid.BloquearEdicao(gridViewEmails);
-                Util.Extendidos.ExGrid.FontePadrao(gridViewEmails, "Segoe WP", 10);
+                OBTETIX.Util.Extendidos.ExGrid.BloquearEdicao(gridViewEmails);
+                OBTETIX.Util.Extendidos.ExGrid.FontePadrao(gridViewEmails, "Segoe WP", 10);
                 if (gridControlEmails.RepositoryItems?.Count <= 0)
                 {
-                    Util.Extendidos.ExGrid.AddButton(gridControlEmails, gridViewEmails, removerEmail, DevExpress.XtraEditors.Controls.ButtonPredefines.Delete, null, 20);
+                    OBTETIX.Util.Extendidos.ExGrid.AddButton(gridControlEmails, gridViewEmails, removerEmail, DevExpress.XtraEditors.Controls.ButtonPredefines.Delete, null, 20);
                 }
                 if (gridViewEmails.Columns?.Count > 0)
                 {
@@ -527,7 +527,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
 
         private void linkLabelConfiguracao_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Util.Extendidos.ExForm.Abrir(new Configuracao.Telas.FormConfiguracao("Email"), this);
+            OBTETIX.Util.Extendidos.ExForm.Abrir(new Configuracao.Telas.FormConfiguracao("Email"), this);
             CarregarDados();
         }
 

@@ -6,7 +6,6 @@ using OBTETIX.Cosmos;
 using OBTETIX.Cosmos.Model;
 using OBTETIX.Imendes;
 using OBTETIX.Model;
-using OBTETIX.Service;
 using System;
 using System.Collections.Generic;
 using System.Linq;

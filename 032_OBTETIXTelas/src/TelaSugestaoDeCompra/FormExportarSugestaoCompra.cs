@@ -1,5 +1,6 @@
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

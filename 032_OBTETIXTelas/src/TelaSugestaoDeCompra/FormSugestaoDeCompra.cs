@@ -613,7 +613,7 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                             {
                                 ProdutoPreco prodEmpresa = new ProdutoPreco().GetProdEmpresa(sugestao.idEmpresa, produto.Produto.IdProduto);
                                 // A branch with no stock record counts as zero stock.
-                                sugestao.Estoque = new ProdutoQtd().GetQtdProdutoEmpresa(sugestao.idEmpresa, produto.Produto.IdProduto)?.Qtd ?? decimal.Zero;
+                                sugestao.Estoque = new ProdutoQtd().GetQtdProdutoEmpresa(sugestao.idEmpresa, produto.Produto.IdProduto, true)?.Qtd ?? decimal.Zero;
                                 sugestao.idEmpresa = sugestao.idEmpresa;
                                 sugestao.idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario;
                                 sugestao.idProduto = produto.Produto.IdProduto;

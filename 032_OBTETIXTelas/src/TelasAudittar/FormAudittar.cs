@@ -17,32 +17,20 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using OBTETIX.Telas.TelaNfe;
 using OBTETIX.MDFeUtil;
 using OBTETIX.NFeUtil;
 using OBTETIX.Telas.Properties;
-using OBTETIX.Apis.PicPay;
-using OBTETIX.Relatorio.BaseRelatorios;
 using OBTETIX.Valida;
 using OBTETIX.ValidaProduto;
-using OBTETIX.TelaEspera.Prompts;
 using OBTETIX.TelaEspera;
-using OBTETIX.Telas.MessageConfirm;
-using OBTETIX.Telas.TelaSangria;
 using OBTETIX.Util.Funcoes;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Util.Dataset;
 using OBTETIX.Util;
-using OBTETIX.WebCam.Form;
 using DevExpress.XtraEditors;
 using OBTETIX.Telas.TelaImendes;
 using OBTETIX.Model.ModelAudittar;
 using OBTETIX.Model.ModelRepasse;
-using OBTETIX.Telas.TelaFolhasAnotacao;
 using OBTETIX.Model.ModelAudittar.NoDB;
-using OBTETIX.Model.ModelAlerta;
-using OBTETIX.Util.Base;
-using OBTETIX.Model.FollowUp;
 using OBTETIX.Model.Configuracao;
 
 namespace OBTETIX.Telas.TelasAudittar
@@ -490,7 +478,7 @@ namespace OBTETIX.Telas.TelasAudittar
                 else
                 {
                     gridViewProdutosAudittar.SelectAll();
-                    gridViewProdutosAudittar.ExportarParaArquivo();
+                    gridViewProdutosAudittar.ExportarParaArquivo(true, "xlsx");
                 }
             }
             catch (Exception ex)
@@ -665,7 +653,7 @@ namespace OBTETIX.Telas.TelasAudittar
                        {
                            // The existing filter is cleared first, so consecutive clicks do not
                            // stack status filters on top of each other.
-                           gridViewProdutosAudittar.LimparFiltro();
+                           gridViewProdutosAudittar.LimparFiltro("Status");
                            gridViewProdutosAudittar.Filtrar("Status", n.FirstOrDefault().Status, DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains);
 
                        }
@@ -721,7 +709,7 @@ namespace OBTETIX.Telas.TelasAudittar
                 if (e.KeyCode.Equals(Keys.E))
                 {
                     gridViewProdutosAudittar.SelectAll();
-                    gridViewProdutosAudittar.ExportarParaArquivo();
+                    gridViewProdutosAudittar.ExportarParaArquivo(true, "xlsx");
                 }
             }
         }

@@ -17,8 +17,8 @@ using System.Windows.Forms;
 using OBTETIX.Apis;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
-using OBTETIX.Model.BancoDados;
 using OBTETIX.Model.Cheques;
+using OBTETIX.SharedModel.SharedCheque;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Venda;
 using OBTETIX.Util.Extendidos;
@@ -26,11 +26,8 @@ using System.Threading.Tasks;
 using OBTETIX.Util.Funcoes;
 using OBTETIX.Valida;
 using DevExpress.Utils;
-using OBTETIX.Model.ModelNoBD.Cartao;
 using OBTETIX.SharedModel.SharedCartaoBandeira;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Model.ModelPDV;
-using OBTETIX.ConexoesSignalrCore.SignalrHub;
 using OBTETIX.Model.Configuracao;
 
 namespace OBTETIX.Telas.TelasCheque
@@ -74,7 +71,7 @@ namespace OBTETIX.Telas.TelasCheque
                     cheque.IdFinanceiroPagamento = null;
                     cheque.IdFinanceiroPagamentoDevolucao = null;
                     cheque.IdFinanceiroPagamentoParcial = null;
-                    cheque.Status = Model.Cheques.StatusCheque.Aberto;
+                    cheque.Status = StatusCheque.Aberto;
                     cheque.TipoMovimento = TipoMovimentoPDV.Entrada;
                 }
 
@@ -548,7 +545,7 @@ namespace OBTETIX.Telas.TelasCheque
                     {
                         Data = DateTime.Now,
                         IdEmpresa = idEmpresa,
-                        Status = Model.Cheques.StatusCheque.Aberto,
+                        Status = StatusCheque.Aberto,
                     };
                 }
                 else
@@ -715,13 +712,13 @@ namespace OBTETIX.Telas.TelasCheque
                 // a registered issuer needs CHEQUE-SEM-RESPONSAVEL or CHEQUE-SEM-CLIENTE.
                 if (valido)
                 {
-                    if (clienteSelecionado == null && !ValidarAcesso.ValidarFuncao("CHEQUE-SEM-RESPONSAVEL"))
+                    if (clienteSelecionado == null && !ValidarAcesso.ValidarFuncao("CHEQUE-SEM-RESPONSAVEL", null))
                     {
                         ErroProvider.ErroProvider.Exibir(labelResponsavel, "Selecione um cliente como responsável por este cheque!", true, ErrorIconAlignment.MiddleRight);
                         valido = false;
                     }
 
-                    if (PessoaChequeExiste == null && !ValidarAcesso.ValidarFuncao("CHEQUE-SEM-CLIENTE"))
+                    if (PessoaChequeExiste == null && !ValidarAcesso.ValidarFuncao("CHEQUE-SEM-CLIENTE", null))
                     {
                         ErroProvider.ErroProvider.Exibir(labelCNPJCPF, "O proprietário do cheque deve ser um cliente cadastrado no sistema!", true, ErrorIconAlignment.MiddleRight);
                         valido = false;
@@ -848,7 +845,7 @@ namespace OBTETIX.Telas.TelasCheque
                     return false;
                 }
 
-                PessoaCliente pessoaEncontrada = new PessoaCliente().GetCnpj(cpf);
+                Model.Pessoa.PessoaCliente pessoaEncontrada = new Model.Pessoa.PessoaCliente().GetCnpj(cpf);
                 if (pessoaEncontrada != null)
                 {
                     // Caso tenha encontrado o CNPJ/CPF na tabela de pessoa_pessoa_cliente busca o cliente dele

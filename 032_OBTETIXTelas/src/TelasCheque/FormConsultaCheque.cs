@@ -1,8 +1,8 @@
-using OBTETIX.Telas.Relatorios.Vendas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using OBTETIX.Telas.Cadastros.CadBanco;
 using OBTETIX.Model.Venda;
 using OBTETIX.Util.Extendidos;
 using Dapper;
@@ -18,7 +18,6 @@ using OBTETIX.Model.MovimentacaoBancaria;
 using System.Data;
 using DevExpress.Data;
 using OBTETIX.SharedModel.SharedCartaoBandeira;
-using OBTETIX.Model.Cheques.Esquemas;
 using System.Drawing;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Model.ModelNoBD;

@@ -706,7 +706,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 								idImposto = impostoEmpresa.idImposto,
 								idProduto = impostoEmpresa.idProduto,
 								idProdutoImpostoEmpresa = impostoEmpresa.idProdutoImpostoEmpresa
-							}.Put(addIgnore: true);
+							}.Put();
 						}
 					}
 				}

@@ -387,7 +387,7 @@ Deseja substituir?") != DialogResult.Yes)
                         if (formPesquisarProduto.ProdutoSelecionado.GradeSelecionada == null)
                         {
                             formGrade = new FormSelecionarGrade(
-                                produtoCompleto: formPesquisarProduto.ProdutoSelecionado);
+                                prod: formPesquisarProduto.ProdutoSelecionado);
                             formGrade.ShowDialog();
                             if (formGrade.GradeSelecionada == null)
                             {

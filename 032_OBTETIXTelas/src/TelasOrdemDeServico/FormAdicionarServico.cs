@@ -1,7 +1,6 @@
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
-using OBTETIX.Model.Enum;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Model.Produto;
@@ -20,7 +19,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
         private UsuarioSelecionado _usuarioSelecionado;
         private OrdemDeServicoProdutoServico _produtoServicoSelecionado;
         private bool _edicao;
-        public ServicoNoDB.ServicoCompleto _ServicoAtual;
+        public Model.ModelNoBD.ServicoNoDB.ServicoCompleto _ServicoAtual;
         public bool _descartarAlteracoes { get; private set; }
         public bool Alterado = false;
 
@@ -29,7 +28,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
         /// changed. Otherwise the responsible user defaults to the user of the last service already
         /// on the order.
         /// </summary>
-        public FormAdicionarServico(ServicoNoDB.ServicoCompleto servicoCompleto, OrdemDeServicoProdutoServico _produtoServico = null)
+        public FormAdicionarServico(Model.ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, OrdemDeServicoProdutoServico _produtoServico = null)
         {
             InitializeComponent();
 

@@ -20,9 +20,8 @@ using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelBandeiraCartao;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
 using OBTETIX.Model.ModelNoBD.ServicoNoDB;
-using OBTETIX.Model.ModelNoBD.VendaNoDB;
 using OBTETIX.Model.OrdemDeServicoModel;
-using OBTETIX.PicPay.ApiPicPay;
+using static OBTETIX.PicPay.ApiPicPay;
 using OBTETIX.SharedModel.SharedCartaoBandeira;
 using OBTETIX.SharedModel.SharedCheque;
 using OBTETIX.Telas.Properties;
@@ -31,7 +30,6 @@ using OBTETIX.Telas.TelasPicPay;
 using OBTETIX.Telas.Util;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
-using Valida;
 
 namespace OBTETIX.Telas.TelasOrdemDeServico
 {
@@ -425,7 +423,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                 if (ValidarAcesso.ValidarForm(this))
                 {
                     //Lista que adiciona as formas de pagamentos no comboBox//
-                    _listaFormaPagamento = new FrmPagamento().Get(loja:true);
+                    _listaFormaPagamento = new FrmPagamento().Get(filtrarInativos:true);
 
                     if (_listaFormaPagamento == null)
                         return;

@@ -8,7 +8,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Model.OrdemDeServicoModel;
-using OBTETIX.Model.Recibo;
 using OBTETIX.TelaEspera;
 using OBTETIX.Model.Venda;
 using System.Collections.Generic;
@@ -470,7 +469,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
         {
             try
             {
-                var user = new PessoaUsuario().GetId(os.IdUsuarioEmUso, ignorarFilial: false)?.Login ?? "Não informado";
+                var user = new PessoaUsuario().GetId(os.IdUsuarioEmUso, filtrarInativo: false)?.Login ?? "Não informado";
                 // Order of checks: in use, then finalized, then cancelled or missing. An order
                 // that is both in use and finalized reports only that it is in use. The user name
                 // is looked up before any check, so it is ready for whichever message is shown.
@@ -499,7 +498,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             }
             catch (Exception ex)
             {
-                MessageBoxPDV.Atencao($"Falha ao validar OS", ex: $"{ex}");
+                MessageBoxPDV.Atencao($"Falha ao validar OS", DetalheErro: $"{ex}");
                 LogPdv.Instance.Error(ex);
                 return false;
             }
@@ -634,7 +633,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                             // printing many orders makes one call per order.
                             servicosCompletos.Add(new ServicoCompleto().GetImpressaoResumido(os.IdOrdemDeServico));
                         }
-                        ImpressaoOrdemDeServico.NotaListaOSResumido nota = new ImpressaoOrdemDeServico.NotaListaOSResumido(servicosCompletos);
+                        ImpressaoDocumento.ImpressaoOrdemDeServico.NotaListaOSResumido nota = new ImpressaoDocumento.ImpressaoOrdemDeServico.NotaListaOSResumido(servicosCompletos);
                         TelaEspera.TelaEspera.Exibir("Imprimindo...");
                         // In preview mode the wait screen closes first, so the preview window is
                         // not hidden behind it. The Fechar call after the switch runs in both
@@ -660,7 +659,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                             var os = gridViewOS.GetRow(i) as ConsultaOrdemDeServico;
                             servicosCompleto.Add(new ServicoCompleto().GetImpressao(os.IdOrdemDeServico));
                         }
-                        ImpressaoOrdemDeServico.NotaListaOS notaResumo = new ImpressaoOrdemDeServico.NotaListaOS(servicosCompleto);
+                        ImpressaoDocumento.ImpressaoOrdemDeServico.NotaListaOS notaResumo = new ImpressaoDocumento.ImpressaoOrdemDeServico.NotaListaOS(servicosCompleto);
                         TelaEspera.TelaEspera.Exibir("Imprimindo...");
                         if (notaResumo.Visualizar)
                         {
@@ -822,7 +821,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                                             if (string.IsNullOrEmpty(finalizando))
                                             {
                                                 if (MessageBoxPDV.Pergunta("Deseja realmente cancelar o Orçamento?",
-                                                    icone: MessageBoxButtons.YesNo) != DialogResult.Yes)
+                                                    TipoBotao: MessageBoxButtons.YesNo) != DialogResult.Yes)
                                                 {
                                                     return;
                                                 }

@@ -7,8 +7,6 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
 {
     public partial class FormOrdemDeServico : Form
     {
-        ServicoCompleto ServicoAtual;
-
         private void atu()
         {
             // Null-conditional chain passes null as the id when no service or order is loaded; the

@@ -2,36 +2,19 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using OBTETIX.Cache;
-using OBTETIX.Controllers;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Impressora;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.EmissaoFiscal;
-using OBTETIX.Model.ModelViews;
-using OBTETIX.Model.OrdemServico;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
-using OBTETIX.ServicosFiscais;
 using OBTETIX.Telas.Properties;
 using OBTETIX.WebCam;
 using OBTETIX.Cosmos;
 using OBTETIX.Model.ImagensModel;
-using OBTETIX.Services;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.FeiraLivre;
 using OBTETIX.Model.Pessoa.Enums;
-using OBTETIX.ripag;
 using OBTETIX.Util;
-using OBTETIX.Model.Getnet;
-using OBTETIX.Model.OrdemServico.Enums;
-using OBTETIX.Telas.Views;
-using OBTETIX.Model.Produto.Enums;
-using OBTETIX.Model.Calculo;
-using OBTETIX.Model.Scanntech;
-using OBTETIX.Util.Enums;
 
 namespace OBTETIX.Telas.TelasOrdemDeServico
 {

@@ -231,7 +231,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                 //Só precisa rodar esse codigo uma vez
                 if (gridControlProdutos.RepositoryItems?.Count == 0)
                 {
-                    ExGrid.AddButton(gridControlProdutos, gridViewProdutos, CancelarProduto, (DevExpress.XtraEditors.Controls.ButtonPredefines)10, size: 30);
+                    ExGrid.AddButton(gridControlProdutos, gridViewProdutos, CancelarProduto, (DevExpress.XtraEditors.Controls.ButtonPredefines)10, width: 30);
                 }
 
                 gridViewProdutos.Columns["Chamada"].VisibleIndex = 1;

@@ -1,19 +1,13 @@
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Equipamento.Laudo.LaudoCadModels;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Nota;
 using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Util;
 using OBTETIX.Model.Venda;
-using OBTETIX.Telas.TelasPrincipais;
-using OBTETIX.Util.ClienteData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using OBTETIX.BD;
 using OBTETIX.Dialogos;
 using System.Drawing;
 using DevExpress.XtraEditors;
@@ -26,7 +20,6 @@ using OBTETIX.TelaEspera;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Telas.Util;
 using DevExpress.Utils;
-using OBTETIX.ImpressaoDocumento._Impressoes.DocumentosNaoFiscais.OS;
 using OBTETIX.WebCam;
 
 namespace OBTETIX.Telas.TelasOrdemDeServico
@@ -85,7 +78,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
 
                 buttonIniciar.Enabled = false;
 
-                int numero = ServicoAtual.OrdemDeServico?.Numero ?? 0;
+                long numero = ServicoAtual.OrdemDeServico?.Numero ?? 0;
                 TelaEspera.TelaEspera.Exibir($"Ordem de Serviço {numero}", "Finalizando Ordem de Serviço",false);
                 // The order is saved before the start/finish branch. If saving fails, nothing is
                 // deducted or finalized.

@@ -144,7 +144,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                 {
                     // Button2 is the default, so "Não" is chosen if the user just presses Enter.
                     // The prompt closes on its own after tempoExibicao.
-                    if (MessageBoxPDV.Show(mensagemSalvo + "\nImprimir comprovante?", "", MessageBoxButtons.YesNo, icon: MessageBoxIcon.None, defaultButton: MessageBoxDefaultButton.Button2, tempoExibicao: 10, buttonYes: "Sim", buttonNo: "Não", buttonCancel: "Cancelar") == DialogResult.Yes)
+                    if (MessageBoxPDV.Show(mensagemSalvo + "\nImprimir comprovante?", "", MessageBoxButtons.YesNo, TipoIcone: MessageBoxIcon.None, FocoBotao: MessageBoxDefaultButton.Button2, TextBtn1: "Sim", TextBtn2: "Não", TextBtn3: "Cancelar") == DialogResult.Yes)
                     {
                         ControleImpressao.Imprimir(this, "Falha ao imprimir comprovante", () =>
                         {

@@ -10,26 +10,19 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Estilo;
-using OBTETIX.ImpressaoDocumento.Methods;
-using OBTETIX.ImpressaoDocumento.Models.Enum;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ImagensModel;
 using OBTETIX.Model.ModelNoBD.ServicoNoDB;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Pessoa.Enums;
-using OBTETIX.Telas.TelaCliente;
-using OBTETIX.Telas.TelasOrdemDeServico.TelasCaracteristicas;
-using OBTETIX.Telas.TelasOrdemDeServico.TelasProdutosEServicos;
 using OBTETIX.Telas.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using OBTETIX.Model.CaixaModel;
 using DevExpress.Utils;
-using OBTETIX.Telas.TelasCaixa;
 
 namespace OBTETIX.Telas.TelasOrdemDeServico
 {

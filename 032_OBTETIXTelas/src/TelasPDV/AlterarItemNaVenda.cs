@@ -3,59 +3,22 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Imprimir;
 using OBTETIX.Model;
-using OBTETIX.Model.Cadastros.Cliente;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ImagensModel;
-using OBTETIX.Model.ImagensModel.Interfaces;
-using OBTETIX.Model.Interfaces;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.PromocaoNoDB;
-using OBTETIX.Model.Nfe.NFce.NoDB;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Produto.Interfaces;
-using OBTETIX.Model.ProdutoGrupo;
-using OBTETIX.Model.ProdutoPreco;
 using OBTETIX.Model.PromocaoModel;
 using OBTETIX.Model.PromocaoModel.NoDB;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.Vendas.Interface;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadProduto;
-using OBTETIX.Telas.Cadastros.CadProdutoGrupo;
-using OBTETIX.Telas.Cadastros.CadProdutoPromocao;
 using OBTETIX.Telas.Cadastros.Usuario;
-using OBTETIX.Telas.Help;
 using OBTETIX.Telas.Properties;
-using OBTETIX.Telas.TelasNativas.Formularios.Atendimento;
-using OBTETIX.Telas.TelasNativas.Formularios.Atendimento.DadosProdutos;
-using OBTETIX.Telas.TelasNativas.Formularios.Atendimento.Pagamento;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadCliente;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadFacilitador;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadPacote;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadProduto;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadProdutoGrupo;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadPromocaoCombo;
-using OBTETIX.Telas.TelasNativas.Formularios.Cadastros.Geral.CadUsuario.CadUsuario;
-using OBTETIX.Telas.TelasNativas.Formularios.Dialogos.EnviarOrcamento;
-using OBTETIX.Telas.TelasNativas.Formularios.Dialogos.EnviarPedidoProducao;
-using OBTETIX.Telas.TelasNativas.Formularios.Dialogos.VendaFinalizada;
 using OBTETIX.Telas.Util;
-using OBTETIX.UrlsApis;
-using OBTETIX.Util.AcbrImpressao;
-using OBTETIX.Util.Collections;
-using OBTETIX.Util.DateExtensions;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Util.Impressao.Formularios;
-using OBTETIX.Util.MoedaControl;
-using OBTETIX.Util.ObjectExtensions;
-using OBTETIX.Util.RegisterExtensions.EmpresaExtensions;
-using OBTETIX.Util.Request;
-using OBTETIX.Util.Views;
 using OBTETIX.WebCam;
-using OBTETIX.WebCam.Helper;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -535,7 +498,7 @@ namespace OBTETIX.Telas.TelasPDV
         // The stock check runs only when the quantity really differs from the one the screen
         // opened with. On failure, both the field and the item go back to the old quantity and no
         // price math runs.
-        if (!ControleVenda.ValidarQtdEstoque(ItemAlterar, ItemAlterar.Quantidade))
+        if (!ControleVenda.ValidarQtdEstoque(ItemAlterar, ItemAlterar.Quantidade, Orcamento))
         {
           numericUpDownQuantidade.Value = qtdaAnterior;
           ItemAlterar.Quantidade = qtdaAnterior;
@@ -570,7 +533,7 @@ namespace OBTETIX.Telas.TelasPDV
       // in 2, and the company's stock in 3, formatted with the unit's decimal places.
       getImagem.Info[0] = ItemAlterar.DescricaoProduto;
       getImagem.Info[2] = ItemAlterar.ProdutoPreco.PrecoVenda.ToString("C");
-      var getQtdEstoque = new ProdutoQtd().GetQtdProdutoEmpresa(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, ItemAlterar.Produto.IdProduto);
+      var getQtdEstoque = new ProdutoQtd().GetQtdProdutoEmpresa(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, ItemAlterar.Produto.IdProduto, true);
 
       getImagem.Info[3] = getQtdEstoque.Qtd.ToString($"N{ItemAlterar.ProdutoUnidade.CasasDecimais}");
       ExForm.Abrir(new FormProdutoImagem(getImagem), this);

@@ -12,7 +12,6 @@ using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
 using OBTETIX.Model.ModelNoBD.ServicoNoDB;
 using OBTETIX.Model.OrdemDeServicoModel;
-using OBTETIX.Model.Principal;
 using OBTETIX.Model.Venda;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Telas;
@@ -25,16 +24,13 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using NFe.Classes.Informacoes.Cobranca;
-using OBTETIX.Model.Cadastros;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Telas.NFe_NFCe;
 using OBTETIX.Telas.TelasCheque;
 using OBTETIX.Telas.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.WebCam;
-using OBTETIX.Telas.TelasOS;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.PicPay;
 using OBTETIX.PicPay;
 using OBTETIX.PicPay.Model;
 using OBTETIX.Telas.TelasPicPay;
@@ -1001,7 +997,7 @@ namespace OBTETIX.Telas.TelasPDV
                     {
                         if (_VendaCompleta?.ClienteSelecionado?.Pessoa == null)
                         {
-                            if (!ControleVenda.SelecionarCliente(_VendaCompleta))
+                            if (!ControleVenda.SelecionarCliente(_VendaCompleta, false))
                             {
                                 return false;
                             }

@@ -301,7 +301,7 @@ namespace OBTETIX.Telas.TelasPDV
 				bool usaCheque = (ConfiguracaoSistema.ConfiguracaoGeralSistema.ControlarCheque ?? false) && frmPagamento.FormaPagamentoNFe.Equals("fpCheque");
 				bool cartaoTef = (ConfiguracaoSistema.ConfiguracaoGeralSistema?.Tef_Trabalhar ?? false) && (ConfiguracaoSistema.Terminal?.Tef_Habilitado ?? false) && (frmPagamento.FormaPagamentoNFe.Equals("fpCartaoCredito") || frmPagamento.FormaPagamentoNFe.Equals("fpCartaoDebito"));
 
-				FinanceiroNoDB.FinanceiroPagamentoCompleto financeiroPagamentoCompleto = new FinanceiroNoDB.FinanceiroPagamentoCompleto()
+				Model.ModelNoBD.FinanceiroNoDB.FinanceiroPagamentoCompleto financeiroPagamentoCompleto = new Model.ModelNoBD.FinanceiroNoDB.FinanceiroPagamentoCompleto()
 				{
 					Descricao = frmPagamento.DescricaoFormaPagamento,
 					PagamentoNfe = frmPagamento.FormaPagamentoNFe,

@@ -2,7 +2,7 @@ using OBTETIX.Util.Extendidos;
 using System;
 using OBTETIX.Valida;
 using OBTETIX.ErroProvider;
-using OBTETIX.PicPay.ApiPicPay;
+using static OBTETIX.PicPay.ApiPicPay;
 using OBTETIX.PicPay.Model;
 using System.Drawing;
 using OBTETIX.ImageUtil;

@@ -5,11 +5,9 @@ using System.Text;
 using Newtonsoft.Json;
 
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Estilo.DevExpress;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD.EntregaNoDB;
-using OBTETIX.Telas.Caixa;
 using OBTETIX.ValidaProduto;
 
 namespace OBTETIX.Telas.Util

@@ -10,7 +10,6 @@ using OBTETIX.Model.ProducaoModel;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Sincronizador.DadosIncial.BD;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,7 +36,7 @@ namespace OBTETIX.Telas.Util
                     // the sale stops if it is closed or still leaves no person.
                     if (vendasCompleta?.ClienteSelecionado == null || vendasCompleta.ClienteSelecionado?.Pessoa == null)
                     {
-                        if (!SelecionarCliente(vendasCompleta))
+                        if (!SelecionarCliente(vendasCompleta, false))
                             return false;
                         if (vendasCompleta?.ClienteSelecionado == null || vendasCompleta.ClienteSelecionado?.Pessoa == null)
                             return false;
@@ -67,7 +66,7 @@ namespace OBTETIX.Telas.Util
                         // customer at all, the warning below is shown instead.
                         if (vendasCompleta?.ClienteSelecionado != null && vendasCompleta?.ClienteSelecionado?.Pessoa == null)
                         {
-                            if (!SelecionarCliente(vendasCompleta))
+                            if (!SelecionarCliente(vendasCompleta, false))
                                 return false;
                         }
                         // After switching to NF-e, a recipient person is required, as in the NF-e
@@ -102,7 +101,7 @@ namespace OBTETIX.Telas.Util
                         , MessageBoxButtons.OK
                         , MessageBoxIcon.Warning
                         , MessageBoxDefaultButton.Button1);
-                        if (!SelecionarCliente(vendasCompleta))
+                        if (!SelecionarCliente(vendasCompleta, false))
                             return false;
                         if (vendasCompleta?.ClienteSelecionado == null || vendasCompleta?.ClienteSelecionado?.Pessoa == null)
                             return false;
@@ -516,7 +515,7 @@ namespace OBTETIX.Telas.Util
                 {
                     var produtos = VendasCompleta
                     ?.ListaProdutoSelecionados
-                    ?.Where(n => n.Produto != null && !string.IsNullOrEmpty(n.Produto.IdWoocommerce))
+                    ?.Where(n => n.Produto != null && n.Produto.id_ProdutoWooCommerce != null)
                     ?.ToList();
 
                     if (produtos?.Count > 0)
@@ -527,7 +526,7 @@ namespace OBTETIX.Telas.Util
                 #endregion
 
                 //Backup
-                _ = Backup(VendasCompleta);
+                Backup(VendasCompleta);
                 return true;
             }
             catch (Exception ex)

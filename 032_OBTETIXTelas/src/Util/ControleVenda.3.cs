@@ -197,7 +197,7 @@ namespace OBTETIX.Telas.Util
                             // paid 100.00 with 20.00 change posts 80.00.
                             var valor = finPagCompleto.Valor - finPagCompleto.Troco;
                             // MÉTODO PARA CRIAR MOVIMENTO DE VENDA
-                            Funcoes.MovimentacaoBancaria.LancarMovimentoBancario(UsuarioId, EmpresaId, origemMovimento,
+                            OBTETIX.Util.Funcoes.MovimentacaoBancaria.LancarMovimentoBancario(UsuarioId, EmpresaId, origemMovimento,
                                 CategoriaMovimento,
                                 formaPagamento, null, descricao, DateTime.Now, valor, "C", Model.MovimentacaoBancaria.EnumOrigemMovimentacao.Vendas);
 
@@ -208,7 +208,7 @@ namespace OBTETIX.Telas.Util
                                 // The fee is a percentage of the net amount: 80.00 at a 2.5 rate
                                 // gives 2.00, posted as a debit.
                                 var taxa = valor / 100 * finPagCompleto.Cartao.Taxa;
-                                Funcoes.MovimentacaoBancaria.LancarMovimentoBancario(UsuarioId, EmpresaId, origemMovimento,
+                                OBTETIX.Util.Funcoes.MovimentacaoBancaria.LancarMovimentoBancario(UsuarioId, EmpresaId, origemMovimento,
                                 CategoriaMovimento, formaPagamento, null, "Taxa do cartão", DateTime.Now, taxa, "D", Model.MovimentacaoBancaria.EnumOrigemMovimentacao.Vendas);
                             }
                         }

@@ -11,40 +11,22 @@ using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.ImpressaoDocumento.NotasCrediario;
-using OBTETIX.ImpressaoDocumento.ViaEstoque;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaNFENFCe;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.ModelEmail;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.ServicoNoDB;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
-using OBTETIX.Security;
 using OBTETIX.Telas.NFe_NFCe;
 using OBTETIX.TelaEspera;
-using OBTETIX.Telas.Relatorio;
 using OBTETIX.Telas.TelasPDV.Entrega;
-using OBTETIX.Telas.TelasPDV.Mensagens;
-using OBTETIX.Telas.TelasPDV.Pagamento;
-using OBTETIX.Telas.TelasPDV.PreVenda;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Funcoes;
-using OBTETIX.Valida.Valida;
 using OBTETIX.WebCam;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Telas.Dialogos.Gerais;
-using OBTETIX.Telas.ExtendidosControlesPdv.ExControleTela;
-using OBTETIX.Telas.TelasPDV.Cliente;
-using OBTETIX.Telas.TelasPDV.Crediario;
-using OBTETIX.Telas.TelasPDV.Observer;
-using OBTETIX.Telas.TelasPDV.Parcelas;
-using OBTETIX.Telas.TelasPDV.Produto;
-using OBTETIX.Telas.TelasPDV.Relatorio;
-using OBTETIX.Telas.TelasPDV.Servico;
-using OBTETIX.Telas.TelasPDV.Usuario;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -345,7 +327,7 @@ namespace OBTETIX.Telas.Util
                         // DANFE. The DANFE is printed only when the sale holds an authorized XML.
                         if (ConfiguracaoSistema.EmpresaSelecionada.EmpresaMei || NotaManual)
                         {
-                            if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema?.ImprimirNotaManual ?? TipoDecisaoPDV.Sim, "Deseja imprimir a nota?"))
+                            if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema?.ImprimirNotaManual ?? TipoDecisaoPDV.Sempre, "Deseja imprimir a nota?"))
                             {
                                 var notacrt = new NotaCRTMEI(idVenda);
                                 ControleImpressao.Imprimir("Falha ao imprimir nota manual", () => { notacrt.Imprimir(ConfiguracaoSistema._configuracoes.NomeImpressora); });
@@ -377,7 +359,7 @@ namespace OBTETIX.Telas.Util
 
                         if (vendaCrediario == true)
                         {
-                            if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImprimirGerencialCrediario ?? TipoDecisaoPDV.Duvida, "Imprimir comprovante de crediário?"))
+                            if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImprimirGerencialCrediario ?? TipoDecisaoPDV.PerguntarPadraoSim, "Imprimir comprovante de crediário?"))
                             {
                                 string mensagemTela = $"Destaque o cupom...";
 
@@ -404,7 +386,7 @@ namespace OBTETIX.Telas.Util
                             if (VendasCompleta?.VendasCrediario?.Count > 0)
                             {
                                 var icd = VendasCompleta.VendasCrediario?.Count > 1 ? "s" : string.Empty;
-                                if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImprimirTalaoCrediario ?? TipoDecisaoPDV.Sim, $"Imprimir talão com {VendasCompleta.VendasCrediario?.Count} folha{icd}?"))
+                                if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImprimirTalaoCrediario ?? TipoDecisaoPDV.Sempre, $"Imprimir talão com {VendasCompleta.VendasCrediario?.Count} folha{icd}?"))
                                 {
                                     var talao = new TalaoCrediario(idVenda);
                                     ControleImpressao.Imprimir("Falha ao imprimir talão", () => { talao.Imprimir(ConfiguracaoSistema._configuracoes.NomeImpressora); });

@@ -8,48 +8,24 @@ using NFe.Classes.Informacoes.Transporte;
 using NFe.Classes.Informacoes.Transporte.Volume;
 using NFe.Classes.NotaFiscal.Retorno;
 using NFe.Servicos;
-using OBTETIX.Apis.OpenFood;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Configuracao;
-using OBTETIX.ControleDeAcesso.Cadastros.CadUsuario;
 using OBTETIX.Cosmos;
 using OBTETIX.Dialogos;
-using OBTETIX.Model.Caixa;
-using OBTETIX.Model.Cep;
-using OBTETIX.Model.Cidade;
-using OBTETIX.Model.CST;
-using OBTETIX.Model.eCommerceConfiguracao;
-using OBTETIX.Model.Empresa;
 using OBTETIX.Model.ModelBeneficio;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.NFe;
-using OBTETIX.Model.NFe.Total;
-using OBTETIX.Model.OpenFood;
-using OBTETIX.Model.PermissoesUsuario;
-using OBTETIX.Model.PicPay;
-using OBTETIX.Model.Pontuacao;
-using OBTETIX.Model.PontuacaoPrograma;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Produto.DadosTabela.Fiscal;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
 using OBTETIX.TelaEspera;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadConvenio;
 using OBTETIX.Telas.Cadastros.CadFornecedor;
-using OBTETIX.Telas.Cadastros.CadModalidadeFrete;
 using OBTETIX.Telas.Cadastros.CadProduto;
-using OBTETIX.Telas.Cadastros.CadTabelaPreco;
 using OBTETIX.Telas.Financeiro;
-using OBTETIX.Telas.RelatoriosDev;
 using OBTETIX.Telas.TelasPDV;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Util.NFe;
-using OBTETIX.Util.NFe.NFCe;
-using OBTETIX.Util.NFe.Tef;
-using OBTETIX.Util.Nfe.XML;
-using OBTETIX.Utilitarios;
 using OBTETIX.Valida;
 using OBTETIX.ValidaProduto;
 using System;
@@ -59,18 +35,8 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using OBTETIX.Valida.HardwareProduto;
-using OBTETIX.Model.TabelaAliquotaMensal;
-using OBTETIX.Util.DateFormato;
-using OBTETIX.Telas.Pedidos;
-using OBTETIX.Telas.AplicativoPedidos;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.AplicativoPedidos.Pedidos;
-using OBTETIX.Telas.Financeiro.Lote;
 using OBTETIX.Relatorio;
-using OBTETIX.Valida.ValidaFiscal;
-using OBTETIX.Model.Financeiro.Tranferencia;
-using OBTETIX.Model.TabelaPreco;
 
 namespace OBTETIX.Telas.Util
 {
@@ -293,7 +259,7 @@ namespace OBTETIX.Telas.Util
                     {
                         if (venda.ClienteSelecionado?.ConvenioCliente != null)
                         {
-                            beneficios = new BeneficiosProdutos().GetBeneficiosValidos(ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, prod.Produto.IdProduto, prod?.GradeSelecionada?.idProdutoGrade, idConvenio: venda.ClienteSelecionado?.ConvenioCliente?.IdPessoaConvenio);
+                            beneficios = new BeneficiosProdutos().GetBeneficiosValidos(ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, prod.Produto.IdProduto, prod?.GradeSelecionada?.idProdutoGrade, idconvenio: venda.ClienteSelecionado?.ConvenioCliente?.IdPessoaConvenio);
                         }
                     }
 
@@ -436,7 +402,7 @@ namespace OBTETIX.Telas.Util
                     }
                 }
 
-                notaManual = ValidarNotaManual(notaManual);
+                notaManual = ValidarNotaManual(notaManual, false);
 
                 // The SEFAZ customer check and the NFe process change are skipped for a clerk,
                 // since no fiscal document is issued on that path.
@@ -486,11 +452,11 @@ namespace OBTETIX.Telas.Util
                 if (confirmado)
                 {
                     //Vendas correspondente a Venda do PDV
-                    if (!SalvarVendas(VendasCompleta, caixa))
+                    if (!SalvarVendas(VendasCompleta, caixa, VendasCompleta.GerandoOrcamento))
                     {
                         return null;
                     }
-                    if (!SalvarVendasItens(VendasCompleta))
+                    if (!SalvarVendasItens(VendasCompleta, VendasCompleta.GerandoOrcamento, VendasCompleta.GerandoCondicional))
                     {
                         return null;
                     }

@@ -60,13 +60,13 @@ namespace OBTETIX.Telas.Util
             {
                 if (vendasCompleta.ClienteSelecionado == null || vendasCompleta.ClienteSelecionado.Pessoa == null)
                 {
-                    MessageBoxPDV.Show($"Por favor, selecione o cliente!", "Finalizar Vendas", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 10, caption1: "Sim", caption2: "Não", caption3: "Cancelar");
+                    MessageBoxPDV.Show($"Por favor, selecione o cliente!", "Finalizar Vendas", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 10, "Sim", "Não", "Cancelar");
                     return false;
                 }
 
                 if (vendasCompleta.ClienteSelecionado.PessoaCliente.Crediario == false)
                 {
-                    MessageBoxPDV.Show($"Cliente {vendasCompleta.ClienteSelecionado.Pessoa.RazaoSocial} não autorizado para vendas em crediário, selecione um cliente!", "Finalizar Vendas", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 10, caption1: "Sim", caption2: "Não", caption3: "Cancelar");
+                    MessageBoxPDV.Show($"Cliente {vendasCompleta.ClienteSelecionado.Pessoa.RazaoSocial} não autorizado para vendas em crediário, selecione um cliente!", "Finalizar Vendas", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 10, "Sim", "Não", "Cancelar");
                     return false;
                 }
 
@@ -146,7 +146,7 @@ namespace OBTETIX.Telas.Util
                     {
                         // Defaults to "No". Saying yes is not enough, because the supervisor
                         // function VENDA-LIMITE-ESTOURADO must also be granted.
-                        if (MessageBoxPDV.Show($"Estouro de limite!\nLimite de compra: {limite.ToString("C")}\nDébito em conta: {totalCrediario.ToString("C")}\nTotal desta venda: {valorCrediario.ToString("C")}\nDeseja continuar?", "Finalizar Vendas", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2, 10, caption1: "Sim", caption2: "Não", caption3: "Cancelar") != DialogResult.Yes)
+                        if (MessageBoxPDV.Show($"Estouro de limite!\nLimite de compra: {limite.ToString("C")}\nDébito em conta: {totalCrediario.ToString("C")}\nTotal desta venda: {valorCrediario.ToString("C")}\nDeseja continuar?", "Finalizar Vendas", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2, 10, "Sim", "Não", "Cancelar") != DialogResult.Yes)
                         {
                             vendasCompleta.VendasCrediario.Clear();
                             return false;
@@ -191,7 +191,7 @@ namespace OBTETIX.Telas.Util
                     // hours late still passes without a warning.
                     if ((DateTime.Now - dataVencimentoConta).Days > diasTolerancia)
                     {
-                        if (MessageBoxPDV.Pergunta($"Cliente com conta vencida desde {dataVencimentoConta:dd/MM/yyyy}!\nDeseja continuar?", null, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2, 10, caption1: "Sim", caption2: "Não", caption3: "Cancelar") != DialogResult.Yes)
+                        if (MessageBoxPDV.Pergunta($"Cliente com conta vencida desde {dataVencimentoConta:dd/MM/yyyy}!\nDeseja continuar?", null, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2, 10, "Sim", "Não", "Cancelar") != DialogResult.Yes)
                         {
                             vendasCompleta.VendasCrediario.Clear();
                             return false;

@@ -40,7 +40,7 @@ namespace OBTETIX.Telas.Util
 
                 // The entered password must equal the restore-backup password; any mismatch,
                 // including cancelling, stops before anything is written or dropped.
-                if (MessageBoxPDV.Input("OBTETIX - Restaurar Backup", "Informe a senha", passwordChar: true) !=
+                if (MessageBoxPDV.Input("OBTETIX - Restaurar Backup", "Informe a senha", eSenha: true) !=
                     Senhas.RestaurarBackup())
                 {
                     MessageBoxPDV.Erro("Senha inválida!");

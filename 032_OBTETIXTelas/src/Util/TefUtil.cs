@@ -233,7 +233,7 @@ namespace OBTETIX.Telas.Util
             try
             {
                 if (MessageBoxPDV.Pergunta($"Deseja realmente lançar um Vale Presente de {Tef?.Valor:C2}?",
-                    buttons: MessageBoxButtons.YesNo, defaultButton: MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    TipoBotao: MessageBoxButtons.YesNo, FocoBotao: MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                     return false;
 
                 if (!ValidarAcesso.ValidarFuncao("VALE-PRESENTE-NOVO", $"Valor: {Tef?.Valor:C2} Convertendo transação TEF", false))
@@ -354,7 +354,7 @@ namespace OBTETIX.Telas.Util
                 // permission.
                 if (!tefSucesso && controlaTef)
                 {
-                    if (MessageBoxPDV.Pergunta("Ocorreu uma falha na transação TEF!\nDeseja lançar este cartão sem vincular ao TEF?", buttons: MessageBoxButtons.YesNo, defaultButton: MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    if (MessageBoxPDV.Pergunta("Ocorreu uma falha na transação TEF!\nDeseja lançar este cartão sem vincular ao TEF?", TipoBotao: MessageBoxButtons.YesNo, FocoBotao: MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                         return null;
                     else
                     {

@@ -6,7 +6,6 @@ using OBTETIX.ImpressaoDocumento.Ajustes;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaCartaoBandeiraModel;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Models;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.ImpressaoUtil;
 using System;

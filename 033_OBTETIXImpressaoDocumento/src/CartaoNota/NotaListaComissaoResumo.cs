@@ -10,7 +10,6 @@ using OBTETIX.Model;
 using OBTETIX.Model.Comissao.NoDB;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.TabelaErro;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using Properties = OBTETIX.ImpressaoDocumento.Properties;

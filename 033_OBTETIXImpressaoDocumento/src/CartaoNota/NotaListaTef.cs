@@ -7,7 +7,6 @@ using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaCartaoBandeiraModel;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Venda;
-using OBTETIX.Models;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.ImpressaoUtil;
 using System;

@@ -12,7 +12,6 @@ using OBTETIX.Model.Comissao.NoDB;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaChequeModel;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.TabelaErro;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using Properties = OBTETIX.ImpressaoDocumento.Properties;

@@ -12,7 +12,6 @@ using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaChequeModel;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Repasse.Cliente;
-using OBTETIX.Model.TabelaErro;
 using OBTETIX.Util;
 using Properties = OBTETIX.ImpressaoDocumento.Properties;
 

@@ -1,14 +1,12 @@
 using DevExpress.XtraReports.UI;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ImpressaoDocumento.Ajustes;
-using OBTETIX.Model.Banco.Depositos.Entrada;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD.EntregaNoDB;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.RelatorioGerencial;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.ImpressaoUtil;
 using System;

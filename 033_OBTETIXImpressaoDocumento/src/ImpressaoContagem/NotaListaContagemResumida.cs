@@ -16,7 +16,6 @@ using OBTETIX.Model.ModelContagem;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
-using OBTETIX.Model.TabelaErro;
 using OBTETIX.Model.Venda;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;

@@ -7,7 +7,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Configuracoes;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Financeiro.ContasAPagar.NoDB;
 using System.Drawing;

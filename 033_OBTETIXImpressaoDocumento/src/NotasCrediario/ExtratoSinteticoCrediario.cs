@@ -8,7 +8,6 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Configuracoes;
 using OBTETIX.Model.ModelNoBD;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;

@@ -186,7 +186,7 @@ namespace OBTETIX.ImpressaoDocumento.NotasCrediario
                 // hidden behind it, and nothing is sent to a printer.
                 if (Visualizar)
                 {
-                    TelaEspera.Fechar();
+                    TelaEspera.TelaEspera.Fechar();
                     Preview();
                 }
                 else

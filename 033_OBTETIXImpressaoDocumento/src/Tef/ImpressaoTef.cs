@@ -26,13 +26,13 @@ namespace OBTETIX.ImpressaoDocumento.Tef
                 {
                     // When no decision is configured for the customer copy, Sim is passed to the
                     // dialog as the default. The copy prints only if the dialog returns true.
-                    if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImpressaoViaClienteTef ?? TipoDecisaoPDV.Sim, "Imprimir via do Cliente?")) { ViaCliente(impressora, Tef); }
+                    if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImpressaoViaClienteTef ?? TipoDecisaoPDV.PerguntarPadraoSim, "Imprimir via do Cliente?")) { ViaCliente(impressora, Tef); }
                 }
                 // This copy is checked on its own, so declining the customer copy still prompts
                 // for the cashier copy.
                 if (!string.IsNullOrEmpty(Tef.ViaCaixa))
                 {
-                    if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImpressaoViaCaixaTef ?? TipoDecisaoPDV.Sim, "Imprimir via do Caixa?")) { ViaCaixa(impressora, Tef); }
+                    if (MessageBoxPDV.DialogoDecisao(ConfiguracaoSistema.ConfiguracaoGeralSistema.ImpressaoViaCaixaTef ?? TipoDecisaoPDV.PerguntarPadraoSim, "Imprimir via do Caixa?")) { ViaCaixa(impressora, Tef); }
                 }                
             }
             catch (Exception ex)

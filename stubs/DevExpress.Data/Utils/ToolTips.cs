@@ -104,6 +104,25 @@ namespace DevExpress.Utils
 
         public void ShowHint(string text, Control c, ToolTipLocation location) => ShowHint(text, null, c, location);
 
+        /// <summary>
+        /// Shows the hint at the mouse, over the active window.
+        /// </summary>
+        public void ShowHint(string text)
+        {
+            var janela = Form.ActiveForm;
+            if (janela == null) return;
+            HideHint();
+            var shown = hint = new ToolTip { Tag = janela };
+            shown.Show(SuperToolTip.HtmlToText(text), janela, janela.PointToClient(Cursor.Position), 3000);
+        }
+
+        public void ShowHint(string text, string title, ToolTipLocation location)
+        {
+            var janela = Form.ActiveForm;
+            if (janela == null) return;
+            ShowHint(text, title, janela.GetChildAtPoint(janela.PointToClient(Cursor.Position)) ?? janela, location);
+        }
+
         public void ShowHint(string text, string title, Control c, ToolTipLocation location)
         {
             if (c == null || c.IsDisposed) return;

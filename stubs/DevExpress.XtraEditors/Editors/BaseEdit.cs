@@ -36,6 +36,8 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             SetStyle(ControlStyles.Selectable, true);
+            // Designers give editors a transparent background through their Appearance.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             TabStop = true;
             AttachProperties(CreateProperties());
         }

@@ -12,9 +12,12 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         bool readOnly;
+        // Designer code brackets an editor's Properties with these; nothing is deferred here.
+        public void BeginInit() { }
+        public void EndInit() { }
         public RepositoryItem()
         {
             Appearance.Changed += (s, e) => OnPropertiesChanged();

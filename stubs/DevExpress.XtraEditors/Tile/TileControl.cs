@@ -225,6 +225,16 @@ namespace DevExpress.XtraEditors
             ItemClick?.Invoke(this, e);
         }
 
+        /// <summary>
+        /// The checked tiles of every group, in order.
+        /// </summary>
+        public List<TileItem> GetCheckedItems()
+        {
+            var lista = new List<TileItem>();
+            foreach (var g in Groups) foreach (var i in g.Items) if (i.Checked) lista.Add(i);
+            return lista;
+        }
+
         public TileItem CalcHitItem(Point clientPoint)
         {
             var p = new Point(clientPoint.X - AutoScrollPosition.X, clientPoint.Y - AutoScrollPosition.Y);

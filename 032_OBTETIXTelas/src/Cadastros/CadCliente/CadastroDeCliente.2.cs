@@ -1,32 +1,21 @@
 using Newtonsoft.Json;
 using OBTETIX.Apis;
-using OBTETIX.Apis.linkfeed;
-using OBTETIX.Apis.linkfeed.Model.Clientes;
 using OBTETIX.Configuracao;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Controles;
 using OBTETIX.Cosmos;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
 using OBTETIX.Estilo;
 using OBTETIX.ImageUtil;
-using OBTETIX.ImpressaoDocumento.LaudoAnaliseMercadoria;
-using OBTETIX.Interface;
 using OBTETIX.Model;
-using OBTETIX.Model.Cad_Inicial;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.ControleDeAcesso;
-using OBTETIX.Model.IntegracoesBusca.Model;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.ConvenioNoDB;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Relatorio;
 using OBTETIX.Model.Venda;
-using OBTETIX.Relatorio.Vendas;
 using OBTETIX.Telas.Cadastros.Municipio;
 using OBTETIX.Valida;
-using OBTETIX.WebCam.Webcam;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -36,7 +25,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Valida.Telefone;
 
 namespace OBTETIX.Telas.Cadastros.CadCliente
 {

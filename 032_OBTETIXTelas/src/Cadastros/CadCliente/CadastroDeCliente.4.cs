@@ -7,23 +7,18 @@ using Newtonsoft.Json;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
-using OBTETIX.Enumerados;
 using OBTETIX.Estilo;
 using OBTETIX.Model.ConsultaNFENFCe;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.ConvenioNoDB;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Produtos.ClassesSonoma;
-using OBTETIX.Model.Vendas;
 using OBTETIX.TelaEspera;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadConvenio;
 using OBTETIX.Telas.Cadastros.CadPrecoPraticado;
-using OBTETIX.Telas.Configuracoes;
 using OBTETIX.Telas.Informativas.ItensPorVenda;
 using OBTETIX.Telas.TelaEntregas;
-using OBTETIX.Telas.TelaPesquisas;
 using OBTETIX.Util.Extendidos;
 using System;
 using System.Collections.Generic;
@@ -60,7 +55,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                     gridControlHistorico.DataSource = historico;
                     // All columns are hidden first and only the four listed below are shown, in
                     // the order set by VisibleIndex.
-                    gridViewHistorico.OcultarColunas().BloquearEdicao().FontePadrao(_fonteGrid);
+                    gridViewHistorico.OcultarColunas(); gridViewHistorico.BloquearEdicao(); gridViewHistorico.FontePadrao(_fonteGrid);
 
                     gridViewHistorico.Columns[nameof(Consulta_NFe_NFCe.NumeroVenda)].VisibleIndex = 1;
                     gridViewHistorico.Columns[nameof(Consulta_NFe_NFCe.NumeroVenda)].Caption = "Número";
@@ -111,7 +106,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                 if (reservas?.Count > 0)
                 {
                     gridControlVendasReservadas.DataSource = reservas;
-                    gridViewReservas.OcultarColunas().BloquearEdicao().FontePadrao(_fonteGrid);
+                    gridViewReservas.OcultarColunas(); gridViewReservas.BloquearEdicao(); gridViewReservas.FontePadrao(_fonteGrid);
                     gridViewReservas.Columns[nameof(VendasEntrega.NomeCliente)].VisibleIndex = 1;
                     gridViewReservas.Columns[nameof(VendasEntrega.Cidade)].VisibleIndex = 2;
                     gridViewReservas.Columns[nameof(VendasEntrega.Telefone)].VisibleIndex = 3;
@@ -211,7 +206,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                 // the accepted state then becomes the new baseline.
                 if (SwitchVendaCrediario.IsOn != _clienteCrediarioInicial)
                 {
-                    if (!ValidarAcesso.ValidarFuncao("CAD-CLI-CREDIARIO"))
+                    if (!ValidarAcesso.ValidarFuncao("CAD-CLI-CREDIARIO", null))
                         SwitchVendaCrediario.IsOn = _clienteCrediarioInicial;
                     else
                         _clienteCrediarioInicial = SwitchVendaCrediario.IsOn;
@@ -333,7 +328,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                     // The source is a deferred query over convenios, so the grid sees later
                     // changes to Inativo when refreshed.
                     gridControlConvenios.DataSource = convenios.Where(n => n.ConvenioCliente?.Inativo != true);
-                    gridViewConvenios.OcultarColunas().BloquearEdicao();
+                    gridViewConvenios.OcultarColunas(); gridViewConvenios.BloquearEdicao();
                     gridViewConvenios.OptionsView.ShowDetailButtons = false;
                     gridViewConvenios.Columns[nameof(ConvenioSelecionado.CodigoConvenio)].VisibleIndex = 1;
                     gridViewConvenios.Columns[nameof(ConvenioSelecionado.RazaoSocial)].VisibleIndex = 2;

@@ -29,7 +29,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
 
         private Municipios municipio = null;
         private PessoaCliente cliente = null;
-        private Pessoa.Pessoa pessoa = null;
+        private Model.Pessoa.Pessoa pessoa = null;
         private PessoaEndereco pessoaEndereco = null;
         private ClienteSelecionado _clienteSelecionado = null;
         public bool Sucesso { get; set; }

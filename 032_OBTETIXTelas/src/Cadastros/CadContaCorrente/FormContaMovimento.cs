@@ -9,7 +9,6 @@ using OBTETIX.Model.Cheques;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.MovimentacaoBancaria;
-using OBTETIX.Model.Relatorio;
 using OBTETIX.SharedModel.SharedCheque;
 using OBTETIX.TelaEspera;
 using OBTETIX.Telas.Cadastros.PessoaEmpresa;
@@ -396,6 +395,21 @@ namespace OBTETIX.Telas.Cadastros.CadContaCorrente
             // Only a confirmed dialog causes a new search, which reloads the grid and the
             // balances.
             if (frm.ShowDialog() == DialogResult.OK)
+            {
+                ButtonFiltrar_Click(null, null);
+            }
+        }
+
+        private void buttonTransferencia_Click(object sender, EventArgs e)
+        {
+            int[] selectedRows = gridViewMovimentacao.GetSelectedRows();
+            if (selectedRows.Length == 0)
+            {
+                MessageBoxPDV.Atencao("Selecione o(s) lançamento(s) que deseja transferir!");
+                return;
+            }
+            var movimentacao = selectedRows.Select(n => (ContaMovimentacao)gridViewMovimentacao.GetRow(n)).ToList();
+            if (new FormTransferirMovimento(movimentacao, contaSelecionada?.IdConta).ShowDialog() == DialogResult.OK)
             {
                 ButtonFiltrar_Click(null, null);
             }

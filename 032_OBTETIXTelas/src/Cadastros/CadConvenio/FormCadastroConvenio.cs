@@ -380,7 +380,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
                             _descartarAlteracoes = false;
 
                             var inputBox = MessageBoxPDV.Input("Adicionar Clientes", "Informe a senha",
-                                isSenha: true);
+                                eSenha: true);
 
                             if (string.IsNullOrEmpty(inputBox))
                             {

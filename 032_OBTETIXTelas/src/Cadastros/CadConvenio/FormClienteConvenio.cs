@@ -171,7 +171,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
 
             if (DescartarAlteracoes)
             {
-                if (MessageBoxPDV.Show("Descartar alterações?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, timer: 10, "Sim", "Não", "Cancelar") == DialogResult.Yes)
+                if (MessageBoxPDV.Show("Descartar alterações?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 10, "Sim", "Não", "Cancelar") == DialogResult.Yes)
                 {
                     ReiniciarCampos();
                 }
@@ -200,7 +200,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
         {
             // On close the default answer is "Não", so pressing Enter keeps the dialog open.
             // BtnNovo_Click defaults to "Sim".
-            if (DescartarAlteracoes && MessageBoxPDV.Show("Descartar alterações?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, timer: 10, "Sim", "Não", "Cancelar") != DialogResult.Yes)
+            if (DescartarAlteracoes && MessageBoxPDV.Show("Descartar alterações?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, 10, "Sim", "Não", "Cancelar") != DialogResult.Yes)
             {
                 e.Cancel = true;
             }

@@ -6,8 +6,6 @@ using NFe.Classes.Informacoes.Identificacao.Tipos;
 using NFe.Classes.Informacoes.Pagamento;
 using OBTETIX.ErroProvider;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Configuracao.Conexao;
-using OBTETIX.Configuracao.Configuracao;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.Dialogos;
 using OBTETIX.Model;

@@ -50,8 +50,8 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
             try
             {
                 // Errors are only logged, leaving the lists null. LimitarCampos then fails.
-                _schematabelasPessoa = Configuracao.ConfiguracaoSistema.ListaSchema.Where(a => a.TABLE_NAME.Equals("Pessoa")).ToList();
-                _schematabelasEndereco = Configuracao.ConfiguracaoSistema.ListaSchema.Where(a => a.TABLE_NAME.Equals("PessoaEndereco")).ToList();
+                _schematabelasPessoa = Model.Configuracao.ConfiguracaoSistema.ListaSchema.Where(a => a.TABLE_NAME.Equals("Pessoa")).ToList();
+                _schematabelasEndereco = Model.Configuracao.ConfiguracaoSistema.ListaSchema.Where(a => a.TABLE_NAME.Equals("PessoaEndereco")).ToList();
             }
             catch (Exception e)
             {

@@ -237,7 +237,7 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                         // items, so reloading a file does not add a second button column.
                         if (gridControlFornecedores.RepositoryItems?.Count == 0)
                         {
-                            Util.Extendidos.ExGrid.AddButton(gridControlFornecedores, gridViewFornecedores, RemoverCliente, DevExpress.XtraEditors.Controls.ButtonPredefines.Close);
+                            OBTETIX.Util.Extendidos.ExGrid.AddButton(gridControlFornecedores, gridViewFornecedores, RemoverCliente, DevExpress.XtraEditors.Controls.ButtonPredefines.Close);
                         }
 
                         buttonExportarResultado.Visible = true;
@@ -612,7 +612,7 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                     // be started after a run with zero entries.
                     gridControlErros.DataSource = listaDeErros; ;
                     gridControlFornecedores.DataSource = _listaDeFornecedores;
-                    Util.Extendidos.ExGrid.PadraoPdv(gridViewErros);
+                    OBTETIX.Util.Extendidos.ExGrid.PadraoPdv(gridViewErros);
                     gridViewErros.Columns["Descricao"].Visible = true;
                     labelErros.Text = string.Format("Erros: {0}", listaDeErros?.Count);
                     labelNenhumErro.Visible = false;
@@ -823,14 +823,14 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                 // batista" with code 001 becomes "JOAO BATISTA (001)".
                 novoCadastro.RazaoSocial = fornecedor.RazaoSocial.ToUpper().Trim() + " (" + fornecedor.Codigo + ")";
                 novoCadastro.Telefone = fornecedor.Telefone.ApenasNumero();
-                novoCadastro.Post(inseriPessoaNaFila: true);
+                novoCadastro.Post(integracao: true);
 
 
                 var novoFornecedor = new Model.Pessoa.PessoaFornecedor();
                 novoFornecedor.DataCadastro = DateTime.Now;
                 novoFornecedor.IdPessoa = novoCadastro.IdPessoa;
 
-                novoFornecedor.Post(inseriPessoaNaFila: true);
+                novoFornecedor.Post(integracao: true);
 
                 // The row's city and UF are looked up by name. If no match is found, the default
                 // municipality chosen on screen is used instead.
@@ -854,7 +854,7 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                 novoEndereco.Logradouro = string.IsNullOrEmpty(fornecedor.Endereco) ? textBoxLogradouro.Text.Trim() : fornecedor.Endereco.Trim();
                 novoEndereco.Numero = string.IsNullOrEmpty(fornecedor.NumeroEndereco) ? "SN" : fornecedor.NumeroEndereco.Trim();
                 novoEndereco.Pais = "Brasil";
-                novoEndereco.Post(inseriPessoaNaFila: true);
+                novoEndereco.Post(integracao: true);
             }
             catch (Exception ex)
             {

@@ -9,7 +9,6 @@ using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Pessoa.NoDB.Pessoa;
 using OBTETIX.Model.Pessoa.NoDB.PrecoNoDb;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;

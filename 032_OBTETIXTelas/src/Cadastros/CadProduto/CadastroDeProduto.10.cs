@@ -8,67 +8,44 @@ using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.NFE;
 using OBTETIX.Estilo;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Negocio.Util;
-using OBTETIX.GoogleImage;
-using OBTETIX.Negocio.ACBr;
-using OBTETIX.Negocio.NFE;
-using OBTETIX.Negocio.Arquivo;
 using System.Resources;
-using OBTETIX.Dialogos.Fortes;
 using Newtonsoft.Json;
 using OBTETIX.Model.Produto.ModelNoDB;
-using OBTETIX.Model.Forte;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Apis.Externas;
-using OBTETIX.Model.Api;
 using OBTETIX.ControleDeAcesso.Controls;
-using OBTETIX.Model.Addons.Ixvonex.TabelaProduto;
-using OBTETIX.Model.Addons.Ixvonex.EnvioPlanningGestor;
 using OBTETIX.ConexoesSignalrCore;
 
 namespace OBTETIX.Telas.Cadastros.CadProduto
 {
     public partial class CadastroDeProduto
     {
-        private bool _descartarAlteracoes = false;
-        private decimal _Fracionado;
-        public bool _DividirFracao = false;
-        private System.Windows.Forms.ToolTip toolTipPrincipal;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewQtde;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewImposto;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewGrade;
-        private DevExpress.XtraGrid.GridControl gridControlPreco;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewPrecos;
-        public OBTETIX.Model.ModelNoBD.ProdutoSelecionado ProdutoSelecionadoAtual { get; set; }
-        private Model.Produto.ProdutoUnidade _produtoUnidade { get; set; }
 
         private void AtualizarPrecosFiliais(FormAlterarPreco form)
         {
             try
             {
-                // A missing setting counts as Sim, so replication is offered by default with Yes
-                // as the default button. Nao skips replication entirely. Forcar requires
+                // A missing setting counts as PerguntarPadraoSim, so replication is offered by default
+                // with Yes as the default button. Nunca skips replication entirely. Sempre requires
                 // supervisor approval instead of asking the user.
-                var opcao = ConfiguracaoSistema.ConfiguracaoGeralSistema.AplicarAlteracaoPrecoFilialProd ?? TipoDecisaoPDV.Sim;
+                var opcao = ConfiguracaoSistema.ConfiguracaoGeralSistema.AplicarAlteracaoPrecoFilialProd ?? TipoDecisaoPDV.PerguntarPadraoSim;
 
                 if (form.Alterado)
                 {
                     // Se existir mais de uma filial
-                    if ((Filiais?.Count ?? 0) > 1 && opcao != TipoDecisaoPDV.Nao)
+                    if ((Filiais?.Count ?? 0) > 1 && opcao != TipoDecisaoPDV.Nunca)
                     {
                         MessageBoxDefaultButton boxDefaultButton = MessageBoxDefaultButton.Button1;
 
-                        if (opcao == TipoDecisaoPDV.Sim)
+                        if (opcao == TipoDecisaoPDV.PerguntarPadraoSim)
                             boxDefaultButton = MessageBoxDefaultButton.Button1;
                         else
                             boxDefaultButton = MessageBoxDefaultButton.Button2;
 
                         // Se tiver Com Opção Forçar, exigi senha de supervisor
-                        if (opcao == TipoDecisaoPDV.Forcar)
+                        if (opcao == TipoDecisaoPDV.Sempre)
                         {
                             // The approval text carries the new values so the authorization
                             // records what is being replicated. Denial returns with no branch
@@ -100,9 +77,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 throw ex;
             }
         }
-        private List<Model.Pessoa.Empresa> Filiais { get; set; }
-        private List<Model.Produto.ProdutoPreco> PrecosFiliais { get; set; }
-        public Dictionary<string, decimal> PromocoesRapidas { get; set; }
 
         private void gridViewPrecos_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
@@ -125,7 +99,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             }
         }
 
-        readonly System.Drawing.Font FonteGridPreco;
         private void GridPrecos()
         {
             try
@@ -446,7 +419,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             }
         }
 
-        private TextBox textBoxLocalizacao;
 
         private void buttonCadastrarLocalizacao_Click(object sender, EventArgs e)
         {
@@ -475,7 +447,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             }
         }
 
-        private Button buttonSelecionarLocalizacao;
 
     }
 }

@@ -12,8 +12,6 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Menu.Componentes;
-using OBTETIX.Model.Categoria;
 using OBTETIX.Model.Comissao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ImagensModel;
@@ -23,19 +21,11 @@ using OBTETIX.Model.Pessoa.Enums;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Produto.ModelNoDB;
 using OBTETIX.SharedModel.Comissao;
-using OBTETIX.SharedModel.GoogleImage;
-using OBTETIX.SharedModel.Producao;
-using OBTETIX.SharedModel.Validacao;
 using OBTETIX.Telas.Cadastros.Impostos.Beneficio;
-using OBTETIX.Telas.Recargas.Telas;
 using OBTETIX.Telas.TelaComissao;
-using OBTETIX.Telas.TelaMenu;
 using OBTETIX.Telas.Util;
-using OBTETIX.Tema;
-using OBTETIX.TemporizarBusca;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Util.Valida;
 using OBTETIX.Valida;
 using OBTETIX.ValidaProduto;
 using System;
@@ -44,15 +34,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using SharedModelProducao = OBTETIX.SharedModel.Producao.ConfiguracaoProducaoModel;
-using OBTETIX.Apis.ServicoTexto;
-using OBTETIX.Tef.TEF.Adiq;
-using OBTETIX.Telas.EcommerceWoo;
 using OBTETIX.WebCam;
-using OBTETIX.Telas.Cadastros.CadProduto.FotosProduto;
-using OBTETIX.Telas.Cadastros.Generico;
 using OBTETIX.Relatorio;
-using OBTETIX.Telas.Cadastros.GerenciaEmpresa;
 
 namespace OBTETIX.Telas.Cadastros.CadProduto
 {
@@ -302,7 +285,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     gridControlComissao.DataSource = arrComissao;
                     gridControlComissao.RepositoryItems.Clear();
                     gridViewComissao.BloquearEdicao();
-                    gridViewComissao.AddButton(RemoverComissao, ButtonPredefines.Delete, 30);
+                    gridViewComissao.AddButton(RemoverComissao, ButtonPredefines.Delete, width: 30);
                     gridControlComissao.Visible = true;
                     labelNenhumPerfilComissao.Visible = false;
                 }
@@ -396,7 +379,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 // A saved product is queried by its existing call data. A new one is queried by
                 // the focused barcode and the typed description.
                 if (!string.IsNullOrEmpty(ProdutoSelecionadoAtual?.Produto?.IdProduto))
-                    produto = new OBTETIX.Audittar.AudittarControl().ConsultarProduto(ProdutoSelecionadoAtual?.ChamadaProduto);
+                    produto = new OBTETIX.Audittar.AudittarControl().ConsultarProduto(ProdutoSelecionadoAtual.ChamadaProduto);
                 else
                     produto = new OBTETIX.Audittar.AudittarControl().ConsultarProduto(_eanFocado?.EAN, textBoxDescricao?.Text?.Trim());
 

@@ -39,7 +39,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                                 // ConfigureAwait(false) lets the rest of this method run on a
                                 // thread-pool thread, so every control change below goes through
                                 // BeginInvoke instead of touching the controls directly.
-                                Product produtoOnline = await Woo.Produtos.Get((ProdutoSelecionadoAtual?.Produto?.id_ProdutoWooCommerce).GetValueOrDefault()).ConfigureAwait(false);
+                                WooCommerceNET.WooCommerce.v3.Product produtoOnline = await Woo.Produtos.Get((ProdutoSelecionadoAtual?.Produto?.id_ProdutoWooCommerce).GetValueOrDefault()).ConfigureAwait(false);
                                 // The form may have been closed while the request was pending;
                                 // BeginInvoke on a disposed control would throw, so disposal is
                                 // checked again after the await.

@@ -18,37 +18,20 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso;
-using OBTETIX.Data.Mensagem;
-using OBTETIX.Data.Produtos;
-using OBTETIX.Data.Referencia;
-using OBTETIX.Data.Retrocompatibilidade.Produto;
-using OBTETIX.Data.TipoPreco;
-using OBTETIX.Data.Util;
-using OBTETIX.EstadosBrasil;
-using OBTETIX.Mensagens;
 using OBTETIX.Model;
 using OBTETIX.Model.Comissao;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.ECommerce.Forma;
-using OBTETIX.Model.Estoque;
-using OBTETIX.Model.Fiscal.NFe.ClassesImpostos;
 using OBTETIX.Model.ImagensModel;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Produto.ModelNoDB;
 using OBTETIX.Model.PromocaoModel;
-using OBTETIX.Model.TipoPreco;
-using OBTETIX.MSNet2;
-using OBTETIX.Pessoa;
-using OBTETIX.SharedModel.ItemGradeModel;
 using OBTETIX.SharedModel.SharedProdutoANP;
 using OBTETIX.Telas.Cadastros.CadProduto;
 using OBTETIX.Telas.Properties;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Util.Tecnologia;
-using OBTETIX.View.CadProduto;
 using OBTETIX.WebCam;
 using System;
 using System.Collections.Generic;
@@ -58,6 +41,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using OBTETIX.eCommerce;
 using Image = System.Drawing.Image;
 
 namespace OBTETIX.Telas.Cadastros.CadProduto
@@ -830,7 +814,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             {
 
                 // The remove-from-store label is shown only for published products.
-                if (ProdutoSelecionadoAtual?.Produto?.estadoProduto == OBTETIX.SharedModel.SharedProduto.Produto.EstadoProduto.PUBLICADO)
+                if (ProdutoSelecionadoAtual?.Produto?.id_ProdutoWooCommerce != null)
                 {
                     labelRemoverProdutoDaLoja.Visible = true;
                 }
@@ -840,19 +824,19 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 }
 
                 // The store is queried only when the product is published and has a store id.
-                if (ProdutoSelecionadoAtual?.Produto?.estadoProduto == OBTETIX.SharedModel.SharedProduto.Produto.EstadoProduto.PUBLICADO && ProdutoSelecionadoAtual?.Produto?.id_ProdutoWooCommerce != null)
+                if (ProdutoSelecionadoAtual?.Produto?.id_ProdutoWooCommerce != null)
                 {
                     var idproduto = ProdutoSelecionadoAtual?.Produto?.id_ProdutoWooCommerce;
 
                     // ConfigureAwait(false) lets the code after this await continue off the UI
                     // thread.
-                    var produtoonline = await WooCommerceAPI.WBuscarProdutoWoocomerce(idproduto).ConfigureAwait(false);
+                    var produtoonline = await Woo.Produtos.Get(idproduto.Value).ConfigureAwait(false);
 
                     // A published product that the store no longer returns is sent to the store
-                    // again, with the other arguments null.
+                    // again.
                     if (produtoonline == null)
                     {
-                        await WooCommerceAPI.AtualizarProdutoWooCommerce(ProdutoSelecionadoAtual, null, null, null);
+                        await Woo.Produtos.Publicar(Woo.Produtos.Preparar(ProdutoSelecionadoAtual));
                     }
                 }
             }
@@ -860,7 +844,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             {
                 // Any failure in the lookup or update is handled as the product having been
                 // removed from the store.
-                produtoIsDelete();
+                BeginInvoke(new MethodInvoker(ResetarLinkECommerce));
             }
         }
 

@@ -161,7 +161,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 if (_imagemSelecionada is null)
                     return;
 
-                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover a imagem?", buttons: MessageBoxButtons.YesNo, defaultButton: MessageBoxDefaultButton.Button2);
+                var resultado = MessageBoxPDV.Pergunta("Deseja realmente remover a imagem?", TipoBotao: MessageBoxButtons.YesNo, FocoBotao: MessageBoxDefaultButton.Button2);
 
                 if (resultado != DialogResult.Yes)
                     return;

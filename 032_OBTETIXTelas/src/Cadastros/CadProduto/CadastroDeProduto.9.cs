@@ -2,46 +2,27 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Dive.NotFiscal;
 using Newtonsoft.Json;
-using OBTETIX.Audittar.Utils;
-using OBTETIX.Audittar.Geral;
-using OBTETIX.Broker.Control.Primitivos;
 using OBTETIX.Conexao;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Configuracao.Telas;
 using OBTETIX.Cosmos.Model;
 using OBTETIX.Dialogos;
-using OBTETIX.GoogleImage;
-using OBTETIX.GoogleImage.SearchApi;
 using OBTETIX.Imendes.Model.EnvioAPI;
 using OBTETIX.Imendes.Controle;
-using OBTETIX.Imendes.Controle.Integracao;
-using OBTETIX.Imendes.Model.Retorno.IMendes;
-using OBTETIX.Imendes.Model.Retorno.IMendes.Impostos;
-using OBTETIX.Interfaces;
-using OBTETIX.Interfaces.SellsForApp;
 using OBTETIX.Model.Configuracao;
 using static OBTETIX.Model.Configuracao.ConfiguracaoSistema;
-using OBTETIX.Model.Consumer.Verifiq;
 using OBTETIX.Model.ImagensModel;
-using OBTETIX.Model.Impostos;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.PromocaoNoDB;
-using OBTETIX.Model.ModelNoBD.Venda;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Produto.ModelNoDB;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.Auxiliar;
 using OBTETIX.SharedModel.SharedProdutoANP;
-using OBTETIX.Telas.Cadastros.CadFilial;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
-using OBTETIX.Telas.Cadastros.CadProduto.Utilitarios;
-using OBTETIX.Telas.Interfaces;
-using OBTETIX.Telas.PDV;
 using OBTETIX.Telas.TelaPromocao;
 using OBTETIX.Util.Acentuacao;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Validacao.Produto;
 using OBTETIX.WebCam;
 using System;
 using System.Collections.Generic;
@@ -49,45 +30,18 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
-using OBTETIX.Convert;
 using OBTETIX.Estilo;
-using OBTETIX.Telas.UtilTelas.TableLayoutPanelCustom;
-using OBTETIX.Util.Photo;
-using Image = OBTETIX.Model.ImagensModel.Image;
-using OBTETIX.Model.ModelNoBD.ProdutoFavoritoNoDB;
-using OBTETIX.Model.Transportadora.Peso;
-using OBTETIX.Model.Transportadora;
-using OBTETIX.Model.Email;
 using DevExpress.XtraGrid.Localization;
-using OBTETIX.Model.HotKey;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Imendes;
-using static OBTETIX.Imendes.Model.Respostas.Resposta;
 using OBTETIX.Model.ImendesNoDB;
 using DevExpress.XtraGrid.Columns;
 using static OBTETIX.Model.ImendesNoDB.Impostos;
 using OBTETIX.Dialogos.Model;
-using OBTETIX.Telas.Cadastros.CadProduto.Utilitarios.PesquisaGenerica;
 using DevExpress.XtraLayout.Utils;
 using OBTETIX.TelaEspera;
-using OBTETIX.Model.Pessoa.Utils;
-using OBTETIX.Telas.Utils;
-using OBTETIX.Util.FuncoesGlobais;
-using OBTETIX.Validacao.Validar;
-using OBTETIX.Model.Configuracao.Utils;
-using OBTETIX.Util.Reflexao;
-using OBTETIX.Util.Imagens;
-using OBTETIX.Model.Pessoa.Utilz;
-using static OBTETIX.Model.ProdutoPrecoModel;
-using static OBTETIX.Model.ImendesNoDB.RetornoProdutosImendes;
-using OBTETIX.Model.Configuracao.Utilz;
-using OBTETIX.WebCam.Utils;
 using DevExpress.Utils.Drawing;
-using PreencherImposto = OBTETIX.Validacao.Produto.PreencherImposto;
-using Utils = OBTETIX.Imendes.Controle.Utils;
-using static OBTETIX.Model.Configuracao.Utilz.ConfiguracaoGeralSistemaUtils;
 using static OBTETIX.Estilo.Estilo;
-using OBTETIX.Util.Exportar.Util;
 
 namespace OBTETIX.Telas.Cadastros.CadProduto
 {
@@ -142,7 +96,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     tipoCodigo = 1;
                 }
 
-                var produtoEnviarIMendes = new Produto()
+                var produtoEnviarIMendes = new Imendes.Model.EnvioAPI.Produto()
                 {
                     Codigo = Ean,
                     Descricao = textBoxDescricao.Text.Trim().TratarDescricaoIMendes(),
@@ -155,7 +109,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
 
                 // The request is sent synchronously, so the screen waits here with the progress
                 // dialog shown.
-                var retornoImendesProduto = retornarIMendes.EnviarSincrono(new List<Produto> { produtoEnviarIMendes });
+                var retornoImendesProduto = retornarIMendes.EnviarSincrono(new List<Imendes.Model.EnvioAPI.Produto> { produtoEnviarIMendes });
 
                 if (retornoImendesProduto?.Count > 0)
                 {

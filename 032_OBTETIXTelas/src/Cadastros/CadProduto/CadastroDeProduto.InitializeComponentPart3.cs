@@ -7,7 +7,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using OBTETIX.Apis;
-    using OBTETIX.Model.Classes;
     using System;
     using System.ComponentModel;
     using System.Drawing;

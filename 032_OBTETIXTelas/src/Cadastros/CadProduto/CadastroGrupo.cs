@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
-using OBTETIX.eCommerce.Woo;
+using static OBTETIX.eCommerce.Woo;
 using OBTETIX.ErroProvider;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;

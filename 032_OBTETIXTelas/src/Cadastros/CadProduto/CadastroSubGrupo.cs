@@ -2,15 +2,12 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
-using OBTETIX.eCommerce.Woo;
+using static OBTETIX.eCommerce.Woo;
 using OBTETIX.ErroProvider;
 using OBTETIX.Estilo;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Integracao;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Vendas;
-using OBTETIX.Telas.Cadastros.CadPessoa;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 
 using System;

@@ -104,7 +104,7 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
                                     // blanked rather than rejected, so the row still imports
                                     // without a barcode. Only the first occurrence of a duplicate
                                     // keeps it.
-                                    string ean = Util.Extendidos.ExString.ApenasNumero(codigos[indPosicao]);
+                                    string ean = OBTETIX.Util.Extendidos.ExString.ApenasNumero(codigos[indPosicao]);
                                     if (!string.IsNullOrEmpty(ean))
                                     {
                                         if (Valida.ValidaEAN.Validar(ean))
@@ -310,7 +310,7 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
                     }
                     #endregion;
 
-                    var estoque = new Model.Produto.ProdutoQtd().GetQtdProdutoEmpresa(Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, item.IdProduto);
+                    var estoque = new Model.Produto.ProdutoQtd().GetQtdProdutoEmpresa(Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, item.IdProduto, true);
                     if (estoque.Qtd > 0)
                     {
                         new Model.Produto.ProdutoQtd()
@@ -593,8 +593,8 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
                     {
                         gridControlErros.DataSource = _erros;
 
-                        Util.Extendidos.ExGrid.OcultarColunas(gridViewErros);
-                        Util.Extendidos.ExGrid.BloquearEdicao(gridViewErros);
+                        OBTETIX.Util.Extendidos.ExGrid.OcultarColunas(gridViewErros);
+                        OBTETIX.Util.Extendidos.ExGrid.BloquearEdicao(gridViewErros);
 
                         gridViewErros.Columns["Descricao"].Visible = true;
 

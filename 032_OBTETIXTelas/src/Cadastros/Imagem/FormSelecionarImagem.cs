@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using OBTETIX.WebCam;
 using System.Drawing;
 using OBTETIX.ConexoesSignalr;
-using OBTETIX.GoogleImage;
 
 namespace OBTETIX.Telas.Cadastros.Imagem
 {

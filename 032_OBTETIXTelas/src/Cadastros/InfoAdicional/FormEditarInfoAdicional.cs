@@ -1,4 +1,5 @@
 using OBTETIX.ConexoesSignalrCore;
+using OBTETIX.Configuracao;
 using OBTETIX.Dialogos;
 using OBTETIX.Telas.Cadastros.InfoAdicional;
 using System;
@@ -132,7 +133,7 @@ namespace OBTETIX.Telas.Cadastros.InfoAdicional
                 formPesquisarInformacaoAdicional.ShowDialog();
                 // A closed search without a selection leaves the form untouched and asks nothing.
                 // The discard question comes only after an entry was chosen.
-                if (formPesquisarInformacaoAdicional.informacaoAdicionalSelecionada == null) { return; }
+                if (formPesquisarInformacaoAdicional.InfoAdicionalSelecionada == null) { return; }
                 if (_descartarAlteracoes)
                 {
                     // Only an explicit "Yes" discards. The default button is the second one, so
@@ -142,7 +143,7 @@ namespace OBTETIX.Telas.Cadastros.InfoAdicional
                         return;
                     }
                 }
-                _informacaoAdicionalSelecionada = formPesquisarInformacaoAdicional.informacaoAdicionalSelecionada;
+                _informacaoAdicionalSelecionada = formPesquisarInformacaoAdicional.InfoAdicionalSelecionada;
                 _descartarAlteracoes = false;
                 ErroProvider.ErroProvider.Limpar(this.Controls);
                 ParseClasseFormulario();

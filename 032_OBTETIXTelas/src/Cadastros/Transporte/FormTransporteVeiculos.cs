@@ -17,11 +17,11 @@ namespace OBTETIX.Telas.Cadastros.Transporte
         /// <summary>
         /// Only the duplicate checks read this list; this form never adds to it.
         /// </summary>
-        private List<TransportadoraModel.PessoaTransportadoraVeiculo> ListaVeiculos;
-        public TransportadoraModel.PessoaTransportadoraVeiculo Veiculo;
+        private List<Model.TransportadoraModel.PessoaTransportadoraVeiculo> ListaVeiculos;
+        public Model.TransportadoraModel.PessoaTransportadoraVeiculo Veiculo;
         public bool Descartar { get; set; }
        
-        public FormTransporteVeiculos(List<TransportadoraModel.PessoaTransportadoraVeiculo> listaVeiculos, TransportadoraModel.PessoaTransportadoraVeiculo veiculo = null)
+        public FormTransporteVeiculos(List<Model.TransportadoraModel.PessoaTransportadoraVeiculo> listaVeiculos, Model.TransportadoraModel.PessoaTransportadoraVeiculo veiculo = null)
         {
             InitializeComponent();
             ListaVeiculos = listaVeiculos;
@@ -233,7 +233,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
             // Edit mode changes the vehicle passed to the constructor in place. Add mode creates
             // one and exposes it through the public Veiculo field.
             if (Veiculo == null)
-                Veiculo = new TransportadoraModel.PessoaTransportadoraVeiculo();
+                Veiculo = new Model.TransportadoraModel.PessoaTransportadoraVeiculo();
             Veiculo.CapKG = numericUpDownCapKG.Value;
             Veiculo.CodInt = textBoxCodInt.Text.Trim();
             Veiculo.CapM3 = numericUpDownCapM3.Value;

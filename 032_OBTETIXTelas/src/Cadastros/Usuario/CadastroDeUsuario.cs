@@ -1014,7 +1014,7 @@ namespace OBTETIX.Telas.Cadastros.Usuario
 
         private void LabelAdministrarAcessos_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AbrirControleDeAcesso(this);
+            this.AbrirControleDeAcesso();
         }
 
         private void buttonSelecionarPerfil_Click(object sender, EventArgs e)

@@ -9,21 +9,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.ImpressaoDocumento.Model.Modelos_de_Venda.Venda;
-using OBTETIX.ImpressaoDocumento.Venda;
 using OBTETIX.Model;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.Mestre;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Venda;
-using OBTETIX.Relatorio.RelatorioEncerramentoCaixa;
-using OBTETIX.Telas.Extendidas.Form;
-using OBTETIX.Telas.PrincipalPDV.TelaPrincipal;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Extendidos.Model;
-using OBTETIX.Validacao;
 using Vendas = OBTETIX.Model.Venda.Vendas;
 using VendasItens = OBTETIX.Model.Venda.VendasItens;
 
@@ -149,7 +142,7 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
                                   totalliquido = a.fnacmov.TotalLiquido,
 
 
-                                  operador = operadores?.Where(n => n.IdPessoaUsuario.Equals(a.v.IdPessoaUsuario))?.FirstOrDefault()?.Nome,
+                                  operador = operadores?.Where(n => n.IdUsuario.Equals(a.v.IdUsuario))?.FirstOrDefault()?.Nome,
                                   cliente = string.IsNullOrEmpty(a.v.IdCliente) ? "" : new Model.Pessoa.Pessoa().GetId(new PessoaCliente().Get(a.v.IdCliente)?.FirstOrDefault()?.IdPessoa)?.RazaoSocial,
                                   formapagamento = frmpg?.Where(n => n.idFormaPagamento.Equals(a.fnacmov.idFormaPagamento))?.FirstOrDefault()?.DescricaoFormaPagamento
                               };

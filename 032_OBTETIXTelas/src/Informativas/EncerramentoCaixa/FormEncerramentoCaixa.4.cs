@@ -27,7 +27,7 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
                 TelaEspera.TelaEspera.DefinirMensagem("Buscando Movimento...");
 
                 //Buscando forma de pagamento no bd local
-                var cadFrmPagamento = new OBTETIX.Model.Financeiro.FrmPagamento().Get(date: false);
+                var cadFrmPagamento = new OBTETIX.Model.Financeiro.FrmPagamento().Get(filtrarInativos: false);
 
                 var caixaMovimentoFinanceiroDetpagamento = new List<CaixaMovimentoFinanceiroDetpagamento>();
 

@@ -15,8 +15,6 @@ using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Telas.AbrirEncerrarCaixa;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Vendas;
-using OBTETIX.Vendas.Comum;
 
 namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.ImpressaoDocumento.NfeNfce;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Util.Extendidos;
 

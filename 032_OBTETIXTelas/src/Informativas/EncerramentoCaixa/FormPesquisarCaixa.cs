@@ -1,13 +1,10 @@
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Model;
-using OBTETIX.Model.Cadastros;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Telas.Cadastros.Pessoa;
 using OBTETIX.TelaEspera;
-using OBTETIX.Util.Comportamento;
 using OBTETIX.Util.Extendidos;
 using System;
 using System.Collections.Generic;

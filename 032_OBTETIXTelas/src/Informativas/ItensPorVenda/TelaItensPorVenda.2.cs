@@ -151,7 +151,7 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
                 _produtosDaVenda =
                     (from j in VendaCarregada.VendasItens.ToList()
                      join p in VendaCarregada.ListaProdutoSelecionados.ToList() on j.idProduto equals p.Produto.IdProduto
-                     select new ProdutoVenda(j, p))
+                     select ConverterParaProdutoVenda(j, p))
                     .GroupBy(g => new
                     {
                         g.nIten,

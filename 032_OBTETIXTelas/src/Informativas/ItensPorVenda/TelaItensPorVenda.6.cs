@@ -4,36 +4,20 @@ using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
-using OBTETIX.Model.ModelNoBD.TEF;
 using OBTETIX.Model.Pessoa;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.Dialogos;
-using OBTETIX.Utilitarios;
 using Dapper;
-using static OBTETIX.ImpressaoDocumento.ImpressaoDocumento;
-using static OBTETIX.Model.Auxiliar.FormaDePagamento;
-using NFe.Utils.Email;
 using OBTETIX.Relatorio;
 using NFe.Utils;
 using NFe.Utils.NFe;
-using OBTETIX.Configuracao.StaticService;
-using OBTETIX.Model.Financeiro.Pagamento;
-using OBTETIX.Model.AcertoFiscal;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.Exceptions;
 using OBTETIX.PicPay;
-using OBTETIX.Repositorios;
-using OBTETIX.Estilo.StaticService;
-using OBTETIX.CreditoLoja.Repository;
-using OBTETIX.Model.CreditoLoja.Cobranca;
 using OBTETIX.NFeUtil;
 using OBTETIX.Recargas;
 using OBTETIX.Model.Devolucao;
-using OBTETIX.Validacoes;
-using OBTETIX.Dialogos.SeparacaoEntregaMistaDialogos;
-using OBTETIX.Configuracao.Auxiliar;
 
 namespace OBTETIX.Telas.Informativas.ItensPorVenda {
     public partial class TelaItensPorVenda : Form {

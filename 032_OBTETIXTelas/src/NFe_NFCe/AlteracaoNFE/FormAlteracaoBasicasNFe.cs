@@ -176,15 +176,15 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
         {
             try
             {
-                var telaSelecionar = new Cadastros.InfoAdicional.FormPesquisarInformacaoAdicional(vendaAtual?.InformacoesAdicionaisSelecionado);
+                var telaSelecionar = new Configuracao.FormPesquisarInformacaoAdicional(vendaAtual?.InformacoesAdicionaisSelecionado);
                 telaSelecionar.ShowDialog();
 
-                if (telaSelecionar.informacaoAdicionalSelecionada == null)
+                if (telaSelecionar.InfoAdicionalSelecionada == null)
                 {
                     return;
                 }
 
-                InformacoesAdicionais infoSelecinada = telaSelecionar.informacaoAdicionalSelecionada;
+                InformacoesAdicionais infoSelecinada = telaSelecionar.InfoAdicionalSelecionada;
 
                 labelRemoverInformacoesAdicionais.Visible = true;
 

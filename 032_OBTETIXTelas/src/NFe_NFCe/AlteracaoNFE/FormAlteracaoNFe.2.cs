@@ -20,12 +20,9 @@ using NFe.Danfe.Helper.Logica.NFe;
 using NFe.Danfe.Helper.Utilidades;
 using NFe.Servicos;
 using OBTETIX.AlertaFiscal;
-using OBTETIX.Dialogos.Cliente;
-using OBTETIX.ImpressaoDocumento.Classes;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
-using OBTETIX.Telas.Cliente;
 using OBTETIX.TelaEspera;
 using System;
 using System.Collections.Generic;
@@ -33,7 +30,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
-using PersonalizedCompleteMessageBox = OBTETIX.Dialogos.PersonalizedCompleteMessageBox;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
 using DFe.Utils;
@@ -43,7 +39,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms.VisualStyles;
 using ACBrLib.Core.DFe;
 using OBTETIX.Dialogos;
-using NFCeEnvioForm = OBTETIX.Telas.Venda.NFCeEnvioForm;
 using OBTETIX.Relatorio;
 using OBTETIX.Model.Configuracao;
 using NFe.Classes.Informacoes;
@@ -159,7 +154,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 // Enum.Parse throws when the company CRT is null or is not a CRT name. That
                 // exception lands in the catch, which leaves the item list as it was read from the
                 // invoice.
-                listaProdutosDaNota = produtoComparativoVendaNota?.Where(x => !x.Cancelado)?.ToList()?.GetDetalhes(
+                listaProdutosDaNota = NFeUtil.NFeUtil.GetDetalhes(produtoComparativoVendaNota?.Where(x => !x.Cancelado)?.ToList(),
                     (NFe.Classes.Informacoes.Emitente.CRT)Enum.Parse(typeof(NFe.Classes.Informacoes.Emitente.CRT), vendaAtual?.EmpresaSelecionada?.Empresa?.CRT),
                     ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento,
                     ConfiguracaoSistema._configuracoes.Emitente.enderEmit.UF,
@@ -225,7 +220,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                             });
                         }
                     }
-                    listaProdutosDaNota = produtosVenda.GetDetalhes((NFe.Classes.Informacoes.Emitente.CRT)Enum.Parse(typeof(NFe.Classes.Informacoes.Emitente.CRT), vendaAtual.EmpresaSelecionada.Empresa.CRT),
+                    listaProdutosDaNota = NFeUtil.NFeUtil.GetDetalhes(produtosVenda, (NFe.Classes.Informacoes.Emitente.CRT)Enum.Parse(typeof(NFe.Classes.Informacoes.Emitente.CRT), vendaAtual.EmpresaSelecionada.Empresa.CRT),
                                                                     ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento,
                                                                     ConfiguracaoSistema._configuracoes.Emitente.enderEmit.UF,
                                                                     destinatario?.enderDest?.UF);

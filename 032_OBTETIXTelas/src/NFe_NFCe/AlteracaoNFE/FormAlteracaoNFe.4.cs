@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.Model.Configuracao.ConfiguracoesLoja;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Telas.Cadastros.CadFornecedor;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
@@ -27,7 +26,6 @@ using NFe.Classes;
 using NFe.Classes.Informacoes;
 using NFe.Utils.Gerenciadores;
 using OBTETIX.Imendes;
-using OBTETIX.Imendes.Models;
 using OBTETIX.Model.ConsultaNFENFCe;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -313,13 +311,13 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                     nFeProc.NFe.infNFe.dest.IE = pessoa.InscricaoEstadual;
                     if (pessoa.InscricaoEstadual!.Equals("ISENTO"))
                     {
-                        nFeProc.NFe.infNFe.dest.indIEDest = NFe.Classes.Informacoes.Destinatario.indIEDest.inIsento;
+                        nFeProc.NFe.infNFe.dest.indIEDest = NFe.Classes.Informacoes.Destinatario.indIEDest.Isento;
                     }
                     else
                     {
                         if ((!string.IsNullOrEmpty(nFeProc.NFe.infNFe.dest.IE)) && nFeProc.NFe.infNFe.dest.CNPJ != null)
                         {
-                            nFeProc.NFe.infNFe.dest.indIEDest = indIEDest.inContribuinte;
+                            nFeProc.NFe.infNFe.dest.indIEDest = indIEDest.ContribuinteICMS;
                         }
                     }
                 }
@@ -332,12 +330,12 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                     if (cliente?.ProdutorRural == true)
                     {
                         nFeProc.NFe.infNFe.dest.IE = pessoa.InscricaoEstadual!.ApenasLetrasENumeros();
-                        nFeProc.NFe.infNFe.dest.indIEDest = indIEDest.inContribuinte;
+                        nFeProc.NFe.infNFe.dest.indIEDest = indIEDest.ContribuinteICMS;
                     }
                     else
                     {
                         nFeProc.NFe.infNFe.dest.IE = null;
-                        nFeProc.NFe.infNFe.dest.indIEDest = indIEDest.inNaoContribuinte;
+                        nFeProc.NFe.infNFe.dest.indIEDest = indIEDest.NaoContribuinte;
                     }
                 }
                 ParseDestinatarioTela();
@@ -433,13 +431,13 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
             try
             {
 
-                FormPesquisarInformacaoAdicional frm = new FormPesquisarInformacaoAdicional(vendaAtual?.InformacoesAdicionaisSelecionado);
+                var frm = new Configuracao.FormPesquisarInformacaoAdicional(vendaAtual?.InformacoesAdicionaisSelecionado);
                 frm.ShowDialog();
-                if (frm.informacaoAdicionalSelecionada is null)
+                if (frm.InfoAdicionalSelecionada is null)
                 {
                     return;
                 }
-                var infoSelecionada = frm.informacaoAdicionalSelecionada;
+                var infoSelecionada = frm.InfoAdicionalSelecionada;
                 labelRemoverInformacoesAdicionais.Visible = true;
 
                 // The 1000-character limit counts the current text plus the new note. The label to

@@ -6,19 +6,13 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
-using OBTETIX.Extensoes.String;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Devolucao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.ModelNoBD.TributacaoICMSPersonalizado;
 using OBTETIX.Model.Produto;
 using OBTETIX.NFeUtil;
-using OBTETIX.Telas.Desktop.MontarProduto.ProdutoGrade;
-using OBTETIX.Telas.Desktop.MontarProduto;
 using OBTETIX.Util;
-using OBTETIX.Util.Aplicacao;
-using OBTETIX.Util.Fiscal;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,10 +20,6 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
-using OBTETIX.Telas.Desktop.Filtros;
-using OBTETIX.Enumeradores;
-using OBTETIX.Model.Aplicacao;
-using OBTETIX.Model.TributacoesAutomoveis;
 
 namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
 {
@@ -201,7 +191,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 // The return is saved with its current XML before it is sent. isDevolucaoOk is
                 // then true even if sending fails, so closing afterwards does not discard a stored
                 // return.
-                devolucaoNFeCompleta.DevolucaoNf.XMLNFeProc = ExtNfeProc.ObterXmlString(nFeProc);
+                devolucaoNFeCompleta.DevolucaoNf.XMLNFeProc = NFe.Classes.ExtNfeProc.ObterXmlString(nFeProc);
                 devolucaoNFeCompleta.DevolucaoNf.Inativo = false;
                 devolucaoNFeCompleta.Salvar();
                 isDevolucaoOk = true;
@@ -296,7 +286,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
 
                 // A draft is stored as EmEdicao and not sent. The Close that follows skips the
                 // discard prompt because isDevolucaoOk is set.
-                devolucaoNFeCompleta.DevolucaoNf.XMLNFeProc = ExtNfeProc.ObterXmlString(nFeProc);
+                devolucaoNFeCompleta.DevolucaoNf.XMLNFeProc = NFe.Classes.ExtNfeProc.ObterXmlString(nFeProc);
                 devolucaoNFeCompleta.DevolucaoNf.Inativo = false;
                 devolucaoNFeCompleta.DevolucaoNf.EmEdicao = true;
                 devolucaoNFeCompleta.Salvar();

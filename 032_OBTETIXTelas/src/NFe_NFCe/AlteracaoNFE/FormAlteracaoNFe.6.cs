@@ -14,13 +14,11 @@ using NFe.Classes.Servicos.Tipos;
 using NFe.Utils.Excecoes;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
-using OBTETIX.Estilo.StyleDevExpress;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Pessoa.Transportadora;
 using OBTETIX.Model.TransportadoraModel;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.VendaDTO;
 using OBTETIX.NFeUtil;
 using OBTETIX.Util.Extendidos;
 using DevExpress.XtraGrid.Columns;
@@ -28,7 +26,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using NFe.Utils.NFe;
 using dup = NFe.Classes.Informacoes.Cobranca.dup;
-using Pagamentos = OBTETIX.Model.VendaDTO.Pagamentos;
 
 namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
 {
@@ -204,7 +201,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 AplicarFrete();
                 if (nFeProc != null)
                 {
-                    nFeProc.NFe.infNFe.total = nFeProc.NFe.infNFe.det.GetTotal();
+                    nFeProc.NFe.infNFe.total = NFeUtil.AbstractNFe.GetTotal(nFeProc.NFe.infNFe.det);
                     total = nFeProc.NFe.infNFe.total;
                 }
                 ParseClasseTela();

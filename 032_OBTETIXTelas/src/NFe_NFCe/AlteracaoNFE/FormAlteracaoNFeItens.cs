@@ -6,7 +6,6 @@ using DetNFe = NFe.Classes.Informacoes.Detalhe;
 using DetNFeICMS = NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual;
 using DetNFePIS = NFe.Classes.Informacoes.Detalhe.Tributacao.Federal;
 using Csosnicms = NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos.Csosnicms;
-using OBTETIX.Configuracao.MetodosExtendidos;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;

@@ -129,7 +129,7 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
             // The close is cancelled unless the user answers Yes. Closing goes through without
             // asking only when _descartarAlteracoes is false.
             e.Cancel = _descartarAlteracoes && MessageBoxPDV.Pergunta("Descartar alteracoes?", 
-                buttonYes:"Sim", buttonNo:"Não", buttonCancel:"Cancelar") != DialogResult.Yes;
+                TextBtn1:"Sim", TextBtn2:"Não", TextBtn3:"Cancelar") != DialogResult.Yes;
         }
 
         private void FormCartaCorrecao_KeyDown(object sender, KeyEventArgs e)
@@ -176,8 +176,8 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
             }
             catch (Exception error)
             {
-                MessageBoxPDV.Atencao(textoPrincipal:"Ocorreu um comportamento inesperado ao tentar enviar a carta de correção!", 
-                    buttonYes:"Sim", buttonNo:"Não", buttonCancel:"Cancelar");
+                MessageBoxPDV.Atencao(Mensagem:"Ocorreu um comportamento inesperado ao tentar enviar a carta de correção!", 
+                    TextBtn1:"Sim", TextBtn2:"Não", TextBtn3:"Cancelar");
                 LogPdv.Instance.Error(error);
             }
         }
@@ -273,7 +273,7 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
                     {
                         TelaEspera.TelaEspera.Fechar();
 
-                        MessageBoxPDV.Atencao(_cartaCorrecao.XMotivo, buttonYes:"Sim", buttonNo:"Não", buttonCancel:"Cancelar");
+                        MessageBoxPDV.Atencao(_cartaCorrecao.XMotivo, TextBtn1:"Sim", TextBtn2:"Não", TextBtn3:"Cancelar");
                         /*
                          * Duplicidade de evento.
                          * A Sefaz fica ignorando as requisições da carta 
@@ -283,7 +283,7 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
                          * 573	Erro	Rejeição: Duplicidade de evento	O autor e chave de acesso do evento devem ser iguais aos da SCE já registrados na SEFAZ
                          */
                         if (MessageBoxPDV.Pergunta("Deseja tentar enviar novamente?",
-                            buttonYes:"Sim", buttonNo:"Não", buttonCancel:"Cancelar").Equals(DialogResult.Yes))
+                            TextBtn1:"Sim", TextBtn2:"Não", TextBtn3:"Cancelar").Equals(DialogResult.Yes))
                         {
                             // On a 573 rejection the sequence is raised by one and Enviar calls
                             // itself again. Each "Yes" adds one more level of recursion, and
@@ -295,7 +295,7 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
                     else
                     {
                         MessageBoxPDV.Atencao(_cartaCorrecao.XMotivo, 
-                            buttonYes:"Sim", buttonNo:"Não", buttonCancel:"Cancelar");
+                            TextBtn1:"Sim", TextBtn2:"Não", TextBtn3:"Cancelar");
                     }
                 }
                 else
@@ -305,7 +305,7 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
 
                     MessageBoxPDV.Atencao(
                         "Ocorreu um comportamento inesperado ao enviar a carta de correção", 
-                        buttonYes:"Sim", buttonNo:"Não", buttonCancel:"Cancelar");
+                        TextBtn1:"Sim", TextBtn2:"Não", TextBtn3:"Cancelar");
                 }
 
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using OBTETIX.Configuracao.Configuracoes;
 using DevExpress.Utils;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.Configuracao;
@@ -14,7 +13,6 @@ using NFe.Classes.Servicos.Consulta;
 using NFe.Danfe.Base.NFe;
 using NFe.Danfe.Fast.NFe;
 using OBTETIX.Configuracao;
-using OBTETIX.Configuracao.ConfiguracoesObjetos;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
@@ -33,10 +31,10 @@ namespace OBTETIX.Telas.NFe_NFCe.CartaCorrecao
         /// Only one of these two fields is set, depending on the constructor used. Consultar, Novo
         /// and printing pick their source by checking which one is null.
         /// </summary>
-        private readonly ModelNoBD.VendaCompleta _vendaAtual;
+        private readonly Model.ModelNoBD.VendaCompleta _vendaAtual;
         private readonly nfeProc _nfeProc;
 
-        public FormListaCartaCorrecao(ModelNoBD.VendaCompleta vendaAtual)
+        public FormListaCartaCorrecao(Model.ModelNoBD.VendaCompleta vendaAtual)
         {
             InitializeComponent();
 

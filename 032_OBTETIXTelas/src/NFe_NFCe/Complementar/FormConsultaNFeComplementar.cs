@@ -19,8 +19,8 @@ using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.NFeAvulsa;
 using OBTETIX.Model.Venda;
 using OBTETIX.Telas.Cadastros.CadCliente;
-using OBTETIX.Telas.Cadastros.Pessoa;
 using OBTETIX.Util.Extendidos;
+using OBTETIX.Telas.Cadastros;
 
 namespace OBTETIX.Telas.NFe_NFCe.Complementar
 {
@@ -1007,8 +1007,8 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
                 // If the user does not choose "Cadastrar", including when the 10-second timer runs
                 // out on the default second button, null is returned and the caller stops.
                 if (MessageBoxPDV.Pergunta("Destinatário não cadastrado, portanto, não será possível prosseguir.",
-                    "Destinatário não cadastrado.", buttons: MessageBoxButtons.YesNo,
-                    defaultButton: MessageBoxDefaultButton.Button2, timer: 10, "Cadastrar", "Cancelar") != DialogResult.Yes)
+                    "Destinatário não cadastrado.", TipoBotao: MessageBoxButtons.YesNo,
+                    FocoBotao: MessageBoxDefaultButton.Button2, FontTamanho: 10, "Cadastrar", "Cancelar") != DialogResult.Yes)
                 {
                     return null;
                 }
@@ -1271,7 +1271,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
 
                                     if (!nfe.IsProcNull())
                                     {
-                                        FuncoesXml.SalvarStringXmlParaArquivoXml(ExtNfeProc.ObterXmlString(nfe.GetXML_NFeProc()), caminhoArquivo);
+                                        FuncoesXml.SalvarStringXmlParaArquivoXml(NFe.Classes.ExtNfeProc.ObterXmlString(nfe.GetXML_NFeProc()), caminhoArquivo);
                                     }
                                 }
                                 salvar = true;
@@ -1299,7 +1299,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
                                 string caminhoArquivo = diretorio.DirectoryName + "\\" + nfe.ChaveNFe + ".XML";
                                 if (!nfe.IsProcNull())
                                 {
-                                    FuncoesXml.SalvarStringXmlParaArquivoXml(ExtNfeProc.ObterXmlString(nfe.GetXML_NFeProc()), caminhoArquivo);
+                                    FuncoesXml.SalvarStringXmlParaArquivoXml(NFe.Classes.ExtNfeProc.ObterXmlString(nfe.GetXML_NFeProc()), caminhoArquivo);
                                     caminho = saveFileDialog.FileName;
                                 }
                             }
@@ -1388,7 +1388,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
                         return;
                     }
                     if (MessageBoxPDV.Pergunta("Deseja realmente cancelar esta NF-e?", Text,
-                        buttons: MessageBoxButtons.YesNo, defaultButton: MessageBoxDefaultButton.Button2, timer: 10, "Sim", "Não",
+                        TipoBotao: MessageBoxButtons.YesNo, FocoBotao: MessageBoxDefaultButton.Button2, FontTamanho: 10, "Sim", "Não",
                         "Cancelar") == DialogResult.Yes)
                     {
                         FormMotivoCancelamento formMotivoCancelamento = new FormMotivoCancelamento(null, null);

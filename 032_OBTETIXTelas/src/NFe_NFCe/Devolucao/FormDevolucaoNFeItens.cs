@@ -22,7 +22,6 @@ using OBTETIX.Model.EntradaDeNF;
 using OBTETIX.Model.Enums;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Pessoa.Service;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Produto.Service;
 using OBTETIX.NFeUtil;
@@ -188,7 +187,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
 
             foreach (var entradaNf in ListaNfe)
             {
-                var xml = XmlStringParaClasse<nfeProc>(entradaNf.XMLNFeProc);
+                var xml = DFe.Utils.FuncoesXml.XmlStringParaClasse<nfeProc>(entradaNf.XMLNFeProc);
                 var listaProdutosNota = new ProdutoService().ParseListaDetParaListaProdutosNotas(xml?.NFe?.infNFe?.det);
 
                 var existe = false;

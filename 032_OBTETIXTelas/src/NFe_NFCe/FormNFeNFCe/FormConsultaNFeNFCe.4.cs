@@ -14,39 +14,24 @@ using NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual;
 using NFe.Classes.Informacoes.Identificacao;
 using NFe.Utils;
 using NFe.Utils.Tipos;
-using OBTETIX.BancoDados;
-using OBTETIX.BancoDados.Repositorios.DB_Sistema.NFeNFCe;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.MDFeUtil;
-using OBTETIX.Model.Cliente;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.ConsultaGerencial;
 using OBTETIX.Model.ConsultaNFENFCe;
-using OBTETIX.Model.Contador;
-using OBTETIX.Model.Coordenador;
-using OBTETIX.Model.Empresa;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.Fornecedor;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.NFe;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
-using OBTETIX.Recargas.Requisicoes;
-using OBTETIX.Telas.Financeiro.FormCaixa;
-using OBTETIX.Telas.Informativas.ExibirXml;
 using OBTETIX.Telas.Informativas.ItensPorVenda;
-using OBTETIX.Telas.NFe_NFCe.FormFormaPagamento;
-using OBTETIX.Telas.NFe_NFCe.FormSelecaoCliente;
-using OBTETIX.Telas.NFe_NFCe.FormSelecaoTransportarVendas;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Validacao;
+using OBTETIX.Util.Extendidos.Model;
 
 namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 {
@@ -455,7 +440,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 				FormatarGrid();
 			}
 			tableLayoutPanelPrincipal.Visible = true;
-			ExibirTotais(visivel: false);
+			ExibirTotais(acessoValidado: false);
 			// Duplicating a sale is offered only outside production.
 			if (!ConfiguracaoSistema.EmpresaSelecionada.Producao)
 			{
@@ -562,7 +547,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 				}
 				// If a step above throws, this is not reached and the pre-sale stays marked in
 				// use.
-				vendasPreVenda.MarcarUso(emUso: false);
+				vendasPreVenda.MarcarUso(status: false);
 				MessageBoxPDV.Sucesso($"Pré-Venda Nº{vendasPreVenda.Numero} gerada com sucesso!");
 			}
 			catch (Exception ex)
@@ -601,7 +586,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 						{
 							GerarNFeProc(consulta_NFe_NFCe, vendasNFeProc);
 						}
-						List<VendasCrediario> list = new VendasCrediario().GetidVendas(consulta_NFe_NFCe.idVendas, pSomenteCancelada: false, pSomenteRestante: false);
+						List<VendasCrediario> list = new VendasCrediario().GetidVendas(consulta_NFe_NFCe.idVendas, validarCancelado: false, apenasAbertos: false);
 						// A sale whose instalments were merged into a combined balance cannot be
 						// returned.
 						if (list?.Any((VendasCrediario n) => !string.IsNullOrEmpty(n.IdVendasCrediarioRestante)) == true)
@@ -630,7 +615,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 		private void linkLabelConfiguracao_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			ExForm.Abrir(new OBTETIX.Configuracao.Telas.FormConfiguracao("Séries"), this);
-			ExibirTotais(visivel: false);
+			ExibirTotais(acessoValidado: false);
 			// After the series settings are edited, the series filter takes the configured NFC-e
 			// series.
 			TextBoxSerieNota.Text = ConfiguracaoSistema._configuracoes.SerieNFCe.ToString();

@@ -3,11 +3,6 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
     partial class FormConsultaNfeNfCe
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -1257,77 +1252,6 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 
         #endregion
 
-        private System.Windows.Forms.Button BtnSair;
-        private System.Windows.Forms.Button BtnEnviar;
-        private System.Windows.Forms.Panel panelFiltros;
-        private System.Windows.Forms.Label labelAtalhoGrid;
-        private System.Windows.Forms.GroupBox groupBoxVenda;
-        private System.Windows.Forms.NumericUpDown numericUpDownVenda;
-        private System.Windows.Forms.GroupBox groupBoxChave;
-        private DevExpress.XtraEditors.TextEdit textBoxChaveNFe;
-        private System.Windows.Forms.Button ButtonFiltrar;
-        private System.Windows.Forms.GroupBox groupBoxSerie;
-        private System.Windows.Forms.NumericUpDown TextBoxSerieNota;
-        private System.Windows.Forms.GroupBox groupBoxDestinatario;
-        private System.Windows.Forms.Button ButtonPesquisarCliente;
-        private System.Windows.Forms.TextBox TextBoxDestinatario;
-        private System.Windows.Forms.GroupBox groupBoxNota;
-        private System.Windows.Forms.NumericUpDown TextBoxNumeroNota;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label label2;
-        private DevExpress.XtraEditors.DateEdit DateEditFim;
-        private DevExpress.XtraEditors.DateEdit DateEditInicio;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.GroupBox groupBoxLegenda;
-        private System.Windows.Forms.Label labelLegendaTodas;
-        private System.Windows.Forms.Label labelLegendaRejeicao;
-        private System.Windows.Forms.Label labelLegendaOffline;
-        private System.Windows.Forms.Label labelLegendaDevolvidas;
-        private System.Windows.Forms.Label labelLegendaNormal;
-        private System.Windows.Forms.GroupBox groupBoxmODELO;
-        private System.Windows.Forms.RadioButton radioButtonAmbosModelos;
-        private System.Windows.Forms.RadioButton radioButtonNFe;
-        private System.Windows.Forms.RadioButton radioButtonNFce;
-        private System.Windows.Forms.GroupBox groupBoxFormaPagamento;
-        private System.Windows.Forms.Button buttonSelecionarFormaPagamento;
-        private System.Windows.Forms.Label labelFormaPagamento;
-        private System.Windows.Forms.CheckBox checkBoxCaixaAtual;
-        private System.Windows.Forms.Label labelLegendaCancelada;
-        private System.Windows.Forms.CheckBox checkBoxDataEnvio;
-        private DevExpress.XtraGrid.GridControl gridVendas;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewVendas;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelPrincipal;
-        private System.Windows.Forms.Panel panelGrid;
-        private System.Windows.Forms.Panel panelTotalizador;
-        private System.Windows.Forms.GroupBox groupBoxVendasSelecionadas;
-        private System.Windows.Forms.Label labelVendasSelecionadas;
-        private System.Windows.Forms.GroupBox groupBoxTotalVendas;
-        private System.Windows.Forms.Label labelQuantidadeListada;
-        private System.Windows.Forms.Label labelNadaEncontrado;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.Button buttonAgrupar;
-        private System.Windows.Forms.Button buttonDevolver;
-        private System.Windows.Forms.Button buttonCancelarNFe;
-        private System.Windows.Forms.Button buttonEnviarEmail;
-        private System.Windows.Forms.Button buttonGerarXML;
-        private System.Windows.Forms.Button buttonImprimirDANFE;
-        private System.Windows.Forms.LinkLabel linkLabelConfiguracao;
-        private System.Windows.Forms.LinkLabel LabelAdministrarAcessos;
-        private System.Windows.Forms.GroupBox groupBoxTotalSelecionado;
-        private System.Windows.Forms.GroupBox groupBoxTotalGeral;
-        private System.Windows.Forms.Label labelTotalGeral;
-        private System.Windows.Forms.Label labelTotalSelecionado;
-        private System.Windows.Forms.GroupBox groupBoxTotalDevolvido;
-        private System.Windows.Forms.Label labelTotalDevolvido;
         private System.Windows.Forms.Label labelAguardando;
-        private System.Windows.Forms.GroupBox groupBoxTotalCancelado;
-        private System.Windows.Forms.Label labelTotalCancelado;
-        private System.Windows.Forms.ToolTip toolTipListaNF;
-        private System.Windows.Forms.Label labelTotalOculto;
-        private System.Windows.Forms.Panel panelBotoes;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.PictureBox pictureBoxNFe;
-        private System.Windows.Forms.PictureBox pictureBoxNFCe;
-        private System.Windows.Forms.PictureBox pictureBoxAmbosModelos;
     }
 }

@@ -6,18 +6,11 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Configuracao;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
-using OBTETIX.EventosCBGrid;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.Model.ConfigGeral;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.ConsultaAplicacao;
 using OBTETIX.Model.ConsultaNFENFCe;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Vendas;
-using OBTETIX.Model.Vendas.VendasCancelada;
 using OBTETIX.NFeUtil;
-using OBTETIX.Pesquisa.DAO;
-using OBTETIX.Telas.Venda;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
@@ -41,7 +34,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
         {
             try
             {
-                var Venda = (new Model.ModelNoBD.VendaCompleta()).Get((int)iten.idVendas);
+                var Venda = (new Model.ModelNoBD.VendaCompleta()).Get(iten.idVendas);
                 var NFe = OBTETIX.NFeUtil.NFeUtil.GerarNFe(Venda, null, true);
                 var nfeProc = new nfeProc
                 {

@@ -11,13 +11,10 @@ using OBTETIX.Dialogos;
 using OBTETIX.Model;
 using OBTETIX.NFeUtil;
 using OBTETIX.Telas.Cadastros.CadProduto;
-using OBTETIX.Util.Util;
-using static OBTETIX.Telas.Cadastros.CadProduto.FormPesquisarProduto;
 using NFe.Classes;
 using OBTETIX.Telas.Util;
 using OBTETIX.Model.Configuracao;
 using DFe.Classes.Flags;
-using WaitFormConsulta = OBTETIX.Telas.Util.Wait_Form;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.ControleDeAcesso.Controls;
@@ -118,7 +115,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                             return;
                         }
 
-                        OBTETIX.Telas.NFe_NFCe.FormNFeNFCe.FormMotivoCancelamento formMotivo = new FormMotivoCancelamento();
+                        OBTETIX.Telas.NFe_NFCe.FormMotivoCancelamento formMotivo = new FormMotivoCancelamento();
                         formMotivo.ShowDialog();
                         if (string.IsNullOrEmpty(formMotivo.Motivo))
                             return;

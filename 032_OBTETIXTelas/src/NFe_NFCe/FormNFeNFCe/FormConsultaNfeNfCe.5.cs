@@ -14,6 +14,7 @@ using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadFormaPagamento;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Funcoes;
+using OBTETIX.Telas.Cadastros;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -157,14 +158,14 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                             {
                                 cli = s.IdPessoa;
                             }
-                            var email = clientesComEmail.Where(x => x.IdCliente == cli).ToList();
+                            var email = clientesComEmail.Where(x => x.IdPessoa == cli).ToList();
                             // A new Pessoa is made for each selected note, and the fields are
                             // copied rather than adding the lookup object itself.
                             var teste = new Pessoa();
                             // Builds the list of customers missing an email so they can be offered
                             // for registration. The check against clientesSemEmail stops the same
                             // customer being added twice.
-                            if (clientesSemEmail.Where(x => x.IdCliente == cli).ToList().Count <= 0)
+                            if (clientesSemEmail.Where(x => x.IdPessoa == cli).ToList().Count <= 0)
                             {
                                 foreach (var s in email)
                                 {
@@ -245,7 +246,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                             {
                                 cli = s.IdPessoa;
                             }
-                            var email = clientesComEmail.Where(x => x.IdCliente == cli).ToList();
+                            var email = clientesComEmail.Where(x => x.IdPessoa == cli).ToList();
                             foreach (var s in email)
                             {
                                 if (s.Email != "" && s.Email != null)

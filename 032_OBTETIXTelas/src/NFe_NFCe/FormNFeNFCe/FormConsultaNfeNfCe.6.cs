@@ -16,13 +16,7 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.Model;
-using OBTETIX.Model.Cliente;
 using OBTETIX.Model.ConsultaNFENFCe;
-using OBTETIX.Model.DadosDaLoja;
-using OBTETIX.Model.EventosFiscaisPDV;
-using OBTETIX.Model.ImpressaoDocumento;
-using OBTETIX.Model.ModeloMenu;
-using OBTETIX.Model.Vendas;
 using OBTETIX.NFeUtil;
 using OBTETIX.TelaEspera;
 
@@ -134,16 +128,6 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                 // Drawing errors are only logged so a bad row cannot stop the grid from painting.
                 LogPdv.Instance.Error(exception);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
         }
     }
 }

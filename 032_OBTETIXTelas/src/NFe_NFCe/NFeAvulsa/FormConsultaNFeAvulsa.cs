@@ -25,18 +25,15 @@ using OBTETIX.Dialogos.Model;
 using OBTETIX.Estilo;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Nfe;
 using OBTETIX.Model.NFeAvulsa;
-using OBTETIX.Model.NotaFiscal;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.SAT;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
 using OBTETIX.Telas.Cadastros.CadCliente;
-using OBTETIX.Telas.Cadastros.Pessoa;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Util.Funcoes;
+using OBTETIX.Telas.Cadastros;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -297,7 +294,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 
                 gridViewNFe.OcultarColunas();
 
-                gridViewNFe.FontePadrao(fonteSize: 11);
+                gridViewNFe.FontePadrao(tamanho: 11);
                 // If the columns were not generated, formatting stops here, since the named
                 // columns below would not exist.
                 if (gridViewNFe.Columns.Count <= 1)

@@ -102,17 +102,17 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 comboBoxModFrete.DataSource = ExEnum.GetCombo<ModalidadeFrete>();
                 comboBoxModFrete.DisplayMember = "Key";
                 comboBoxModFrete.ValueMember = "Value";
-                comboBoxModFrete.SelectedValue = ModalidadeFrete.ContratacaoDoFreteSemFrete;
+                comboBoxModFrete.SelectedValue = ModalidadeFrete.mfSemFrete;
                 comboBoxModFrete.SelectedIndexChanged += comboBoxModFrete_SelectedIndexChanged;
                 #endregion
 
                 #region Finalidade
                 // Complementary invoices are left out of the purpose list, so that option cannot
                 // be picked on this screen.
-                comboBoxFinalidade.DataSource = ExEnum.GetCombo<FinalidadeNFe>().Where(x => (FinalidadeNFe)x.Value != FinalidadeNFe.Complementar).ToList();
+                comboBoxFinalidade.DataSource = ExEnum.GetCombo<FinalidadeNFe>().Where(x => (FinalidadeNFe)x.Value != FinalidadeNFe.fnComplementar).ToList();
                 comboBoxFinalidade.DisplayMember = "Key";
                 comboBoxFinalidade.ValueMember = "Value";
-                comboBoxFinalidade.SelectedValue = FinalidadeNFe.Normal;
+                comboBoxFinalidade.SelectedValue = FinalidadeNFe.fnNormal;
                 comboBoxFinalidade.SelectedIndexChanged += comboBoxFinalidade_SelectedIndexChanged;
                 #endregion
 
@@ -130,16 +130,16 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 if (!IsPreencharIntermed)
                     listFormaPag = listFormaPag.Where(
                         x =>
-                            (FormaPagamento) x.Value != FormaPagamento.Pix &&
-                            (FormaPagamento)x.Value != FormaPagamento.PagamentoInstantaneoPIXEstatico &&
-                            (FormaPagamento)x.Value != FormaPagamento.PagamentoInstantaneoPIXDinamico &&
-                            (FormaPagamento) x.Value != FormaPagamento.PagamentoInstantaneoPIXTransferencia)
+                            (FormaPagamento) x.Value != FormaPagamento.fpPagamentoInstantaneoPIX &&
+                            (FormaPagamento)x.Value != FormaPagamento.fpPagamentoInstantaneoPIXEstatico &&
+                            (FormaPagamento)x.Value != FormaPagamento.fpPagamentoInstantaneoPIX &&
+                            (FormaPagamento) x.Value != FormaPagamento.fpTransferenciaBancaria)
                         .ToList();
  
                 comboBoxFrmPag.DataSource = listFormaPag;
                 comboBoxFrmPag.DisplayMember = "Key";
                 comboBoxFrmPag.ValueMember = "Value";
-                comboBoxFrmPag.SelectedValue = FormaPagamento.NoPagamento;
+                comboBoxFrmPag.SelectedValue = FormaPagamento.fpSemPagamento;
                 // This handler is removed, not added, so changing the payment combo does not write
                 // back into the invoice at this point.
                 comboBoxFrmPag.SelectedIndexChanged -= ComboBoxFrmPag_SelectedIndexChanged;
@@ -160,7 +160,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 else
                 {
                     comboBoxIndicadorIntermediador.SelectedValue =
-                        IndicadorIntermediador.OperacaoSemIntermediador;
+                        IndicadorIntermediador.iiSemIntermediador;
                 }
 
                 #endregion
@@ -180,7 +180,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 }
                 else
                 {
-                    comboBoxIndPres.SelectedValue = PresencaComprador.OperacaoPresencial;
+                    comboBoxIndPres.SelectedValue = PresencaComprador.pcPresencial;
                 }
 
                 #endregion
@@ -195,7 +195,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 }
                 else
                 {
-                    comboBoxIndicacaoDestinoOperacao.SelectedValue = DestinoOperacao.OperacaoInterna;
+                    comboBoxIndicacaoDestinoOperacao.SelectedValue = DestinoOperacao.doInterna;
                 }
 
                 
@@ -231,7 +231,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
             if (nfeProc?.NFe?.infNFe?.transp?.modFrete != null)
                 nfeProc.NFe.infNFe.transp.modFrete = modfrete;
 
-            if (modfrete == ModalidadeFrete.ContratacaoDoFreteSemFrete)
+            if (modfrete == ModalidadeFrete.mfSemFrete)
             {
                 groupBoxTransportador.Enabled = false;
                 groupBoxVeiculo.Enabled = false;
@@ -322,7 +322,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 
                         if (parseDest)
                         {
-                            ParseDestinatarioTela(false, insert: false);
+                            ParseDestinatarioTela(false, novodestinatario: false);
                         }
                     }
                 }
@@ -337,14 +337,14 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                     "";
                 DatasourceNfeRef();
                 comboBoxIndicadorIntermediador.SelectedValue =
-                    nfeProc?.NFe?.infNFe?.ide?.indIntermed ?? IndicadorIntermediador.OperacaoSemIntermediador;
-                comboBoxFinalidade.SelectedValue = nfeProc?.NFe?.infNFe?.ide?.finNFe ?? FinalidadeNFe.Normal;
+                    nfeProc?.NFe?.infNFe?.ide?.indIntermed ?? IndicadorIntermediador.iiSemIntermediador;
+                comboBoxFinalidade.SelectedValue = nfeProc?.NFe?.infNFe?.ide?.finNFe ?? FinalidadeNFe.fnNormal;
                 comboBoxTipoOperacao.SelectedValue = nfeProc?.NFe?.infNFe?.ide?.tpNF ?? TipoNFe.tnSaida;
                 // With no payment in the invoice, the form shows Outros, not the NoPagamento
                 // default set in IniciarComboBox.
                 comboBoxFrmPag.SelectedValue =
                     nfeProc?.NFe?.infNFe?.pag?.FirstOrDefault()?.detPag?.FirstOrDefault()?.tPag ??
-                    FormaPagamento.Outros;
+                    FormaPagamento.fpOutro;
                 textBoxNatOp.Text = nfeProc?.NFe?.infNFe?.ide?.natOp;
                 if (nfeProc?.NFe?.infNFe?.cobr != null)
                 {
@@ -370,11 +370,11 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 // The intermediary, presence and destination values are set again here, after the
                 // dependent parts of the form have been filled.
                 comboBoxIndicadorIntermediador.SelectedValue =
-                  nfeProc?.NFe?.infNFe?.ide?.indIntermed ?? IndicadorIntermediador.OperacaoSemIntermediador;
+                  nfeProc?.NFe?.infNFe?.ide?.indIntermed ?? IndicadorIntermediador.iiSemIntermediador;
                 comboBoxIndPres.SelectedValue =
-                   nfeProc?.NFe?.infNFe?.ide?.indPres ?? PresencaComprador.OperacaoPresencial;
+                   nfeProc?.NFe?.infNFe?.ide?.indPres ?? PresencaComprador.pcPresencial;
                 comboBoxIndicacaoDestinoOperacao.SelectedValue =
-                   nfeProc?.NFe?.infNFe?.ide?.idDest ?? DestinoOperacao.OperacaoInterna;
+                   nfeProc?.NFe?.infNFe?.ide?.idDest ?? DestinoOperacao.doInterna;
                 if (listaProdutos?.Count > 0)
                 {
                     ExibirGridProdutos();

@@ -12,12 +12,10 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model;
-using OBTETIX.Model.CPE;
 using OBTETIX.Model.NFeAvulsa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
-using OBTETIX.Produtos;
 using OBTETIX.Relatorio;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
@@ -300,7 +298,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 {
                     ExGrid.AddButton(gridControlProdutos, gridViewProdutos, RemoverProduto,
                         DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph,
-                        imageWidth:20,
+                        width:20,
                         image: Properties.Resources.IconRemoveMessageBox);
                 }
 

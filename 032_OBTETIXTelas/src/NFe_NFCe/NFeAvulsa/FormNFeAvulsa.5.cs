@@ -24,19 +24,13 @@ using System.Windows.Forms;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.ConsultaNFENFCe;
-using OBTETIX.Model.Estoque;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Movimento;
 using OBTETIX.Model.NFeAvulsa;
-using OBTETIX.Model.Servidor;
 using OBTETIX.Model.Venda;
 using OBTETIX.NFeUtil;
 using OBTETIX.TelaEspera;
-using OBTETIX.Util.Cosmos;
 using OBTETIX.Dialogos;
 using Newtonsoft.Json;
-using OBTETIX.Model.Enumeradores;
-using OBTETIX.Model.TempoDeResposta;
 using OBTETIX.PicPay;
 using OBTETIX.Valida;
 using DevExpress.Data.Filtering;
@@ -190,17 +184,17 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
         {
             try
             {
-                var formPesquisarInformacaoAdicional = new FormPesquisarInformacaoAdicional(null);
+                var formPesquisarInformacaoAdicional = new Configuracao.FormPesquisarInformacaoAdicional(null);
                 formPesquisarInformacaoAdicional.ShowDialog();
 
-                if (formPesquisarInformacaoAdicional.informacaoAdicionalSelecionada == null)
+                if (formPesquisarInformacaoAdicional.InfoAdicionalSelecionada == null)
                     return;
 
                 // The current text is flattened to a single line with ';' as separator, so it can
                 // be joined with the selected note.
                 var infoAux = textBoxInformacoesAdicionais.Text.Replace("\r\n", ";").Replace("\n", ";").Replace("\r", ";").Replace(";;", ";").Trim();
 
-                InformacoesAdicionais informacaoAdicional = formPesquisarInformacaoAdicional.informacaoAdicionalSelecionada;
+                InformacoesAdicionais informacaoAdicional = formPesquisarInformacaoAdicional.InfoAdicionalSelecionada;
 
                 labelRemoverInformacoesAdicionais.Visible = true;
                 // The 1000-character limit is checked on the raw text lengths, before the
@@ -551,11 +545,11 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         Close();
                     }
 
-                    EnableBotoes();
+                    EnableBotoes(true);
                 }
                 else
                 {
-                    EnableBotoes();
+                    EnableBotoes(true);
                 }
                 OBTETIX.TelaEspera.TelaEspera.Fechar();
             }
@@ -714,7 +708,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 PreencherDetalhes();
                 PreencherTotais();
                 preencherPagamento();
-                PreencherInformacoesAdicionais(isSalvar: true);
+                PreencherInformacoesAdicionais(Salvar: true);
                 PreencherResponsavelTecnico();
                 PreencherNFeAvulsaNFeProc();
 

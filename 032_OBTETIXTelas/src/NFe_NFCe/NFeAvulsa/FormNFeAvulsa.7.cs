@@ -19,37 +19,19 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.ErroProvider;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Financeiro.Enum;
-using OBTETIX.Model.ModelGlobal;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.NaturezaDeOperacao;
-using OBTETIX.Model.NaturezaDeOperacao.Schemas;
 using OBTETIX.Model.NFeAvulsa;
-using OBTETIX.Model.NFeAvulsa.Enum;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Pessoa.Services;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Produto.Recibo;
 using OBTETIX.Model.Produto.Service;
-using OBTETIX.NFe;
 using OBTETIX.NFeUtil;
-using OBTETIX.NFeUtil.Enum;
-using OBTETIX.NFeUtil.NFeClasses.Cobranca;
-using OBTETIX.NFeUtil.NFeClasses.ImpostoIBPT;
-using OBTETIX.PDV.NFe;
-using OBTETIX.PDV.NFe.MTO_CBenef;
 using OBTETIX.SharedModel;
 using OBTETIX.SharedModel.Imposto;
-using OBTETIX.Telas.Cadastros.CadCliente.View;
-using OBTETIX.Telas.Cadastros.CadFornecedor.Pesquisa;
-using OBTETIX.Telas.Cadastros.CadGerarNotaDeServico.Pesquisas;
 using OBTETIX.Telas.Cadastros.CadNaturezaDeOperacao;
-using OBTETIX.Telas.Cadastros.CadNaturezaDeOperacao.Pesquisa;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
-using OBTETIX.Telas.Cadastros.CadTransportadora.Pesquisa;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
-using OBTETIX.Visao.Cadastros.CadCliente;
 using Shared.NFe.Classes.Informacoes.Intermediador;
 using Shared.NFe.Classes.Informacoes.Pagamento.IndicadorFormaPagamento;
 using System;
@@ -179,13 +161,13 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
         {
             try
             {
-                // The three accumulators are reset here because PreencherValorIbptItem adds to
+                // The three accumulators are reset here because metodoIbpt adds to
                 // them for each item; without the reset, repeated calls would keep adding on top
                 // of earlier sums.
                 totalIbptMunicipal = 0;
                 totalIbptFederal = 0;
                 totalIbptEstadual = 0;
-                nfeProc?.NFe?.infNFe?.det?.ForEach(PreencherValorIbptItem);
+                nfeProc?.NFe?.infNFe?.det?.ForEach(metodoIbpt);
             }
             catch (Exception ex)
             {
@@ -385,7 +367,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 // grid variant match. Variants are compared by reference, so the same variant
                 // loaded again as a different object is added as a new line.
                 var prodNFeAvulsa = listaProdutos?.FirstOrDefault(x =>
-                    x?.ProdutoSelecionado?.Produto?.Idproduto ==prodSelecionado?.Produto?.Idproduto 
+                    x?.ProdutoSelecionado?.Produto?.IdProduto ==prodSelecionado?.Produto?.IdProduto 
                     && x.ProdutoSelecionado.GradeSelecionada == prodSelecionado.GradeSelecionada);
 
                 //Caso o produto já tenha sido inserido anteriormente, retorna questionamento

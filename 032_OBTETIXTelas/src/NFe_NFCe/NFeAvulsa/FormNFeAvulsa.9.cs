@@ -10,19 +10,11 @@ using NFe.Utils;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Empreendimento;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.NaturezaDeOperacao;
 using OBTETIX.Model.NFeAvulsa;
-using OBTETIX.Model.NFeAvulsa.OutrasInformacoes;
 using OBTETIX.Model.Produto;
-using OBTETIX.Telas.Botoes;
-using OBTETIX.Telas.Cadastros.FormaPagamento;
 using OBTETIX.Telas.Cadastros.Municipio;
-using OBTETIX.Telas.Cadastros.Pais;
-using OBTETIX.Telas.Cadastros.PesquisarPessoa;
-using OBTETIX.Telas.Funcionarios;
-using OBTETIX.Telas.Produto;
 using OBTETIX.Util.Extendidos;
 using RepositorioLocal;
 using System;
@@ -439,7 +431,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 
                 // Intermediary data can only be edited for operations with an intermediary. For
                 // any other choice, the CNPJ and identifier are cleared.
-                if (value == IndicadorIntermediador.iiOperacaoComIntermediador)
+                if (value == IndicadorIntermediador.iiSitePlataformaTerceiros)
                 {
                     this.groupBoxDadosIntermed.Enabled = true;
                     this.maskedTextBoxCNPJIntermed.Enabled = true;
@@ -486,7 +478,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 // Intermediary fields are always required in homologation. In production they are
                 // required from the licence's technical-note date onward, and that date must have
                 // a value.
-                if (ConfiguracaoSistema._configuracoes.CfgServico.tpAmb == DFe.Classes.Flags.TipoAmbiente.taHomologacao)
+                if (ConfiguracaoSistema._configuracoes.CfgServico.tpAmb == DFe.Classes.Flags.TipoAmbiente.Homologacao)
                 {
                     IsPreencharIntermed = true;
                 }

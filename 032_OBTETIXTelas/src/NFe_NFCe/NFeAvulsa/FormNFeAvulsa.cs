@@ -19,15 +19,12 @@ using NFe.Classes.Informacoes.Identificacao.Tipos;
 using NFe.Classes.Informacoes.Totalizador;
 using NFe.Classes.Informacoes.Transporte;
 using NFe.Classes.Informacoes.Avulsa;
-using OBTETIX.ControleAcesso;
 using OBTETIX.Dialogos;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.NaturezaDeOperacao;
-using OBTETIX.Model.NFe.Extendidos;
 using OBTETIX.Model.NFeAvulsa;
-using OBTETIX.Model.Parceiro;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.NFeUtil;
@@ -42,8 +39,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TelaConfirmacaoClienteOperador;
 using DFe.Utils;
-using OBTETIX.DAL.Model.PDV.Produtos;
-using OBTETIX.Model.PDV.Forma_Pagamento;
 
 namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 {

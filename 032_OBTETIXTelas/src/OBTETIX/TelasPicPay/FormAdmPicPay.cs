@@ -5,8 +5,6 @@ using DevExpress.XtraGrid.Views.Base;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
-using OBTETIX.Estilo.EstiloPDVs;
-using OBTETIX.Estilo.UserConrols;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.ImpressaoDocumento.ImpressaoPicPay;
 using OBTETIX.Model.Configuracao;
@@ -234,11 +232,10 @@ namespace OBTETIX.TelasPicPay
         {
             try
             {
-                gridViewVendas
-                    .OcultarColunas()
-                    .BloquearEdicao()
-                    .FontePadrao(_fonteGrid)
-                    .EfeitoZebra();
+                gridViewVendas.OcultarColunas();
+                gridViewVendas.BloquearEdicao();
+                gridViewVendas.FontePadrao(_fonteGrid);
+                gridViewVendas.EfeitoZebra();
 
                 // Columns are hidden first and then only these are shown in this order, starting
                 // at index 1.
@@ -556,7 +553,7 @@ namespace OBTETIX.TelasPicPay
         {
             try
             {
-                gridViewVendas.ExportarParaArquivo();
+                gridViewVendas.ExportarParaArquivo(true, "xlsx");
             }
             catch (Exception ex)
             {

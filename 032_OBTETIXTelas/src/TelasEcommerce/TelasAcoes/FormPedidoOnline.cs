@@ -5,7 +5,7 @@ using DFe.Utils;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
-using OBTETIX.eCommerce.Woo;
+using static OBTETIX.eCommerce.Woo;
 using OBTETIX.Estilo;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;

@@ -88,8 +88,8 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                                   }).ToList();
                     gridControlRecebimentos.DataSource = source;
 
-                    Util.Extendidos.ExGrid.BloquearEdicao(gridViewRecebimentos);
-                    Util.Extendidos.ExGrid.FontePadrao(gridViewRecebimentos, "Segoe WP", 10, FontStyle.Regular);
+                    OBTETIX.Util.Extendidos.ExGrid.BloquearEdicao(gridViewRecebimentos);
+                    OBTETIX.Util.Extendidos.ExGrid.FontePadrao(gridViewRecebimentos, "Segoe WP", 10, FontStyle.Regular);
                     // Estornado stays in the data source because the row colouring reads it, but
                     // it is hidden from the grid.
                     gridViewRecebimentos.Columns["Estornado"].Visible = false;

@@ -260,7 +260,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                     return;
 
                 var vendaSelecionada = ListaCrediarioSelecionado?.FirstOrDefault();
-                long idcliente = vendaSelecionada?.VendasCrediario.IdCliente ?? 0;
+                string idcliente = vendaSelecionada?.VendasCrediario.IdCliente;
 
                 if (ListaCrediarioSelecionado != null)
                 {

@@ -12,7 +12,6 @@ using OBTETIX.Estilo;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Pessoas;
 using OBTETIX.Model.Venda;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadFormaPagamento;

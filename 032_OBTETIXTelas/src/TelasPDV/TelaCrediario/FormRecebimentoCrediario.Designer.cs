@@ -2,11 +2,6 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
 {
     public partial class FormRecebimentoCrediario
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

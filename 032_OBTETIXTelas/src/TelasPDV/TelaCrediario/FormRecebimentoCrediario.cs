@@ -4,39 +4,27 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
 using OBTETIX.Estilo;
-using OBTETIX.ExportarExcelConvertidor;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.ImpressaoDocumento.NotasCrediario;
 using OBTETIX.Model;
-using OBTETIX.Model.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ConsultaNFENFCe;
-using OBTETIX.Model.EnumeracaoBD;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Venda;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Informativas.ItensPorVenda;
-using OBTETIX.Telas.Informativas.RelatoriosTEF;
-using OBTETIX.Telas.TelasPDV.TelaCrediario.Extensivo;
-using OBTETIX.Telas.TelasPDV.TelaDialogs.Fiscal.ConferenciaFiscal;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Util.Penumeracoes;
 using OBTETIX.Valida;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.ControleDeAcesso.Controls;
-using OBTETIX.Util.Extendidos.MaskedBox;
-using OBTETIX.GoogleDriveUtil.Drive;
-using OBTETIX.Telas.Dialogs.EnviarPorEmail;
 using System.Drawing;
-using OBTETIX.Relatorio.Controller;
-using OBTETIX.Relatorio.Data;
 
 namespace OBTETIX.Telas.TelasPDV.TelaCrediario
 {
@@ -422,7 +410,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                         // "RECEBIMENTO-NAO-COBRAR-JUROS" permission check passes; when the
                         // configured decision is Perguntar, a no answer is kept without that
                         // check.
-                        if (CobrarJuros == false && tpDecisao != TipoDecisaoPDV.Perguntar &&
+                        if (CobrarJuros == false && tpDecisao != TipoDecisaoPDV.PerguntarPadraoSim && tpDecisao != TipoDecisaoPDV.PerguntarPadraoNao &&
                             !ControleDeAcesso.Controls.ValidarAcesso.ValidarFuncao("RECEBIMENTO-NAO-COBRAR-JUROS", $"Cliente: {ClienteAtual.Pessoa}"))
                             CobrarJuros = true;
                     }

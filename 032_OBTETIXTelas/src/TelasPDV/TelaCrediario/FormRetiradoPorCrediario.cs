@@ -1,8 +1,5 @@
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Util.Conversor;
 using OBTETIX.Util.Extendidos;
-using Model.All.Value;
-using OBTETIX.Model.Str;
 using OBTETIX.Model.Venda;
 using System;
 using System.Collections.Generic;
@@ -11,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.Model.Venda.NoDB;
-using OBTETIX.Model.Venda.Enum;
 using OBTETIX.Model.Configuracao;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

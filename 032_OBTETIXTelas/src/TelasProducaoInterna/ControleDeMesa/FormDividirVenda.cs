@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
-using OBTETIX.Estilo.TelasCompostas;
 using OBTETIX.Model.ModelNoBD;
 using System;
 using System.Collections.Generic;

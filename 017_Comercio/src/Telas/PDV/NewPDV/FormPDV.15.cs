@@ -1,6 +1,5 @@
 using Comercio.Properties;
 using Comercio.Telas.PDV.NewPDV;
-using Comercio.Telas.Util;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -19,19 +18,11 @@ using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Pessoa.Cliente;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Produto.Balanca;
-using OBTETIX.Model.Produto.Contagem;
 using OBTETIX.Model.PromocaoModel;
 using OBTETIX.Model.Venda;
 using OBTETIX.Telas;
-using OBTETIX.Telas.ControleDeAcesso;
-using OBTETIX.Telas.Controller;
-using OBTETIX.Telas.Devolucao;
 using OBTETIX.Telas.Informativas;
-using OBTETIX.Telas.Log;
-using OBTETIX.Telas.PDV;
 using OBTETIX.Telas.PreVenda;
 using OBTETIX.Telas.TelasPDV.TelaCrediario;
 using OBTETIX.Util.Extendidos;
@@ -50,7 +41,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Control = System.Windows.Forms.Control;
 using Conexao = OBTETIX.Conexao.Conexao;
-using User = OBTETIX.Telas.Util.User;
 using Ionic.Zip;
 using NFe.Classes.Informacoes.Destinatario;
 using NFe.Classes.Informacoes.Emitente;
@@ -59,19 +49,8 @@ using NFe.Classes.Informacoes.Transporte;
 using NFe.Classes.Servicos.Tipos;
 using OBTETIX.AcertoFiscal;
 using OBTETIX.Backup;
-using OBTETIX.Dialogos.Tools;
-using OBTETIX.Model.Produto.MovimentacaoProduto;
-using OBTETIX.Telas.Configuracoes;
-using OBTETIX.Telas.Devolucao.NewDevolucao;
-using OBTETIX.Telas.Fiscal;
-using OBTETIX.Telas.Modulos.ContaPagar;
-using OBTETIX.Telas.Modulos.ContaPagar.CadastroDespesa;
-using OBTETIX.Telas.Modulos.Produto.MovimentacaoProduto;
-using OBTETIX.Telas.PDV.NewPDV;
-using OBTETIX.Telas.Pessoa.VendasCliente;
 using OBTETIX.Telas.TelasPDV;
 using OBTETIX.Telas.Util;
-using OBTETIX.Telas.Venda;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 
@@ -113,8 +92,8 @@ namespace Comercio.Telas.PDV.NewPDV
                                     },
                                     Corpo = $"O sistema já pode ser encerrado com segurança!",
                                     Titulo = $"Tarefas concluidas!",
-                                    Posicao = PosicaoTela.CentroTela
-                                }.Show();
+                                    Posicao = PosicaoTela.Centro
+                                }.Show(5);
                             }));
                             // AvisarAoTerminar is switched off inside the callback, so the notice
                             // is shown once per close attempt.

@@ -14,7 +14,6 @@ using OBTETIX.Configuracao;
 using OBTETIX.Configuracao.Telas;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.ConexoesSignalrCore.ConexaoSignalr;
 using OBTETIX.Dialogos;
 using OBTETIX.Dialogos.Model;
 using OBTETIX.Model;
@@ -72,7 +71,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 // SQL installation and both databases must exist before the version check below
                 // opens a connection.
                 Util.Util.ValidarInstalacaoSQL();
-                Util.Util.ValidarBancoExiste();
+                Util.Util.ValidarBancoExiste("Comercio");
                 Util.Util.ValidarBancoExiste("IntegracaoPDV");
 
                 //Atualização e validação dos dados	
@@ -641,7 +640,7 @@ namespace Comercio.Telas.PDV.NewPDV
 
                 var kit = new Kit().Get(prod.IdKit);
 
-                var txt = MessageBoxPDV.Input(titulo: "Alterar quantidade do kit", mensagem: $"Quantos kits \"{kit.Descricao}\"?");
+                var txt = MessageBoxPDV.Input(titulo: "Alterar quantidade do kit", label: $"Quantos kits \"{kit.Descricao}\"?");
 
                 if (!string.IsNullOrEmpty(txt))
                 {

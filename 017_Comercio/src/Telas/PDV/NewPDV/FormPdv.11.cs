@@ -331,7 +331,7 @@ namespace Comercio.Telas.PDV.NewPDV {
                 new NotificacaoPDV(this) {
                     Titulo = "XMLs ao Contador",
                     Corpo = "A tarefa de envio de email para o contador foi iniciada!",
-                    Posicao = PosicaoTela.Superior
+                    Posicao = PosicaoTela.TopoCentro
                 }.Show(5);
                 return;
             }
@@ -497,7 +497,7 @@ namespace Comercio.Telas.PDV.NewPDV {
         /// </summary>
         private void IniciarTeste() {
             try {
-                string senhaInformada = MessageBoxPDV.Input("IXBETIA PDV - Teste venda", "Informe a senha para iniciar o teste", senhaMascarada: true);
+                string senhaInformada = MessageBoxPDV.Input("IXBETIA PDV - Teste venda", "Informe a senha para iniciar o teste", eSenha: true);
                 if (senhaInformada != Senhas.SenhaTesteVenda()) {
                     MessageBoxPDV.Erro("Senha inválida!");
                     return;
@@ -539,7 +539,7 @@ namespace Comercio.Telas.PDV.NewPDV {
 
                         // Removal is tried only when more than one product was requested.
                         if (qtdProdutos > 1) {
-                            int qtdRemover = rnd.Next(configTeste.QtdProdCancIni, configTeste.QtdProdFim);
+                            int qtdRemover = rnd.Next(configTeste.QtdProdCancIni, configTeste.QtdProdCancFim);
                             if (qtdRemover > 0) {
                                 for (int remover = 0; remover < qtdRemover; remover++) {
                                     OBTETIX.TelaEspera.TelaEspera.Exibir($"Venda teste: {qtdVendaAtual}/{configTeste.Qtd}", $"Removendo produto {qtdRemover}...", false);

@@ -9,29 +9,22 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model;
-using OBTETIX.Model.Cliente;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelBandeiraCartao;
 using OBTETIX.Model.ModelEntregas;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Monitor;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.VendasMultiplos;
 using OBTETIX.SharedModel.SharedCartaoBandeira;
 using OBTETIX.SharedModel.SharedCheque;
-using OBTETIX.SharedModel.SharedEntregas;
-using OBTETIX.Telas.BuscarProduto;
 using OBTETIX.Telas.PreVenda;
-using OBTETIX.Telas.TelasNoAR;
 using OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa;
 using OBTETIX.Telas.Util;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
 using OBTETIX.ValidaProduto;
-using OBTETIX.Venda.Controles.ControlesPDV;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -138,7 +131,7 @@ namespace Comercio.Telas.PDV.NewPDV
                     NotaPagamentoParcial notaParcial = new NotaPagamentoParcial(VendasCompleta, VendasCompleta.FinanceiroPagamentoParcial);
                     ControleImpressao.Imprimir(this, "Falha ao imprimir Pagamento", () => notaParcial.Imprimir(
                         ConfiguracaoSistema._configuracoes.NomeImpressora,
-                        ViaImpressao.Cliente));
+                        ViaImpressao.Consumidor));
 
                     // Item changes are saved only if the product list was edited, and this happens
                     // after the payments and the receipt.
@@ -598,7 +591,7 @@ namespace Comercio.Telas.PDV.NewPDV
                             // dropped from the sale; it is never cancelled a second time.
                             VendasCompleta.VendasOrcamento.MarcarUso(false);
                             VendasCompleta.VendasOrcamento = null;
-                            MessageBoxPDV.Info("O orçamento carregado não será cancelado porque foi modificado em outro computador!", button1Text: "Sim");
+                            MessageBoxPDV.Info("O orçamento carregado não será cancelado porque foi modificado em outro computador!", TextBtn1: "Sim");
                         }
                     }
                 }

@@ -1,41 +1,24 @@
-using OBTETIX.Model.Caixa;
 using OBTETIX.Model.Configuracao;
 using System;
 using System.Linq;
-using OBTETIX.Model.Empresa_Filial;
 using OBTETIX.Telas.Informativas.EncerramentoCaixa;
-using OBTETIX.Telas.MeiosPagamento;
-using OBTETIX.Telas.PDV.SupervisorModoTreinamento;
 using OBTETIX.Util.Extendidos;
-using OBTETIX.Conexao.Classes.Manipulacao;
 using OBTETIX.Model;
 using OBTETIX.Model.ModelNoBD;
 using System.Drawing.Imaging;
 using OBTETIX.Model.Venda;
 using System.Drawing;
-using OBTETIX.Model.Empresa;
 using OBTETIX.Gertec;
 using System.Windows.Forms;
-using OBTETIX.Telas.Var;
 using OBTETIX.Telas.PreVenda;
 using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.Apis;
-using OBTETIX.Telas.Suprimento;
 using OBTETIX.Estilo;
 using static OBTETIX.Estilo.Estilo;
 using OBTETIX.ControleDeAcesso.Controls;
-using OBTETIX.Model.ImpressaoNFPaulistaModal;
-using OBTETIX.Telas.Forms;
-using OBTETIX.Model.Financeiro.ModeloNF;
-using OBTETIX.Telas.Caixa;
 using OBTETIX.AcertoFiscal;
 using System.Linq.Expressions;
-using OBTETIX.ApiModel;
-using OBTETIX.Conexao.Classes.Consulta;
-using OBTETIX.Model.ApiModel.ApiController;
-using OBTETIX.ApiModel.ApiController;
-using OBTETIX.Model.Impressao;
 
 namespace Comercio.Telas.PDV.NewPDV
 {

@@ -5,32 +5,17 @@ using NFe.Impressao.Classes;
 using OBTETIX.Configuracao;
 using OBTETIX.Conexao;
 using OBTETIX.ConexoesSignalr;
-using OBTETIX.ConexoesSignalr._User;
 using OBTETIX.ConexoesSignalrCore;
-using OBTETIX.ConexoesSignalrCore._Service;
-using OBTETIX.ControleDeAcesso.Consultas;
 using OBTETIX.Dialogos;
 using OBTETIX.ImageUtil;
 using OBTETIX.ImpressaoDocumento;
-using OBTETIX.ImpressaoDocumento.ControlePrints;
-using OBTETIX.ImpressaoDocumento.NFe;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.Hardware;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Sincronizacao;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.ViewListas;
-using OBTETIX.Telas.Estilo;
-using OBTETIX.Telas.LiberarAcessoUsuario;
-using OBTETIX.Telas.Menu;
-using OBTETIX.Telas.NFe_NFCe.NFeConsumidor;
 using OBTETIX.Telas.PreVenda;
-using OBTETIX.Telas.TelasPDV.NewPDV;
-using OBTETIX.Telas.TelasPDV.NewPDV.CarregarPrevenda;
-using OBTETIX.Telas.TelasPDV.NewPDV.FormLote;
 using OBTETIX.Telas.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
@@ -378,7 +363,7 @@ namespace Comercio.Telas.PDV.NewPDV
             perfilCliente.Dispose();
         }
 
-        public bool SelecionarCliente(bool Entrega)
+        public bool SelecionarCliente(bool Entrega = false)
         {
             try
             {

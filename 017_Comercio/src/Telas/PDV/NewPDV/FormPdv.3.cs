@@ -111,7 +111,7 @@ namespace Comercio.Telas.PDV.NewPDV
 							Corpo = corpo,
 							Titulo = "Condicionais",
 							Tipo = MessageBoxIcon.Exclamation,
-							Posicao = PosicaoTela.MeioSuperior,
+							Posicao = PosicaoTela.TopoCentro,
 							Click = delegate(object sender, EventArgs e)
 							{
 								new TelaCondicionais(true).Abrir(this);
@@ -135,7 +135,7 @@ namespace Comercio.Telas.PDV.NewPDV
 							Corpo = "Existem notas pendentes de envio!",
 							Titulo = "Notas",
 							Tipo = MessageBoxIcon.Exclamation,
-							Posicao = PosicaoTela.MeioSuperior,
+							Posicao = PosicaoTela.TopoCentro,
 							Click = delegate(object sender, EventArgs e)
 							{
 								new FormConsultaNfeNfCe(4).Abrir(this);
@@ -145,7 +145,7 @@ namespace Comercio.Telas.PDV.NewPDV
 					}
 					else
 					{
-						AvisoNotasPendentesDeEnvio(notasPendentes, exibir: false);
+						AvisoNotasPendentesDeEnvio(notasPendentes, ativar: false);
 					}
 				}
 				if (LicencaAtivacao.ProdutoImendes)
@@ -163,7 +163,7 @@ namespace Comercio.Telas.PDV.NewPDV
 							Corpo = corpo2,
 							Titulo = "iMendes",
 							Tipo = MessageBoxIcon.Exclamation,
-							Posicao = PosicaoTela.MeioSuperior,
+							Posicao = PosicaoTela.TopoCentro,
 							Click = delegate
 							{
 								new FormImendes().Abrir(this);
@@ -185,7 +185,7 @@ namespace Comercio.Telas.PDV.NewPDV
 							Corpo = corpo3,
 							Titulo = "Audittar",
 							Tipo = MessageBoxIcon.Exclamation,
-							Posicao = PosicaoTela.MeioSuperior,
+							Posicao = PosicaoTela.TopoCentro,
 							Click = delegate
 							{
 								new FormAudittar().Abrir(this);
@@ -209,7 +209,7 @@ namespace Comercio.Telas.PDV.NewPDV
 							Corpo = corpo4,
 							Titulo = "Entregas",
 							Tipo = MessageBoxIcon.Exclamation,
-							Posicao = PosicaoTela.MeioSuperior,
+							Posicao = PosicaoTela.TopoCentro,
 							Click = delegate(object sender, EventArgs e)
 							{
 								new FormListaEntregas(true).Abrir(this);
@@ -233,7 +233,7 @@ namespace Comercio.Telas.PDV.NewPDV
 							Corpo = corpo5,
 							Titulo = "Ordem de Serviço",
 							Tipo = MessageBoxIcon.Exclamation,
-							Posicao = PosicaoTela.MeioSuperior,
+							Posicao = PosicaoTela.TopoCentro,
 							Click = delegate(object sender, EventArgs e)
 							{
 								new FormListaOrdemDeServico(true).Abrir(this);
@@ -249,7 +249,7 @@ namespace Comercio.Telas.PDV.NewPDV
 						Corpo = "Nenhuma notificação pendente...",
 						Titulo = "Nada de novo",
 						Tipo = MessageBoxIcon.Asterisk,
-						Posicao = PosicaoTela.MeioSuperior
+						Posicao = PosicaoTela.TopoCentro
 					}.Show(3);
 				}
 				// The handle check comes before BeginInvoke, which throws if the control has no

@@ -2,9 +2,7 @@
 #define EXIBIR_MODAL_SUPORTE
 
 using ACBrNFe.Classes.Ibpt;
-using Comercio.Classes;
 using Comercio.ConexaoWS;
-using Comercio.repositorios;
 using Comercio.Util;
 using DevExpress.XtraEditors.Controls;
 using DFe.Classes.Entidades;
@@ -21,56 +19,22 @@ using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
-using OBTETIX.Impressao.Util;
-using OBTETIX.ImpressaoDocumento.DANFCe;
-using OBTETIX.ImpressaoDocumento.Imprimir;
-using OBTETIX.ImpressaoDocumento.Modelo;
 using OBTETIX.Model;
-using OBTETIX.Model.Caixa;
-using OBTETIX.Model.CatProduto;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Convenio;
-using OBTETIX.Model.Estoque;
-using OBTETIX.Model.Filtro;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ImendesNoDB;
-using OBTETIX.Model.JsonPlataforma;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.Nota;
-using OBTETIX.Model.Nota.NFePagamento;
-using OBTETIX.Model.Nota.NotaFiscal;
-using OBTETIX.Model.Plataforma;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.Venda.Enum;
 using OBTETIX.Telas;
-using OBTETIX.Telas.Acertos;
-using OBTETIX.Telas.Cadastros.Empresa;
-using OBTETIX.Telas.Cadastros.Fabricantes;
-using OBTETIX.Telas.Cadastros.Lote;
-using OBTETIX.Telas.Cadastros.Pagamentos;
-using OBTETIX.Telas.Cadastros.PagamentoAntecipado;
+using OBTETIX.Telas.Cadastros;
 using OBTETIX.Telas.Cadastros.PessoaEmpresa;
-using OBTETIX.Telas.Cadastros.Produto;
 using OBTETIX.Telas.Cadastros.Usuario;
-using OBTETIX.Telas.Convenio.Aprovar;
-using OBTETIX.Telas.Convenio.PosPagamento;
-using OBTETIX.Telas.DashBoard;
-using OBTETIX.Telas.Eventos;
-using OBTETIX.Telas.FrenteCaixa;
-using OBTETIX.Telas.Gerentes;
-using OBTETIX.Telas.Gerenciador;
-using OBTETIX.Telas.Gerenciador.Backup;
-using OBTETIX.Telas.PDV.NewPDV;
-using OBTETIX.Telas.PosRevenda;
-using OBTETIX.Telas.Sendas.Doap;
-using OBTETIX.Telas.TelaVenda;
 using OBTETIX.Telas.Util;
 using OBTETIX.Util;
 using OBTETIX.Util.Extendidos;
 using OBTETIX.Valida;
-using OBTETIX.Valida.Grafico;
 using ProdutoColumnView = DevExpress.XtraGrid.Views.Grid.GridView;
 using System;
 using System.Collections.Concurrent;
@@ -85,20 +49,11 @@ using System.Windows.Forms;
 using Dapper;
 using Comercio.Properties;
 using System.Net.Http;
-using OBTETIX.GertecPDV.Classe;
-using OBTETIX.Model.Delivery;
-using OBTETIX.Valida.Simulador;
 using DevExpress.Utils.Extensions;
-using OBTETIX.ImagemUtil;
 using OBTETIX.TelaEspera;
 using OBTETIX.Backup;
-using OBTETIX.Configuracao.NFCe;
-using OBTETIX.Dialogos.Dialogos;
-using OBTETIX.Valida.Produto;
-using OBTETIX.Vale.Nota;
 using NFe.Classes.Informacoes.Identificacao.Tipos;
 using NFe.Classes.Informacoes.Pagamento;
-using Comercio.Teste;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid.Columns;
 using System.Net.WebSockets;
@@ -280,7 +235,7 @@ namespace Comercio.Telas.PDV.NewPDV
 
                     stringBuilderMunicipiosDefault.Append(Comercio.Properties.Resources.MunicipiosDefault);
 
-                    ExecutarComandos.ExecutarStringBuildBanco((SqlConnection)Conexao.Conexao.CreateConnection(), stringBuilderMunicipiosDefault);
+                    ExecutarComandos.ExecutarStringBuildBanco((SqlConnection)Conexao.CreateConnection(), stringBuilderMunicipiosDefault);
 
                 }
 
@@ -306,7 +261,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 var empresas = new Pessoa().GetEmpresa(null, true);
 
                 // A null result is stored as zero companies.
-                Conexao.Conexao.qtdEmpresas = empresas?.Count ?? 0;
+                Conexao.qtdEmpresas = empresas?.Count ?? 0;
 
                 TelaEspera.Fechar();
 
@@ -438,7 +393,7 @@ namespace Comercio.Telas.PDV.NewPDV
 
                 // Punctuation is stripped so the CNPJ is compared as digits only. A match forces
                 // the homologation environment for this session.
-                if (Configuracao.CnpjGrupoIXBETIA.CnpjGrupoIxbetia.Contains(ConfiguracaoSistema.EmpresaSelecionada.pessoa.CNPJ_CPF.Replace(".", "").Replace("-", "").Replace("/", "").Replace(@"\", "")))
+                if (CnpjGrupoIXBETIA.CnpjGrupoIxbetia.Contains(ConfiguracaoSistema.EmpresaSelecionada.pessoa.CNPJ_CPF.Replace(".", "").Replace("-", "").Replace("/", "").Replace(@"\", "")))
                 {
                     ConfiguracaoSistema._configuracoes.CfgServico.tpAmb = TipoAmbiente.Homologacao;
                     LogPdv.Instance.Warn($"CNPJ DO GRUPO VALORIA : {ConfiguracaoSistema.EmpresaSelecionada.pessoa.CNPJ_CPF}");
@@ -446,9 +401,9 @@ namespace Comercio.Telas.PDV.NewPDV
 
                 Text = Text + $" - {ConfiguracaoSistema.EmpresaSelecionada?.pessoa?.RazaoSocial} - FILIAL {ConfiguracaoSistema.EmpresaSelecionada?.Empresa?.Filial}";
                 // If the company has no branch code, "000" is used.
-                Conexao.Conexao.CodigoFilial = ConfiguracaoSistema.EmpresaSelecionada?.Empresa?.Filial ?? "000";
-                Conexao.Conexao.idEmpresa = ConfiguracaoSistema.EmpresaSelecionada?.Empresa?.IdEmpresa;
-                Conexao.Conexao.idComputador = ConfiguracaoSistema.idComputador;
+                Conexao.CodigoFilial = ConfiguracaoSistema.EmpresaSelecionada?.Empresa?.Filial ?? "000";
+                Conexao.idEmpresa = ConfiguracaoSistema.EmpresaSelecionada?.Empresa?.IdEmpresa;
+                Conexao.idComputador = ConfiguracaoSistema.idComputador;
 
                 if (ConfiguracaoSistema.EmpresaSelecionada?.Empresa != null)
                 {
@@ -664,7 +619,7 @@ namespace Comercio.Telas.PDV.NewPDV
                     {
                         FrmPagamento novaforma = new FrmPagamento()
                         {
-                            DescricaoFormaPagamento = item.Descricao().ToUpper(),
+                            DescricaoFormaPagamento = ExEnum.Descricao(item).ToUpper(),
                             idFormaPagamento = (count++).ToString().PadLeft(10, '0'),
                             IndicadorPagamento = FrmPagamentoUtil.ObtemTipoFormaPagamento(item),
                             FormaPagamentoNFe = item.ToString(),

@@ -812,7 +812,7 @@ namespace Comercio.Telas.PDV.NewPDV
                             // are told about the change.
                             VendasCompleta.VendasPreVenda.TotalVenda = VendasCompleta.TotalLiquido();
                             VendasCompleta.VendasPreVenda.SolicitarFechamento = false;
-                            VendasCompleta.VendasPreVenda.MarcarUso();
+                            VendasCompleta.VendasPreVenda.MarcarUso(true);
                             ConexaoSignalR_PDV.AtualizarPreVendas();
                         }
                         else
@@ -918,7 +918,7 @@ namespace Comercio.Telas.PDV.NewPDV
                                 Tipo = MessageBoxIcon.Exclamation,
                                 Corpo = "Nota emitida em Contingência",
                                 Titulo = $"{ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento.ToString()}",
-                                Posicao = PosicaoTela.BaixoDireita,
+                                Posicao = PosicaoTela.RodapeDireia,
                                 Click = (ee, ss) =>
                                 {
                                     AbrirTelaConsultaNfeNfCe(false);
@@ -959,7 +959,7 @@ namespace Comercio.Telas.PDV.NewPDV
                                 TelaEspera.Fechar();
 
                                 NotaCondicional notaCondicional =
-                                    new NotaCondicional(VendasCompleta.VendasCondicional, TipoImpressao.Venda);
+                                    new NotaCondicional(VendasCompleta.VendasCondicional, TipoImpressao.Nenhum);
 
                                 TelaEspera.Exibir("Aguarde...", "Gerando impressao...", false);
                                 if (notaCondicional.Visualizar)

@@ -8,61 +8,34 @@ using OBTETIX.Configuracao;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso.Controls;
-using OBTETIX.ControleDeAcesso.Service;
 using OBTETIX.Conexao;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
 using OBTETIX.ImpressaoDocumento;
 using OBTETIX.Model;
-using OBTETIX.Model.Accounts.Conta_Bancaria;
-using OBTETIX.Model.Cf;
-using OBTETIX.Model.CFedidacao;
-using OBTETIX.Model.Compras;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.KitGenerico;
 using OBTETIX.Model.ModelKit;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.NFe;
-using OBTETIX.Model.OpCaixaModel;
 using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Placa;
-using OBTETIX.Model.StatusProcessoModel;
-using OBTETIX.Model.TEF;
-using OBTETIX.Model.TesteEstoqueModel;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.VendaTroca;
 using OBTETIX.Model;
-using OBTETIX.OBTETIX.Conexao;
-using OBTETIX.Telas.Estoque.EstoqueMoviment;
 using OBTETIX.Telas.TelasPDV.TelaCrediario;
-using OBTETIX.Telas.TelasPDV.TelaSuprimento;
-using OBTETIX.Telas.TelaSuprimento;
-using OBTETIX.Telas.TestandoTelas;
-using OBTETIX.Telas.ProdutoFinal;
 using OBTETIX.Telas.Util;
-using OBTETIX.Telas.VendaTroca;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util;
 using OBTETIX.Valida;
 using OBTETIX.ValidaProduto;
-using OBTETIX.VendasOnline.Controller;
-using OBTETIX.VendasOnline.Controles;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using NF_DadosNFCe = OBTETIX.Model.NFe.NF_DadosNFCe;
 using Image = System.Drawing.Image;
 using static System.Net.Mime.MediaTypeNames;
-using OBTETIX.Util.Util;
-using OBTETIX.Telas.PDV.NewPDV;
-using OBTETIX.ImageUtil.ImageUtils;
 using Comercio.Properties;
 using Control = System.Windows.Forms.Control;
-using TextBoxIntegerizado = OBTETIX.VendasOnline.Controles.TextBoxIntegerizado;
 
 namespace Comercio.Telas.PDV.NewPDV
 {
@@ -84,7 +57,7 @@ namespace Comercio.Telas.PDV.NewPDV
             }
         }
 
-        private void SalvarCrediarioServico(ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, decimal valorCrediario)
+        private void SalvarCrediarioServico(OBTETIX.Model.ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, decimal valorCrediario)
         {
             try
             {
@@ -127,7 +100,7 @@ namespace Comercio.Telas.PDV.NewPDV
             }
         }
 
-        private bool ValidarDadosCrediario(ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, decimal valorCrediario)
+        private bool ValidarDadosCrediario(OBTETIX.Model.ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, decimal valorCrediario)
         {
             try
             {

@@ -1,6 +1,5 @@
 using ACBrFramework;
 using ACBrFramework.BAL;
-using Comercio.Telas.PDV.NewPDV.Enum;
 using NFe.Classes;
 using OBTETIX.Conexao;
 using OBTETIX.ConexoesSignalr;
@@ -10,7 +9,6 @@ using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Dialogos;
 using OBTETIX.Gertec;
 using OBTETIX.ImageUtil;
-using OBTETIX.Impressao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.ModelTransferencia;
@@ -20,9 +18,7 @@ using OBTETIX.Model.Venda;
 using OBTETIX.SharedModel.SharedTransferencia;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Telas.FormsTransferencia;
-using OBTETIX.Telas.TelasPDV.TelaAutDesconto;
 using OBTETIX.Telas.TelasPDV.TelaCrediario;
-using OBTETIX.Telas.TelasPDV.TelaPesquisarProduto;
 using OBTETIX.Telas.TelasPDV.TelaTroca;
 using OBTETIX.Telas.Util;
 using OBTETIX.TelaEspera;
@@ -34,7 +30,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static OBTETIX.Telas.TelasPDV.TelaAutDesconto.FormAutDesconto;
 
 namespace Comercio.Telas.PDV.NewPDV
 {

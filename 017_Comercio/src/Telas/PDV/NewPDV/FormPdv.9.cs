@@ -230,7 +230,7 @@ namespace Comercio.Telas.PDV.NewPDV
 
                     if ((prodselecionado?.ProdutoPreco?.PrecoVenda ?? 0) <= 0)
                     {
-                        MessageBoxPDV.Show("Produto com preço de venda zerado", "Incluir Produto Venda", icon: MessageBoxIcon.Question);
+                        MessageBoxPDV.Show("Produto com preço de venda zerado", "Incluir Produto Venda", TipoIcone: MessageBoxIcon.Question);
                         return;
                     }
 
@@ -298,7 +298,7 @@ namespace Comercio.Telas.PDV.NewPDV
 
                         if (verificar && !ValidarAcesso.ValidarFuncao("VENDA-DESCONTO-MAXIMO", idSaida))
                         {
-                            MessageBoxPDV.Show("Desconto maior que permitido", "Desconto Item", icon: MessageBoxIcon.Warning);
+                            MessageBoxPDV.Show("Desconto maior que permitido", "Desconto Item", TipoIcone: MessageBoxIcon.Warning);
                             textBoxDesconto.Select(0, 15);
                             return;
                         }
@@ -399,7 +399,7 @@ namespace Comercio.Telas.PDV.NewPDV
                         {
                             MessageBoxPDV.Show("Cadastro de produto incompleto. Por favor, preencha os campos pendentes. (NCM/CEST)",
                                                                                 "Impostos",
-                                                                                icon: MessageBoxIcon.Asterisk);
+                                                                                TipoIcone: MessageBoxIcon.Asterisk);
                             new CadastroDeProduto(
                                 new ProdutoSelecionado().Get(prodselecionado.Produto, null, null)
                             , true).ShowDialog();
@@ -409,7 +409,7 @@ namespace Comercio.Telas.PDV.NewPDV
                         {
                             MessageBoxPDV.Show("Cadastro de produto incompleto. Por favor, preencha os campos pendentes. (NCM/CEST)",
                                                                                 "Impostos",
-                                                                                icon: MessageBoxIcon.Asterisk);
+                                                                                TipoIcone: MessageBoxIcon.Asterisk);
                             new CadastroDeProduto(
                                 new ProdutoSelecionado().Get(prodselecionado.Produto, null, null)
                             , true).ShowDialog();

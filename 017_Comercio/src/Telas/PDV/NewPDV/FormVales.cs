@@ -142,7 +142,7 @@ namespace Comercio.Telas.PDV.NewPDV
                     Codigo = a.VendasValeTroca.IdVendasValeTroca,
                     Descricao = $"VTRO{a.VendasValeTroca.IdVendasValeTroca}",
                     DescricaoProduto = a.VendasItens.DescricaoProduto,
-                    Valor = a.VendasItens.PrecoVenda * a.VendasItens.Quantidade - (a.VendasItens.ValorDesconto ?? 0),
+                    Valor = a.Valor,
                 })?.ToList();
 
                 // A null list and an empty list both close the form, so the dialog is never left

@@ -631,7 +631,7 @@ namespace OBTETIX.BiDashboard.UserControls
 
                 notification.Click += (ss, ee) => { AtivarDesativarTelaCheia(); };
 
-                notification.Posicao = PosicaoTela.Top_Direita;
+                notification.Posicao = PosicaoTela.TopoDireita;
 
                 notification.Info(3, "Normalizar", "[ESC] para sair do modo tela cheia");
 

@@ -13,6 +13,7 @@ using OBTETIX.Util.Extendidos;
 using OBTETIX.ValidaProduto;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -32,14 +33,19 @@ namespace OBTETIX.Imendes.Controle
         /// </summary>
         private readonly string _cnpjLoginImendes = "<CNPJ_LOGIN_IMENDES>";
         /// <summary>
+        /// Address of the iMendes API: the appSetting UrlImendes of the program's config file,
+        /// the service's own address when absent.
+        /// </summary>
+        private static readonly string _URLApi = ConfigurationManager.AppSettings["UrlImendes"] ?? "http://consultatributos.com.br:8080/api/v1/public/";
+        /// <summary>
         /// URL PARA ENVIAR OS DADOS PARA SANEAMENTO
         /// </summary>
-        private readonly string _URLSaneamento = "http://consultatributos.com.br:8080/api/v1/public/Saneamento";
+        private readonly string _URLSaneamento = _URLApi + "Saneamento";
 
         /// <summary>
         /// URL PARA CONSULTAR SE A CONTA ESTA ATIVA E RETORNA A DATA DA ULTIMA REVISÃO
         /// </summary>
-        private readonly string _URLStatus = @"http://consultatributos.com.br:8080/api/v1/public/GetStatusCliente/";
+        private readonly string _URLStatus = _URLApi + "GetStatusCliente/";
         /// <summary>
         /// OBJETO PARA REQUISICOES
         /// </summary>
@@ -69,7 +75,7 @@ namespace OBTETIX.Imendes.Controle
                 if (string.IsNullOrEmpty(ConfiguracaoSistema.EmpresaSelecionada?.pessoa?.CNPJ_CPF?.ApenasNumero()))//Verifica para qual cnpj foi emitida e se foi emitida para teste
                 {
                     TelaEspera.Fechar();
-                    MessageBoxPDV.Atencao("Verifique a configuração!", null, MessageBoxPDV.Botoes.Ok, "Sim", "Não", "Cancelar");
+                    MessageBoxPDV.Atencao("Verifique a configuração!", null, 10, "Sim", "Não", "Cancelar");
                     return;
                 }
                 else
@@ -78,13 +84,13 @@ namespace OBTETIX.Imendes.Controle
                     if (responseStatus?.Sucesso != true)
                     {
                         TelaEspera.Fechar();
-                        MessageBoxPDV.Erro("Falha na comunicação com a iMendes\nSerão mostrados os produtos já saneados anteriormente.", null, MessageBoxPDV.Botoes.Ok, "Sim", "Não", "Cancelar", responseStatus?.mensagem);
+                        MessageBoxPDV.Erro("Falha na comunicação com a iMendes\nSerão mostrados os produtos já saneados anteriormente.", null, 10, "Sim", "Não", "Cancelar", responseStatus?.mensagem);
                         LogPdv.Instance.Warn($"Imendes Retornou Erro {responseStatus?.mensagem}");
                         return;
                     }
                 }
                 PacotesRejeitados = new List<List<Model.EnvioAPI.Produto>>();
-                var produtos = new ImendesConsultaPDV().Get(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, idProduto: idProduto, getOtimizado: true);
+                var produtos = new ImendesConsultaPDV().Get(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, idProduto: idProduto);
                 List<Model.EnvioAPI.Produto> pacoteEnvio = new List<Model.EnvioAPI.Produto>();
                 int cont = 0;
                 int totalEnviado = 0;
@@ -162,7 +168,7 @@ namespace OBTETIX.Imendes.Controle
                 if (string.IsNullOrEmpty(ConfiguracaoSistema.EmpresaSelecionada?.pessoa?.CNPJ_CPF?.ApenasNumero()))//Verifica para qual cnpj foi emitida e se foi emitida para teste
                 {
                     TelaEspera.Fechar();
-                    MessageBoxPDV.Atencao("Verifique a configuracao!", null, MessageBoxPDV.Botoes.Ok, "Sim", "Não", "Cancelar");
+                    MessageBoxPDV.Atencao("Verifique a configuracao!", null, 10, "Sim", "Não", "Cancelar");
                     return;
                 }
                 else
@@ -172,7 +178,7 @@ namespace OBTETIX.Imendes.Controle
                     if (responseStatus?.Sucesso != true)
                     {
                         TelaEspera.Fechar();
-                        MessageBoxPDV.Erro("Falha na comunicação com a iMendes\nSerão mostrados os produtos já saneados anteriormente.", null, MessageBoxPDV.Botoes.Ok, "Sim", "Não", "Cancelar", responseStatus?.mensagem);
+                        MessageBoxPDV.Erro("Falha na comunicação com a iMendes\nSerão mostrados os produtos já saneados anteriormente.", null, 10, "Sim", "Não", "Cancelar", responseStatus?.mensagem);
                         LogPdv.Instance.Warn($"Imendes Retornou Erro {responseStatus?.mensagem}");
                         return;
                     }
@@ -210,7 +216,7 @@ namespace OBTETIX.Imendes.Controle
             {
                 if (ConfiguracaoSistema.EmpresaSelecionada?.Enquadramento == null)
                 {
-                    MessageBoxPDV.Atencao("Por favor, preencha o campo Enquadramento de sua Empresa!", "Cadastro de Empresa", MessageBoxPDV.Botoes.Ok, "Sim", "Não", "Cancelar");
+                    MessageBoxPDV.Atencao("Por favor, preencha o campo Enquadramento de sua Empresa!", "Cadastro de Empresa", 10, "Sim", "Não", "Cancelar");
                     return null;
                 }
 
@@ -719,7 +725,7 @@ namespace OBTETIX.Imendes.Controle
                 if (string.IsNullOrEmpty((ConfiguracaoSistema.EmpresaSelecionada?.pessoa?.CNPJ_CPF?.ApenasNumero() ?? "").ApenasNumero()))//Verifica para qual cnpj foi emitida e se foi emitida para teste
                     return null;
                 var content = new StringContent(JsonConvert.SerializeObject(PrepararObjetoEnviar(produtos)), Encoding.UTF8, "application/json");
-                var url = "http://consultatributos.com.br:8080/api/v1/public/RegrasFiscais";//metodo post, enviar envio
+                var url = _URLApi + "RegrasFiscais";//metodo post, enviar envio
                 var result = Client?.PostAsync(url, content).Result;
                 if (TelaEspera.Cancelado == true)
                     return null;

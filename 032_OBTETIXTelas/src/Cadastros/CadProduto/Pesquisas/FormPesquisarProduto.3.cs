@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Enumeracao;
 using OBTETIX.Model.ModelNoBD.ProdutoNoDB;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.Produto.ModelNoDB;

@@ -330,7 +330,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
 				{
 					// The registration form gets the same list instance, and GerarGrade rebinds it
 					// afterwards so new variants appear.
-					FormCadastroGrade formCadastroGrade = new FormCadastroGrade(_gradeDoProduto, _produtoSelecionado, null, null, criando: true);
+					FormCadastroGrade formCadastroGrade = new FormCadastroGrade(_gradeDoProduto, _produtoSelecionado, null, null);
 					formCadastroGrade.ShowDialog();
 					GerarGrade();
 				}

@@ -306,6 +306,11 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             ExForm.Abrir(new CadastroFabricante(true), this);
         }
 
+        private void buttonCadastrarLocalizacao_Click(object sender, EventArgs e)
+        {
+            ExForm.Abrir(new FormCadastroProdutoLocalizacao(true), this);
+        }
+
         private void buttonUnidade_Click(object sender, EventArgs e)
         {
             ExForm.Abrir(new Cadastros.Unidade.CadastrodeUnidade(), this);
@@ -313,7 +318,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             comboBoxUnidade.ValueMember = "Descricao";
             comboBoxUnidade.DisplayMember = "Descricao";
         }
-        List<ProdutoImposto> impostos = new List<ProdutoImposto>();
         private void FormRepasseProdutoLayout_Load(object sender, EventArgs e)
         {
             comboBoxUnidade.DataSource = new ProdutoUnidade().Get();

@@ -12,10 +12,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses;
 
 public partial class FormRepasseProdutoLayout : Form
 {
-    private List<ProdutoImposto> impostos;
-    private ToggleSwitch toggleSwitchIntegracao;
 
-    public List<dynamic> _regrasDeImposto;
 
     /// <summary>
     /// Applies one incoming record to the target store: prices, promotion, stock movement and tax
@@ -47,7 +44,7 @@ public partial class FormRepasseProdutoLayout : Form
             if (p.PrecoPromocao > 0 && p.PrecoPromocao < p.PrecoVenda)
             {
                 var alterar = true;
-                var promocoes = new PromocaoModel.PromocaoItens().GetidProduto(produto.IdProduto, true, ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, false);
+                var promocoes = new Model.PromocaoModel.PromocaoItens().GetidProduto(produto.IdProduto, true, ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, false);
                 if (promocoes?.Count > 0)
                 {
                     // A new entry is skipped only when every field matches at least one existing
@@ -67,7 +64,7 @@ public partial class FormRepasseProdutoLayout : Form
                 }
 
                 if (alterar)
-                    new PromocaoModel.PromocaoItens
+                    new Model.PromocaoModel.PromocaoItens
                     {
                         DataCadastro = DateTime.Now,
                         PrecoVenda = p.PrecoVenda,

@@ -2,15 +2,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using OBTETIX.AlertaFiscal;
-using OBTETIX.Clients.Integracao;
 using OBTETIX.Configuracao;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.ControleDeAcesso;
 using OBTETIX.Dialogos;
 using OBTETIX.Estilo;
-using OBTETIX.Estruturas;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Model.Filial;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
@@ -18,9 +15,6 @@ using OBTETIX.Model.Repasse.Produto;
 using OBTETIX.Model.ModelRepasse;
 using OBTETIX.NFeUtil;
 using OBTETIX.PicPay;
-using OBTETIX.PicPay.Estruturas;
-using OBTETIX.PicPay.Retorno;
-using OBTETIX.Reservado;
 using OBTETIX.Telas.Cadastros.PessoaEmpresa;
 using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
@@ -33,8 +27,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using OBTETIX.Relatorio.Relatorios;
-using OBTETIX.App.Util.Classes;
 using DevExpress.XtraEditors.Repository;
 using OBTETIX.Model.PromocaoModel;
 using static OBTETIX.Valida.ValidaEAN;
@@ -64,8 +56,14 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
         private List<string> _listaLinhaErro = new List<string>();
         private List<string> _listaEan = new List<string>();
         private List<object> _listaEanInvalido = new List<object>();
-        public List<object> _regrasDeImposto = new List<object>();
+        public List<dynamic> _regrasDeImposto = new List<dynamic>();
         private bool _obrigarCest = true;
+        /// <summary>
+        /// NCMs whose products must carry a CEST, and NCMs whose products must have none. No part
+        /// holds these tables, so both start empty and the import adjusts no CEST by NCM.
+        /// </summary>
+        private readonly List<string> ListaNCMsCest = new List<string>();
+        private readonly List<string> ListaNCMsSemCest = new List<string>();
         private ProdutoUnidade _unidadeSelecionada;
         public ProdutoLocalizacao _localizacaoSelecionada { get; private set; }
         public Promocao PromocaoRepasse { get; private set; }

@@ -15,11 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using OBTETIX.Model.Configuracao;
-using OBTETIX.Util.Enum;
-using OBTETIX.Util.Utils;
 using OBTETIX.Valida;
-using OBTETIX.AcertoFiscal.Contratos;
-using OBTETIX.Apis.Utils;
 
 namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
 {

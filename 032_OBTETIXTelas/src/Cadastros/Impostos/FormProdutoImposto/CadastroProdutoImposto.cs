@@ -13,16 +13,12 @@ using NFe.Classes.Informacoes.Detalhe.Tributacao.Federal.Tipos;
 using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Dialogos;
-using OBTETIX.Enumerador;
 using OBTETIX.ErroProvider;
 using OBTETIX.Estilo;
-using OBTETIX.Model.Administracao;
 using OBTETIX.Model.ModelNoBD;
-using OBTETIX.Model.ModelView;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.Impostos.CFOP;
-using OBTETIX.Telas.Cadastros.Impostos.Simples;
 using OBTETIX.Util.Extendidos;
 
 namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto

@@ -13,7 +13,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa
     public partial class FormPesquisarImposto : Form
     {
         ProdutoImposto _produtoimposto;
-        public ModelNoBD.ProdutoImpostoSelecionado ImpostoSelecionado;
+        public Model.ModelNoBD.ProdutoImpostoSelecionado ImpostoSelecionado;
         public List<ProdutoImposto> _imposto;
         bool PodeSelecionar;
         public FormPesquisarImposto(List<ProdutoImposto> imposto = null)
@@ -132,7 +132,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa
                     }
                     if (ImpostoSelecionado == null)
                     {
-                        ImpostoSelecionado = new ModelNoBD.ProdutoImpostoSelecionado();
+                        ImpostoSelecionado = new Model.ModelNoBD.ProdutoImpostoSelecionado();
                     }
                     // ImpostoSelecionado is reused when it already exists, so a caller that set it
                     // before showing the dialog gets its own instance refilled by Get with the

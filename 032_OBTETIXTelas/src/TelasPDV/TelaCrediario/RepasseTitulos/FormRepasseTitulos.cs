@@ -14,32 +14,13 @@ using OBTETIX.Relatorio;
 using OBTETIX.AlertaFiscal;
 using OBTETIX.Util;
 using OBTETIX.AcertoFiscal;
-using OBTETIX.CaixaUtil;
 
-using OBTETIX.Model.Queries;
 using OBTETIX.Model.Venda;
-using OBTETIX.Model.Venda.Entidade;
-using OBTETIX.Model.Fiscal;
-using OBTETIX.Model.Fiscal.NFe;
-using OBTETIX.Model.Fiscal.Entidade;
 using OBTETIX.Model.Pessoa;
-using OBTETIX.Model.Pessoa.Entidade;
 using OBTETIX.Model.Financeiro;
-using OBTETIX.Model.Financeiro.Tef;
-using OBTETIX.Model.Caixa;
-using OBTETIX.Model.Venda.Entidade.Malha;
-using OBTETIX.Model.ECommerce;
-using OBTETIX.Model.ECommerce.Entidade;
-using OBTETIX.Model.Cosmos;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Audittar;
-using OBTETIX.Model.Caixa.Entidade;
 
-using OBTETIX.TelaPrincipal;
 using OBTETIX.TelaEspera;
-using OBTETIX.Telas.TelasPDV.TelaVenda.TelaPagamento.TelaPagamentoPOS;
-using OBTETIX.Telas.TelasPDV.TelaCaixa.TelaEscolhaFormaPagamento.Tef;
-using OBTETIX.ImpressaoDocumento.VendaDocumento.CupomVenda;
 
 namespace OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos
 {
@@ -165,10 +146,10 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos
                 Model.Financeiro.Caixa _caixa = ValidarCaixa.ValidarCaixaAberto();
                 // The wait screen has no close button, so the user cannot dismiss it while the
                 // import is still running.
-                TelaEspera.TelaEspera.Exibir(mensagem: "Repassando títulos...", descricao: "Por favor, aguarde...", mostrarClose: false);
+                TelaEspera.TelaEspera.Exibir(mensagem: "Repassando títulos...", descricao: "Por favor, aguarde...", exibirBtnCancel: false);
                 Model.Repasse.Vendas_Trade.VendasTrade.RepasseTrade.Iniciar(_arquivoTitulos, _arquivoItens, _caixa.idCaixa, _caixa.idUsuario, _caixa.idEmpresa);
                 TelaEspera.TelaEspera.Fechar();
-                MessageBoxPDV.Sucesso(mensagem: "Repasse concluído!", tempoFechamentoSegundos: 10);
+                MessageBoxPDV.Sucesso(Mensagem: "Repasse concluído!");
                 // The form closes after a successful import, so the same pair of files cannot be
                 // sent a second time from this screen.
                 Close();
@@ -192,19 +173,19 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos
                 decimal _qtdVendas = new Vendas().Contar();
                 if (_qtdVendas > 0)
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Não é possível efetuar o repasse pois já existem vendas no banco de dados!", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Não é possível efetuar o repasse pois já existem vendas no banco de dados!");
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(_arquivoTitulos))
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Selecione o arquivo de títulos", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Selecione o arquivo de títulos");
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(_arquivoItens))
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Selecione o arquivo de itens", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Selecione o arquivo de itens");
                     return false;
                 }
 
@@ -214,14 +195,14 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos
                 bool _arquivoTituloValido = Model.Repasse.Vendas_Trade.VendasTradeUtil.ValidarArquivo(_arquivoTitulos, 7);
                 if (!_arquivoTituloValido)
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Arquivo de títulos inválido!", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Arquivo de títulos inválido!");
                     return false;
                 }
 
                 bool _arquivoItensValido = Model.Repasse.Vendas_Trade.VendasTradeUtil.ValidarArquivo(_arquivoItens, 6);
                 if ((!string.IsNullOrEmpty(_arquivoItens)) && (!_arquivoItensValido))
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Arquivo de itens inválido!", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Arquivo de itens inválido!");
                     return false;
                 }
 
@@ -231,14 +212,14 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos
                 decimal _qtdClientesRepassados = (new PessoaCliente()).Contar();
                 if (_qtdClientesRepassados <= 0)
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Antes de continuar é necessário efetuar o REPASSE DE CLIENTES!", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Antes de continuar é necessário efetuar o REPASSE DE CLIENTES!");
                     return false;
                 }
 
                 decimal _qtdProdutosRepassados = (new Produto()).Contar();
                 if (_qtdProdutosRepassados <= 0)
                 {
-                    MessageBoxPDV.Atencao(mensagem: "Antes de continuar é necessário efetuar o REPASSE DE PRODUTOS!", tempoFechamentoSegundos: 10);
+                    MessageBoxPDV.Atencao(Mensagem: "Antes de continuar é necessário efetuar o REPASSE DE PRODUTOS!");
                     return false;
                 }
 

@@ -310,11 +310,11 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
                                 CNPJ = retDistDFeInt.ResNFe.CNPJ,
                                 versao = retDistDFeInt?.ResNFe?.versao.ToString(),
                                 CPF = retDistDFeInt.ResNFe.CPF,
-                                dhEmi = retDistDFeInt.ResNFe.dhEmi,
+                                dhEmi = retDistDFeInt.ResNFe.dhEmi.DateTime,
                                 Protocolo = (long)retDistDFeInt.ResNFe.nProt,
                                 IE = retDistDFeInt.ResNFe.IE,
                                 digVal = retDistDFeInt.ResNFe.digVal,
-                                dhRecbto = retDistDFeInt.ResNFe.dhRecbto,
+                                dhRecbto = retDistDFeInt.ResNFe.dhRecbto.DateTime,
                                 UltNSu = consultarChave?.Retorno?.loteDistDFeInt?.FirstOrDefault()?.NSU ?? 0
                             };
                         }
