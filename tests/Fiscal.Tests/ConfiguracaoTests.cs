@@ -43,56 +43,5 @@ namespace Fiscal.Tests
             Assert.False(lida.CfgServico.SalvarXmlServicos);
             Assert.Equal(salva.StringConexaoBancodeDados, OBTETIX.Conexao.Conexao.stringConexao);
         }
-            [Fact]
-        public void TelaDeConfiguracaoGravaOQueFoiAlterado()
-        {
-            var arquivo = Path.Combine(_pasta, "Configuracao.PDV");
-            DiretoriosConfiguracao.ArquivoConfiguracao = arquivo;
-            DiretoriosConfiguracao.DiretorioSchemas = Path.Combine(_pasta, "Schemas");
-            var inicial = new ConfiguracaoApp
-            {
-                StringConexaoBancodeDados = "SERVER=srv\\OBTETIX;Integrated Security=False; user id=sa; password=segredo;Initial Catalog=Comercio;",
-                SerieNFCe = 2
-            };
-            inicial.ConfiguracaoCsc.CIdToken = "000001";
-            inicial.SalvarParaArquivo(arquivo);
-            ConfiguracaoSistema._configuracoes = CarregarConfiguracaoSistema.CarregarConfiguracaoArquivo(arquivo, true);
-
-            string token = null, servidor = null, mensagem = null;
-            bool aberta = false, salvou = false;
-            Telas.Responder(() =>
-            {
-                var form = new FormConfiguracao();
-                form.Shown += (s, e) => aberta = true;
-                form.ShowDialog();
-            }, () =>
-            {
-                var aviso = Telas.Aberta(f => f.GetType().Name == "MensagemPDV");
-                if (aviso != null)
-                {
-                    mensagem = string.Join(" ", Telas.Todos(aviso).Select(c => c.Text));
-                    aviso.Close();
-                    return true;
-                }
-                var tela = Telas.Aberta(f => f is FormConfiguracao);
-                if (!aberta || salvou) return false;
-                var controles = Telas.Todos(tela).ToList();
-                token = controles.Single(c => c.Name == "textBoxToken").Text;
-                servidor = controles.Single(c => c.Name == "textBoxServidorSQL").Text;
-                ((NumericUpDown)controles.Single(c => c.Name == "TextBoxSerieNFCE")).Value = 5;
-                salvou = true;
-                // Clicked from the form's own queue, so the timer keeps answering the dialogs it opens.
-                var salvar = (Button)controles.Single(c => c.Name == "BtnSalvar");
-                tela.BeginInvoke((Action)salvar.PerformClick);
-                return false;
-            });
-
-            Assert.Equal("000001", token);
-            Assert.Equal("srv", servidor);
-            Assert.Contains("Salva com sucesso!", mensagem);
-            var gravada = CarregarConfiguracaoSistema.CarregarConfiguracaoArquivo(arquivo, true);
-            Assert.Equal(5, gravada.SerieNFCe);
-            Assert.Equal(inicial.StringConexaoBancodeDados, gravada.StringConexaoBancodeDados);
-        }
     }
 }

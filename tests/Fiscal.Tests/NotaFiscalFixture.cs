@@ -43,7 +43,7 @@ namespace Fiscal.Tests
         {
             Directory.CreateDirectory(Pasta);
             var pfx = Path.Combine(Pasta, "certificado.pfx");
-            Executar("makecert", $"-r -n \"CN=EMPRESA TESTE LTDA:{Cnpj}\" -sky exchange -p12 \"{pfx}\" 1234");
+            Executar("makecert", $"-r -# 7340033 -n \"CN=EMPRESA TESTE LTDA:{Cnpj}\" -sky exchange -p12 \"{pfx}\" 1234");
             Executar("certmgr", $"-add -c -p 1234 My \"{pfx}\"");
             _serial = new X509Certificate2(pfx, "1234").SerialNumber;
 

@@ -8,27 +8,49 @@ using Xunit;
 namespace Fiscal.Tests
 {
     /// <summary>
-    /// Screens and dialogs as the program shows them (under Xvfb), on an STA thread of their own;
-    /// responder is called on every tick of a timer until it returns true.
+    /// Screens and dialogs as the program shows them (under Xvfb), on one window thread kept for all
+    /// the tests, as the program has one; responder is called on every tick of a timer on that
+    /// thread until it returns true.
     /// </summary>
     internal static class Telas
     {
+        private static readonly Control Janela = Iniciar();
+
+        private static Control Iniciar()
+        {
+            Control janela = null;
+            var pronta = new ManualResetEventSlim(false);
+            var thread = new Thread(() =>
+            {
+                janela = new Control();
+                janela.CreateControl();
+                pronta.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            pronta.Wait();
+            return janela;
+        }
+
         public static IEnumerable<Control> Todos(Control pai) =>
             pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
 
-        public static Form Aberta(Func<Form, bool> filtro) =>
-            Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && filtro(f));
+        public static Form Aberta(Func<Form, bool> filtro)
+        {
+            try { return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && filtro(f)); }
+            catch (InvalidOperationException) { return null; } // a wait screen opened or closed meanwhile: the next tick looks again
+        }
 
         public static void Responder(Action mostrar, Func<bool> responder)
         {
             Exception erro = null;
-            var thread = new Thread(() =>
+            var fim = new ManualResetEventSlim(false);
+            Janela.BeginInvoke(new Action(() =>
             {
                 try
                 {
-                    // Gives this thread its message queue before the timer joins it (Mono keeps a
-                    // timer in the queue of the thread that first used the display otherwise).
-                    Application.DoEvents();
                     using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                     {
                         timer.Tick += (s, e) =>
@@ -50,12 +72,11 @@ namespace Fiscal.Tests
                     }
                 }
                 catch (Exception ex) { erro = erro ?? ex; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "a tela não foi respondida");
-            Console.WriteLine("DBG depois: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Visible + ":" + f.IsHandleCreated)));
+                fim.Set();
+            }));
+            Assert.True(fim.Wait(TimeSpan.FromSeconds(60)), "a tela não foi respondida");
             if (erro != null) throw erro;
         }
     }
+
 }
