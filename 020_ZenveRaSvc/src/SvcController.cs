@@ -13,7 +13,7 @@ namespace ZenveRa.Svc
 {
     /// <summary>
     /// Runs the main service work: either watches spreadsheets or polls on a schedule, and always
-    /// starts two online workers.
+    /// starts the online worker (AtualizadorOnlineSR).
     /// </summary>
     public class SvcController
     {
@@ -47,7 +47,6 @@ namespace ZenveRa.Svc
         private bool Cancelar = false;
         private AutoResetEvent mStop = new AutoResetEvent(false);
         private Thread mWorker;
-        private Thread mWorkerOnline;
         private Thread mWorkerSignalR;
 
         public void Iniciar()
@@ -68,10 +67,8 @@ namespace ZenveRa.Svc
                 this.mWorker.Start();
             }
 
-            // The online workers have no stop of their own; as background threads they end with
+            // The online worker has no stop of its own; as a background thread it ends with
             // the service's process.
-            this.mWorkerOnline = new Thread(DoWorkOnline) { IsBackground = true };
-            this.mWorkerOnline.Start();
             this.mWorkerSignalR = new Thread(DoWorkSignalR) { IsBackground = true };
             this.mWorkerSignalR.Start();
         }
@@ -107,6 +104,8 @@ namespace ZenveRa.Svc
             }
         }
 
+        // Not started: the domain has no AtualizadorOnline (the online worker before AtualizadorOnlineSR,
+        // whose Iniciar ran for the service's life); DoWorkSignalR starts its successor.
         public void DoWorkOnline(object arg)
         {
             try
