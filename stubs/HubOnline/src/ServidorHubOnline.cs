@@ -15,7 +15,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -120,7 +119,10 @@ namespace HubOnline
                         string corpo;
                         using (var leitor = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                             corpo = leitor.ReadToEnd();
-                        EscreverJson(ctx, Invocado(JObject.Parse(HttpUtility.ParseQueryString(corpo)["data"])));
+                        // The form's one field, data=<the call in JSON>. (System.Web's HttpUtility would, under
+                        // Mono, take over the settings of an AppDomain that isn't the program's own.)
+                        string dados = corpo.Split('&').First(x => x.StartsWith("data=")).Substring(5);
+                        EscreverJson(ctx, Invocado(JObject.Parse(WebUtility.UrlDecode(dados))));
                         break;
                     case "abort":
                         if (q["connectionToken"] != null && _conexoes.TryRemove(q["connectionToken"], out var fechada))
