@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 using HubOnline;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -46,9 +45,10 @@ namespace Agente.Tests
 
             using (new ServidorHubOnline(pastaHub, Pastas.Url("UrlHubOnline"), Pastas.Url("UrlConsultaCs")))
             {
-                // As FrmOnline and ZenveRa's service start it: Iniciar returns once connected.
-                var online = new AtualizadorOnlineSR(pastaAgente);
-                Assert.True(Task.Run(() => online.Iniciar()).Wait(TimeSpan.FromSeconds(60)), "o agente não se conectou ao hub");
+                // As FrmOnline and ZenveRa's service start it, on a thread of its own: Iniciar returns once connected.
+                var online = new Thread(new AtualizadorOnlineSR(pastaAgente).Iniciar) { IsBackground = true };
+                online.Start();
+                Assert.True(online.Join(TimeSpan.FromSeconds(60)), "o agente não se conectou ao hub");
 
                 var consulta = new { Sgbd = "Postgre", Query = "select loja, sum(valor) as total, count(*) as vendas from venda_online_teste group by loja order by loja" };
                 File.WriteAllText(Path.Combine(pastaHub, "consulta1.ReceiveOperacao"), JsonConvert.SerializeObject(new { Operacao = "csobj", Dados = JsonConvert.SerializeObject(consulta) }));
