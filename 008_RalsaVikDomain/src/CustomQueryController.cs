@@ -1433,7 +1433,7 @@ namespace RalsaVik.Domain
 
         private bool AutorizarCsOnline(string chave)
         {
-            var url = IntegracaoUteis.GetUrl("UrlConsultaCs", "https://www.portal.example/Integracao/ConsultaCs") + "?chave=" + chave;
+            var url = "https://www.portal.example/Integracao/ConsultaCs?chave=" + chave;
             WebRequest request = WebRequest.Create(url);
             request.Timeout = 6000;
             request.Method = "GET";

@@ -41,9 +41,8 @@ namespace Agente.Tests
             string pastaAgente = Pastas.Nova();
             ConfiguracaoHelper.Save(new DadosConfiguracao { Chave = "chave-online-teste", Servidor = servidor, Usuario = usuario, Senha = senha, Db = db, Alias = "estacao-online" }, pastaAgente);
             string pastaHub = Pastas.Nova();
-            File.WriteAllText(Path.Combine(pastaHub, "ConsultaCs.txt"), "chave-online-teste\n");
 
-            using (new ServidorHubOnline(pastaHub, Pastas.Url("UrlHubOnline"), Pastas.Url("UrlConsultaCs")))
+            using (new ServidorHubOnline(pastaHub, Pastas.Url("UrlHubOnline")))
             {
                 // As FrmOnline and ZenveRa's service start it, on a thread of its own: Iniciar returns once connected.
                 var online = new Thread(new AtualizadorOnlineSR(pastaAgente).Iniciar) { IsBackground = true };

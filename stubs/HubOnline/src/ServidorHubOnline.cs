@@ -1,12 +1,11 @@
 // Stands in for the maker's online server, which can't be had here: the SignalR 2 hub "mainHub" that
-// commands the agents (AtualizadorOnlineSR), and the portal's check (ConsultaCs) that a key may run the
-// online queries. SignalR 2's server packages are not served here, so it speaks the protocol that the
-// agent's SignalR 2 client uses (negotiate, server-sent events, start, send, abort) on HttpListener.
+// commands the agents (AtualizadorOnlineSR). SignalR 2's server packages are not served here, so it
+// speaks the protocol that the agent's SignalR 2 client uses (negotiate, server-sent events, start,
+// send, abort) on HttpListener.
 // In its folder, each file <nome>.ReceiveOperacao (an operation in JSON: Operacao, Dados, Outros) is
 // handed to the agents connected, and each <nome>.GetState (an operation id) asks them for that
 // operation's state; every answer that comes back (SendOperacaoBack, SendStateBack) is added, one JSON
-// line each, to <nome>.SendOperacaoBack or <nome>.SendStateBack beside it. ConsultaCs answers True for
-// the keys listed in <pasta>/ConsultaCs.txt, one a line.
+// line each, to <nome>.SendOperacaoBack or <nome>.SendStateBack beside it.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -33,7 +32,6 @@ namespace HubOnline
 
         private readonly string _pasta;
         private readonly string _caminhoHub;
-        private readonly string _caminhoConsultaCs;
         private readonly HttpListener _listener = new HttpListener();
         private readonly ConcurrentDictionary<string, Conexao> _conexoes = new ConcurrentDictionary<string, Conexao>();
         private readonly HashSet<string> _entregues = new HashSet<string>();
@@ -49,16 +47,13 @@ namespace HubOnline
             public long UltimaMensagem;
         }
 
-        public ServidorHubOnline(string pasta, string urlHub, string urlConsultaCs)
+        public ServidorHubOnline(string pasta, string urlHub)
         {
             _pasta = pasta;
             Directory.CreateDirectory(pasta);
             var hub = new Uri(urlHub.TrimEnd('/') + "/signalr/");
-            var consultaCs = new Uri(urlConsultaCs);
             _caminhoHub = hub.AbsolutePath;
-            _caminhoConsultaCs = consultaCs.AbsolutePath.TrimEnd('/');
             _listener.Prefixes.Add($"{hub.Scheme}://{hub.Host}:{hub.Port}{_caminhoHub}");
-            _listener.Prefixes.Add($"{consultaCs.Scheme}://{consultaCs.Host}:{consultaCs.Port}{_caminhoConsultaCs}/");
             _listener.Start();
             new Thread(Atender) { IsBackground = true }.Start();
             _timer = new Timer(_ => Ciclo(), null, 1000, 1000);
@@ -80,11 +75,6 @@ namespace HubOnline
             string caminho = ctx.Request.Url.AbsolutePath;
             try
             {
-                if (caminho.TrimEnd('/') == _caminhoConsultaCs)
-                {
-                    Escrever(ctx, 200, ConsultaCsAutorizada(q["chave"]) ? "True" : "False", "text/plain");
-                    return;
-                }
                 switch (caminho.Substring(_caminhoHub.Length).Trim('/'))
                 {
                     case "negotiate":
@@ -256,12 +246,6 @@ namespace HubOnline
                     Console.WriteLine("Entregue: " + Path.GetFileName(arquivo) + " a " + string.Join(", ", conectadas.Select(x => x.Estacao)));
                 }
             }
-        }
-
-        private bool ConsultaCsAutorizada(string chave)
-        {
-            string arquivo = Path.Combine(_pasta, "ConsultaCs.txt");
-            return !string.IsNullOrEmpty(chave) && File.Exists(arquivo) && File.ReadAllLines(arquivo).Any(x => x.Trim() == chave);
         }
 
         private static string Cursor(Conexao conexao) => (++conexao.UltimaMensagem).ToString();
