@@ -90,7 +90,7 @@ namespace SqlServer
             }
             catch (Exception ex)
             {
-                if (!(ex is IOException || ex is ObjectDisposedException)) Console.Error.WriteLine("SqlServer: " + ex);
+                if (!(ex is IOException || ex is ObjectDisposedException || ex is ThreadAbortException)) Console.Error.WriteLine("SqlServer: " + ex);
                 _c.Fechar();
             }
         }
@@ -178,6 +178,7 @@ namespace SqlServer
             else if (m.Tipo == 3) Rpc(l);
             else if (m.Tipo == 14) Transacao(l);
             else throw new IOException("TDS packet type " + m.Tipo);
+            if (!_atencao) _e.Descarregar(true);
         }
 
         /// <summary>RPC: one or more calls (separated by 0xFF/0x80), each of sp_executesql or a procedure by name.</summary>
@@ -198,7 +199,6 @@ namespace SqlServer
                 {
                     Erro(ex);
                     _e.Done(0xFE, 2, 0, 0);
-                    _e.Descarregar(true);
                     return;
                 }
                 if (!l.Fim) l.Byte();
@@ -220,12 +220,11 @@ namespace SqlServer
                 else Responder(lote, parametros, true, l.Fim);
                 if (_atencao) return;
             }
-            _e.Descarregar(true);
         }
 
         /// <summary>
         /// Runs a batch and writes its answer: per statement its columns and rows, then DONE (DONEINPROC in an
-        /// RPC) with the row count; an error ends the batch after what came before it.
+        /// RPC, closed by DONEPROC) with the row count; an error ends the batch after what came before it.
         /// </summary>
         private void Responder(string lote, IList<ParametroSql> parametros, bool rpc, bool ultimo)
         {
@@ -273,7 +272,6 @@ namespace SqlServer
             }
             else if (falha != null) _e.Done(0xFD, 2, 0, 0);
             else if (!algum) _e.Done(0xFD, 0, 0, 0);
-            if (ultimo) _e.Descarregar(true);
         }
 
         private void Escrever(ResultadoSql r)
@@ -309,7 +307,7 @@ namespace SqlServer
             try
             {
                 if (tipo == 5) l.Byte();
-                string nome = l.BVarChar();
+                string nome = l.Ucs2(l.Byte());                    // length in bytes here
                 if (nome.Length == 0) nome = null;
                 if (tipo == 5) s.IniciarTransacao(nome);
                 else if (tipo == 7) s.ConfirmarTransacao(nome);
@@ -325,7 +323,6 @@ namespace SqlServer
                 InformarMudancas(tipo == 8);
                 _e.Done(0xFD, 2, 0, 0);
             }
-            _e.Descarregar(true);
         }
 
         /// <summary>

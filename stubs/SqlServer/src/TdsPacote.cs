@@ -156,7 +156,7 @@ namespace SqlServer
             int carga = _tamanhoPacote() - 8, total = (int)_buf.Length, p = 0;
             byte[] dados = _buf.GetBuffer();
             for (; total - p > carga; p += carga) EnviarPacote(dados, p, carga, false);
-            if (fim) { EnviarPacote(dados, p, total - p, true); p = total; }
+            if (fim && total > p) { EnviarPacote(dados, p, total - p, true); p = total; }
             var resto = new MemoryStream();
             resto.Write(dados, p, total - p);
             _buf = resto;

@@ -34,7 +34,9 @@ namespace SqlServer
             new Thread(Aceitar) { IsBackground = true }.Start();
             try
             {
-                var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
+                var udp = new UdpClient(AddressFamily.InterNetwork);
+                udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                udp.Client.Bind(new IPEndPoint(IPAddress.Loopback, 1434));
                 new Thread(() => ResponderNavegador(udp)) { IsBackground = true }.Start();
                 Navegador = true;
             }
