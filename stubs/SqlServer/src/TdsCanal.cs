@@ -103,7 +103,7 @@ namespace SqlServer
                 if (d[i] == 4) mars = d[d[i + 1] << 8 | d[i + 2]];
             var opcoes = new[]
             {
-                new byte[] { 14, 0, 0x03, 0xE8, 0, 0 }, // VERSION 14.0.1000
+                new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }, // VERSION 15.0.2000
                 new byte[] { 2 },                       // ENCRYPTION: ENCRYPT_NOT_SUP
                 new byte[] { 0 },                       // INSTOPT
                 new byte[] { mars },                    // MARS (option 4; 3 is THREADID, not sent)
@@ -152,7 +152,7 @@ namespace SqlServer
             _e.Byte(1);
             _e.Bytes(new byte[] { 0x74, 0, 0, 4 });                 // TDS 7.4
             _e.BVarChar("Microsoft SQL Server");
-            _e.Bytes(new byte[] { 14, 0, 0x03, 0xE8 });             // 14.0.1000
+            _e.Bytes(new byte[] { 15, 0, 0x07, 0xD0 });             // 15.0.2000 (SQL Server 2019)
             _e.Fechar(p);
             int tamanho = Math.Max(512, Math.Min(32767, BitConverter.ToInt32(d, 8)));
             _e.EnvChange(4, tamanho.ToString(), _c.TamanhoPacote.ToString());

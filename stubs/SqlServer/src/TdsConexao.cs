@@ -23,7 +23,7 @@ namespace SqlServer
         public ISessaoSql Sessao;
         /// <summary>Held while a request runs: the TDS sessions take turns on the one ISessaoSql.</summary>
         public readonly object Execucao = new object();
-        public TdsCanal Executando;
+        public volatile TdsCanal Executando;
         public int TamanhoPacote = 4096;
         // What the client was last told: database, transaction open, its descriptor.
         public string BancoInformado;

@@ -66,7 +66,7 @@ namespace SqlServer
                 if (pedido.Length == 0 || (pedido[0] != 3 && pedido[0] != 4)) continue;
                 string instancia = pedido[0] == 4 ? Encoding.ASCII.GetString(pedido, 1, pedido.Length - 1).TrimEnd('\0') : "MSSQLSERVER";
                 var dados = Encoding.ASCII.GetBytes("ServerName;" + NomeServidor + ";InstanceName;" + instancia +
-                                                   ";IsClustered;No;Version;14.0.1000.169;tcp;" + _porta + ";;");
+                                                   ";IsClustered;No;Version;15.0.2000.5;tcp;" + _porta + ";;");
                 var resposta = new byte[dados.Length + 3];
                 resposta[0] = 5;
                 resposta[1] = (byte)dados.Length;
