@@ -214,7 +214,7 @@ namespace SqlServer
                     lote = null;
                 if (lote == null)
                 {
-                    Erro(new ErroSql(2812, "Could not find stored procedure 'sp_" + id + "'."));
+                    Erro(new ErroSql(2812, "Could not find stored procedure with id " + id + "."));
                     _e.Done(0xFE, l.Fim ? 2 : 3, 0, 0);
                 }
                 else Responder(lote, parametros, true, l.Fim);
