@@ -155,6 +155,44 @@ DO $$ BEGIN
     CREATE OPERATOR compat.<> (LEFTARG = boolean, RIGHTARG = int, FUNCTION = compat.bit_diferente);
 EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
+-- T-SQL converts text to the number it is compared with, and a number or date to text for LIKE.
+DO $$ DECLARE t text; o text; f text; BEGIN
+    FOREACH t IN ARRAY ARRAY['integer', 'bigint', 'numeric'] LOOP
+        FOREACH o IN ARRAY ARRAY['=', '<>', '<', '>', '<=', '>='] LOOP
+            f := 'comparar_' || t || '_' || md5(o);
+            EXECUTE format('CREATE OR REPLACE FUNCTION compat.%I(public.citext, %s) RETURNS boolean LANGUAGE sql IMMUTABLE AS %L',
+                f, t, 'SELECT $1::text::numeric ' || o || ' $2');
+            BEGIN
+                EXECUTE format('CREATE OPERATOR compat.%s (LEFTARG = public.citext, RIGHTARG = %s, FUNCTION = compat.%I)', o, t, f);
+            EXCEPTION WHEN duplicate_function THEN NULL; END;
+        END LOOP;
+    END LOOP;
+    FOREACH t IN ARRAY ARRAY['integer', 'bigint', 'numeric', 'timestamp'] LOOP
+        EXECUTE format('CREATE OR REPLACE FUNCTION compat.%I(%s, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS %L', 'like_' || t, t, 'SELECT $1::text ILIKE $2');
+        EXECUTE format('CREATE OR REPLACE FUNCTION compat.%I(%s, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS %L', 'not_like_' || t, t, 'SELECT $1::text NOT ILIKE $2');
+        BEGIN
+            EXECUTE format('CREATE OPERATOR compat.~~ (LEFTARG = %s, RIGHTARG = text, FUNCTION = compat.%I)', t, 'like_' || t);
+            EXECUTE format('CREATE OPERATOR compat.!~~ (LEFTARG = %s, RIGHTARG = text, FUNCTION = compat.%I)', t, 'not_like_' || t);
+        EXCEPTION WHEN duplicate_function THEN NULL; END;
+    END LOOP;
+END $$;
+-- ISNULL takes the type of its first argument (text stays text); TRY_CAST/TRY_CONVERT/TRY_PARSE give NULL on failure.
+CREATE OR REPLACE FUNCTION compat.isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
+CREATE OR REPLACE FUNCTION compat.isnull(public.citext, text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::public.citext)';
+CREATE OR REPLACE FUNCTION compat.isnull(public.citext, numeric) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::text::public.citext)';
+CREATE OR REPLACE FUNCTION compat.isnull(timestamp, text) RETURNS timestamp LANGUAGE sql IMMUTABLE AS
+    'SELECT coalesce($1, CASE WHEN trim($2) = '''' THEN timestamp ''1900-01-01'' ELSE $2::timestamp END)';
+CREATE OR REPLACE FUNCTION compat.isnull(integer, text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, coalesce(nullif(trim($2), ''''), ''0'')::integer)';
+CREATE OR REPLACE FUNCTION compat.isnull(bigint, text) RETURNS bigint LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, coalesce(nullif(trim($2), ''''), ''0'')::bigint)';
+CREATE OR REPLACE FUNCTION compat.isnull(numeric, text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, coalesce(nullif(trim($2), ''''), ''0'')::numeric)';
+CREATE OR REPLACE FUNCTION compat.tentar(valor text, modelo anyelement) RETURNS anyelement LANGUAGE plpgsql IMMUTABLE AS $f$
+DECLARE resultado modelo%TYPE;
+BEGIN
+    EXECUTE format('SELECT %L::%s', trim(valor), pg_typeof(modelo)) INTO resultado;
+    RETURN resultado;
+EXCEPTION WHEN others THEN RETURN NULL;
+END $f$;
+
 -- FORMAT(value, .NET format), as far as the program uses it: N<d>, F<d>, C, date patterns.
 CREATE OR REPLACE FUNCTION compat.sql_format(numeric, text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS $f$
     SELECT CASE WHEN $2 ~* '^[NF][0-9]*$' THEN

@@ -38,6 +38,17 @@ namespace SqlServer
         public long LinhasUltima { get; private set; }
         public int UltimoErro { get; private set; }
         public ErroSql ErroCapturado { get; private set; }
+        public int StatusFetch { get; private set; } = -1;
+
+        /// <summary>A cursor: its query, and once open, its rows and the next one to fetch.</summary>
+        class Cursor
+        {
+            public SelectStatement Consulta;
+            public List<object[]> Linhas;
+            public int Proxima;
+        }
+
+        readonly Dictionary<string, Cursor> _cursores = new Dictionary<string, Cursor>(StringComparer.OrdinalIgnoreCase);
 
         internal SessaoPostgres(FabricaSessaoPostgres fabrica, string banco)
         {
@@ -254,6 +265,32 @@ namespace SqlServer
                     }
                     break;
                 case SetVariableStatement s: Atribuir(s, l); break;
+                case DeclareCursorStatement d: _cursores[d.Name.Value] = new Cursor { Consulta = d.CursorDefinition.Select }; break;
+                case OpenCursorStatement o:
+                {
+                    var cursor = AcharCursor(o.Cursor);
+                    var t = NovoTradutor(l);
+                    cursor.Linhas = Consultar(t.Traduzir(cursor.Consulta), t, null, l).Linhas;
+                    cursor.Proxima = 0;
+                    break;
+                }
+                case FetchCursorStatement f:
+                {
+                    var cursor = AcharCursor(f.Cursor);
+                    if (cursor.Linhas == null) throw new ErroSql(16917, "Cursor is not open.");
+                    if (cursor.Proxima >= cursor.Linhas.Count) { StatusFetch = -1; break; }
+                    var linha = cursor.Linhas[cursor.Proxima++];
+                    for (int i = 0; i < f.IntoVariables.Count && i < linha.Length; i++)
+                    {
+                        if (!l.Variaveis.TryGetValue(f.IntoVariables[i].Name, out var v))
+                            throw new ErroSql(137, $"Must declare the scalar variable \"{f.IntoVariables[i].Name}\".", 15, 2);
+                        v.Valor = v.Tipo.Valor(linha[i]);
+                    }
+                    StatusFetch = 0;
+                    break;
+                }
+                case CloseCursorStatement c: AcharCursor(c.Cursor).Linhas = null; break;
+                case DeallocateCursorStatement d: _cursores.Remove(d.Cursor.Name.Value); break;
                 case PrintStatement _: break;
                 case RaiseErrorStatement r:
                     var severidade = Convert.ToInt32(Avaliar(r.SecondParameter, TipoColuna.De("int"), l));
@@ -325,6 +362,13 @@ namespace SqlServer
                 default:
                     throw new ErroSql(50000, $"This T-SQL statement is not supported by the SQL Server stand-in: {st.GetType().Name}.");
             }
+        }
+
+        Cursor AcharCursor(CursorId id)
+        {
+            if (!_cursores.TryGetValue(id.Name.Value, out var c))
+                throw new ErroSql(16916, $"A cursor with the name '{id.Name.Value}' does not exist.");
+            return c;
         }
 
         string NomeTransacao(IdentifierOrValueExpression nome, Lote l)

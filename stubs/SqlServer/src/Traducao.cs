@@ -150,7 +150,9 @@ namespace SqlServer
         {
             switch (valor)
             {
-                case null: case DBNull _: return "NULL";
+                case null: case DBNull _:
+                    // A NULL of a number or date keeps its type (ISNULL(@n, 0) stays a number); text stays untyped.
+                    return tipo == null || tipo.EhTexto || tipo.Nome == "uniqueidentifier" || tipo.Pg() == "bytea" ? "NULL" : $"CAST(NULL AS {tipo.Pg()})";
                 case string s: return Literal(s);
                 case bool b: return b ? "1" : "0";
                 case byte[] bytes:
@@ -182,7 +184,7 @@ namespace SqlServer
                 case "@@SPID": return "pg_backend_pid()";
                 case "@@VERSION": return Literal("Microsoft SQL Server 2019 (stand-in on PostgreSQL)");
                 case "@@SERVERNAME": return Literal(Environment.MachineName);
-                case "@@FETCH_STATUS": return "-1";
+                case "@@FETCH_STATUS": return _sessao.StatusFetch.ToString(CultureInfo.InvariantCulture);
                 case "@@DATEFIRST": return "7";
                 case "@@LANGUAGE": return "'us_english'";
                 case "@@NESTLEVEL": case "@@OPTIONS": return "0";
@@ -278,10 +280,16 @@ namespace SqlServer
                     Trocar(c, () => Conversao(c.Parameter, c.DataType, c.Style, c.Collation));
                     break;
                 case TryCastCall c:
-                    Trocar(c, () => Conversao(c.Parameter, c.DataType, null, c.Collation));
+                    Trocar(c, () => Tentar(c.Parameter, c.DataType));
                     break;
                 case TryConvertCall c:
-                    Trocar(c, () => Conversao(c.Parameter, c.DataType, c.Style, c.Collation));
+                    Trocar(c, () => Tentar(c.Parameter, c.DataType));
+                    break;
+                case TryParseCall c:
+                    Trocar(c, () => Tentar(c.StringValue, c.DataType));
+                    break;
+                case ParseCall c:
+                    Trocar(c, () => Conversao(c.StringValue, c.DataType, null, null));
                     break;
                 case ExistsPredicate e:
                     // The fragment leaves out its EXISTS keyword: the keyword goes with the subquery.
@@ -411,7 +419,7 @@ namespace SqlServer
             }
             switch (nome.ToUpperInvariant())
             {
-                case "ISNULL": return Chamada("coalesce", args);
+                case "ISNULL": return Chamada("compat.isnull", args);
                 case "GETDATE": case "SYSDATETIME": return "compat.getdate()";
                 case "GETUTCDATE": case "SYSUTCDATETIME": return "compat.getutcdate()";
                 case "NEWID": return "gen_random_uuid()";
@@ -450,6 +458,10 @@ namespace SqlServer
         }
 
         // ---- CAST and CONVERT ----
+
+        /// <summary>TRY_CAST, TRY_CONVERT, TRY_PARSE: NULL when the value doesn't convert.</summary>
+        string Tentar(ScalarExpression valor, DataTypeReference tipo) =>
+            $"compat.tentar(CAST({Texto(valor)} AS text), CAST(NULL AS {TipoColuna.De(tipo, 30).Pg()}))";
 
         static readonly HashSet<int> EstilosIso = new HashSet<int> { 20, 21, 23, 120, 121, 126, 127 };
 
