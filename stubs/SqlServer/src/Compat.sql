@@ -520,7 +520,7 @@ BEGIN
     ELSE
         t := (CASE WHEN n >= 3 AND p[1] <> '' THEN quote_ident(lower(p[1])) || '.' ELSE '' END || quote_ident(lower(p[n])))::regclass;
         EXECUTE format('ALTER TABLE %s RENAME TO %I', t, lower(novo));
-        EXECUTE format('COMMENT ON TABLE %s IS %L', t, novo);
+        EXECUTE format('COMMENT ON %s %s IS %L', CASE (SELECT relkind FROM pg_class WHERE oid = t) WHEN 'v' THEN 'VIEW' ELSE 'TABLE' END, t, novo);
     END IF;
 END $f$;
 CREATE OR REPLACE FUNCTION compat.acertar_identidade(tabela text) RETURNS void LANGUAGE plpgsql AS $f$

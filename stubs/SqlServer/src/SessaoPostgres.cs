@@ -331,9 +331,7 @@ namespace SqlServer
                     break;
                 case CreateIndexStatement c: Definir(NovoTradutor(l).CriarIndice(c), l, c.Name.Value, "INDEX"); break;
                 case DropIndexStatement d: Definir(NovoTradutor(l).ApagarIndice(d), l, null); break;
-                case CreateOrAlterViewStatement v: Definir(NovoTradutor(l).CriarVisao(v, true), l, v.SchemaObjectName.BaseIdentifier.Value); break;
-                case AlterViewStatement v: Definir(NovoTradutor(l).CriarVisao(v, true), l, v.SchemaObjectName.BaseIdentifier.Value); break;
-                case CreateViewStatement v: Definir(NovoTradutor(l).CriarVisao(v, false), l, v.SchemaObjectName.BaseIdentifier.Value); break;
+                case ViewStatementBody v: CriarVisao(v, l); break;
                 case DropViewStatement d:
                     Definir(new List<string> { $"DROP VIEW {(d.IsIfExists ? "IF EXISTS " : "")}{string.Join(", ", d.Objects.Select(o => NovoTradutor(l).Tabela(o)))}" }, l, null);
                     break;
@@ -357,7 +355,7 @@ namespace SqlServer
                 case SetOnOffStatement _: case AlterDatabaseStatement _: case AlterTableConstraintModificationStatement _:
                 case AlterTableSetStatement _: case DbccStatement _: case CreateLoginStatement _: case AlterLoginStatement _: case DropLoginStatement _:
                 case CreateUserStatement _: case AlterUserStatement _: case DropUserStatement _: case SecurityStatement _: case AlterServerConfigurationStatement _:
-                case CheckpointStatement _: case UpdateStatisticsStatement _: case AlterIndexStatement _: case WaitForStatement _:
+                case CheckpointStatement _: case ReconfigureStatement _: case UpdateStatisticsStatement _: case AlterIndexStatement _: case WaitForStatement _:
                     break;
                 default:
                     throw new ErroSql(50000, $"This T-SQL statement is not supported by the SQL Server stand-in: {st.GetType().Name}.");
@@ -424,6 +422,15 @@ namespace SqlServer
             }
         }
 
+        /// <summary>CREATE/ALTER VIEW, then the original names and SQL Server types of its columns.</summary>
+        void CriarVisao(ViewStatementBody v, Lote l)
+        {
+            var t = NovoTradutor(l);
+            Definir(t.CriarVisao(v, !(v is CreateViewStatement)), l, v.SchemaObjectName.BaseIdentifier.Value);
+            var nomes = v.Columns.Count > 0 ? v.Columns.Select(c => c.Value).ToList() : Tradutor.NomesDaConsulta(v.SelectStatement.QueryExpression);
+            Comentar(t.Tabela(v.SchemaObjectName), v.SchemaObjectName.BaseIdentifier.Value, t.Texto(v.SelectStatement), nomes, t, "VIEW");
+        }
+
         bool Condicao(BooleanExpression predicado, Lote l)
         {
             var t = NovoTradutor(l);
@@ -467,7 +474,7 @@ namespace SqlServer
                 var sql = t.SelectInto(s);
                 var n = Rodar(sql, t.Parametros, new ContextoErro { Tradutor = t, Banco = Banco, Objeto = s.Into.BaseIdentifier.Value },
                     c => { c.ExecuteNonQuery(); return (int)c.Statements[0].Rows; });
-                Comentar(t.Tabela(s.Into), s.Into.BaseIdentifier.Value, Tradutor.NomesDaConsulta(s.QueryExpression), t);
+                Comentar(t.Tabela(s.Into), s.Into.BaseIdentifier.Value, t.Texto(s), Tradutor.NomesDaConsulta(s.QueryExpression), t);
                 LinhasUltima = n;
                 l.Resultados.Add(new ResultadoSql { LinhasAfetadas = n });
                 return;
@@ -518,15 +525,18 @@ namespace SqlServer
         }
 
         /// <summary>The comments of a table that SELECT INTO made: its name and its columns' names and types.</summary>
-        void Comentar(string tabela, string nome, List<string> nomes, Tradutor t)
+        void Comentar(string tabela, string nome, string consulta, List<string> nomes, Tradutor t, string tipoObjeto = "TABLE")
         {
             var nomesPg = new List<string>();
             var tipos = new List<TipoColuna>();
             ResultadoSql r;
-            using (var cmd = new NpgsqlCommand($"SELECT * FROM {tabela} LIMIT 0", _con))
-            using (var leitor = cmd.ExecuteReader())
-                r = Resultados.Ler(leitor, _con, _fabrica, nomes, t.Grafias, nomesPg, tipos);
-            var comandos = new List<string> { $"COMMENT ON TABLE {tabela} IS {Tradutor.Literal(nome)}" };
+            using (var cmd = new NpgsqlCommand(consulta, _con))
+            {
+                cmd.Parameters.AddRange(t.Parametros.Select(p => p.Clone()).ToArray());
+                using (var leitor = cmd.ExecuteReader(System.Data.CommandBehavior.SchemaOnly))
+                    r = Resultados.Ler(leitor, _con, _fabrica, nomes, t.Grafias, nomesPg, tipos);
+            }
+            var comandos = new List<string> { $"COMMENT ON {tipoObjeto} {tabela} IS {Tradutor.Literal(nome)}" };
             for (int i = 0; i < nomesPg.Count; i++)
             {
                 var tipo = tipos[i].Escala < 0 ? new TipoColuna { Nome = "decimal", Precisao = 38, Escala = 10 } : tipos[i];

@@ -100,7 +100,8 @@ namespace SqlServer
         public string Insert(InsertStatement st)
         {
             Preparar(st);
-            return Texto(st) + Retorno(st.InsertSpecification.OutputClause);
+            var retorno = Retorno(st.InsertSpecification.OutputClause);
+            return Texto(st) + retorno;
         }
 
         /// <summary>OUTPUT INSERTED.x, DELETED.y: RETURNING x, y at the end of the statement.</summary>
@@ -370,11 +371,6 @@ namespace SqlServer
             var comandos = new List<string>();
             if (substituir) comandos.Add($"DROP VIEW IF EXISTS {tabela}");
             comandos.Add($"CREATE VIEW {tabela}{colunas} AS {Texto(st.SelectStatement)}");
-            comandos.Add(ComentarTabela(tabela, st.SchemaObjectName.BaseIdentifier.Value));
-            var nomes = st.Columns.Count > 0 ? st.Columns.Select(c => c.Value).ToList() : NomesDaConsulta(st.SelectStatement.QueryExpression);
-            if (nomes != null && !nomes.Contains(null))
-                foreach (var n in nomes.Where(n => n != "").Distinct(StringComparer.OrdinalIgnoreCase))
-                    comandos.Add($"COMMENT ON COLUMN {tabela}.{Q(n)} IS {Literal(n + "|")}");
             return comandos;
         }
 
