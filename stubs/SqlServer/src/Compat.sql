@@ -308,7 +308,7 @@ LANGUAGE sql STABLE AS $f$
     SELECT c.nome_padrao::public.citext, c.padrao_id, NULL, 1, c.object_id, 'D'::public.citext, 'DEFAULT_CONSTRAINT', localtimestamp, localtimestamp, false
     FROM compat.colunas($1) c WHERE c.padrao_id IS NOT NULL
     UNION ALL
-    SELECT p.proname::public.citext, p.oid::int, NULL, 1, 0, (CASE p.prokind WHEN 'p' THEN 'P' ELSE 'FN' END)::public.citext,
+    SELECT compat.nome(obj_description(p.oid, 'pg_proc'), p.proname)::public.citext, p.oid::int, NULL, 1, 0, (CASE p.prokind WHEN 'p' THEN 'P' ELSE 'FN' END)::public.citext,
            CASE p.prokind WHEN 'p' THEN 'SQL_STORED_PROCEDURE' ELSE 'SQL_SCALAR_FUNCTION' END, localtimestamp, localtimestamp, false
     FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = compat.esquema($1)
 $f$;
@@ -441,7 +441,8 @@ $f$;
 CREATE OR REPLACE FUNCTION compat.information_schema_routines(banco text DEFAULT NULL) RETURNS TABLE (specific_catalog text, specific_schema text, specific_name public.citext,
     routine_catalog text, routine_schema text, routine_name public.citext, routine_type text)
 LANGUAGE sql STABLE AS $f$
-    SELECT compat.banco(n.nspname), 'dbo', p.proname::public.citext, compat.banco(n.nspname), 'dbo', p.proname::public.citext,
+    SELECT compat.banco(n.nspname), 'dbo', compat.nome(obj_description(p.oid, 'pg_proc'), p.proname)::public.citext, compat.banco(n.nspname), 'dbo',
+           compat.nome(obj_description(p.oid, 'pg_proc'), p.proname)::public.citext,
            CASE p.prokind WHEN 'p' THEN 'PROCEDURE' ELSE 'FUNCTION' END
     FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = compat.esquema($1)
 $f$;

@@ -415,7 +415,8 @@ namespace SqlServer
             if (!(st.ReturnType is ScalarFunctionReturnType retorno) || st.StatementList == null)
                 throw new ErroSql(50000, "Only scalar functions with a BEGIN ... END body are supported here.");
             _rotina = true;
-            var parametros = st.Parameters.Select(p => Q("_" + p.VariableName.Value.TrimStart('@')) + " " + TipoColuna.De(p.DataType).Pg()).ToList();
+            var tipos = st.Parameters.Select(p => TipoColuna.De(p.DataType).Pg()).ToList();
+            var parametros = st.Parameters.Select((p, i) => Q("_" + p.VariableName.Value.TrimStart('@')) + " " + tipos[i]).ToList();
             var declaracoes = new List<string>();
             var corpo = new System.Text.StringBuilder();
             foreach (var s in st.StatementList.Statements) Corpo(s, corpo, declaracoes);
@@ -424,6 +425,7 @@ namespace SqlServer
             if (substituir) comandos.Add($"DROP FUNCTION IF EXISTS {nome}");
             comandos.Add($"CREATE FUNCTION {nome}({string.Join(", ", parametros)}) RETURNS {TipoColuna.De(retorno.DataType).Pg()} LANGUAGE plpgsql AS $corpo$\n"
                 + (declaracoes.Count > 0 ? "DECLARE\n" + string.Concat(declaracoes.Select(d => d + ";\n")) : "") + "BEGIN\n" + corpo + "END\n$corpo$");
+            comandos.Add($"COMMENT ON FUNCTION {nome}({string.Join(", ", tipos)}) IS {Literal(st.Name.BaseIdentifier.Value)}");
             return comandos;
         }
 
