@@ -98,6 +98,9 @@ CREATE OR REPLACE FUNCTION compat.sql_datetime(text, int) RETURNS timestamp LANG
                 WHEN $2 IN (6, 106) THEN to_timestamp($1, 'DD Mon YYYY HH24:MI:SS')::timestamp
                 ELSE trim($1)::timestamp END $f$;
 
+CREATE OR REPLACE FUNCTION compat.sem_acento(text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS
+    'SELECT translate($1, ''ÁÀÂÃÄáàâãäÉÈÊËéèêëÍÌÎÏíìîïÓÒÔÕÖóòôõöÚÙÛÜúùûüÇçÑñ'', ''AAAAAaaaaaEEEEeeeeIIIIiiiiOOOOOoooooUUUUuuuuCcNn'')::public.citext';
+
 -- Dates: GETDATE, DATEADD, DATEDIFF, DATEPART, DATENAME, YEAR/MONTH/DAY, EOMONTH, datetime + number (days).
 CREATE OR REPLACE FUNCTION compat.getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp(3)';
 CREATE OR REPLACE FUNCTION compat.getutcdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT (statement_timestamp() AT TIME ZONE ''UTC'')::timestamp(3)';

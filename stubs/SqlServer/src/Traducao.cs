@@ -267,6 +267,11 @@ namespace SqlServer
                 case GlobalVariableExpression g:
                     Trocar(g, () => Global(g.Name));
                     break;
+                case LikePredicate k when SemAcento(k.FirstExpression) || SemAcento(k.SecondExpression):
+                    // COLLATE ..._AI: the comparison ignores accents.
+                    Trocar(k, () => $"compat.sem_acento({Texto(k.FirstExpression)}){(k.NotDefined ? " NOT" : "")} LIKE compat.sem_acento({Texto(k.SecondExpression)})"
+                        + (k.EscapeExpression != null ? " ESCAPE " + Texto(k.EscapeExpression) : ""));
+                    break;
                 case PrimaryExpression p when p.Collation != null:
                     Trocar(p.Collation, () => "");
                     break;
@@ -339,6 +344,9 @@ namespace SqlServer
                     break;
             }
         }
+
+        static bool SemAcento(ScalarExpression e) =>
+            e is PrimaryExpression p && p.Collation != null && p.Collation.Value.IndexOf("_AI", StringComparison.OrdinalIgnoreCase) >= 0;
 
         void RegistrarConsulta(QuerySpecification q)
         {
