@@ -279,10 +279,10 @@ namespace SqlServer
                     Trocar(f, () => Funcao(f));
                     break;
                 case CastCall c:
-                    Trocar(c, () => Conversao(c.Parameter, c.DataType, null, c.Collation));
+                    Trocar(c, () => Conversao(c.Parameter, c.DataType, null));
                     break;
                 case ConvertCall c:
-                    Trocar(c, () => Conversao(c.Parameter, c.DataType, c.Style, c.Collation));
+                    Trocar(c, () => Conversao(c.Parameter, c.DataType, c.Style));
                     break;
                 case TryCastCall c:
                     Trocar(c, () => Tentar(c.Parameter, c.DataType));
@@ -294,13 +294,19 @@ namespace SqlServer
                     Trocar(c, () => Tentar(c.StringValue, c.DataType));
                     break;
                 case ParseCall c:
-                    Trocar(c, () => Conversao(c.StringValue, c.DataType, null, null));
+                    Trocar(c, () => Conversao(c.StringValue, c.DataType, null));
                     break;
                 case ExistsPredicate e:
                     // The fragment leaves out its EXISTS keyword: the keyword goes with the subquery.
                     int exists = Anterior(e.FirstTokenIndex);
                     if (exists >= 0 && _tokens[exists].TokenType == TSqlTokenType.Exists) Trocar(exists, exists, () => "");
                     Trocar(e, () => "EXISTS " + Texto(e.Subquery));
+                    break;
+                case LeftFunctionCall c:
+                    Trocar(c, () => $"CAST(left({string.Join(", ", c.Parameters.Select(Texto))}) AS public.citext)");
+                    break;
+                case RightFunctionCall c:
+                    Trocar(c, () => $"CAST(right({string.Join(", ", c.Parameters.Select(Texto))}) AS public.citext)");
                     break;
                 case IIfCall c:
                     Trocar(c, () => $"(CASE WHEN {Texto(c.Predicate)} THEN {Texto(c.ThenExpression)} ELSE {Texto(c.ElseExpression)} END)");
@@ -410,6 +416,12 @@ namespace SqlServer
             "ident_current", "object_id", "col_length", "db_name", "db_id", "year", "month", "day", "getdate", "getutcdate",
         };
 
+        /// <summary>Text functions whose result stays case-insensitive, as text under SQL Server's collation.</summary>
+        static readonly HashSet<string> Textuais = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "ltrim", "rtrim", "trim", "replace", "substring", "concat", "reverse", "upper", "lower",
+        };
+
         string Funcao(FunctionCall f)
         {
             var nome = f.FunctionName.Value;
@@ -462,6 +474,7 @@ namespace SqlServer
                 case "ERROR_PROCEDURE": return "NULL";
             }
             if (DoCompat.Contains(nome)) return Chamada("compat." + nome.ToLowerInvariant(), args);
+            if (Textuais.Contains(nome)) return $"CAST({Chamada(nome.ToLowerInvariant(), args)} AS public.citext)";
             return Chamada(nome.ToLowerInvariant(), args);
         }
 
@@ -473,33 +486,17 @@ namespace SqlServer
 
         static readonly HashSet<int> EstilosIso = new HashSet<int> { 20, 21, 23, 120, 121, 126, 127 };
 
-        string Conversao(ScalarExpression valor, DataTypeReference tipoRef, ScalarExpression estilo, Identifier colacao)
+        /// <summary>CAST and CONVERT; CONVERT's style reads dates from text or writes them as text in that style.</summary>
+        string Conversao(ScalarExpression valor, DataTypeReference tipoRef, ScalarExpression estilo)
         {
             var tipo = TipoColuna.De(tipoRef, 30);
             var v = Texto(valor);
-            var est = estilo == null ? null : Texto(estilo).Trim();
-            int.TryParse(est, out int numeroEstilo);
-            switch (tipo.Nome)
+            if (estilo != null && int.TryParse(Texto(estilo).Trim(), out int n))
             {
-                case "int": return $"compat.sql_int({v})";
-                case "bigint": return $"compat.sql_bigint({v})";
-                case "smallint": case "tinyint": return $"compat.sql_smallint({v})";
-                case "bit": return $"compat.sql_bit({v})";
-                case "uniqueidentifier": return $"compat.sql_uuid({v})";
-                case "datetime": case "datetime2": case "smalldatetime": case "date":
-                    var pg = tipo.Pg();
-                    if (est != null && !EstilosIso.Contains(numeroEstilo) && numeroEstilo != 0)
-                        return $"CAST(compat.sql_datetime({v}, {est}) AS {pg})";
-                    return $"CAST({v} AS {pg})";
+                if ((tipo.Pg() == "timestamp" || tipo.Pg() == "date") && n != 0 && !EstilosIso.Contains(n)) v = $"compat.sql_datetime({v}, {n})";
+                else if (tipo.EhTexto) v = $"compat.sql_convert({v}, {n})";
             }
-            if (tipo.EhTexto)
-            {
-                var tamanho = tipo.Tamanho == null || tipo.Tamanho < 0 ? "NULL" : tipo.Tamanho.ToString();
-                if (est != null && numeroEstilo != 0 || est == "0")
-                    return $"compat.sql_varchar(compat.sql_convert({v}, {est}), {tamanho})";
-                return $"compat.sql_varchar({v}, {tamanho})";
-            }
-            return $"CAST({v} AS {tipo.Pg()})";
+            return Converter(v, tipo);
         }
     }
 }

@@ -108,7 +108,6 @@ namespace SqlServer
         string Retorno(OutputClause o)
         {
             if (o == null) return "";
-            int ini = o.FirstTokenIndex;
             Trocar(o, () => "");
             foreach (var c in o.SelectColumns)
                 Preparar(c);
