@@ -84,10 +84,10 @@ namespace SqlServer
                         Executar(st, contexto);
             }
             catch (Retornar) { }
-            catch (ErroSql e)
+            catch (Exception e) when (e is ErroSql || !(e is Interromper || e is Continuar))
             {
-                erro = e;
-                UltimoErro = e.Numero;
+                erro = e as ErroSql ?? new ErroSql(50000, e.Message, 16, 1, e);
+                UltimoErro = erro.Numero;
             }
             foreach (var p in parametros ?? new ParametroSql[0])
                 if (p.Saida && contexto.Variaveis.TryGetValue(p.Nome.StartsWith("@") ? p.Nome : "@" + p.Nome, out var v))
@@ -154,6 +154,8 @@ namespace SqlServer
                 Comando("ROLLBACK");
             }
             Comando("DISCARD TEMP");
+            _cursores.Clear();
+            ErroCapturado = null;
             Usar(_bancoLogin, 911);
         }
 
@@ -582,14 +584,12 @@ namespace SqlServer
                 if (ponto) Comando("RELEASE SAVEPOINT compat_instrucao");
                 return r;
             }
-            catch (PostgresException e)
+            catch (Exception e)
             {
-                if (ponto) Comando("ROLLBACK TO SAVEPOINT compat_instrucao");
-                throw ErrosPostgres.Mapear(e, contexto ?? new ContextoErro { Banco = Banco }, _con);
-            }
-            catch (NpgsqlException e)
-            {
-                throw new ErroSql(50000, e.Message, 20, 1, e);
+                if (ponto && _con.State == System.Data.ConnectionState.Open) Comando("ROLLBACK TO SAVEPOINT compat_instrucao");
+                if (e is PostgresException pg) throw ErrosPostgres.Mapear(pg, contexto ?? new ContextoErro { Banco = Banco }, _con);
+                if (e is ErroSql) throw;
+                throw new ErroSql(50000, e.Message, (byte)(e is NpgsqlException ? 20 : 16), 1, e);
             }
         }
     }
