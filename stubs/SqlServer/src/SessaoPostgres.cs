@@ -561,8 +561,13 @@ namespace SqlServer
 
         internal void Comando(string sql)
         {
-            using (var cmd = new NpgsqlCommand(sql, _con))
-                cmd.ExecuteNonQuery();
+            try
+            {
+                using (var cmd = new NpgsqlCommand(sql, _con))
+                    cmd.ExecuteNonQuery();
+            }
+            catch (PostgresException e) { throw ErrosPostgres.Mapear(e, new ContextoErro { Banco = Banco }, _con); }
+            catch (NpgsqlException e) { throw new ErroSql(50000, e.Message, 20, 1, e); }
         }
 
         /// <summary>Runs one translated statement; inside a transaction, within a savepoint that a failure rolls back to.</summary>
@@ -586,7 +591,9 @@ namespace SqlServer
             }
             catch (Exception e)
             {
-                if (ponto && _con.State == System.Data.ConnectionState.Open) Comando("ROLLBACK TO SAVEPOINT compat_instrucao");
+                if (ponto && _con.State == System.Data.ConnectionState.Open)
+                    try { Comando("ROLLBACK TO SAVEPOINT compat_instrucao"); }
+                    catch (ErroSql) { }
                 if (e is PostgresException pg) throw ErrosPostgres.Mapear(pg, contexto ?? new ContextoErro { Banco = Banco }, _con);
                 if (e is ErroSql) throw;
                 throw new ErroSql(50000, e.Message, (byte)(e is NpgsqlException ? 20 : 16), 1, e);
