@@ -22,6 +22,7 @@ namespace SqlServer
                 con.Open();
                 using (var cmd = new NpgsqlCommand(script, con))
                     cmd.ExecuteNonQuery();
+                con.ReloadTypes();
                 using (var cmd = new NpgsqlCommand("SELECT 'public.citext'::regtype::oid", con))
                     OidCitext = (uint)cmd.ExecuteScalar();
             }

@@ -49,7 +49,7 @@ namespace SqlServer
 
         /// <summary>Reads every row (the reader is closed after), then names and types the columns.</summary>
         public static ResultadoSql Ler(NpgsqlDataReader r, NpgsqlConnection con, FabricaSessaoPostgres fabrica, List<string> nomes,
-            Dictionary<string, string> grafias, List<string> nomesPg = null, List<TipoColuna> tiposLidos = null)
+            Dictionary<string, string> grafias, List<string> nomesPg = null, List<TipoColuna> tiposLidos = null, List<TipoColuna> declarados = null)
         {
             var campos = r.FieldCount > 0 ? Campos(r) : new List<Campo>();
             var linhas = new List<object[]>();
@@ -68,9 +68,11 @@ namespace SqlServer
                 var f = campos[i];
                 var (nomeCatalogo, tipoCatalogo) = f.TabelaOid != 0 && f.Coluna > 0
                     ? fabrica.Catalogo.Coluna(con, f.TabelaOid, f.Coluna) : (null, null);
-                var tipo = tipoCatalogo != null ? TipoColuna.De(tipoCatalogo) : TipoColuna.DoPg(f.TipoOid, f.Modificador, fabrica.OidCitext);
+                int elemento = Elemento(i, campos.Count, nomes);
+                var tipo = (elemento >= 0 ? declarados?[elemento] : null)
+                    ?? (tipoCatalogo != null ? TipoColuna.De(tipoCatalogo) : TipoColuna.DoPg(f.TipoOid, f.Modificador, fabrica.OidCitext));
                 var coluna = Coluna(tipo, linhas, i);
-                coluna.Nome = Nome(i, campos.Count, nomes, f.Nome, nomeCatalogo, grafias, f.TabelaOid == 0);
+                coluna.Nome = elemento >= 0 ? nomes[elemento] : Nome(f.Nome, nomeCatalogo, grafias, f.TabelaOid == 0);
                 colunas.Add(coluna);
                 nomesPg?.Add(f.Nome);
                 tiposLidos?.Add(tipo);
@@ -93,19 +95,21 @@ namespace SqlServer
             }
         }
 
-        static string Nome(int i, int total, List<string> nomes, string nomePg, string nomeCatalogo, Dictionary<string, string> grafias, bool calculada)
+        /// <summary>The select-list element of a result column, when the query's list says it (-1 inside a *).</summary>
+        static int Elemento(int i, int total, List<string> nomes)
         {
-            if (nomes != null)
-            {
-                int estrela = nomes.IndexOf(null);
-                if (estrela < 0 && nomes.Count == total) return nomes[i];
-                if (estrela >= 0 && nomes.LastIndexOf(null) == estrela)
-                {
-                    int depois = nomes.Count - estrela - 1;
-                    if (i < estrela) return nomes[i];
-                    if (i >= total - depois) return nomes[nomes.Count - (total - i)];
-                }
-            }
+            if (nomes == null) return -1;
+            int estrela = nomes.IndexOf(null);
+            if (estrela < 0) return nomes.Count == total ? i : -1;
+            if (nomes.LastIndexOf(null) != estrela) return -1;
+            int depois = nomes.Count - estrela - 1;
+            if (i < estrela) return i;
+            if (i >= total - depois) return nomes.Count - (total - i);
+            return -1;
+        }
+
+        static string Nome(string nomePg, string nomeCatalogo, Dictionary<string, string> grafias, bool calculada)
+        {
             if (nomeCatalogo != null) return nomeCatalogo;
             if (nomePg == "?column?") return "";
             if (grafias != null && grafias.TryGetValue(nomePg, out var grafia)) return grafia;

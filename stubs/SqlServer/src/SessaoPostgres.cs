@@ -476,7 +476,8 @@ namespace SqlServer
                 var sql = t.SelectInto(s);
                 var n = Rodar(sql, t.Parametros, new ContextoErro { Tradutor = t, Banco = Banco, Objeto = s.Into.BaseIdentifier.Value },
                     c => { c.ExecuteNonQuery(); return (int)c.Statements[0].Rows; });
-                Comentar(t.Tabela(s.Into), s.Into.BaseIdentifier.Value, t.Texto(s), Tradutor.NomesDaConsulta(s.QueryExpression), t);
+                Comentar(t.Tabela(s.Into), s.Into.BaseIdentifier.Value, t.Texto(s), Tradutor.NomesDaConsulta(s.QueryExpression), t,
+                    declarados: Tradutor.TiposDaConsulta(s.QueryExpression));
                 LinhasUltima = n;
                 l.Resultados.Add(new ResultadoSql { LinhasAfetadas = n });
                 return;
@@ -505,7 +506,7 @@ namespace SqlServer
                 LinhasUltima = r.Linhas.Count;
                 return;
             }
-            var resultado = Consultar(t.Traduzir(s), t, Tradutor.NomesDaConsulta(s.QueryExpression), l);
+            var resultado = Consultar(t.Traduzir(s), t, Tradutor.NomesDaConsulta(s.QueryExpression), l, declarados: Tradutor.TiposDaConsulta(s.QueryExpression));
             LinhasUltima = resultado.Linhas.Count;
             l.Resultados.Add(resultado);
         }
@@ -527,7 +528,7 @@ namespace SqlServer
         }
 
         /// <summary>The comments of a table that SELECT INTO made: its name and its columns' names and types.</summary>
-        void Comentar(string tabela, string nome, string consulta, List<string> nomes, Tradutor t, string tipoObjeto = "TABLE")
+        void Comentar(string tabela, string nome, string consulta, List<string> nomes, Tradutor t, string tipoObjeto = "TABLE", List<TipoColuna> declarados = null)
         {
             var nomesPg = new List<string>();
             var tipos = new List<TipoColuna>();
@@ -536,7 +537,7 @@ namespace SqlServer
             {
                 cmd.Parameters.AddRange(t.Parametros.Select(p => p.Clone()).ToArray());
                 using (var leitor = cmd.ExecuteReader(System.Data.CommandBehavior.SchemaOnly))
-                    r = Resultados.Ler(leitor, _con, _fabrica, nomes, t.Grafias, nomesPg, tipos);
+                    r = Resultados.Ler(leitor, _con, _fabrica, nomes, t.Grafias, nomesPg, tipos, declarados);
             }
             var comandos = new List<string> { $"COMMENT ON {tipoObjeto} {tabela} IS {Tradutor.Literal(nome)}" };
             for (int i = 0; i < nomesPg.Count; i++)
@@ -548,12 +549,12 @@ namespace SqlServer
             _fabrica.Catalogo.Limpar();
         }
 
-        ResultadoSql Consultar(string sql, Tradutor t, List<string> nomes, Lote l, ContextoErro contexto = null)
+        ResultadoSql Consultar(string sql, Tradutor t, List<string> nomes, Lote l, ContextoErro contexto = null, List<TipoColuna> declarados = null)
         {
             return Rodar(sql, t.Parametros, contexto ?? new ContextoErro { Tradutor = t, Banco = Banco }, c =>
             {
                 using (var leitor = c.ExecuteReader())
-                    return Resultados.Ler(leitor, _con, _fabrica, nomes, t.Grafias);
+                    return Resultados.Ler(leitor, _con, _fabrica, nomes, t.Grafias, declarados: declarados);
             });
         }
 

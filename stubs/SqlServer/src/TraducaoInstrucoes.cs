@@ -377,15 +377,19 @@ namespace SqlServer
         /// The names SQL Server gives the columns of a query: the alias, else the column's name as the query writes it,
         /// else "" (an expression); null for the columns of a *.
         /// </summary>
-        public static List<string> NomesDaConsulta(QueryExpression q)
+        public static List<string> NomesDaConsulta(QueryExpression q) => Primeira(q) is QuerySpecification s ? Nomes(s.SelectElements) : null;
+
+        /// <summary>The types that the select list declares with CAST/CONVERT (bit, money, varchar(10)...), null elsewhere.</summary>
+        public static List<TipoColuna> TiposDaConsulta(QueryExpression q) =>
+            (Primeira(q) as QuerySpecification)?.SelectElements.Where(e => !(e is SelectSetVariable)).Select(e =>
+                e is SelectScalarExpression s && s.Expression is CastCall c ? TipoColuna.De(c.DataType, 30)
+                : e is SelectScalarExpression s2 && s2.Expression is ConvertCall v ? TipoColuna.De(v.DataType, 30) : null).ToList();
+
+        static QueryExpression Primeira(QueryExpression q)
         {
-            while (!(q is QuerySpecification))
-            {
-                if (q is BinaryQueryExpression b) q = b.FirstQueryExpression;
-                else if (q is QueryParenthesisExpression p) q = p.QueryExpression;
-                else return null;
-            }
-            return Nomes(((QuerySpecification)q).SelectElements);
+            while (q is BinaryQueryExpression || q is QueryParenthesisExpression)
+                q = q is BinaryQueryExpression b ? b.FirstQueryExpression : ((QueryParenthesisExpression)q).QueryExpression;
+            return q;
         }
 
         public static List<string> Nomes(IEnumerable<SelectElement> elementos)
