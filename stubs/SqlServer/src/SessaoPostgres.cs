@@ -575,7 +575,6 @@ namespace SqlServer
         T Rodar<T>(string sql, List<NpgsqlParameter> parametros, ContextoErro contexto, Func<NpgsqlCommand, T> acao)
         {
             bool ponto = EmTransacao;
-            if (Environment.GetEnvironmentVariable("TSQL_DEBUG") != null) Console.Error.WriteLine("PG> " + sql);
             if (ponto) Comando("SAVEPOINT compat_instrucao");
             try
             {

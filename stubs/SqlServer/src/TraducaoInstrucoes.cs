@@ -184,7 +184,11 @@ namespace SqlServer
             return comandos;
         }
 
-        string Coluna(ColumnDefinition c, string tabela, List<string> depois)
+        /// <summary>
+        /// A column's definition. Added to a table with rows (ALTER TABLE ADD), a nullable column with a DEFAULT leaves
+        /// the existing rows NULL as SQL Server does (unless WITH VALUES): the default is set after the column is added.
+        /// </summary>
+        string Coluna(ColumnDefinition c, string tabela, List<string> depois, List<string> padraoDepois = null)
         {
             if (c.DataType == null) throw new ErroSql(50000, "Computed columns are not supported here.");
             var tipo = TipoColuna.De(c.DataType);
@@ -199,10 +203,16 @@ namespace SqlServer
             }
             else sb.Append(pg);
             string nomePadrao = null;
-            if (c.DefaultConstraint != null)
+            var padrao = c.DefaultConstraint ?? c.Constraints.OfType<DefaultConstraintDefinition>().FirstOrDefault();
+            if (padrao != null)
             {
-                sb.Append(" DEFAULT " + Texto(c.DefaultConstraint.Expression));
-                nomePadrao = c.DefaultConstraint.ConstraintIdentifier?.Value;
+                bool nulo = !c.Constraints.OfType<NullableConstraintDefinition>().Any(n => !n.Nullable)
+                            && !c.Constraints.OfType<UniqueConstraintDefinition>().Any(u => u.IsPrimaryKey);
+                if (padraoDepois != null && nulo && !padrao.WithValues)
+                    padraoDepois.Add($"ALTER COLUMN {Q(c.ColumnIdentifier.Value)} SET DEFAULT {Texto(padrao.Expression)}");
+                else
+                    sb.Append(" DEFAULT " + Texto(padrao.Expression));
+                nomePadrao = padrao.ConstraintIdentifier?.Value;
             }
             foreach (var r in c.Constraints)
             {
@@ -216,10 +226,6 @@ namespace SqlServer
                             + (f.ReferencedTableColumns.Count > 0 ? " (" + string.Join(", ", f.ReferencedTableColumns.Select(i => Q(i.Value))) + ")" : "") + Acoes(f));
                         break;
                     case CheckConstraintDefinition k: sb.Append(NomeRestricao(r, tabela, depois) + " CHECK (" + Texto(k.CheckCondition) + ")"); break;
-                    case DefaultConstraintDefinition d:
-                        sb.Append(" DEFAULT " + Texto(d.Expression));
-                        nomePadrao = d.ConstraintIdentifier?.Value;
-                        break;
                 }
             }
             depois.Add(ComentarColuna(tabela, c.ColumnIdentifier.Value, tipo, nomePadrao));
@@ -274,8 +280,9 @@ namespace SqlServer
             var tabela = Tabela(st.SchemaObjectName);
             var depois = new List<string>();
             var partes = new List<string>();
+            var padroes = new List<string>();
             foreach (var c in st.Definition.ColumnDefinitions)
-                partes.Add("ADD COLUMN " + Coluna(c, tabela, depois));
+                partes.Add("ADD COLUMN " + Coluna(c, tabela, depois, padroes));
             bool semVerificar = st.ExistingRowsCheckEnforcement == ConstraintEnforcement.NoCheck;
             foreach (var r in st.Definition.TableConstraints)
             {
@@ -289,6 +296,7 @@ namespace SqlServer
             }
             var comandos = new List<string>();
             if (partes.Count > 0) comandos.Add($"ALTER TABLE {tabela} {string.Join(", ", partes)}");
+            if (padroes.Count > 0) comandos.Add($"ALTER TABLE {tabela} {string.Join(", ", padroes)}");
             comandos.AddRange(depois);
             return comandos;
         }
