@@ -138,7 +138,7 @@ namespace SqlServer
         }
 
         /// <summary>The type of a result column that PostgreSQL computed (no table column behind it).</summary>
-        public static TipoColuna DoPg(uint oid, int modificador, uint oidCitext)
+        public static TipoColuna DoPg(uint oid, int modificador)
         {
             switch (oid)
             {

@@ -9,7 +9,6 @@ namespace SqlServer
     {
         internal string Conexao { get; }
         internal Catalogo Catalogo { get; } = new Catalogo();
-        internal uint OidCitext { get; }
 
         public FabricaSessaoPostgres(string conexao)
         {
@@ -23,8 +22,6 @@ namespace SqlServer
                 using (var cmd = new NpgsqlCommand(script, con))
                     cmd.ExecuteNonQuery();
                 con.ReloadTypes();
-                using (var cmd = new NpgsqlCommand("SELECT 'public.citext'::regtype::oid", con))
-                    OidCitext = (uint)cmd.ExecuteScalar();
             }
         }
 

@@ -70,7 +70,7 @@ namespace SqlServer
                     ? fabrica.Catalogo.Coluna(con, f.TabelaOid, f.Coluna) : (null, null);
                 int elemento = Elemento(i, campos.Count, nomes);
                 var tipo = (elemento >= 0 ? declarados?[elemento] : null)
-                    ?? (tipoCatalogo != null ? TipoColuna.De(tipoCatalogo) : TipoColuna.DoPg(f.TipoOid, f.Modificador, fabrica.OidCitext));
+                    ?? (tipoCatalogo != null ? TipoColuna.De(tipoCatalogo) : TipoColuna.DoPg(f.TipoOid, f.Modificador));
                 var coluna = Coluna(tipo, linhas, i);
                 coluna.Nome = elemento >= 0 ? nomes[elemento] : Nome(f.Nome, nomeCatalogo, grafias, f.TabelaOid == 0);
                 colunas.Add(coluna);
