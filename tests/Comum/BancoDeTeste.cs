@@ -1,12 +1,12 @@
 // The tests' database as the program reaches it: SQL Server's replacement (stubs/SqlServer) started in the
 // test's process on a free port, on a new PostgreSQL database (SQLSERVER_PG as the replacement reads it;
 // the database is named after the test project and the folder it runs from).
+// Its connection string is the one the program's configuration screen saves.
 using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using Npgsql;
-using OBTETIX.Conexao;
 using SqlServer;
 
 namespace Testes.Comum
@@ -18,10 +18,7 @@ namespace Testes.Comum
         /// <summary>The connection string as the configuration screen saves it (server\instance,port).</summary>
         public static string StringConexao { get; private set; }
 
-        /// <summary>
-        /// Starts the replacement once per test run on an empty database and points 011 Conexao at it, as the
-        /// program's start does once the configuration is read.
-        /// </summary>
+        /// <summary>Starts the replacement once per test run, on an empty database.</summary>
         public static string Iniciar()
         {
             lock (_trava)
@@ -48,8 +45,6 @@ namespace Testes.Comum
                 new TdsServidor(new FabricaSessaoPostgres(pg.ConnectionString), porta).Iniciar();
 
                 StringConexao = $"SERVER=127.0.0.1\\OBTETIX,{porta};Integrated Security=False; user id=sa; password=Senha123;Initial Catalog=Comercio;";
-                Conexao.BancoLocal = false;
-                Conexao.stringConexao = StringConexao;
                 return StringConexao;
             }
         }

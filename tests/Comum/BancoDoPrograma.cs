@@ -18,6 +18,9 @@ namespace Testes.Comum
                 if (_criado)
                     return;
                 string stringConexao = BancoDeTeste.Iniciar();
+                // What the start takes from the configuration file (021 CarregarConfiguracaoArquivo).
+                Conexao.BancoLocal = false;
+                Conexao.stringConexao = stringConexao;
                 ConfiguracaoSistema._configuracoes = new ConfiguracaoApp { BancoLocal = false, StringConexaoBancodeDados = stringConexao };
                 new Conexao();
                 Comercio.Util.Util.ValidarBancoExiste("Comercio");

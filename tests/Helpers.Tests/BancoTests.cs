@@ -26,7 +26,7 @@ namespace Helpers.Tests
 
         static BancoTests()
         {
-            BancoDeTeste.Iniciar();
+            Conexao.stringConexao = BancoDeTeste.Iniciar();
             using (var master = new SqlConnection(Conexao.TratarStringConexaoMaster()))
             {
                 master.Execute("CREATE DATABASE [Comercio]");
