@@ -1,0 +1,32 @@
+using System.Linq;
+using OBTETIX.Conexao;
+using OBTETIX.Model;
+using OBTETIX.Model.Configuracao;
+using Testes.Comum;
+using Xunit;
+
+namespace Comercio.Tests
+{
+    /// <summary>
+    /// The start's own routines on an empty database (017 FormPdv's load, up to the licence check), through the
+    /// SQL Server replacement: the company and its version record, the first user logged in, the default records.
+    /// </summary>
+    public class SistemaTests
+    {
+        [Fact]
+        public void PartidaDeixaEmpresaUsuarioECadastrosPadrao()
+        {
+            Sistema.Iniciar();
+            var empresa = ConfiguracaoSistema.EmpresaSelecionada;
+            Assert.Equal(Sistema.Cnpj, empresa.pessoa.CNPJ_CPF);
+            Assert.Equal("RJ", empresa.PessoaEndereco.UF);
+            Assert.Equal(empresa.Empresa.IdEmpresa, new VersaoSistema().Get().Single().idEmpresa);
+            Assert.Equal(Sistema.Login, ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.Login);
+
+            foreach (var tabela in new[] { "Municipios", "Aliquotainterestadual", "FinanceiroMovimentoTipo", "ProdutoEnquadramentoIPI",
+                "ProdutoUnidade", "Banco", "ConfiguracaoGeralSistema", "Acessos", "AcessosPerfilPermitido", "AcessosUsuarios",
+                "FrmPagamento", "CartaoBandeira", "ProdutoCFOP", "ProdutoImposto", "ImpostosIBPT", "PlanoDeContas", "StatusProducao", "Terminais" })
+                Assert.True(Conexao.Query<int>($"SELECT COUNT(*) FROM {tabela}").Single() > 0, tabela);
+        }
+    }
+}
