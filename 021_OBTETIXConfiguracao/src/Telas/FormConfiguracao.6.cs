@@ -636,8 +636,10 @@ namespace OBTETIX.Configuracao.Telas
         private void textBoxToken_Validating(object sender, CancelEventArgs e)
         {
             // The token is left-padded with zeros to six characters, so "12" becomes "000012".
-            // Longer text is left unchanged.
-            textBoxToken.Text = textBoxToken.Text.PadLeft(6, '0');
+            // Longer text is left unchanged, and an empty one (no CSC) stays empty, so that validating the
+            // screen as it closes marks nothing changed.
+            if (textBoxToken.Text.Length > 0)
+                textBoxToken.Text = textBoxToken.Text.PadLeft(6, '0');
         }
 
         private void textBoxSenhaCertificado_TextChanged(object sender, EventArgs e)

@@ -212,17 +212,21 @@ namespace OBTETIX.Configuracao.Telas
 
         private void textBoxHostServico_TextChanged(object sender, EventArgs e)
         {
-            configuracaogeralsistema.HostAPI = textBoxHostServico.Text;
+            // No general settings record yet (a new install): the save reads the control.
+            if (configuracaogeralsistema != null)
+                configuracaogeralsistema.HostAPI = textBoxHostServico.Text;
         }
 
         private void numericUpDownPorta_ValueChanged(object sender, EventArgs e)
         {
-            configuracaogeralsistema.PortaServico = Convert.ToInt64(numericUpDownPorta.Value);
+            if (configuracaogeralsistema != null)
+                configuracaogeralsistema.PortaServico = Convert.ToInt64(numericUpDownPorta.Value);
         }
 
         private void numericUpDownPorta_Validated(object sender, EventArgs e)
         {
-            configuracaogeralsistema.PortaServico = Convert.ToInt64(numericUpDownPorta.Value);
+            if (configuracaogeralsistema != null)
+                configuracaogeralsistema.PortaServico = Convert.ToInt64(numericUpDownPorta.Value);
         }
 
         private void toggleSwitchCondicional_Toggled(object sender, EventArgs e)
