@@ -33,13 +33,19 @@ namespace OBTETIX.TelaEspera
                 }
 
                 var pronta = new ManualResetEventSlim(false);
-                var tela = new FormTelaEspera(mensagem, descricao, exibirBtnCancel);
-                tela.CancelarClicado += (s, e) => Cancelado = true;
-                // Exibir returns once the screen is up, so a Fechar right after it finds it whole.
-                tela.Shown += (s, e) => pronta.Set();
+                FormTelaEspera tela = null;
+                // The screen is made on its own thread too: its moving bar's timer belongs to the thread that
+                // makes it, and must not fire in the caller's message loop.
                 var thread = new Thread(() =>
                 {
-                    try { Application.Run(tela); }
+                    try
+                    {
+                        tela = new FormTelaEspera(mensagem, descricao, exibirBtnCancel);
+                        tela.CancelarClicado += (s, e) => Cancelado = true;
+                        // Exibir returns once the screen is up, so a Fechar right after it finds it whole.
+                        tela.Shown += (s, e) => pronta.Set();
+                        Application.Run(tela);
+                    }
                     catch (Exception) { pronta.Set(); }
                 });
                 thread.IsBackground = true;
