@@ -95,7 +95,8 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
             }
 
             RegistroLicenca registroLicenca = new RegistroLicenca();
-            if (registroLicenca.Get().LiberarSelecionarMei)
+            // With no licence record stored (a new install) MEI is not released.
+            if (registroLicenca.Get()?.LiberarSelecionarMei == true)
             {
                 checkBoxMei.Enabled = true;
             }
