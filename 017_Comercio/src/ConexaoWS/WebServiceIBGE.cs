@@ -1,5 +1,6 @@
 using OBTETIX.Model;
 using System;
+using System.Configuration;
 using System.Net.Http;
 using OBTETIX.Conexao;
 using System.Net.Http.Headers;
@@ -9,6 +10,12 @@ namespace Comercio.ConexaoWS
 {
     public class WebServiceIBGE
     {
+        /// <summary>
+        /// Address of the IBGE lookup: the appSetting UrlIbge of the program's config file, the service's own
+        /// address when absent.
+        /// </summary>
+        private static readonly string _URL = ConfigurationManager.AppSettings["UrlIbge"] ?? "http://ibge.herokuapp.com";
+
         public void BuscarCidadesEstados()
         {
             try
@@ -66,7 +73,7 @@ namespace Comercio.ConexaoWS
                 /** INICALIZAR HTTPCLIENT*/
                 HttpClient _Cliente = new HttpClient()
                 {
-                    BaseAddress = new Uri("http://ibge.herokuapp.com/estado/UF")
+                    BaseAddress = new Uri(_URL + "/estado/UF")
                 }; _Cliente.DefaultRequestHeaders.Accept.Clear();
                 _Cliente.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 // Five-second limit for the state list; the city request allows twenty minutes
@@ -118,7 +125,7 @@ namespace Comercio.ConexaoWS
             {
                 HttpClient _Cliente = new HttpClient()
                 {
-                    BaseAddress = new Uri("http://ibge.herokuapp.com/municipio")
+                    BaseAddress = new Uri(_URL + "/municipio")
                 };
                 _Cliente.DefaultRequestHeaders.Accept.Clear();
                 _Cliente.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
