@@ -1,0 +1,109 @@
+// Stands in for the maker's central server that 014 ApiVelvaTo asks, which can't be had here; it answers the
+// calls of the PDV's start from its folder:
+// - Layout/GetSistema?tipo=<tipo>: the layout <folder>/layouts/<tipo>, sent as the server sends it (a JSON
+//   string of LZ-string Base64); an unknown layout is refused as the server refuses it ({"msg":"Requested
+//   value '<tipo>' was not found."}).
+// - Propaganda/GetSistema: the ads of <folder>/propagandas.json (a JSON list), none without it.
+// - MapaBing/Localizacao?endereco=<address>: the point of the first line "text;latitude;longitude" of
+//   <folder>/localizacoes.txt whose text the address holds, no place found otherwise.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+
+namespace ApiVelvaTo
+{
+    public sealed class ServidorApiVelvaTo : IDisposable
+    {
+        private readonly string _pasta;
+        private readonly HttpListener _listener = new HttpListener();
+
+        public ServidorApiVelvaTo(string pasta, string url)
+        {
+            _pasta = pasta;
+            Directory.CreateDirectory(Path.Combine(pasta, "layouts"));
+            var uri = new Uri(url);
+            _listener.Prefixes.Add($"{uri.Scheme}://{uri.Host}:{uri.Port}/");
+            _listener.Start();
+            new Thread(Escutar) { IsBackground = true }.Start();
+        }
+
+        private void Escutar()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = _listener.GetContext(); } catch (Exception) { return; }
+                ThreadPool.QueueUserWorkItem(_ => Atender(ctx));
+            }
+        }
+
+        private void Atender(HttpListenerContext ctx)
+        {
+            try
+            {
+                string caminho = ctx.Request.Url.AbsolutePath.Trim('/');
+                var consulta = ctx.Request.QueryString;
+                if (caminho.Equals("Layout/GetSistema", StringComparison.OrdinalIgnoreCase))
+                {
+                    string tipo = consulta["tipo"] ?? "";
+                    string arquivo = Path.Combine(_pasta, "layouts", Path.GetFileName(tipo));
+                    Responder(ctx, File.Exists(arquivo) ? File.ReadAllText(arquivo, Encoding.UTF8)
+                        : JsonConvert.SerializeObject(new { msg = $"Requested value '{tipo}' was not found." }));
+                }
+                else if (caminho.Equals("Propaganda/GetSistema", StringComparison.OrdinalIgnoreCase))
+                {
+                    string arquivo = Path.Combine(_pasta, "propagandas.json");
+                    Responder(ctx, File.Exists(arquivo) ? File.ReadAllText(arquivo, Encoding.UTF8) : "[]");
+                }
+                else if (caminho.Equals("MapaBing/Localizacao", StringComparison.OrdinalIgnoreCase))
+                {
+                    string endereco = consulta["endereco"] ?? "";
+                    string arquivo = Path.Combine(_pasta, "localizacoes.txt");
+                    var ponto = (File.Exists(arquivo) ? File.ReadAllLines(arquivo, Encoding.UTF8) : new string[0])
+                        .Select(l => l.Split(';'))
+                        .FirstOrDefault(l => l.Length == 3 && endereco.IndexOf(l[0], StringComparison.OrdinalIgnoreCase) >= 0);
+                    var recursos = ponto == null ? new object[0] : new object[]
+                    {
+                        new { name = ponto[0], point = new { type = "Point", coordinates = new[]
+                        {
+                            double.Parse(ponto[1], CultureInfo.InvariantCulture), double.Parse(ponto[2], CultureInfo.InvariantCulture)
+                        } } }
+                    };
+                    Responder(ctx, JsonConvert.SerializeObject(new
+                    {
+                        statusCode = 200,
+                        resourceSets = new[] { new { estimatedTotal = recursos.Length, resources = recursos } }
+                    }));
+                }
+                else
+                    Responder(ctx, "", 404);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex);
+                Responder(ctx, "", 500);
+            }
+        }
+
+        private static void Responder(HttpListenerContext ctx, string texto, int status = 200)
+        {
+            try
+            {
+                var bytes = Encoding.UTF8.GetBytes(texto);
+                ctx.Response.StatusCode = status;
+                ctx.Response.ContentType = "application/json; charset=utf-8";
+                ctx.Response.ContentLength64 = bytes.Length;
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            }
+            catch (Exception) { }
+        }
+
+        public void Dispose() => _listener.Close();
+    }
+}
