@@ -11,14 +11,6 @@ namespace Comercio.Tests
     /// </summary>
     public class FrmPagamentoUtilTests
     {
-        private static readonly FormaPagamento[] Listadas =
-        {
-            FormaPagamento.fpDinheiro, FormaPagamento.fpCheque, FormaPagamento.fpCartaoCredito, FormaPagamento.fpCartaoDebito,
-            FormaPagamento.fpCreditoLoja, FormaPagamento.fpValeAlimentacao, FormaPagamento.fpValeRefeicao, FormaPagamento.fpValePresente,
-            FormaPagamento.fpValeCombustivel, FormaPagamento.fpDuplicataMercantil, FormaPagamento.fpSemPagamento, FormaPagamento.fpOutro,
-            FormaPagamento.fpBoletoBancario
-        };
-
         [Fact]
         public void DescricaoDaFormaDePagamento()
         {
@@ -34,16 +26,16 @@ namespace Comercio.Tests
         }
 
         [Fact]
-        public void SoAsFormasOutrasComecamInativas()
+        public void CadaFormaDaBibliotecaTemIndicadorESoAsOutrasComecamInativas()
         {
-            foreach (var forma in Listadas)
+            foreach (FormaPagamento forma in Enum.GetValues(typeof(FormaPagamento)))
                 Assert.Equal(FrmPagamentoUtil.ObtemTipoFormaPagamento(forma) == "ipOutras", FrmPagamentoUtil.OntemAtivoFormaPagamento(forma));
         }
 
         [Fact]
-        public void FormaNaoListadaLancaErro()
+        public void FormaNulaLancaErro()
         {
-            Assert.Throws<ArgumentException>(() => FrmPagamentoUtil.ObtemTipoFormaPagamento(FormaPagamento.fpPagamentoInstantaneoPIX));
+            Assert.Throws<ArgumentException>(() => FrmPagamentoUtil.ObtemTipoFormaPagamento(null));
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using NFe.Classes.Informacoes.Pagamento;
 using OBTETIX.Conexao;
 using OBTETIX.Model;
 using OBTETIX.Model.Configuracao;
@@ -27,6 +29,8 @@ namespace Comercio.Tests
                 "ProdutoUnidade", "Banco", "ConfiguracaoGeralSistema", "Acessos", "AcessosPerfilPermitido", "AcessosUsuarios",
                 "FrmPagamento", "CartaoBandeira", "ProdutoCFOP", "ProdutoImposto", "ImpostosIBPT", "PlanoDeContas", "StatusProducao", "Terminais" })
                 Assert.True(Conexao.Query<int>($"SELECT COUNT(*) FROM {tabela}").Single() > 0, tabela);
+            // A payment form for each of the invoice library's, then the O.S. deposit and PicPay.
+            Assert.Equal(Enum.GetValues(typeof(FormaPagamento)).Length + 2, Conexao.Query<int>("SELECT COUNT(*) FROM FrmPagamento").Single());
         }
     }
 }

@@ -76,11 +76,16 @@ namespace Comercio.Util
                     return "ipOutras";
                 case FormaPagamento.fpOutro:
                     return "ipOutras";
+                case FormaPagamento.fpDepositoBancario:
+                case FormaPagamento.fpPagamentoInstantaneoPIX:
+                case FormaPagamento.fpTransferenciaBancaria:
+                case FormaPagamento.fpProgramaFidelidade:
+                case FormaPagamento.fpPagamentoInstantaneoPIXEstatico:
+                case FormaPagamento.fpCreditoEmLoja:
+                case FormaPagamento.fpPagamentoEletronicoNaoInformado:
                 case FormaPagamento.fpBoletoBancario:
                     return "ipOutras";
                 default:
-                    // Unknown values throw here as well, so a new enum member fails at runtime
-                    // until a case is added for it.
                     throw new ArgumentException("Forma pagamento inválida");
             }
         }
@@ -117,6 +122,13 @@ namespace Comercio.Util
                     return true;
                 case FormaPagamento.fpOutro:
                     return true;
+                case FormaPagamento.fpDepositoBancario:
+                case FormaPagamento.fpPagamentoInstantaneoPIX:
+                case FormaPagamento.fpTransferenciaBancaria:
+                case FormaPagamento.fpProgramaFidelidade:
+                case FormaPagamento.fpPagamentoInstantaneoPIXEstatico:
+                case FormaPagamento.fpCreditoEmLoja:
+                case FormaPagamento.fpPagamentoEletronicoNaoInformado:
                 case FormaPagamento.fpBoletoBancario:
                     return true;
                 default:
@@ -156,6 +168,13 @@ namespace Comercio.Util
                     return true;
                 case FormaPagamento.fpOutro:
                     return true;
+                case FormaPagamento.fpDepositoBancario:
+                case FormaPagamento.fpPagamentoInstantaneoPIX:
+                case FormaPagamento.fpTransferenciaBancaria:
+                case FormaPagamento.fpProgramaFidelidade:
+                case FormaPagamento.fpPagamentoInstantaneoPIXEstatico:
+                case FormaPagamento.fpCreditoEmLoja:
+                case FormaPagamento.fpPagamentoEletronicoNaoInformado:
                 case FormaPagamento.fpBoletoBancario:
                     return true;
                 default:
