@@ -120,7 +120,8 @@ namespace Comercio.Telas.PDV.NewPDV
         private RepositoryItemTextEdit textEditDescricao;
 
         #region Metodos auxiliares
-        private bool CertificadoEncontrado = true;
+        // Set by ValidarCertificado once the configured certificate is loaded; none is found before it looks.
+        private bool CertificadoEncontrado = false;
         #endregion
 
         private DateTime _ultimaAtualizacao;
