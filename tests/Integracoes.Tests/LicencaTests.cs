@@ -5,6 +5,7 @@ using OBTETIX.ValidaProduto.TelaBloqueio;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +27,30 @@ namespace Integracoes.Tests
                 Assert.Single(contingencia.Pedidos);
                 Assert.Equal("/apiLicenca/getnovo?CNPJ=11222333000181", principal.Pedidos[0].Caminho);
             }
+        }
+
+        [Fact]
+        public void SemLicencaGuardadaNemServicoDeLicencaAChecagemRecusa()
+        {
+            // No licence stored on this computer and no licence service listening at its address: the check of
+            // the start refuses with its lock screen, and no product is released.
+            ConfiguracaoSistema.ObjetoPeltaLin = null;
+            RegistroLicenca.Limpar();
+            string aviso = null;
+            Telas.Responder(() => LicencaAtivacao.ValidarLicenca("11.222.333/0001-81"), () =>
+            {
+                var tela = Telas.Aberta(f => f is FormTelaBloqueio);
+                if (tela == null) return false;
+                aviso = Telas.Todos(tela).OfType<Button>().Single().Text + ": "
+                    + string.Join(" ", Telas.Todos(tela).OfType<Label>().Select(l => l.Text));
+                // Closing it ends the program (Environment.Exit); here the screen's own close handler is taken off.
+                var fechar = typeof(FormTelaBloqueio).GetMethod("FormTelaBloqueio_FormClosed", BindingFlags.Instance | BindingFlags.NonPublic);
+                tela.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), tela, fechar);
+                tela.Close();
+                return true;
+            });
+            Assert.Contains("Fechar sistema: Aviso! Cliente não localizado!", aviso);
+            Assert.False(LicencaAtivacao.ProdutoPro || LicencaAtivacao.ProdutoBasico);
         }
 
         [Fact]
