@@ -129,7 +129,7 @@ namespace Comercio.Properties {
         }
         
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres localizada semelhante a &lt;?xml version=&quot;1.0&quot; encoding=&quot;iso-8859-1&quot; ?&gt;&lt;tabela_codigo_municipio_rj&gt;		&lt;entidade&gt;			&lt;nacional&gt;NÃO&lt;/nacional&gt;			&lt;estadual&gt;SIM&lt;/estadual&gt;			&lt;municipal&gt;NÃO&lt;/municipal&gt;			&lt;descricao&gt;ESTADUAL&lt;/descricao&gt;			&lt;dataAtualizacao&gt;01/09/2022&lt;/dataAtualizacao&gt;		&lt;/entidade&gt;	&lt;/tabela_codigo_municipio_rj&gt; e pesquisa um recurso localizado junto ao arquivo ibptRJ.xml.
+        ///   Text resource: the approximate tax burden per NCM in RJ, in the layout of the IBPT table (ibptRJ.csv).
         /// </summary>
         public static string ibptRJ {
             get {
@@ -968,18 +968,7 @@ namespace Comercio.Properties {
         }
         
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres localizada semelhante a &lt;?xml version=&quot;1.0&quot; encoding=&quot;iso-8859-1&quot; ?&gt;&lt;tabela_cest&gt;		&lt;versao&gt;
-        ///			&lt;codigo_versao&gt;1.0&lt;/codigo_versao&gt;
-        ///		&lt;/versao&gt;
-        ///		&lt;Anexo&gt;
-        ///			&lt;codigo&gt;RJ_01&lt;/codigo&gt;
-        ///			&lt;data_vigencia&gt;01/03/2019&lt;/data_vigencia&gt;
-        ///			&lt;item_pauta&gt;1.0&lt;/item_pauta&gt;
-        ///			&lt;descricao&gt;Materiais para montagens de circuitos elétricos&lt;/descricao&gt;
-        ///		&lt;/Anexo&gt;
-        ///		&lt;Anexo&gt;
-        ///			&lt;codigo&gt;RJ_02&lt;/codigo&gt;
-        ///			&lt;data_vigencia&gt;01/03/2 [o restante da cadeia de caracteres foi truncado]&quot;;.
+        ///   Text resource: a T-SQL script that writes the default CESTs (ImpostosDefaultCEST.sql).
         /// </summary>
         public static string ImpostosDefaultCEST {
             get {
@@ -988,21 +977,7 @@ namespace Comercio.Properties {
         }
         
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres localizada semelhante a &lt;?xml version=&quot;1.0&quot; encoding=&quot;iso-8859-1&quot; ?&gt;&lt;impostosCFOP&gt;		&lt;versao&gt;
-        ///			&lt;codigo_versao&gt;1.0&lt;/codigo_versao&gt;
-        ///		&lt;/versao&gt;
-        ///		&lt;detalhe&gt;
-        ///			&lt;codigo&gt;1.0&lt;/codigo&gt;
-        ///			&lt;descricao&gt;Entrada DE COMPROVANTE FISCAL,
-        ///RELATIVAS A AQUISIÇÕES DE MERCADORIAS PELO SISTEMA DE SUBSTITUIÇÃO TRIBUTÁRIA.&lt;/descricao&gt;
-        ///		&lt;/detalhe&gt;
-        ///		&lt;detalhe&gt;
-        ///			&lt;codigo&gt;1.10&lt;/codigo&gt;
-        ///			&lt;descricao&gt;ENTRADA DE COMPROVANTE FISCAL, RELATIVO A AQUISIÇÕES DE PRODUTOS PARA EMPRESAS OPTANTES PELO SINPLES.&lt;/descricao&gt;
-        ///		&lt;/detalhe&gt;
-        ///		&lt;detalhe&gt;
-        ///			&lt;codigo&gt;1.11&lt;/codigo&gt;
-        ///			&lt;descricao&gt;ENTRADA DE COMPROVANTE FISCAL RELATIVO A AQUISIÇÕES DECLARADAS [o restante da cadeia de caracteres foi truncado]&quot;;.
+        ///   Text resource: a T-SQL script that writes the default CFOPs (ImpostosDefaultCFOP.sql).
         /// </summary>
         public static string ImpostosDefaultCFOP {
             get {
@@ -1011,19 +986,7 @@ namespace Comercio.Properties {
         }
         
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres localizada semelhante a &lt;?xml version=&quot;1.0&quot; encoding=&quot;iso-8859-1&quot; ?&gt;&lt;ncm&gt;		&lt;detalhe&gt;
-        ///			&lt;dataAtualizacao&gt;15/05/2019&lt;/dataAtualizacao&gt;
-        ///			&lt;versao&gt;1&lt;/versao&gt;
-        ///			&lt;codigo&gt;1&lt;/codigo&gt;
-        ///			&lt;dataAto&gt;01/01/1993&lt;/dataAto&gt;
-        ///			&lt;ato&gt;Portaria DECOM 024, de 18/11/2008&lt;/ato&gt;
-        ///			&lt;ex&gt;1&lt;/ex&gt;
-        ///			&lt;descricao&gt;Cavalos vivos, puros de raça   reprodutores&lt;/descricao&gt;
-        ///			&lt;aliqNacional&gt;2.84&lt;/aliqNacional&gt;
-        ///			&lt;aliqInternacional&gt;19.94&lt;/aliqInternacional&gt;
-        ///			&lt;nacionalFederal&gt;2.34&lt;/nacionalFederal&gt;
-        ///			&lt;estadualPadraoAliqNacional&gt;0.50&lt;/estadualPadraoAliqNacional&gt;
-        ///			&lt;estadualPadraoAliqInternacional&gt; [o restante da cadeia de caracteres foi truncado]&quot;;.
+        ///   Text resource: a T-SQL script that writes the default NCMs (ImpostosDefaultNCM.sql).
         /// </summary>
         public static string ImpostosDefaultNCM {
             get {
@@ -1212,21 +1175,7 @@ namespace Comercio.Properties {
         }
         
         /// <summary>
-        ///   Pesquisa uma cadeia de caracteres localizada semelhante a &lt;?xml version=&quot;1.0&quot; encoding=&quot;iso-8859-1&quot; ?&gt;
-        ///&lt;tabela_codigo_municipio_rj&gt;
-        ///	&lt;entidade&gt;
-        ///		&lt;nacional&gt;S&lt;/nacional&gt;
-        ///		&lt;mensagem&gt;&lt;![CDATA[Verifique se a descrição do produto corresponde a que consta no Anexo Único]]&gt;&lt;/mensagem&gt;
-        ///		&lt;descricao&gt;IBPTax&lt;/descricao&gt;
-        ///		&lt;dataAtualizacao&gt;27/03/2021&lt;/dataAtualizacao&gt;
-        ///		&lt;fonte&gt;Instituto Brasileiro de Planejamento Tributário - IBPT&lt;/fonte&gt;
-        ///	&lt;/entidade&gt;
-        ///	&lt;anexoUnico&gt;
-        ///		&lt;descricaoTabela&gt;IBPT Nacional&lt;/descricaoTabela&gt;
-        ///		&lt;detalhe&gt;
-        ///			&lt;codigo&gt;3400&lt;/codigo&gt;
-        ///			&lt;ex&gt;0&lt;/ex&gt;
-        ///			&lt;codigoNcm&gt;3400 0 [o restante da cadeia de caracteres foi truncado]&quot;;.
+        ///   Text resource: a T-SQL script that writes the default municipalities (MunicipiosDefault.sql).
         /// </summary>
         public static string MunicipiosDefault {
             get {
