@@ -48,7 +48,9 @@ namespace OBTETIX.ConexoesSignalrCore
                 return;
             try
             {
-                await conexao.StartAsync();
+                // Off the caller's thread: the PDV's start keeps its window thread busy, and a start awaited there
+                // would wait for it, so what the start logs meanwhile would not be sent.
+                await Task.Run(() => conexao.StartAsync());
             }
             catch (Exception)
             {
