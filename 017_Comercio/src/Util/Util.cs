@@ -375,11 +375,11 @@ namespace Comercio.Util
                     statusConexao = "0";
                 }
                 command += $" EXEC sp_configure 'remote access', {statusConexao} ;  ";
-                // GO is a batch separator, not T-SQL; the executor is expected to split the text
-                // on it.
-                command += $" GO  ";
+                // GO is a batch separator, not T-SQL; the executor splits the text on it when it
+                // stands on a line of its own.
+                command += "\nGO\n";
                 command += $" RECONFIGURE ;  ";
-                command += $" GO ";
+                command += "\nGO\n";
 
                 // Connection timeout 600 and command timeout 300 are given in seconds.
                 IDbConnection Con = Conexao.CreateConnection(false, 600);
