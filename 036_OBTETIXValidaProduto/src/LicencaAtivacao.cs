@@ -72,7 +72,7 @@ namespace OBTETIX.ValidaProduto
 
         /// <summary>
         /// Addresses of the licence service and of its second server: the appSettings UrlLicenca
-        /// and UrlLicencaContingencia of the program's config file, this machine when absent.
+        /// and UrlLicencaContingencia of the program's config file, the service's own addresses when absent.
         /// </summary>
         private static readonly string _URL = ConfigurationManager.AppSettings["UrlLicenca"] ?? "https://api.licenca.example";
         private static readonly string _URLContigencia = ConfigurationManager.AppSettings["UrlLicencaContingencia"] ?? "https://api2.licenca.example";
