@@ -5,6 +5,8 @@ using OBTETIX.TelaEspera;
 using OBTETIX.Util.Extendidos;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -100,27 +102,30 @@ namespace OBTETIX.IntegracaoBalanca
 
                 // The folders are created and the files rewritten even when there are no products,
                 // so each run leaves empty files rather than stale ones.
-                if (!Directory.Exists(@"C:\FILIZOLA\"))
+                var filizola = Diretorio(EnumBalanca.Filizola);
+                if (!Directory.Exists(filizola))
                 {
-                    Directory.CreateDirectory(@"C:\FILIZOLA\");
+                    Directory.CreateDirectory(filizola);
                 }
 
-                File.WriteAllText("C:\\FILIZOLA\\CADTXT.TXT", strBFilizola.ToString());
-                File.WriteAllText("C:\\FILIZOLA\\SETORTXT.TXT", strBSetor.ToString());
+                File.WriteAllText(Path.Combine(filizola, "CADTXT.TXT"), strBFilizola.ToString());
+                File.WriteAllText(Path.Combine(filizola, "SETORTXT.TXT"), strBSetor.ToString());
 
-                if (!Directory.Exists(@"C:\TOLEDO\"))
+                var toledo = Diretorio(EnumBalanca.Toledo);
+                if (!Directory.Exists(toledo))
                 {
-                    Directory.CreateDirectory(@"C:\TOLEDO\");
+                    Directory.CreateDirectory(toledo);
                 }
 
-                File.WriteAllText("C:\\TOLEDO\\TXITENS.TXT", strBToledo.ToString());
+                File.WriteAllText(Path.Combine(toledo, "TXITENS.TXT"), strBToledo.ToString());
 
-                if (!Directory.Exists(@"C:\URANO\"))
+                var urano = Diretorio(EnumBalanca.Urano);
+                if (!Directory.Exists(urano))
                 {
-                    Directory.CreateDirectory(@"C:\URANO\");
+                    Directory.CreateDirectory(urano);
                 }
 
-                File.WriteAllText("C:\\URANO\\Produtos.txt", strBUrano.ToString());
+                File.WriteAllText(Path.Combine(urano, "Produtos.txt"), strBUrano.ToString());
 
                 // The wait screen is closed on both the success and error paths, because it was
                 // opened before any work that can fail.
@@ -133,6 +138,15 @@ namespace OBTETIX.IntegracaoBalanca
                 LogPdv.Instance.Error(e);
                 TelaEspera.TelaEspera.Fechar();
             }
+        }
+
+        /// <summary>
+        /// The folder that the brand's scale software loads its file from: C:\FILIZOLA, C:\TOLEDO or
+        /// C:\URANO, or that folder under the root that the setting DiretorioBalanca (appSettings) names.
+        /// </summary>
+        public static string Diretorio(EnumBalanca balanca)
+        {
+            return Path.Combine(ConfigurationManager.AppSettings["DiretorioBalanca"] ?? @"C:\", balanca.ToString().ToUpperInvariant());
         }
 
         /// <summary>
@@ -160,10 +174,9 @@ namespace OBTETIX.IntegracaoBalanca
                     var codigo = prod.Chamada.ToString().PadLeft(6, '0');
                     var peso = prod.CasasDecimais == 0 ? "U" : "P";
                     var descricao = ((string)prod.Descricao).RemoveAccents().PadRight(22, ' ').Substring(0, 22);
-                    // Price text comes from the current culture's ToString with the comma removed,
-                    // so 12,50 becomes "1250" padded to "0001250". A price with one decimal digit,
-                    // or with a dot separator, yields different digits.
-                    var preco = ((string)(prod.PrecoPromocao > 0 ? prod.PrecoPromocao : prod.PrecoVenda).ToString()).Replace(",", "").PadLeft(7, '0');
+                    // The price in cents, whatever the culture and the scale the database gives it
+                    // with: 12,5 (or 12,5000) becomes "1250" padded to "0001250".
+                    var preco = ((decimal)(prod.PrecoPromocao > 0 ? prod.PrecoPromocao : prod.PrecoVenda)).ToString("0.00", CultureInfo.InvariantCulture).Replace(".", "").PadLeft(7, '0');
                     var dias = (int)(prod.DiasValidadeBalanca ?? 0) != 0
                         ? ((int)(prod.DiasValidadeBalanca ?? 0)).ToString()
                         : "0";
@@ -179,7 +192,7 @@ namespace OBTETIX.IntegracaoBalanca
                     var codigo = prod.Chamada.ToString().PadLeft(6, '0');
                     var peso = prod.CasasDecimais == 0 ? "1" : "0";
                     var descricao = ((string)prod.Descricao).RemoveAccents().ToString().PadRight(25, ' ').Substring(0, 25);
-                    var preco = ((string)(prod.PrecoPromocao > 0 ? prod.PrecoPromocao : prod.PrecoVenda).ToString()).Replace(",", "").PadLeft(6, '0');
+                    var preco = ((decimal)(prod.PrecoPromocao > 0 ? prod.PrecoPromocao : prod.PrecoVenda)).ToString("0.00", CultureInfo.InvariantCulture).Replace(".", "").PadLeft(6, '0');
                     var dias = (int)(prod.DiasValidadeBalanca ?? 0) != 0
                         ? ((int)(prod.DiasValidadeBalanca ?? 0)).ToString()
                         : "0";
@@ -202,9 +215,9 @@ namespace OBTETIX.IntegracaoBalanca
                     var codigo = prod.Chamada.ToString().PadLeft(6, '0');
                     var peso = prod.CasasDecimais == 0 ? "U" : "P";
                     var descricao = ((string)prod.Descricao).RemoveAccents().ToString().PadRight(30, ' ').Substring(0, 30);
-                    // Urano keeps the decimal mark as a dot rather than dropping it. Example: 12,5
-                    // becomes "0000012.5".
-                    var preco = ((string)(prod.PrecoPromocao > 0 ? prod.PrecoPromocao : prod.PrecoVenda).ToString()).Replace(",", ".").PadLeft(9, '0');
+                    // Urano keeps the decimal mark, as a dot, with two decimals. Example: 12,5
+                    // becomes "000012.50".
+                    var preco = ((decimal)(prod.PrecoPromocao > 0 ? prod.PrecoPromocao : prod.PrecoVenda)).ToString("0.00", CultureInfo.InvariantCulture).PadLeft(9, '0');
 
                     var dias = (int)(prod.DiasValidadeBalanca ?? 0) != 0
                         ? ((int)(prod.DiasValidadeBalanca ?? 0)).ToString()

@@ -105,6 +105,7 @@ namespace OBTETIX.Telas.TelaBalanca
                 // Runs on "No" too. The promo column is shown only while the summed PrecoPromocao
                 // of the remaining rows is above zero, e.g. 0 + 0 hides it and 0 + 4.99 shows it.
                 FormatarGridProdutos(ListaProdutosBalanca.Sum(a => a.PrecoPromocao) > 0);
+                gridViewBalanca.RefreshData();
             }
             catch (Exception ex)
             {
@@ -168,9 +169,9 @@ namespace OBTETIX.Telas.TelaBalanca
                 {
                     // Opens all three folders without checking which of them the export actually
                     // wrote.
-                    ArquivoUtil.AbrirLocal("C:\\FILIZOLA\\");
-                    ArquivoUtil.AbrirLocal("C:\\TOLEDO\\");
-                    ArquivoUtil.AbrirLocal("C:\\URANO\\");
+                    ArquivoUtil.AbrirLocal(ExportarBalanca.Diretorio(EnumBalanca.Filizola));
+                    ArquivoUtil.AbrirLocal(ExportarBalanca.Diretorio(EnumBalanca.Toledo));
+                    ArquivoUtil.AbrirLocal(ExportarBalanca.Diretorio(EnumBalanca.Urano));
                 }
             }
             catch (Exception ex)
