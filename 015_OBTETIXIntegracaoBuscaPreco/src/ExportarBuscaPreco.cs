@@ -168,14 +168,14 @@ namespace OBTETIX.IntegracaoBuscaPreco
 
                 System.Console.WriteLine("Busca Preço: Gravar TXT - " + System.DateTime.Now.ToString("yyyyMMddHHmmFFF"));
                 // Encoding.Default writes in the machine's ANSI code page rather than UTF-8.
-                System.IO.File.WriteAllText(diretorioArquivo + "\\Produtos.TXT", arquivo.ToString(), Encoding.Default);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(diretorioArquivo, "Produtos.TXT"), arquivo.ToString(), Encoding.Default);
 
                 tempo.Stop();
                 var ts = tempo.Elapsed;
                 // Hundredths are taken from the milliseconds, so 1 min 5.237 s is written as
                 // "00:01:05.23". Days beyond 24 h are not shown.
                 var elapsedTime = String.Format("{0:00}:{1:00}:{2:00}.{3:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
-                System.IO.File.WriteAllText(diretorioArquivo + "\\Tempo.TXT", elapsedTime.ToString());
+                System.IO.File.WriteAllText(System.IO.Path.Combine(diretorioArquivo, "Tempo.TXT"), elapsedTime.ToString());
 
                 System.Console.WriteLine("Busca Preço: Fim, sucesso! - " + System.DateTime.Now.ToString("yyyyMMddHHmmFFF"));
             }
@@ -192,22 +192,22 @@ namespace OBTETIX.IntegracaoBuscaPreco
 
             if (Modelo == ModeloBuscaPreco.ElginTT300Vader)
             {
-                // Example: EAN "789", price 12.5 gives "789|<description padded to 20>|000012.5".
-                // The price uses the current culture's ToString. Padding never truncates longer
-                // text.
-                linha = $"{ean.Trim()}|{descricao.PadRight(20,' ')}|{preco.ToString().PadLeft(8,'0')}";
+                // Example: EAN "789", price 12.5 gives "789|<description padded to 20>|00012,50".
+                // The price has two decimals in the current culture. Padding never truncates
+                // longer text.
+                linha = $"{ean.Trim()}|{descricao.PadRight(20,' ')}|{preco.ToString("F2").PadLeft(8,'0')}";
             }
             else if (Modelo == ModeloBuscaPreco.ElginVP200)
             {
                 // Semicolons are stripped from the description because they separate the fields of
                 // this layout.
-                linha = $"F{ean.Trim()};{descricao.Replace(";","").PadRight(20, ' ')};{preco.ToString().PadLeft(8,'0')};0,00;0";
+                linha = $"F{ean.Trim()};{descricao.Replace(";","").PadRight(20, ' ')};{preco.ToString("F2").PadLeft(8,'0')};0,00;0";
             }
             else if (Modelo == ModeloBuscaPreco.GertecG2s)
             {
                 // The description is padded to 18 characters. The price follows "R$ " unpadded,
                 // and the line ends with a trailing bar.
-                linha = $"{ean.Trim()}|{descricao.PadRight(18,' ')}|R$ {preco.ToString()}|";
+                linha = $"{ean.Trim()}|{descricao.PadRight(18,' ')}|R$ {preco.ToString("F2")}|";
             }
 
             return linha;
