@@ -1,15 +1,18 @@
-// Stands in for ACBrFramework.ETQ (ACBrETQ and its enums): the label printer driver; it queues one line per command and, with no printer here, printing discards them.
+// Stands in for ACBrFramework.ETQ (ACBrETQ and its enums): the label printer driver; it queues one line per command and printing adds them to a file named after the port, in the folder that the environment variable ETQ_IMPRESSORA names (default: the temp folder's "etiquetas").
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace ACBrFramework.ETQ
 {
     /// <summary>
-    /// Printer languages, as the layouts store them by name; the values run 0, 1, 2... in this order.
+    /// Printer languages, as the layouts store them by name; the values run 0, 1, 2... in this order, the
+    /// first being none.
     /// </summary>
     public enum ETQModelo
     {
+        Nenhum,
         Ppla,
         Pplb,
         Ppfb,
@@ -97,10 +100,14 @@ namespace ACBrFramework.ETQ
         }
 
         /// <summary>
-        /// Sends the queued label to the printer; with none here, the commands are dropped.
+        /// Sends the queued label to the printer on Porta: its commands are added to the port's file.
         /// </summary>
         public void Imprimir()
         {
+            var pasta = Environment.GetEnvironmentVariable("ETQ_IMPRESSORA") ?? Path.Combine(Path.GetTempPath(), "etiquetas");
+            Directory.CreateDirectory(pasta);
+            var nome = string.Concat((Porta ?? "").Select(c => Path.GetInvalidFileNameChars().Contains(c) || c == '\\' ? '_' : c));
+            File.AppendAllLines(Path.Combine(pasta, nome + ".txt"), ETQ.ListaCmd);
             ETQ.ListaCmd = new string[0];
         }
 

@@ -86,12 +86,15 @@ namespace OBTETIX.Telas.FormEtiquetas
                                 (int)BarrasnumericUpDownAlturaBarras.Value;
 
                             // How the barcode type is stored depends on the printer language.
-                            // ZPLII keeps the selected value as a string. TPCL, TPLP and TPCS keep
-                            // the numeric value of the enum as a string, such as "3". Any other
-                            // language leaves TipoBarras unchanged.
+                            // PPLA, PPLB and ZPLII keep the selected value as a string (PPLA and
+                            // PPLB's letter codes "F" and "A"). TPCL, TPLP and TPCS keep the numeric
+                            // value of the enum as a string, such as "3". Any other language leaves
+                            // TipoBarras unchanged.
                             switch ((ETQModelo)Enum.Parse(typeof(ETQModelo),
                                 $"{comboBoxLinguagem.SelectedItem}"))
                             {
+                                case ETQModelo.Ppla:
+                                case ETQModelo.Pplb:
                                 case ETQModelo.modZPLII:
 
                                     _etiquetaLinhas[index].TipoBarras =
@@ -203,9 +206,11 @@ namespace OBTETIX.Telas.FormEtiquetas
                         switch ((ETQModelo)Enum.Parse(typeof(ETQModelo),
                             $"{comboBoxLinguagem.SelectedItem}"))
                         {
+                            case ETQModelo.Ppla:
+                            case ETQModelo.Pplb:
                             case ETQModelo.modZPLII:
 
-                                // A ZPLII line with no barcode type is shown as "F".
+                                // A line of these languages with no barcode type is shown as "F".
                                 BarrascomboBoxTipoBarras.SelectedValue =
                                     _etiquetaLinhas[indexLinhaUsando].TipoBarras ?? "F";
                                 break;
@@ -413,6 +418,7 @@ namespace OBTETIX.Telas.FormEtiquetas
                         MargemColuna5 = numericUpDownMargemCol5.Value,
                         MargemColuna6 = numericUpDownMargemCol6.Value,
                         Altura = numericUpDownAlturaEtiqueta.Value,
+                        Avanco = (int)numericUpDownAvanco.Value,
                         Largura = numericUpDownLarguraEtiqueta.Value,
                         EspacamentoLinha = numericUpDownEspLinha.Value,
                         Orientacao = OrientacaoAtual

@@ -31,8 +31,8 @@ namespace OBTETIX.Model.Etiquetas
 
         /// <summary>
         /// Text printed as price. With Parcelas 3 and Preco 30 it yields "3x 10.00"; with Parcelas
-        /// 1 or less it is the raw Preco without N2 formatting. Number formatting follows the
-        /// current culture.
+        /// 1 or less it is Preco, also with two decimals. Number formatting follows the current
+        /// culture.
         /// </summary>
         public string PrecoVenda
         {
@@ -51,7 +51,7 @@ namespace OBTETIX.Model.Etiquetas
                 }
                 else
                 {
-                    return string.Format("{0}", Preco);
+                    return string.Format("{0:N2}", Preco);
                 }
             }
         }
