@@ -928,6 +928,16 @@ namespace OBTETIX.Model.Financeiro.ContasAPagar
                     // details are not added by this method.
                     lista.ForEach(x =>
                     {
+                        // The parent account is the code with its last non-zero segment zeroed:
+                        // 1.1.01.01 hangs from 1.1.01.00, which hangs from 1.1.00.00, and that
+                        // from the root 1.0.00.00, which has none.
+                        var segmentos = x.CodigoConta.Split('.');
+                        var ultimo = Array.FindLastIndex(segmentos, n => n.Trim('0') != "");
+                        if (ultimo > 0)
+                        {
+                            segmentos[ultimo] = new string('0', segmentos[ultimo].Length);
+                            x.CodigoContaPai = string.Join(".", segmentos);
+                        }
                         x.Post();
 
                     });
