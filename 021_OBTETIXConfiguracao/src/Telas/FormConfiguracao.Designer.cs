@@ -747,15 +747,19 @@ namespace OBTETIX.Configuracao.Telas
             this.BtnSelecionarCertificado.Size = new System.Drawing.Size(544, 24);
             this.TextBoxSerieNFCE.Location = new System.Drawing.Point(8, 76);
             this.TextBoxSerieNFCE.Name = "TextBoxSerieNFCE";
+            this.TextBoxSerieNFCE.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             this.TextBoxSerieNFCE.Size = new System.Drawing.Size(544, 24);
             this.TextBoxSerieNFE.Location = new System.Drawing.Point(8, 104);
             this.TextBoxSerieNFE.Name = "TextBoxSerieNFE";
+            this.TextBoxSerieNFE.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             this.TextBoxSerieNFE.Size = new System.Drawing.Size(544, 24);
             this.TextBoxSerieMDFE.Location = new System.Drawing.Point(8, 132);
             this.TextBoxSerieMDFE.Name = "TextBoxSerieMDFE";
+            this.TextBoxSerieMDFE.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             this.TextBoxSerieMDFE.Size = new System.Drawing.Size(544, 24);
             this.TextBoxSerieCTE.Location = new System.Drawing.Point(8, 160);
             this.TextBoxSerieCTE.Name = "TextBoxSerieCTE";
+            this.TextBoxSerieCTE.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             this.TextBoxSerieCTE.Size = new System.Drawing.Size(544, 24);
             this.groupBox9.Controls.Add(this.textBoxCertificado);
             this.groupBox9.Controls.Add(this.BtnSelecionarCertificado);
@@ -880,6 +884,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxStopBitsBalanca.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownBaud.Location = new System.Drawing.Point(8, 132);
             this.numericUpDownBaud.Name = "numericUpDownBaud";
+            this.numericUpDownBaud.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             this.numericUpDownBaud.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownDataBits.Location = new System.Drawing.Point(8, 160);
             this.numericUpDownDataBits.Name = "numericUpDownDataBits";
@@ -1334,6 +1339,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             this.numericValidadeTroca.Location = new System.Drawing.Point(8, 20);
             this.numericValidadeTroca.Name = "numericValidadeTroca";
+            this.numericValidadeTroca.Maximum = new decimal(new int[] { 3650, 0, 0, 0 });
             this.numericValidadeTroca.Size = new System.Drawing.Size(544, 24);
             this.toggleSwitchValeTroca.Location = new System.Drawing.Point(8, 48);
             this.toggleSwitchValeTroca.Name = "toggleSwitchValeTroca";
@@ -1426,6 +1432,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxHostServico.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownPorta.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownPorta.Name = "numericUpDownPorta";
+            this.numericUpDownPorta.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             this.numericUpDownPorta.Size = new System.Drawing.Size(544, 24);
             this.groupBoxHostsAPI.Controls.Add(this.textBoxHostServico);
             this.groupBoxHostsAPI.Controls.Add(this.numericUpDownPorta);
@@ -1873,6 +1880,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             this.numericUpDownImendesQtdEnviar.Location = new System.Drawing.Point(8, 20);
             this.numericUpDownImendesQtdEnviar.Name = "numericUpDownImendesQtdEnviar";
+            this.numericUpDownImendesQtdEnviar.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.numericUpDownImendesQtdEnviar.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownImendesDiasConsulta.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownImendesDiasConsulta.Name = "numericUpDownImendesDiasConsulta";
@@ -1899,6 +1907,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxHostServidorIntegracao.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownPortaServidorIntegracao.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownPortaServidorIntegracao.Name = "numericUpDownPortaServidorIntegracao";
+            this.numericUpDownPortaServidorIntegracao.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             this.numericUpDownPortaServidorIntegracao.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownSegundosLoopIntegracao.Location = new System.Drawing.Point(8, 76);
             this.numericUpDownSegundosLoopIntegracao.Name = "numericUpDownSegundosLoopIntegracao";
@@ -2027,6 +2036,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxTokenAlertaFiscal.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownIdClienteAlertaFiscal.Location = new System.Drawing.Point(8, 76);
             this.numericUpDownIdClienteAlertaFiscal.Name = "numericUpDownIdClienteAlertaFiscal";
+            this.numericUpDownIdClienteAlertaFiscal.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
             this.numericUpDownIdClienteAlertaFiscal.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownDiasAlertaFiscal.Location = new System.Drawing.Point(8, 104);
             this.numericUpDownDiasAlertaFiscal.Name = "numericUpDownDiasAlertaFiscal";
@@ -2244,6 +2254,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             this.numericUpDownQtdMaxItemVenda.Location = new System.Drawing.Point(8, 20);
             this.numericUpDownQtdMaxItemVenda.Name = "numericUpDownQtdMaxItemVenda";
+            this.numericUpDownQtdMaxItemVenda.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.numericUpDownQtdMaxItemVenda.Size = new System.Drawing.Size(544, 24);
             this.buttonBuscarFormaPagamentoWooCommerce.Text = "Buscar Forma Pagamento Woo Commerce";
             this.buttonBuscarFormaPagamentoWooCommerce.Location = new System.Drawing.Point(8, 48);
@@ -2509,6 +2520,7 @@ namespace OBTETIX.Configuracao.Telas
             this.toggleSwitchConfigEmailAssincrono.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownConfigEmailTimeOut.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownConfigEmailTimeOut.Name = "numericUpDownConfigEmailTimeOut";
+            this.numericUpDownConfigEmailTimeOut.Maximum = new decimal(new int[] { 3600, 0, 0, 0 });
             this.numericUpDownConfigEmailTimeOut.Size = new System.Drawing.Size(544, 24);
             this.labelTimeoutSMTP.Text = "Timeout SMTP";
             this.labelTimeoutSMTP.Location = new System.Drawing.Point(8, 76);
@@ -2544,6 +2556,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxConfigEmailEmail.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownConfigEmailPorta.Location = new System.Drawing.Point(8, 328);
             this.numericUpDownConfigEmailPorta.Name = "numericUpDownConfigEmailPorta";
+            this.numericUpDownConfigEmailPorta.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             this.numericUpDownConfigEmailPorta.Size = new System.Drawing.Size(544, 24);
             this.labelPortaSMTP.Text = "Porta SMTP";
             this.labelPortaSMTP.Location = new System.Drawing.Point(8, 356);
