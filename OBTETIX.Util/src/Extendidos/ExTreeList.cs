@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 using OBTETIX.Model.Financeiro.ContasAPagar;
 
 namespace OBTETIX.Util.Extendidos
@@ -16,6 +17,10 @@ namespace OBTETIX.Util.Extendidos
             tree.ParentFieldName = nameof(PlanoDeContasDetalhe.CodigoContaPai);
             tree.DataSource = lista;
             tree.PopulateColumns();
+            // PopulateColumns makes no column for the key and parent fields: the code gets one of
+            // its own.
+            if (tree.Columns[nameof(PlanoDeContasDetalhe.CodigoConta)] == null)
+                tree.Columns.Add(new TreeListColumn { FieldName = nameof(PlanoDeContasDetalhe.CodigoConta), Visible = true });
             foreach (var coluna in tree.Columns)
                 coluna.Visible = coluna.FieldName == nameof(PlanoDeContasDetalhe.CodigoConta) || coluna.FieldName == nameof(PlanoDeContasDetalhe.Descricao);
             tree.Columns[nameof(PlanoDeContasDetalhe.CodigoConta)].VisibleIndex = 0;
