@@ -265,7 +265,7 @@ namespace OBTETIX.Telas.Financeiro
         {
             try
             {
-                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetRows<ContasAPagarConsulta>();
+                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetSelectedRows().Select(h => (ContasAPagarConsulta)gridViewContasAPagar.GetRow(h)).ToList();
 
                 if (contasSelecionadas?.Count > 0)
                 {
@@ -435,7 +435,7 @@ namespace OBTETIX.Telas.Financeiro
 
                 int quantidadeContas = 0;
                 decimal totalValor = 0.0m;
-                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetRows<ContasAPagarConsulta>();
+                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetSelectedRows().Select(h => (ContasAPagarConsulta)gridViewContasAPagar.GetRow(h)).ToList();
 
                 if (contasSelecionadas?.Count > 0)
                 {
@@ -813,7 +813,7 @@ namespace OBTETIX.Telas.Financeiro
                 if (!buttonImprimir.Enabled || !buttonImprimir.Visible)
                     return;
 
-                List<ContasAPagarConsulta> listaIte = gridViewContasAPagar.GetRows<ContasAPagarConsulta>();
+                List<ContasAPagarConsulta> listaIte = gridViewContasAPagar.GetSelectedRows().Select(h => (ContasAPagarConsulta)gridViewContasAPagar.GetRow(h)).ToList();
 
                 // The report receives the selected rows and the picker dates, even when a picker
                 // is unchecked.

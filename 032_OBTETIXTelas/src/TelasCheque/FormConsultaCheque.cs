@@ -701,7 +701,7 @@ namespace OBTETIX.Telas.TelasCheque
                 {
                     // Rebuilt from the grid on every change. The action handlers rely on this list
                     // and never read the grid themselves.
-                    _listaConsultaSelecionada = gridViewConsultaCheque.GetRows<ConsultaCheque>();
+                    _listaConsultaSelecionada = gridViewConsultaCheque.GetSelectedRows().Select(h => (ConsultaCheque)gridViewConsultaCheque.GetRow(h)).ToList();
 
                     _listaSelecionada = _listaConsultaSelecionada.Select(n => new Cheque(n)).ToList();
 
