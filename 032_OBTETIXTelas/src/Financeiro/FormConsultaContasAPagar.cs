@@ -58,9 +58,7 @@ namespace OBTETIX.Telas.Financeiro
                 var estados = lista.Select(a => new { a.IdEmpresa, a.DisplayCombo });
                 checkedComboBoxEditEmpresas.Properties.DataSource = estados;
                 checkedComboBoxEditEmpresas.Properties.ValueMember = "IdEmpresa";
-                // The display member names a field that the anonymous type does not have, because
-                // it only has IdEmpresa and DisplayCombo.
-                checkedComboBoxEditEmpresas.Properties.DisplayMember = "RazaoSocial";
+                checkedComboBoxEditEmpresas.Properties.DisplayMember = "DisplayCombo";
 
                 // The current company is checked by default, so the first query is limited to it.
                 checkedComboBoxEditEmpresas.SetEditValue(Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
