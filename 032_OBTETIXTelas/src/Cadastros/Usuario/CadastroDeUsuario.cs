@@ -746,8 +746,8 @@ namespace OBTETIX.Telas.Cadastros.Usuario
                 maskedTextBoxTelefone.Text = usuarioselecionado.Pessoa.Telefone;
                 textBoxEmail.Text = usuarioselecionado.Pessoa.Email;
                 textBoxInscricaoEstadual.Text = usuarioselecionado.Pessoa.InscricaoEstadual;
-                checkBoxInativo.IsOn = !usuarioselecionado.Pessoa.Inativo;
-                EstavaInativo = usuarioselecionado.Pessoa.Inativo;
+                checkBoxInativo.IsOn = !usuarioselecionado.PessoaUsuario.Inativo;
+                EstavaInativo = usuarioselecionado.PessoaUsuario.Inativo;
 
                 _fotoSelecionada = pessoa.Foto;
                 pictureBoxFoto.Image = !_fotoSelecionada.IsEmpty() ? OBTETIX.ImageUtil.ImageUtil.FromBase64(pessoa.Foto) : Properties.Resources.IconFotoSemFoto;
@@ -974,7 +974,7 @@ namespace OBTETIX.Telas.Cadastros.Usuario
             {
                 if (!ValidarFuncao("CAD-USUARIO-INATIVAR", pessoa.CNPJ_CPF, false))
                 {
-                    checkBoxInativo.IsOn = !pessoa.Inativo;
+                    checkBoxInativo.IsOn = !(usuario?.Inativo ?? false);
                 }
             }
         }

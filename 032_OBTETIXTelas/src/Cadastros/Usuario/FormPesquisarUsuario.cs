@@ -35,7 +35,8 @@ namespace OBTETIX.Telas.Cadastros.Usuario
 
         protected override void Selecionou()
         {
-            UsuariosSelecionados = Selecionados.Select(n => new UsuarioSelecionado().Get(n.IdUsuario)).ToList();
+            // GetPessoa: the user with its access profiles, which the user register shows and saves.
+            UsuariosSelecionados = Selecionados.Select(n => new UsuarioSelecionado().GetPessoa(n.IdPessoa)).ToList();
             UsuarioSelecionado = UsuariosSelecionados.FirstOrDefault();
         }
     }
