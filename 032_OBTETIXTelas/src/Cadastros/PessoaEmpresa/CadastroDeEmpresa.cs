@@ -1265,7 +1265,7 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
 
         /// <summary>
         /// If the user lacks CAD-EMPR-INATIVAR for this CNPJ, the toggle is reverted when focus
-        /// leaves it. The revert reads pessoa.Inativo, not empresa.Inativo.
+        /// leaves it, to the company's saved state.
         /// </summary>
         private void checkBoxInativo_Validating(object sender, CancelEventArgs e)
         {
@@ -1273,7 +1273,7 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
             {
                 if (!ValidarAcesso.ValidarFuncao("CAD-EMPR-INATIVAR", pessoa.CNPJ_CPF, false))
                 {
-                    checkBoxInativo.IsOn = !pessoa.Inativo;
+                    checkBoxInativo.IsOn = !empresa.Inativo;
                 }
             }
         }

@@ -5,7 +5,7 @@ using System.Linq;
 namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
 {
     /// <summary>
-    /// Company picker. filtrarInativo leaves out companies whose person is inactive,
+    /// Company picker. filtrarInativo leaves out inactive companies,
     /// idEmpresaIgnorar leaves out one company (e.g. the origin of a transfer) and multiplos lets
     /// several be checked.
     /// </summary>
@@ -27,7 +27,7 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
         protected override IEnumerable<EmpresaSelecionada> Carregar()
         {
             return new EmpresaSelecionada().GetListaEmpresa()?
-                .Where(n => n.IdEmpresa != _idEmpresaIgnorar && !(_filtrarInativo && n.pessoa.Inativo));
+                .Where(n => n.IdEmpresa != _idEmpresaIgnorar && !(_filtrarInativo && n.Empresa.Inativo));
         }
 
         protected override object Linha(EmpresaSelecionada item)
