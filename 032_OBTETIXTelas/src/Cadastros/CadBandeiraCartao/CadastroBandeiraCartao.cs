@@ -60,17 +60,21 @@ namespace OBTETIX.Telas.Cadastros.CadBandeiraCartao
             {
                 if (!string.IsNullOrEmpty(TxtBoxDescricao.Text))
                 {
-                    List<CartaoBandeira> ccs = new CartaoBandeira().GetDescricao(textBoxCodigo.Text.Trim());
+                    List<CartaoBandeira> ccs = new CartaoBandeira().GetDescricao(TxtBoxDescricao.Text.Trim());
                     if (ccs.Count > 0)
                     {
                         if (ccs.Count == 1)
                         {
                             CartaoBandeira cc = ccs.FirstOrDefault();
-                            // A single match that is a different record and is inactive is loaded
-                            // and overwritten with the form values, so no duplicate is inserted. A
-                            // match that is active, or that is the record being edited, blocks the
+                            // The record being edited may keep its description. A single match that
+                            // is a different record and is inactive is loaded and overwritten with
+                            // the form values, so no duplicate is inserted. An active one blocks the
                             // save.
-                            if (cc.IdCartaoBandeira != CartaoBandeiraAtual?.IdCartaoBandeira && cc.Inativo)
+                            if (cc.IdCartaoBandeira == CartaoBandeiraAtual?.IdCartaoBandeira)
+                            {
+                                ErroProvider.ErroProvider.Remover(labelDescricao);
+                            }
+                            else if (cc.Inativo)
                             {
                                 CartaoBandeiraAtual = ccs.FirstOrDefault();
                             }
