@@ -87,7 +87,8 @@ namespace OBTETIX.Telas.Cadastros.CadVeiculoEmpresa
                 ErroProvider.ErroProvider.Resetar(Controls);
 
                 buttonRemoverImagem.Visible = false;
-                toggleSwitchStatusProduto.IsOn = false;
+                // A new vehicle starts active, as the switch does when the form opens.
+                toggleSwitchStatusProduto.IsOn = true;
                 // Cleared after the switch is reset, so any change flag raised while resetting is
                 // dropped.
                 _descartarAlteracoes = false;
