@@ -1,0 +1,134 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.ControleDeAcesso.Controls;
+using OBTETIX.ControleDeAcesso.Telas;
+using OBTETIX.ControleDeAcesso.Telas.Pesquisas;
+using OBTETIX.Model.ControleDeAcessos;
+using OBTETIX.Model.Pessoa;
+using OBTETIX.Telas.Cadastros.Usuario;
+using Xunit;
+
+namespace Registros.Tests
+{
+    /// <summary>
+    /// Access profiles (026 FormAdministrarPerfil, FormCadastrarPerfil) and users (032 CadastroDeUsuario), as the
+    /// back-office menu opens them, on the replacement.
+    /// </summary>
+    public class UsuariosEPerfisTests : System.IDisposable
+    {
+        public UsuariosEPerfisTests() => Tela.Iniciar();
+
+        public void Dispose() => Tela.FecharTudo();
+
+        private static int Linha(GridView view, System.Func<object, bool> condicao) => Tela.Ui(() =>
+            Enumerable.Range(0, view.RowCount).First(i => condicao(view.GetRow(i))));
+
+        private static string CriarPerfil(Form adm, string descricao)
+        {
+            Tela.Clicar(adm, "ButtonCadastrarPerfil");
+            var cad = Tela.Janela<FormCadastrarPerfil>();
+            Tela.Texto(cad, "TxtBoxDescricao", descricao);
+            Tela.Clicar(cad, "BtnSalvarPerfil");
+            return Tela.Responder();
+        }
+
+        [Fact]
+        public void PerfilCriadoComAcessoEUsuarioPassaAValerDepoisDeSalvo()
+        {
+            var adm = Tela.Abrir(() => new FormAdministrarPerfil(null));
+            // An empty description and one already taken are refused on the profile's own screen.
+            Tela.Clicar(adm, "ButtonCadastrarPerfil");
+            var cad = Tela.Janela<FormCadastrarPerfil>();
+            Tela.Clicar(cad, "BtnSalvarPerfil");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelDescricao") == "Preencha este campo", "vazio");
+            Tela.Texto(cad, "TxtBoxDescricao", "ADM");
+            Tela.Clicar(cad, "BtnSalvarPerfil");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelDescricao") == "Perfil já cadastrado!", "duplicado");
+            Tela.Fechar(cad);
+            Assert.Equal("Perfil cadastrado com sucesso!", CriarPerfil(adm, "ESTOQUISTA"));
+
+            var perfis = Tela.Campo<GridView>(adm, "GridViewPerfisDeAcesso");
+            Tela.Ui(() => perfis.FocusedRowHandle = Linha(perfis, p => ((AcessosPerfil)p).Descricao == "ESTOQUISTA"));
+            Tela.Texto(adm, "TextBoxFiltroAcessosDoSistema", "CADASTRO DE PRODUTO");
+            var sistema = Tela.Campo<GridView>(adm, "GridViewAcessosDoSistema");
+            Tela.Ui(() => sistema.SelectRow(Linha(sistema, a => ((Acessos)a).CodigoAcesso == "CAD-PROD")));
+            Tela.Clicar(adm, "ButtonIncluirAcessos");
+            Tela.Clicar(adm, "ButtonAddUsuario");
+            var sel = Tela.Janela<FormSelecionarUsuarios>();
+            var usuarios = Tela.Campo<GridView>(sel, "gridViewUsuarios");
+            Tela.Ui(() => usuarios.SelectRow(Linha(usuarios, u => ((PessoaUsuario)u).Login == Testes.Comum.Sistema.Login)));
+            Tela.Clicar(sel, "BtnPesquisar");
+            Tela.Clicar(adm, "BtnSalvarProduto");
+            Assert.Equal("Salvar alterações?", Tela.Responder("Sim"));
+            Assert.Equal("Alterações salvas com sucesso!", Tela.Responder());
+
+            var perfil = new AcessosPerfil().GetDescricao("ESTOQUISTA");
+            var acesso = new Acessos().Get().Single(a => a.CodigoAcesso == "CAD-PROD");
+            Assert.Contains(new AcessosPerfilPermitido().Get(), p => p.idAcessosPerfil == perfil.idAcessosPerfil && p.idAcessos == acesso.idAcessos && !p.Inativo);
+            Assert.Contains(new AcessosUsuarios().Get(), u => u.idAcessosPerfil == perfil.idAcessosPerfil && !u.Inativo);
+        }
+
+        [Fact]
+        public void UsuarioCadastradoPesquisadoAlteradoEInativado()
+        {
+            var cad = Tela.Abrir(() => new CadastroDeUsuario(false, false));
+            // Mistakes the screen checks: a wrong CPF, no name, a short login, no password; no city opens its search.
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "11111111111");
+            Tela.Texto(cad, "textBoxLogin", "AB");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Selecione a cidade!", Tela.Responder());
+            var cidade = Tela.Janelas("Pesquisar Município");
+            Tela.Ui(() => cidade.Close());
+            Tela.Esperar(() => Tela.Erro(cad, "LabelLogin") != "", "erros");
+            Assert.Equal("CPF Inválido", Tela.Erro(cad, "labelCNPJCPF"));
+            Assert.Equal("Preencha este campo", Tela.Erro(cad, "labelRazao"));
+            Assert.StartsWith("O login deve conter no mínimo 3 caracteres", Tela.Erro(cad, "LabelLogin"));
+            Assert.Equal("Preencha este campo", Tela.Erro(cad, "LabelSenha"));
+
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "11144477735");
+            Tela.Texto(cad, "textBoxRazaoSocial", "CARLA MENDES");
+            Tela.Texto(cad, "textBoxNomeFantasia", "CARLA");
+            Tela.Texto(cad, "textBoxLogin", "CARLA");
+            Tela.Texto(cad, "textBoxSenha", "321");
+            Tela.Clicar(cad, "ButtonPesquisarMunicipio");
+            Tela.Pesquisar("NITER");
+            Tela.Clicar(cad, "buttonSelecionarPerfil");
+            var pesquisaPerfil = Tela.Janela<FormPesquisarPerfil>();
+            var perfis = Tela.Campo<GridView>(pesquisaPerfil, "GridViewPerfisDeAcesso");
+            Tela.Ui(() => perfis.SelectRow(Linha(perfis, p => ((AcessosPerfil)p).Descricao == "ADM")));
+            Tela.Ui(() => pesquisaPerfil.Close());
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Usuário cadastrado com sucesso!", Tela.Responder());
+
+            var salvo = new PessoaUsuario().GetLoginSenha("CARLA", "321");
+            Assert.NotNull(salvo);
+            Assert.Equal("111.444.777-35", new Pessoa().GetId(salvo.IdPessoa).CNPJ_CPF);
+            Assert.Single(new AcessosUsuarios().Get(salvo.IdUsuario), u => !u.Inativo);
+
+            // Found again through its search: its profile comes with it; the password changed; inactivated.
+            Tela.Clicar(cad, "BtnPesquisarUsuario");
+            Tela.Pesquisar("CARLA");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxLogin").Text == "CARLA", "pesquisado");
+            Assert.Equal("ADM", Tela.Controle<Control>(cad, "textBoxPerfilSelecionado").Text);
+            Tela.Texto(cad, "textBoxSenha", "654");
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "checkBoxInativo").IsOn = false);
+            Tela.Chamar(cad, "checkBoxInativo_Validating", new System.ComponentModel.CancelEventArgs());
+            Tela.Autorizar();
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Usuário atualizado com sucesso!", Tela.Responder());
+            var alterado = new PessoaUsuario().Get(salvo.IdUsuario).Single();
+            Assert.True(alterado.Inativo);
+            Assert.Null(new PessoaUsuario().GetLoginSenha("CARLA", "654"));
+
+            // Shown as inactive when found again.
+            Tela.Clicar(cad, "BtnPesquisarUsuario");
+            Tela.Pesquisar("CARLA");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxLogin").Text == "CARLA", "pesquisado");
+            Assert.False(Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "checkBoxInativo").IsOn));
+            Tela.Fechar(cad);
+        }
+    }
+}
