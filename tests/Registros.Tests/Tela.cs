@@ -19,6 +19,9 @@ namespace Registros.Tests
 
         private static Control Iniciar()
         {
+            // Mono's X input method filter crashes natively now and then under Xvfb; the screens need no input
+            // method (set before Windows Forms starts).
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             Control janela = null;
             var pronta = new ManualResetEventSlim(false);
             var thread = new Thread(() =>
@@ -128,6 +131,9 @@ namespace Registros.Tests
             Form achada = null;
             Esperar(() => { Autorizar(0); return (achada = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f is T))) != null; },
                 "não abriu: " + typeof(T).Name);
+            // Lets the screen finish loading (its data bound) before it is used.
+            Thread.Sleep(300);
+            Ui(() => 0);
             return achada;
         }
 
@@ -167,11 +173,12 @@ namespace Registros.Tests
         public static void Clicar(Form form, string nome)
         {
             var b = Controle<Control>(form, nome);
-            Acao(() =>
-            {
-                if (b is Button botao) botao.PerformClick();
-                else Chamar(form, nome + "_Click");
-            });
+            // A person waits a moment for the button to be shown and enabled; one that the stand-in's layout
+            // keeps unselectable gets its click handler called, as the click does.
+            var fim = DateTime.Now.AddSeconds(3);
+            while (b is Button && !Ui(() => b.CanSelect) && DateTime.Now < fim) Thread.Sleep(50);
+            if (b is Button botao && Ui(() => b.CanSelect)) Acao(botao.PerformClick);
+            else Chamar(form, nome + "_Click");
         }
 
         /// <summary>Calls one of the screen's own handlers as its control's event does (not waited for).</summary>
@@ -200,12 +207,32 @@ namespace Registros.Tests
                 "nenhuma pesquisa aberta");
             Texto(tela, "TxtBoxDescricao", busca);
             Clicar(tela, Ui(() => Todos(tela).Any(c => c.Name == "BtnSelecionar")) ? "BtnSelecionar" : "BtnPesquisar");
+            Fechou(tela);
         }
 
         // 032 FormPesquisaLista and the search screens of their own (FormPesquisar..., a text box and a button).
         private static bool EPesquisa(Type t) =>
             t != null && (t.IsGenericType && t.GetGenericTypeDefinition().Name.StartsWith("FormPesquisaLista")
                 || t.Name.StartsWith("FormPesquisar") || EPesquisa(t.BaseType));
+
+        /// <summary>
+        /// Ticks (selects) the grid's row that the condition finds, once the grid shows its rows and keeps the
+        /// selection (the grid binds its data while the screen finishes opening).
+        /// </summary>
+        public static void Marcar(DevExpress.XtraGrid.Views.Grid.GridView view, Func<object, bool> condicao)
+        {
+            Esperar(() =>
+            {
+                var linha = Ui(() => Enumerable.Range(0, view.RowCount).Where(i => condicao(view.GetRow(i))).DefaultIfEmpty(-1).First());
+                if (linha < 0) return false;
+                Ui(() => { view.FocusedRowHandle = linha; view.SelectRow(linha); });
+                Thread.Sleep(200);
+                return Ui(() => view.IsRowSelected(linha));
+            }, "linha não marcada");
+        }
+
+        /// <summary>Waits for a dialog that a click closes to be closed, and what its caller does after it.</summary>
+        public static void Fechou(Form form) => Esperar(() => Ui(() => form.IsDisposed || !form.Visible), "não fechou: " + form.Text);
 
         public static void Fechar(Form form)
         {
@@ -214,14 +241,24 @@ namespace Registros.Tests
             Esperar(() => { Autorizar(0); return Ui(() => form.IsDisposed || !form.Visible); }, "a tela não fechou");
         }
 
-        /// <summary>Closes what a test left open (the last opened first), so the next starts clean.</summary>
+        /// <summary>
+        /// Closes what a test left open, the last opened first, as a person does (Cancel, answering the questions
+        /// that closing asks), so the next test starts clean.
+        /// </summary>
         public static void FecharTudo()
         {
-            for (int i = 0; i < 10; i++)
+            Interlocked.Exchange(ref _erro, null);
+            for (int i = 0; i < 30; i++)
             {
-                var aberta = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible));
+                var aberta = Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed));
                 if (aberta == null) break;
-                Acao(() => { aberta.DialogResult = DialogResult.Cancel; aberta.Dispose(); });
+                if (aberta.GetType().Name == "MensagemPDV")
+                {
+                    var botao = Ui(() => Todos(aberta).OfType<Button>().Select(b => b.Text).FirstOrDefault(t => t == "Sim") ?? "OK");
+                    Ui(() => { var b = Todos(aberta).OfType<Button>().FirstOrDefault(x => x.Text == botao) ?? Todos(aberta).OfType<Button>().First(); _janela.BeginInvoke(new Action(b.PerformClick)); return 0; });
+                }
+                else if (!Autorizar(0))
+                    Acao(() => { if (aberta.Modal) aberta.DialogResult = DialogResult.Cancel; else aberta.Close(); });
                 Thread.Sleep(200);
             }
             Interlocked.Exchange(ref _erro, null);

@@ -32,7 +32,9 @@ namespace Registros.Tests
             var cad = Tela.Janela<FormCadastrarPerfil>();
             Tela.Texto(cad, "TxtBoxDescricao", descricao);
             Tela.Clicar(cad, "BtnSalvarPerfil");
-            return Tela.Responder();
+            var resposta = Tela.Responder();
+            Tela.Fechou(cad);
+            return resposta;
         }
 
         [Fact]
@@ -51,16 +53,24 @@ namespace Registros.Tests
             Assert.Equal("Perfil cadastrado com sucesso!", CriarPerfil(adm, "ESTOQUISTA"));
 
             var perfis = Tela.Campo<GridView>(adm, "GridViewPerfisDeAcesso");
-            Tela.Ui(() => perfis.FocusedRowHandle = Linha(perfis, p => ((AcessosPerfil)p).Descricao == "ESTOQUISTA"));
+            // The profile picked in the list, as the screen shows it once its grid is bound again.
+            Tela.Esperar(() =>
+            {
+                if (!Tela.Ui(() => Enumerable.Range(0, perfis.RowCount).Any(i => ((AcessosPerfil)perfis.GetRow(i)).Descricao == "ESTOQUISTA"))) return false;
+                Tela.Ui(() => perfis.FocusedRowHandle = Linha(perfis, p => ((AcessosPerfil)p).Descricao == "ESTOQUISTA"));
+                System.Threading.Thread.Sleep(200);
+                return Tela.Controle<Control>(adm, "LabelPerfilSelecionado").Text == "ESTOQUISTA";
+            }, "perfil escolhido");
             Tela.Texto(adm, "TextBoxFiltroAcessosDoSistema", "CADASTRO DE PRODUTO");
             var sistema = Tela.Campo<GridView>(adm, "GridViewAcessosDoSistema");
-            Tela.Ui(() => sistema.SelectRow(Linha(sistema, a => ((Acessos)a).CodigoAcesso == "CAD-PROD")));
+            Tela.Marcar(sistema, a => ((Acessos)a).CodigoAcesso == "CAD-PROD");
             Tela.Clicar(adm, "ButtonIncluirAcessos");
             Tela.Clicar(adm, "ButtonAddUsuario");
             var sel = Tela.Janela<FormSelecionarUsuarios>();
             var usuarios = Tela.Campo<GridView>(sel, "gridViewUsuarios");
-            Tela.Ui(() => usuarios.SelectRow(Linha(usuarios, u => ((PessoaUsuario)u).Login == Testes.Comum.Sistema.Login)));
+            Tela.Marcar(usuarios, u => ((PessoaUsuario)u).Login == Testes.Comum.Sistema.Login);
             Tela.Clicar(sel, "BtnPesquisar");
+            Tela.Fechou(sel);
             Tela.Clicar(adm, "BtnSalvarProduto");
             Assert.Equal("Salvar alterações?", Tela.Responder("Sim"));
             Assert.Equal("Alterações salvas com sucesso!", Tela.Responder());
@@ -95,11 +105,18 @@ namespace Registros.Tests
             Tela.Texto(cad, "textBoxSenha", "321");
             Tela.Clicar(cad, "ButtonPesquisarMunicipio");
             Tela.Pesquisar("NITER");
-            Tela.Clicar(cad, "buttonSelecionarPerfil");
-            var pesquisaPerfil = Tela.Janela<FormPesquisarPerfil>();
-            var perfis = Tela.Campo<GridView>(pesquisaPerfil, "GridViewPerfisDeAcesso");
-            Tela.Ui(() => perfis.SelectRow(Linha(perfis, p => ((AcessosPerfil)p).Descricao == "ADM")));
-            Tela.Ui(() => pesquisaPerfil.Close());
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxMunicipios").Text == "Niterói", "cidade");
+            // The profile ticked in its search; the screen shows it once the search is closed (ticked again if the
+            // search's list was bound again under the tick).
+            Tela.Esperar(() =>
+            {
+                Tela.Clicar(cad, "buttonSelecionarPerfil");
+                var pesquisaPerfil = Tela.Janela<FormPesquisarPerfil>();
+                Tela.Marcar(Tela.Campo<GridView>(pesquisaPerfil, "GridViewPerfisDeAcesso"), p => ((AcessosPerfil)p).Descricao == "ADM");
+                Tela.Ui(() => pesquisaPerfil.Close());
+                Tela.Fechou(pesquisaPerfil);
+                return Tela.Controle<Control>(cad, "textBoxPerfilSelecionado").Text == "ADM";
+            }, "perfil do usuário");
             Tela.Clicar(cad, "BtnSalvar");
             Assert.Equal("Usuário cadastrado com sucesso!", Tela.Responder());
 
