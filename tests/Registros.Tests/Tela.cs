@@ -74,7 +74,11 @@ namespace Registros.Tests
         {
             Testes.Comum.Sistema.Iniciar(produtos);
             if (new OBTETIX.ValidaProduto.RegistroLicenca().Get() == null)
+            {
                 new OBTETIX.ValidaProduto.RegistroLicenca { DataInstalacaosistema = DateTime.Now, DataUltimaAberturasistema = DateTime.Now }.Set();
+                // The record is this computer's (the user's registry): it goes when the tests end.
+                AppDomain.CurrentDomain.DomainUnload += (s, e) => OBTETIX.ValidaProduto.RegistroLicenca.Limpar();
+            }
         }
 
         /// <summary>Answers the supervisor's password prompt (026 TelaSolicitarAcesso) with the logged-in user's, if it opens.</summary>
