@@ -379,8 +379,8 @@ namespace OBTETIX.Telas.TelaEnvioXml
                                 Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.ConfigEmail_assunto = textBoxConfigEmailAssunto.Text.Trim();
                                 Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.ConfigEmail_mensagem = richTextBoxConfigEmailMensagem.Text.Trim();
                                 Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.ConfigEmail_EmailEnvioLote = string.Join(",", Destinos);
+                                Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.Put();
                             }));
-                            Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.Put();
                             Dialogos.MessageBoxPDV.Sucesso("Enviado com sucesso!");
                             Close();
                         }
