@@ -112,6 +112,7 @@ namespace OBTETIX.Telas.MDFe
                     MessageBoxPDV.Sucesso("MDF-e Salvo com sucesso!");
                     // The form closes only after a successful save; on an exception it stays open
                     // with the data intact and the error is logged.
+                    FormDescartavel.LiberarSaidaForm(this);
                     Close();
                 }
                 else
