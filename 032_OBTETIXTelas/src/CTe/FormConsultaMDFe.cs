@@ -562,6 +562,14 @@ namespace OBTETIX.Telas.CTe
                     {
                         FormMDFeNaoEncerradas listaMDFeEncerrados = new FormMDFeNaoEncerradas(retorno);
                         listaMDFeEncerrados.ShowDialog();
+                        // The manifests picked in the list are closed as the close button closes
+                        // a stored one.
+                        listaMDFeEncerrados.InfMDFe?.ForEach(n =>
+                        {
+                            var mdfe = new VendasMDFeProc().GetId("MDFe" + n.ChMDFe);
+                            if (mdfe != null)
+                                EncerrarMDFe(mdfe);
+                        });
                         listaMDFeEncerrados.Dispose();
                     }
                 }
