@@ -201,7 +201,7 @@ namespace OBTETIX.Telas.CTe
                     comboBoxTomadorTipoDoc.SelectedIndex = 1;
                 else
                     comboBoxTomadorTipoDoc.SelectedIndex = 0;
-                maskedTextBoxTomadorCNPJ_CPF.Text = Cte?.infCte?.ide?.toma4?.CNPJ ?? Cte?.infCte?.ide?.toma4?.CPF;
+                maskedTextBoxTomadorCNPJ_CPF.Text = Cte?.infCte?.ide?.toma4?.CNPJ ?? Cte?.infCte?.ide?.toma4?.CPF ?? string.Empty;
                 textBoxTomadorIE.Text = Cte?.infCte?.ide.toma4?.IE ?? string.Empty;
                 textBoxTomadorRazaoSocial.Text = Cte?.infCte?.ide?.toma4?.xNome ?? string.Empty;
                 textBoxTomadorFantasia.Text = Cte?.infCte?.ide.toma4?.xFant ?? string.Empty;
@@ -211,7 +211,7 @@ namespace OBTETIX.Telas.CTe
                 textBoxTomadorEndCidade.Text = Cte?.infCte?.ide?.toma4?.enderToma.xMun ?? string.Empty;
                 textBoxTomadorEndUF.Text = Cte?.infCte?.ide?.toma4?.enderToma.UF.ToString();
                 textBoxTomadorEndBairro.Text = Cte?.infCte?.ide.toma4?.enderToma.xBairro ?? string.Empty;
-                maskedTextBoxTomadorEndCEP.Text = Cte?.infCte?.ide?.toma4?.enderToma.CEP.ToString();
+                maskedTextBoxTomadorEndCEP.Text = Cte?.infCte?.ide?.toma4?.enderToma.CEP.ToString() ?? string.Empty;
             }
             // This runs after the toma4 block, so if both are present, tomaBase3 decides the
             // combobox selection.
@@ -233,7 +233,7 @@ namespace OBTETIX.Telas.CTe
                     comboBoxExpedidorTipoDoc.SelectedIndex = 1;
                 else
                     comboBoxExpedidorTipoDoc.SelectedIndex = 0;
-                maskedTextBoxExpedidorCNPJ_CPF.Text = Cte?.infCte?.exped != null ? Cte?.infCte?.exped?.CNPJ ?? Cte?.infCte?.exped?.CPF : null;
+                maskedTextBoxExpedidorCNPJ_CPF.Text = Cte?.infCte?.exped != null ? Cte?.infCte?.exped?.CNPJ ?? Cte?.infCte?.exped?.CPF : string.Empty;
                 textBoxExpedidorIE.Text = Cte?.infCte?.exped?.IE ?? string.Empty;
                 textBoxExpedidorRazaoSocial.Text = Cte?.infCte?.exped?.xNome ?? string.Empty;
                 maskedTextBoxExpedidorTel.Text = Cte?.infCte?.exped?.fone ?? string.Empty;
@@ -261,7 +261,7 @@ namespace OBTETIX.Telas.CTe
                     comboBoxRecebedorTipoDoc.SelectedIndex = 1;
                 else
                     comboBoxRecebedorTipoDoc.SelectedIndex = 0;
-                maskedTextBoxRecebedorCNPJ_CPF.Text = Cte?.infCte?.receb?.CNPJ ?? Cte?.infCte?.receb?.CPF;
+                maskedTextBoxRecebedorCNPJ_CPF.Text = Cte?.infCte?.receb?.CNPJ ?? Cte?.infCte?.receb?.CPF ?? string.Empty;
                 textBoxRecebedorIE.Text = Cte?.infCte?.receb?.IE ?? string.Empty;
                 textBoxRecebedorRazaoSocial.Text = Cte?.infCte?.receb?.xNome ?? string.Empty;
 
@@ -270,7 +270,7 @@ namespace OBTETIX.Telas.CTe
                 textBoxRecebedorEndCidade.Text = Cte?.infCte?.receb?.enderReceb.xMun ?? string.Empty;
                 textBoxRecebedorEndUF.Text = Cte?.infCte?.receb?.enderReceb.UF.ToString();
                 textBoxRecebedorEndBairro.Text = Cte?.infCte?.receb?.enderReceb.xBairro ?? string.Empty;
-                maskedTextBoxRecebedorCEP.Text = Cte?.infCte?.receb?.enderReceb.CEP.ToString();
+                maskedTextBoxRecebedorCEP.Text = Cte?.infCte?.receb?.enderReceb.CEP.ToString() ?? string.Empty;
             }
         }
 

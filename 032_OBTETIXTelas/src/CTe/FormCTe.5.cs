@@ -215,9 +215,9 @@ namespace OBTETIX.Telas.CTe
             // When ide is missing, UFFim.ToString() runs on a null result, which yields an empty
             // string.
             textBoxLocalTerminoPrestUFCTe.Text = Cte?.infCte?.ide?.UFFim.ToString();
-            maskedTextBoxDestCnpjCpf.Text = Cte?.infCte?.dest?.CNPJ;
+            maskedTextBoxDestCnpjCpf.Text = Cte?.infCte?.dest?.CNPJ ?? string.Empty;
             textBoxDestIE.Text = Cte?.infCte?.dest?.IE;
-            maskedTextBoxDestTel.Text = Cte?.infCte?.dest?.fone;
+            maskedTextBoxDestTel.Text = Cte?.infCte?.dest?.fone ?? string.Empty;
             textBoxDestRazaoSocial.Text = Cte?.infCte?.dest?.xNome;
             textBoxDestFantasia.Text = Cte?.infCte?.dest?.xNome;
             textBoxDestEndLogradouro.Text = Cte?.infCte?.dest?.enderDest?.xLgr;
@@ -225,7 +225,7 @@ namespace OBTETIX.Telas.CTe
             textBoxDestEndCidade.Text = Cte?.infCte?.dest?.enderDest?.xMun;
             textBoxDestEndUF.Text = Cte?.infCte?.dest?.enderDest?.UF.ToString();
             textBoxDestEndBairro.Text = Cte?.infCte?.dest?.enderDest?.xBairro;
-            maskedTextBoxDestEndCEP.Text = Cte?.infCte?.dest?.enderDest?.CEP.ToString();
+            maskedTextBoxDestEndCEP.Text = Cte?.infCte?.dest?.enderDest?.CEP.ToString() ?? string.Empty;
         }
 
         private void buttonCancelar_Click_1(object sender, EventArgs e)

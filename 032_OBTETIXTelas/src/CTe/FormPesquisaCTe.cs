@@ -214,6 +214,7 @@ namespace OBTETIX.Telas.CTe
                         _listaCTeSelecionados.Add(vendasCTeProc);
                     }
                 }
+                FormDescartavel.LiberarSaidaForm(this);
                 this.Close();
             }
             catch (Exception ex)
