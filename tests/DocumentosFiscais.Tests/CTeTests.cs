@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Model.Produto;
+using OBTETIX.Model.Venda;
+using OBTETIX.Telas.CTe;
+using Xunit;
+using static DocumentosFiscais.Tests.Janelas;
+
+namespace DocumentosFiscais.Tests
+{
+    /// <summary>
+    /// The transport document (FormConsultaCTe, from the back office's menu, and its "Novo" FormCTe with the cargo
+    /// quantities of FormQtdCarga), authorised by the CTe stand-in's local tax authority, listed in the CTe search that
+    /// the MDFe screen opens (FormPesquisaCTe) and cancelled.
+    /// </summary>
+    public class CTeTests
+    {
+        private static Func<Form, bool> Passo(Action<Form> acao) => Em("FormCTe", acao);
+
+        private static Func<Form, bool>[] Cidade(string botao, string nome) => new[]
+        {
+            Passo(f => Clicar(f, botao)),
+            Em("PesquisarMunicipio", f => { Campo<TextBox>(f, "TxtBoxDescricao").Text = nome; Campo<Button>(f, "BtnSelecionar").PerformClick(); }),
+        };
+
+        [Fact]
+        public void CTeFeitoAutorizadoListadoECancelado()
+        {
+            Loja.Iniciar();
+            // The transport CFOP, as its registration screen (CadastroCFOP) saves it.
+            if (new ProdutoCFOP().ComboCTe().Count == 0)
+                new ProdutoCFOP { CFOP = 5353, Descricao = "Prestação de serviço de transporte a estabelecimento comercial", DataVigenciaInicio = new DateTime(2000, 1, 1) }.Post();
+            var chave1 = Loja.Venda(250m);
+            var chave2 = Loja.Venda(80m);
+            string emitente = null;
+            VendasCTeProc cte = null;
+
+            var novo = new[] { Passo(f => { emitente = Campo<TextBox>(f, "textBoxEmitenteRazaoSocial").Text; Clicar(f, "buttonEnviar_Click"); }) }
+                .Concat(Cidade("buttonLocalEmissMuniciCTe_Click", "Niterói"))
+                .Concat(Cidade("buttonLocalInicPrestMuniciCTe_Click", "Niterói"))
+                .Concat(Cidade("buttonTerminoPrestMuniciCTe_Click", "Petrópolis"))
+                .Concat(new[] { Passo(f =>
+                {
+                    Campo<ComboBox>(f, "comboBoxDestTipoDoc").SelectedIndex = 0;
+                    Campo<MaskedTextBox>(f, "maskedTextBoxDestCnpjCpf").Text = "52998224725";
+                    Campo<TextBox>(f, "textBoxDestRazaoSocial").Text = "CLIENTE DO FRETE";
+                    Campo<TextBox>(f, "textBoxDestEndLogradouro").Text = "RUA DO IMPERADOR";
+                    Campo<TextBox>(f, "textBoxDestEndNumero").Text = "50";
+                    Campo<TextBox>(f, "textBoxDestEndBairro").Text = "CENTRO";
+                }) })
+                .Concat(Cidade("buttonDestBuscaEndereco_Click", "Petrópolis"))
+                .Concat(new[]
+                {
+                    Passo(f => { Campo<TextBox>(f, "textBoxChaveNFe").Text = "123"; Clicar(f, "buttonAdicionarChaveCTE_Click"); }),
+                    Passo(f => { Campo<TextBox>(f, "textBoxChaveNFe").Text = chave1; Clicar(f, "buttonAdicionarChaveCTE_Click"); }),
+                    Passo(f => { Campo<TextBox>(f, "textBoxChaveNFe").Text = chave2; Clicar(f, "buttonAdicionarChaveCTE_Click"); }),
+                    Passo(f => Clicar(f, "buttonIncluirInfQ_Click")),
+                    Em("FormQtdCarga", f => Clicar(f, "buttonConfirmar_Click")),
+                    Em("FormQtdCarga", f => { Campo<TextBox>(f, "textBoxTipoMedida").Text = "PESO BRUTO"; Campo<NumericUpDown>(f, "numericUpDownQuantidade").Value = 350; Clicar(f, "buttonConfirmar_Click"); }),
+                    Passo(f =>
+                    {
+                        Campo<ComboBox>(f, "comboBoxIndPapelTomador").SelectedIndex = 0;
+                        Campo<DevExpress.XtraEditors.TextEdit>(f, "textBoxRNTRC").Text = "12345678";
+                        Campo<ComboBox>(f, "comboBoxCFOP").SelectedIndex = 0;
+                        Campo<NumericUpDown>(f, "numericUpDownCargaValor").Value = 330m;
+                        Clicar(f, "buttonEnviar_Click");
+                    }),
+                    Em("FormPreviewNFe", f => f.Close()),
+                }).ToArray();
+
+            Rodar(() =>
+            {
+                var consulta = new FormConsultaCTe();
+                consulta.Show();
+                Responder(novo);
+                Clicar(consulta, "buttonNovo_Click");
+                cte = new VendasCTeProc().Get().OrderByDescending(c => c.nCT).First();
+
+                Responder(Em("FormPesquisaCTe", f =>
+                {
+                    var grid = Campo<GridView>(f, "gridViewCTe");
+                    grid.SelectRow(Enumerable.Range(0, grid.RowCount).First(i => ((VendasCTeProc)grid.GetRow(i)).id == cte.id));
+                    Clicar(f, "ButtonNovo_Click");
+                }), Botao("Sim"));
+                using (var pesquisa = new FormPesquisaCTe())
+                {
+                    pesquisa.ShowDialog();
+                    Assert.Equal(cte.id, pesquisa._listaCTeSelecionados.Single().id);
+                }
+
+                Clicar(consulta, "ButtonFiltrar_Click");
+                var lista = Campo<GridView>(consulta, "gridViewCTe");
+                lista.SelectRow(Enumerable.Range(0, lista.RowCount).First(i => ((VendasCTeProc)lista.GetRow(i)).id == cte.id));
+                Responder(Botao("Sim"),
+                    Em("FormMotivoCancelamento", f => { Campo<TextBox>(f, "textEditMotivoCancelamento").Text = "curto"; Clicar(f, "buttonConfirmar_Click"); }),
+                    Em("FormMotivoCancelamento", f => { Campo<TextBox>(f, "textEditMotivoCancelamento").Text = "Frete contratado em duplicidade"; Clicar(f, "buttonConfirmar_Click"); }));
+                Clicar(consulta, "BtnCancelar_Click");
+                consulta.Dispose();
+            });
+
+            // The issuer comes from the company; the required fields were refused until filled.
+            Assert.Equal("LOJA DE TESTE LTDA", emitente);
+            Assert.Contains("Algumas informações necessárias não foram preenchidas", Mensagens);
+            Assert.Contains("Informe a chave da NF-e válida!", Mensagens);
+            Assert.False(string.IsNullOrEmpty(cte.ProtocoloCTe), cte.DescricaoMotivo);
+            Assert.Equal("Petrópolis", cte.xMunFim);
+            Assert.Contains(chave1, cte.XMLCTeProc);
+            Assert.Contains(chave2, cte.XMLCTeProc);
+            Assert.Contains("CT-e cancelado com sucesso!", Mensagens);
+            Assert.True(new VendasCTeProc().Get().Single(c => c.id == cte.id).Cancelado);
+        }
+    }
+}
