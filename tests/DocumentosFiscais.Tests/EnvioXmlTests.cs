@@ -59,8 +59,9 @@ namespace DocumentosFiscais.Tests
                 using (var zip = ZipFile.Read(new MemoryStream(email.Anexos["RCAPDVXML.rzip"])))
                 {
                     var arquivos = zip.Entries.Select(e => e.FileName).ToList();
-                    Assert.Contains(chave1 + ".XML", arquivos);
-                    Assert.Contains(chave2 + ".XML", arquivos);
+                    // The screen names its folder with '\' (one name under Mono without MONO_IOMAP).
+                    Assert.Contains(arquivos, a => a.EndsWith(chave1 + ".XML"));
+                    Assert.Contains(arquivos, a => a.EndsWith(chave2 + ".XML"));
                 }
                 // The recipients used are kept for the next sending.
                 Assert.Equal("contador@exemplo.com.br,fiscal@exemplo.com.br",
