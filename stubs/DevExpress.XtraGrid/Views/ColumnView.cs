@@ -39,7 +39,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnCollection Columns { get; }
         internal readonly List<GridColumn> VisibleOrder = new List<GridColumn>();
         internal readonly List<GridColumn> SortedColumns = new List<GridColumn>();
-        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(VisibleOrder);
+        /// With check-box row selection the selector column comes first among the shown columns, as DevExpress lists it.
+        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(
+            IsMultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect ? new[] { ColunaSeletora }.Concat(VisibleOrder) : VisibleOrder);
+        GridColumn colunaSeletora;
+        GridColumn ColunaSeletora => colunaSeletora ?? (colunaSeletora = new GridColumn { FieldName = "DX$CheckboxSelectorColumn", Caption = "" });
         public GridColumnReadOnlyCollection SortInfo => new GridColumnReadOnlyCollection(SortedColumns);
 
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -139,6 +143,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 return e.Value;
             }
             var pd = GetDescriptor(col?.FieldName ?? field);
+            // A list of objects of different types (anonymous rows) is read by each row's own property of that name.
+            if (pd != null && !(row is ICustomTypeDescriptor) && !pd.ComponentType.IsInstanceOfType(row))
+                pd = TypeDescriptor.GetProperties(row).Find(pd.Name, false);
             return pd?.GetValue(row);
         }
 
