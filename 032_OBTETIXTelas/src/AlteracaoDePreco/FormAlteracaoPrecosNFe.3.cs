@@ -282,7 +282,8 @@ namespace OBTETIX.Telas.AlteracaoDePreco
         {
             int v = 2;
             // Each branch gets the same prices as the main product. Only the price row id and the
-            // company id come from the branch entry.
+            // company id come from the branch entry. A product sold in no other branch has no list.
+            if (p.ListaProdutoAlterarPrecoFiliais == null) return;
             foreach (var produto in p.ListaProdutoAlterarPrecoFiliais)
             {
                 var produtoPreco = new ProdutoPreco
