@@ -229,16 +229,18 @@ namespace DevExpress.XtraGrid.Drawing
         {
             if (columnsPending || (ColumnCount == 0 && view.VisibleOrder.Count > 0)) { columnsPending = false; BuildColumns(); return; }
             syncing = true;
+            bool outraContagem = false;
             try
             {
                 int n = ColumnCount == 0 ? 0 : view.RowCount;
-                if (RowCount != n) { view.HideEditor(); RowCount = n; }
+                if (RowCount != n) { view.HideEditor(); RowCount = n; outraContagem = true; }
                 UpdateDetails();
                 ShowFocusCore();
             }
             finally { syncing = false; }
             Invalidate();
-            RaiseScroll();
+            // The scroll bar is drawn again only when the number of rows changes (a row refreshed in a CustomDrawScroll handler must not raise it again).
+            if (outraContagem) RaiseScroll();
         }
 
         bool painting;
