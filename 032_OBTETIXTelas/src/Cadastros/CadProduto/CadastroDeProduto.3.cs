@@ -340,6 +340,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         SalvarPromocaoRapida(ProdutoSelecionadoAtual.Produto);
                     }
 
+                    TelaEspera.TelaEspera.Fechar();
                     if (!erro)
                     {
                         if (!duplicar)
@@ -379,6 +380,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     SalvarPromocaoRapida(prd);
 
                     IntegracaoBuscaPreco.ExportarBuscaPreco.ExportarLayoutAsync();
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Sucesso("Cadastro atualizado com sucesso!");
                 }
 
