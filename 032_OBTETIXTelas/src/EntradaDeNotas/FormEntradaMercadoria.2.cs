@@ -56,8 +56,8 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 dateTimePickerEmissao.Value = nfeprocEntrar?.NFe?.infNFe?.ide?.dhEmi.DateTime ?? DateTime.Now;
 
                 textBoxNaturezaOperacao.Text = nfeprocEntrar?.NFe?.infNFe?.ide?.natOp;
-                TextBoxNumeroNota.Text = (nfeprocEntrar?.NFe?.infNFe?.ide?.nNF ?? 0).ToString();
-                textBoxSerieNota.Text = (nfeprocEntrar?.NFe?.infNFe?.ide?.serie ?? 0).ToString();
+                TextBoxNumeroNota.Value = nfeprocEntrar?.NFe?.infNFe?.ide?.nNF ?? 0;
+                textBoxSerieNota.Value = nfeprocEntrar?.NFe?.infNFe?.ide?.serie ?? 0;
                 // The "NFe" prefix is stripped from Id, leaving only the 44-digit access key in
                 // the field.
                 textBoxChave.Text = nfeprocEntrar?.NFe?.infNFe?.Id?.Replace("NFe", "");
