@@ -2504,8 +2504,6 @@ CREATE TABLE [dbo].[Vendas] (
     [IdOrdemDeServico] VARCHAR(50) NULL,
     [InformacoesAdicionaisManual] VARCHAR(MAX) NULL,
     [IdPessoaConvenioCliente] VARCHAR(50) NULL,
-    [NumeroOnline] BIGINT NULL,
-    [NumeroOfline] BIGINT NULL,
     CONSTRAINT [PK_Vendas] PRIMARY KEY ([IdVendas])
 )
 GO
