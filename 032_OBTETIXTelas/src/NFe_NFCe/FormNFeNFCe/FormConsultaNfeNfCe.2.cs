@@ -85,21 +85,23 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                 return;
             switch (record.Status)
             {
-                case StatusNotaPdv.Autorizado:
+                // Each status takes its legend's colour: cancelled red, contingency orange,
+                // pending grey, authorised green.
+                case StatusNotaPdv.Cancelado:
                     e.Appearance.ForeColor = Estilo.Estilo.VermelhoEscuro;
                     break;
-                case StatusNotaPdv.Cancelado:
-                    // When the simple list is configured, cancelled, denied and ready-to-send rows
+                case StatusNotaPdv.Rejeitado:
+                    // When the simple list is configured, contingency, pending and authorised rows
                     // return with no colour change and skip the returned-value and cancelled
-                    // checks below; authorised rows are still coloured and checked.
+                    // checks below; cancelled rows are still coloured and checked.
                     if (ListaSimplesConfigurada) return;
                     e.Appearance.ForeColor = Estilo.Estilo.LaranjaClaro;
                     break;
-                case StatusNotaPdv.Denegado:
+                case StatusNotaPdv.Offline:
                     if (ListaSimplesConfigurada) return;
                     e.Appearance.ForeColor = Estilo.Estilo.CinzaClaro;
                     break;
-                case StatusNotaPdv.ProntaEnvio:
+                case StatusNotaPdv.Normal:
                     if (ListaSimplesConfigurada) return;
                     e.Appearance.ForeColor = Estilo.Estilo.VerdeEscuro;
                     break;
