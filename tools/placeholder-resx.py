@@ -2,8 +2,8 @@
 """Writes the .resx that a Resources.Designer.cs or a form asks for, with a blank placeholder under every
 name the code reads: images and icons point at resources/blank.png and blank.ico, strings are empty, byte
 arrays point at the empty resources/blank.bin. Usage: tools/placeholder-resx.py FILE.cs...
-(Resources.Designer.cs -> Resources.resx beside it; Form.cs or Form.Designer.cs -> Form.resx beside it).
-An existing .resx is left alone."""
+(Resources.Designer.cs -> Resources.resx beside it; Form.cs or Form.Designer.cs -> Form.resx beside it). An
+existing .resx is left alone."""
 import os, re, sys
 from xml.sax.saxutils import escape
 
