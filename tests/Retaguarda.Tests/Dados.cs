@@ -1,6 +1,6 @@
-// Records that other jobs' registers leave and these jobs use: products saved as the product registration
-// screen saves them (ProdutoSelecionado.Salvar, with group, subgroup, unit, price, stock and barcode) and a
-// supplier, through the program's models.
+// Records that other jobs leave and these jobs use: products saved as the product registration screen saves
+// them (ProdutoSelecionado.Salvar, with group, subgroup, unit, price, stock and barcode), a supplier, and a sale
+// as the PDV closes it, through the program's models.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +8,9 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
+using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.Produto;
+using OBTETIX.Model.Venda;
 
 namespace Retaguarda.Tests
 {
@@ -58,6 +60,37 @@ namespace Retaguarda.Tests
                 };
                 produto.Salvar();
                 return new ProdutoSelecionado().GetIdProduto(produto.Produto.IdProduto, idEmpresa);
+            }
+        }
+
+        /// <summary>
+        /// A closed sale by the logged-in user, as the PDV's finishing saves it: the sale, its number, its items
+        /// (product, quantity, discount in value) and its sale movement.
+        /// </summary>
+        public static Vendas Venda(params (ProdutoSelecionado produto, decimal quantidade, decimal desconto)[] itens)
+        {
+            lock (_trava)
+            {
+                var idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+                var idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario;
+                var venda = new Vendas { IdEmpresa = idEmpresa, IdUsuario = idUsuario, DataVenda = DateTime.Now, DataEncerramento = DateTime.Now, ModeloDocumento = "65" }.Post();
+                new VendasNumero { IdEmpresa = idEmpresa, IdVendas = venda.IdVendas, ModeloDocumento = "65" }.Post();
+                int n = 1;
+                foreach (var (produto, quantidade, desconto) in itens)
+                    new VendasItens
+                    {
+                        nIten = n++, idVendas = venda.IdVendas, idProduto = produto.Produto.IdProduto, idUsuario = idUsuario,
+                        DescricaoProduto = produto.Produto.Descricao, Quantidade = quantidade, PrecoVenda = produto.ProdutoPreco.PrecoVenda,
+                        PrecoCusto = produto.ProdutoPreco.PrecoCusto, ValorDesconto = desconto, PercentualDesconto = 0, ValorAcrescimo = 0, PercentualAcrescimo = 0,
+                    }.Post();
+                var bruto = itens.Sum(i => i.produto.ProdutoPreco.PrecoVenda * i.quantidade);
+                var descontos = itens.Sum(i => i.desconto);
+                new FinanceiroMovimento
+                {
+                    idFinanceiroMovimentoTipo = "0000000001", idVendas = venda.IdVendas, idEmpresa = idEmpresa, Data = DateTime.Now, Descricao = "VENDA",
+                    TotalBruto = bruto, TotalDesconto = descontos, TotalAcrescimo = 0, TotalLiquido = bruto - descontos, ValorPago = bruto - descontos,
+                }.Post();
+                return venda;
             }
         }
 
