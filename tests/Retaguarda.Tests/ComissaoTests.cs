@@ -56,6 +56,8 @@ namespace Retaguarda.Tests
             Tela.Clicar(perfil, "buttonAddFaixa");
             Tela.Clicar(perfil, "buttonAddFaixa");
             Tela.Clicar(perfil, "buttonSalvar");
+            // The save shows its wait screen while it writes the profile, products, seller and bands.
+            Tela.Esperar(() => new ComissaoPerfil().GetDescricao("VENDEDORES DA LOJA") != null, "perfil salvo", 60);
             Assert.Equal("Salvo com sucesso!", Tela.Responder());
             var salvo = new ComissaoPerfil().GetDescricao("VENDEDORES DA LOJA");
             var faixas = Conexao.Query<ComissaoFaixaDesconto>("SELECT * FROM ComissaoFaixaDesconto WHERE idComissaoPerfil = @id ORDER BY DescontoDe", new { id = salvo.idComissaoPerfil }).ToList();
@@ -79,6 +81,7 @@ namespace Retaguarda.Tests
             Tela.Esperar(() => Tela.Ui(() => grid.RowCount) == 1, "vendedor");
             var pagar = Tela.Ui(() => (ComissaoPagar)grid.GetRow(0));
             Assert.Equal(17.65m, pagar.ValorComissao);
+            Assert.Equal(Testes.Comum.Sistema.Login, pagar.NomeUsuario);
             Assert.Equal(185m, pagar.TotalLiquido);
             Tela.Marcar(grid, r => true);
             Tela.Clicar(comissao, "buttonPagar");

@@ -70,7 +70,8 @@ namespace Retaguarda.Tests
             Tela.Texto(cad, "BarrastextBoxTexto", "{EAN}");
             Tela.Ui(() => Tela.Controle<NumericUpDown>(cad, "numericUpDownVerticalBarras").Value = 10);
             Tela.Clicar(cad, "buttonSalvar");
-            Tela.Esperar(() => new EtiquetaLayout().Get(true).Any(l => l.Descricao == "GONDOLA PPLA"), "layout salvo");
+            // The layout is written first, then its lines.
+            Tela.Esperar(() => Conexao.Query<int>("SELECT COUNT(*) FROM EtiquetaLayoutLinhas l JOIN EtiquetaLayout e ON e.idEtiquetaLayout = l.idEtiquetaLayout WHERE e.Descricao = 'GONDOLA PPLA'").Single() == 2, "layout salvo");
             var layout = new EtiquetaLayout().Get(true).Single(l => l.Descricao == "GONDOLA PPLA");
             Assert.Equal("Ppla", layout.linguagem);
             var linhas = Conexao.Query<EtiquetaLayoutLinhas>("SELECT * FROM EtiquetaLayoutLinhas WHERE idEtiquetaLayout = @id ORDER BY TipoLinha DESC", new { id = layout.idEtiquetaLayout }).ToList();

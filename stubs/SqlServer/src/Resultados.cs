@@ -110,7 +110,10 @@ namespace SqlServer
 
         static string Nome(string nomePg, string nomeCatalogo, Dictionary<string, string> grafias, bool calculada)
         {
-            if (nomeCatalogo != null) return nomeCatalogo;
+            // A table column keeps its original name, unless the query named it otherwise (an alias inside a derived
+            // table read with *): PostgreSQL gives the alias, cut at 63 characters like every name.
+            if (nomeCatalogo != null && (string.Equals(nomePg, nomeCatalogo, StringComparison.OrdinalIgnoreCase)
+                || nomePg.Length >= 63 && nomeCatalogo.StartsWith(nomePg, StringComparison.OrdinalIgnoreCase))) return nomeCatalogo;
             if (nomePg == "?column?") return "";
             if (grafias != null && grafias.TryGetValue(nomePg, out var grafia)) return grafia;
             if (calculada && NomesInformationSchema.Contains(nomePg)) return nomePg.ToUpperInvariant();
