@@ -318,8 +318,8 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                     PrecoCusto_old = p.PrecoCustoAtual ?? 0,
                     PrecoDesconto_new = p.Desconto ?? 0,
                     PrecoDesconto_old = p.Desconto ?? 0,
-                    PrecoMargem_new = p.MargemAtual ?? 0,
-                    PrecoMargem_old = p.Margem ?? 0,
+                    PrecoMargem_new = p.Margem ?? 0,
+                    PrecoMargem_old = p.MargemAtual ?? 0,
                     PrecoVenda_new = p.PrecoVenda ?? 0,
                     PrecoVenda_old = produto.PrecoVendaAtual ?? 0,
                     idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario
@@ -368,8 +368,8 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                 PrecoCusto_old = p.PrecoCustoAtual ?? 0,
                 PrecoDesconto_new = p.Desconto ?? 0,
                 PrecoDesconto_old = p.Desconto ?? 0,
-                PrecoMargem_new = p.MargemAtual ?? 0,
-                PrecoMargem_old = p.Margem ?? 0,
+                PrecoMargem_new = p.Margem ?? 0,
+                PrecoMargem_old = p.MargemAtual ?? 0,
                 PrecoVenda_new = p.PrecoVenda ?? 0,
                 PrecoVenda_old = p.PrecoVendaAtual ?? 0,
                 idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario

@@ -32,11 +32,11 @@ namespace OBTETIX.Telas.AlteracaoDePreco
         {
             try
             {
-                // The row is read as dynamic, so idEmpresa and Estoque are resolved at runtime; a
+                // The row is read as dynamic, so IdEmpresa and Estoque are resolved at runtime; a
                 // null row or one without these members throws and leaves the cell with its
                 // default look.
                 dynamic row = gridViewInfoProduto.GetRow(e.RowHandle);
-                if(row.idEmpresa ==  EmpresaSelecionada.Empresa.IdEmpresa)
+                if(row.IdEmpresa ==  EmpresaSelecionada.Empresa.IdEmpresa)
                 {
                     // FontStyleDelta adds bold to the grid's existing font rather than replacing
                     // it.

@@ -168,7 +168,7 @@ namespace OBTETIX.Telas.AlteracaoDePreco
             this.ButtonSalvarAlteracoes.Text = "Salvar Alterações [F5]";
             this.ButtonSalvarAlteracoes.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ButtonSalvarAlteracoes.UseVisualStyleBackColor = false;
-            this.ButtonSalvarAlteracoes.Click += new System.EventHandler(this.BtnAlterarPrecos_Click);
+            this.ButtonSalvarAlteracoes.Click += new System.EventHandler((s, e) => this.bbtnSalvarAlteracao_ItemClick(s, null));
             // 
             // BtnSair
             // 

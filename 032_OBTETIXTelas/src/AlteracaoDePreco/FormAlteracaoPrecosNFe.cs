@@ -126,7 +126,7 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                     Filtrar();
                     break;
                 case Keys.F5:
-                    BtnAlterarPrecos_Click(sender, e);
+                    bbtnSalvarAlteracao_ItemClick(sender, null);
                     break;
                 default:
                     return;

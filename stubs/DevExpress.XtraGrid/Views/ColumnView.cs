@@ -39,7 +39,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnCollection Columns { get; }
         internal readonly List<GridColumn> VisibleOrder = new List<GridColumn>();
         internal readonly List<GridColumn> SortedColumns = new List<GridColumn>();
-        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(VisibleOrder);
+        GridColumn selectorColumn;
+        /// The shown columns; with check box row selection the selector column comes first, as DevExpress lists it.
+        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(
+            OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect
+                ? new[] { selectorColumn ?? (selectorColumn = new GridColumn { FieldName = "DX$CheckboxSelectorColumn", Caption = "" }) }.Concat(VisibleOrder)
+                : VisibleOrder);
         public GridColumnReadOnlyCollection SortInfo => new GridColumnReadOnlyCollection(SortedColumns);
 
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
