@@ -1064,7 +1064,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 		{
 			try
 			{
-				List<ProdutoManutencao> rows = ExGrid.GetRows<ProdutoManutencao>(gridViewProdutos);
+				List<ProdutoManutencao> rows = gridViewProdutos.GetSelectedRows().Select(h => (ProdutoManutencao)gridViewProdutos.GetRow(h)).ToList();
 				if (!(rows?.Count > 0))
 				{
 					return;
@@ -1107,7 +1107,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 		{
 			try
 			{
-				List<ProdutoManutencao> rows = ExGrid.GetRows<ProdutoManutencao>(gridViewProdutos);
+				List<ProdutoManutencao> rows = gridViewProdutos.GetSelectedRows().Select(h => (ProdutoManutencao)gridViewProdutos.GetRow(h)).ToList();
 				if (!(rows?.Count > 0))
 				{
 					return;
