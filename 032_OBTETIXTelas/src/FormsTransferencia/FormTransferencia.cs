@@ -1226,7 +1226,9 @@ namespace OBTETIX.Telas.FormsTransferencia
                 TelaEspera.TelaEspera.DefinirMensagem("Aguarde...", "Baixando estoque...");
 
                 // Only the origin stock is lowered, by a negative movement for each active item.
-                // The status changes only after every movement has been posted.
+                // The status changes only after every movement has been posted: the transfer is
+                // then sent, and the destination raises its stock when it accepts it
+                // (FormFinalizarTransferencia).
                 foreach (var item in _transferenciaItensAtuais)
                 {
                     if (!item.Cancelado)
@@ -1246,7 +1248,7 @@ namespace OBTETIX.Telas.FormsTransferencia
                 
                 TelaEspera.TelaEspera.DefinirMensagem("Aguarde...", "Alterando status...");
 
-                _transferenciaAtual.StatusTransferencia = StatusTransferencia.Finalizada;
+                _transferenciaAtual.StatusTransferencia = StatusTransferencia.Enviado;
                 _transferenciaAtual.Put();
 
                 if(MessageBoxPDV.Show("Transferência finalizada com sucesso!\nImprimir comprovante?", "", MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes)
