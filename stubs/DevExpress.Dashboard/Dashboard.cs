@@ -76,7 +76,8 @@ namespace DevExpress.DashboardCommon
 
         public void LoadFromXml(Stream stream)
         {
-            var raiz = XElement.Load(stream);
+            // An empty layout (a placeholder resource) is a dashboard with nothing in it.
+            var raiz = stream.CanSeek && stream.Length - stream.Position == 0 ? new XElement("Dashboard") : XElement.Load(stream);
             Parameters.Clear();
             DataSources.Clear();
             foreach (var p in raiz.Elements("Parameters").Elements("Parameter"))

@@ -149,6 +149,7 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                     }
                     else
                     {
+                        TelaEspera.TelaEspera.Fechar();
                         MessageBoxPDV.Atencao("Nenhuma informação gerada para o filtro selecionado!");
                     }
                 }
@@ -159,6 +160,7 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
             }
         }

@@ -968,10 +968,12 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                 // set, so the next save writes them again.
                 SugestaoAtual.Produtos.ForEach(n => { n.Salvar = false; });
 
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("Sugestão salva com sucesso");
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
             }
         }

@@ -265,7 +265,8 @@ namespace OBTETIX.Util.Extendidos
         private static void Exportar(bool abrir, string tipo, string nomeArquivo, Action<string> pdf, Action<string> csv, Action<string> xlsx)
         {
             tipo = (tipo ?? "pdf").Trim('.').ToLowerInvariant();
-            Action<string> exportar = tipo == "csv" ? csv : tipo == "xlsx" ? xlsx : tipo == "pdf" ? pdf : null;
+            // A text file takes the grid's rows as the csv export writes them.
+            Action<string> exportar = tipo == "csv" || tipo == "txt" ? csv : tipo == "xlsx" ? xlsx : tipo == "pdf" ? pdf : null;
             if (exportar == null) throw new ArgumentException("Tipo de arquivo não suportado: " + tipo);
             using (var dialogo = new SaveFileDialog { Filter = $"{tipo.ToUpper()}|*.{tipo}", DefaultExt = tipo, FileName = nomeArquivo ?? string.Empty })
             {

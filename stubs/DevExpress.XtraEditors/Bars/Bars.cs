@@ -122,7 +122,7 @@ namespace DevExpress.XtraBars
     }
 
     // A context menu of bar item links.
-    public class PopupMenu : Component, IDXDropDownControl
+    public class PopupMenu : Component, IDXDropDownControl, ISupportInitialize
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
@@ -154,6 +154,8 @@ namespace DevExpress.XtraBars
             return m;
         }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public void ShowPopup(Point screenPoint) { var m = Build(); Popup?.Invoke(this, EventArgs.Empty); m.Show(screenPoint); }
         public void Show(Control owner, Point location) { var m = Build(); Popup?.Invoke(this, EventArgs.Empty); m.Show(owner, location); }
     }
