@@ -89,10 +89,9 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
             {
                 var qtdDiv = int.Parse(textBoxQtdPessoas.Text);
                 var total = _totalSelecionado;
-                // Decimal division keeps the remainder as fractional digits, e.g. 100 / 3 =
-                // 33.333…, and the tiles show it rounded to "N2" as 33.33. The value returned on
-                // selection is the unrounded quotient.
-                var valor = total / qtdDiv;
+                // Each share is rounded to the cent, e.g. 100 / 3 = 33.33; the first share takes
+                // the cents left over (33.34), so the shares add up to the total.
+                var valor = DFe.Classes.Valor.Arredondar(total / qtdDiv, 2);
                 Font f = new Font("Segoe WP", 20, FontStyle.Bold);
                 Font f1 = new Font("Segoe WP", 12, FontStyle.Regular);
                 // Tiles and the dictionary are rebuilt from scratch on each call, so the head
@@ -103,6 +102,7 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                 {
                     divisoes.Add(i, valor);
                 }
+                divisoes[1] = valor + (total - valor * qtdDiv);
 
                 foreach (var divisao in divisoes)
                 {
@@ -133,10 +133,8 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                     tileControlDivisoes.Groups[0].Items.Add(item);
                 };
 
-                // total is a copy of _totalSelecionado, so this difference is always zero and the
-                // first tile keeps the plain quotient; the check only changes anything if total is
-                // ever computed differently from _totalSelecionado.
-                var division = _totalSelecionado - total;
+                // The cents the rounding leaves over, shown on the first tile.
+                var division = _totalSelecionado - valor * qtdDiv;
                 if (division != 0)
                 {
                     var element = tileControlDivisoes.Groups[0].Items[0].Elements[1];

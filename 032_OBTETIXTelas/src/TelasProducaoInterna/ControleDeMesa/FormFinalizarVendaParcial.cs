@@ -273,13 +273,14 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
 
                     switch (resposta)
                     {
-                        // "Generate change" sets the first cash or cheque payment to the full net
-                        // total and clears its change. "Leave credit" keeps the payments as they
-                        // are. Any other answer aborts the confirmation.
+                        // "Generate change" sets the first cash or cheque payment to what is due
+                        // now (the selected share, or what is left of the sale) and clears its
+                        // change. "Leave credit" keeps the payments as they are. Any other answer
+                        // aborts the confirmation.
                         case DialogResult.Yes:
                             {
                                 var dinheiroCheque = PagamentosSelecionados.FirstOrDefault(n => n.PagamentoNfe.Equals("fpDinheiro") || n.PagamentoNfe.Equals("fpCheque"));
-                                dinheiroCheque.Valor = _VendaCompleta.TotalLiquido();
+                                dinheiroCheque.Valor = _divisaoSelecionada == 0 ? _VendaCompleta.TotalLiquido() - _VendaCompleta.TotalPagoParcial() : _divisaoSelecionada;
                                 dinheiroCheque.Troco = 0;
                                 break;
                             }
