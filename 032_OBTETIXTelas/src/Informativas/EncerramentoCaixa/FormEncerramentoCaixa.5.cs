@@ -58,6 +58,8 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
                         financeiroRetirada.Valor -= financeiroRetirada.Troco;
                     }
 
+                    labelTotalEmCaixa.Text = listaSomaPositivo.Sum(n => n.Valor).ToString("C");
+
                     if (listaSomaPositivo.Count > 0)
                     {
                         // When the filtered list is null the grid keeps its previous data source

@@ -683,7 +683,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 }
                 if (caixa == null)
                 {
-                    OBTETIX.Telas.TelasPDV.Util.AbrirCaixa.Abrir();
+                    caixa = OBTETIX.Telas.TelasPDV.Util.AbrirCaixa.Abrir();
                 }
                 if (caixa == null)
                 {

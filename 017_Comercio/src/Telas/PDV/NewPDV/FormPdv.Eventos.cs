@@ -126,10 +126,9 @@ namespace Comercio.Telas.PDV.NewPDV
                 {
                     if (!tileItemValePresente.Enabled || !tileItemValePresente.Visible) { return; }
                     // The till is looked up first, and an opening dialog is offered if none is
-                    // found. The local caixa is not read again after AbrirCaixa, so a till opened
-                    // there still ends in the warning.
+                    // found.
                     if (caixa == null) { caixa = OBTETIX.Telas.ValidarCaixa.ValidarCaixaAberto(); }
-                    if (caixa == null) { OBTETIX.Telas.TelasPDV.Util.AbrirCaixa.Abrir(); }
+                    if (caixa == null) { caixa = OBTETIX.Telas.TelasPDV.Util.AbrirCaixa.Abrir(); }
                     if (caixa == null) { MessageBoxPDV.Atencao("Nenhum caixa aberto!", Text); return; }
                     ExForm.Abrir(new OBTETIX.Telas.TelasPDV.FormSangriaSuprimento(true), this);
                     textBoxProdutoIncluir.Focus();
