@@ -283,6 +283,9 @@ namespace DevExpress.XtraGrid.Drawing
 
         internal void BestFit(GridColumn c)
         {
+            // Not from inside painting (CustomDrawCell handlers call BestFitColumns): a pending column rebuild there
+            // would take the cells being painted away.
+            if (painting) return;
             EnsureColumns();
             int i = IndexOf(c);
             if (i < 0) return;

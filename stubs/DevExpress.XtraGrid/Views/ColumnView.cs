@@ -255,7 +255,8 @@ namespace DevExpress.XtraGrid.Views.Base
             OnDataChanged(false);
         }
 
-        public void RefreshRow(int rowHandle) => OnRowsChanged();
+        /// <summary>Redraws the row's values; the rows themselves stay as they are.</summary>
+        public void RefreshRow(int rowHandle) => OnAppearanceChanged();
         #endregion
 
         #region values
