@@ -1,8 +1,9 @@
 #!/usr/bin/env python3
 """Writes the .resx that a Resources.Designer.cs or a form asks for, with a blank placeholder under every
 name the code reads: images and icons point at resources/blank.png and blank.ico, strings are empty, byte
-arrays are empty. Usage: tools/placeholder-resx.py FILE.cs...  (Resources.Designer.cs -> Resources.resx beside
-it; Form.cs or Form.Designer.cs -> Form.resx beside it). An existing .resx is left alone."""
+arrays point at the empty resources/blank.bin. Usage: tools/placeholder-resx.py FILE.cs...
+(Resources.Designer.cs -> Resources.resx beside it; Form.cs or Form.Designer.cs -> Form.resx beside it). An
+existing .resx is left alone."""
 import os, re, sys
 from xml.sax.saxutils import escape
 
@@ -21,7 +22,9 @@ def entry(name, kind, resx_dir):
     if kind == 'string':
         return f'  <data name="{n}" xml:space="preserve"><value></value></data>\n'
     if kind == 'bytes':
-        return f'  <data name="{n}" mimetype="application/x-microsoft.net.object.bytearray.base64"><value></value></data>\n'
+        ref = os.path.relpath(os.path.join(root, 'resources', 'blank.bin'), resx_dir).replace('/', '\\')
+        return (f'  <data name="{n}" type="System.Resources.ResXFileRef, System.Windows.Forms">'
+                f'<value>{ref};System.Byte[], mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></data>\n')
     icon = kind == 'icon'
     ref = os.path.relpath(os.path.join(root, 'resources', 'blank.ico' if icon else 'blank.png'), resx_dir).replace('/', '\\')
     typ = 'System.Drawing.Icon' if icon else 'System.Drawing.Bitmap'
