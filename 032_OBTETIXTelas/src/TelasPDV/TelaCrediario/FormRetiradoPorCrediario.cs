@@ -65,13 +65,14 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             labelClienteSelecionado.Text = _clienteselecionado?.Pessoa?.RazaoSocial?.ToString();
             textBoxRetiradoPor.Focus();
             labelValorTotal.Text = ValorTotal.ToString("C");
-            // When the total is below 12,000, the instalment count is capped at total / 100. For
-            // example, 500 allows at most 5 instalments.
+            // When the total is below 12,000, the instalment count is capped at total / 100, and
+            // at one instalment at least. For example, 500 allows at most 5 instalments and 50
+            // allows one.
             var valormimimopdivisaoManual = ValorTotal / 100;
             numericUpDownValorParcela.Maximum = ValorTotal;
             if(valormimimopdivisaoManual < 120)
             {
-                numericUpDownParcelas.Maximum = valormimimopdivisaoManual;
+                numericUpDownParcelas.Maximum = Math.Max(1, valormimimopdivisaoManual);
             }
 
             GerarParcelas();
