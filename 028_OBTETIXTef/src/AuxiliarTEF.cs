@@ -478,6 +478,7 @@ namespace OBTETIX.Tef
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);               
             }
 

@@ -69,7 +69,9 @@ namespace DevExpress.XtraEditors
             if (ok) EditValue = GetPopupValue();
             Closed?.Invoke(this, EventArgs.Empty);
             var pc = popupControl; popupControl = null;
-            BeginInvoke(new Action(() => { dd.Dispose(); pc?.Dispose(); }));
+            // The drop-down itself is left to the collector: Mono's modal loop may still touch the last
+            // top-level window shown (a disposed one throws when a dialog ends).
+            BeginInvoke(new Action(() => { dd.Items.Clear(); pc?.Dispose(); }));
             if (MaskBox.Visible) MaskBox.Focus(); else Focus();
         }
 

@@ -64,16 +64,16 @@ namespace NFe.Classes.Informacoes.Pagamento
 
     public enum BandeiraCartao
     {
-        [XmlEnum("01")] bcVisa = 1,
-        [XmlEnum("02")] bcMasterCard = 2,
-        [XmlEnum("03")] bcAmericanExpress = 3,
-        [XmlEnum("04")] bcSorocred = 4,
-        [XmlEnum("05")] bcDinersClub = 5,
-        [XmlEnum("06")] bcElo = 6,
-        [XmlEnum("07")] bcHipercard = 7,
-        [XmlEnum("08")] bcAura = 8,
-        [XmlEnum("09")] bcCabal = 9,
-        [XmlEnum("99")] bcOutros = 99
+        [Description("Visa")] [XmlEnum("01")] bcVisa = 1,
+        [Description("Mastercard")] [XmlEnum("02")] bcMasterCard = 2,
+        [Description("American Express")] [XmlEnum("03")] bcAmericanExpress = 3,
+        [Description("Sorocred")] [XmlEnum("04")] bcSorocred = 4,
+        [Description("Diners Club")] [XmlEnum("05")] bcDinersClub = 5,
+        [Description("Elo")] [XmlEnum("06")] bcElo = 6,
+        [Description("Hipercard")] [XmlEnum("07")] bcHipercard = 7,
+        [Description("Aura")] [XmlEnum("08")] bcAura = 8,
+        [Description("Cabal")] [XmlEnum("09")] bcCabal = 9,
+        [Description("Outros")] [XmlEnum("99")] bcOutros = 99
     }
 
     public enum TipoIntegracaoPagamento
