@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.PicPay.Model;
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Text;
 
@@ -26,8 +27,9 @@ namespace OBTETIX.PicPay
         {
             client = new HttpClient();
             // The trailing slash matters: relative paths such as "payments" are appended to the
-            // "public/" segment instead of replacing it.
-            client.BaseAddress = new Uri("https://appws.picpay.com/ecommerce/public/");
+            // "public/" segment instead of replacing it. The appSetting UrlPicPay of the program's
+            // config file points it elsewhere; PicPay's own address when absent.
+            client.BaseAddress = new Uri(ConfigurationManager.AppSettings["UrlPicPay"] ?? "https://appws.picpay.com/ecommerce/public/");
 
             client.DefaultRequestHeaders.Clear();
             // Headers are fixed when the client is built, so an instance keeps the tokens it was
