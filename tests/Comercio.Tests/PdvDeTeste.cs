@@ -61,7 +61,8 @@ namespace Comercio.Tests
             var caixa = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV");
             if (caixa == null)
                 return false;
-            Clicar(Todos(caixa).OfType<Button>().First(b => b.Text == botao));
+            var botoes = Todos(caixa).OfType<Button>().Where(b => b.Visible).ToList();
+            Clicar(botoes.FirstOrDefault(b => b.Text == botao) ?? botoes.First(b => b.Text.StartsWith(botao + " ")));
             return true;
         }
 
@@ -102,6 +103,13 @@ namespace Comercio.Tests
         /// timer while its tick runs, so a dialog that the click opened would never be answered.
         /// </summary>
         public static void Clicar(Button botao) => botao.BeginInvoke(new Action(botao.PerformClick));
+
+        /// <summary>Calls the window's method from its message loop, as Clicar does (see there).</summary>
+        public static bool Adiar(Control janela, string metodo, params object[] argumentos)
+        {
+            janela.BeginInvoke(new Action(() => Chamar(janela, metodo, argumentos)));
+            return true;
+        }
 
         /// <summary>The message that OBTETIX.ErroProvider shows beside the control ("" when none).</summary>
         public static string Erro(Control controle) =>
