@@ -51,7 +51,9 @@ namespace OBTETIX.Telas.Informativas.Especiais
         {
             if (!buttonSelecionar.Visible || !(gridViewOrcamentos.GetFocusedRow() is OrcamentoConsulta orcamento))
                 return;
-            OrcamentoSelecionado = orcamento;
+            // The quote's own record, not the list row: the callers save it back (Put writes the
+            // properties of the VendasOrcamento class only).
+            OrcamentoSelecionado = new VendasOrcamento().GetId(orcamento.idVendasOrcamento);
             Selecionado = true;
             Close();
         }
