@@ -21,7 +21,7 @@ def entry(name, kind, resx_dir):
     if kind == 'string':
         return f'  <data name="{n}" xml:space="preserve"><value></value></data>\n'
     if kind == 'bytes':
-        return f'  <data name="{n}" type="System.Byte[], mscorlib" mimetype="application/x-microsoft.net.object.bytearray.base64"><value></value></data>\n'
+        return f'  <data name="{n}" type="System.Byte[], mscorlib"><value></value></data>\n'
     icon = kind == 'icon'
     ref = os.path.relpath(os.path.join(root, 'resources', 'blank.ico' if icon else 'blank.png'), resx_dir).replace('/', '\\')
     typ = 'System.Drawing.Icon' if icon else 'System.Drawing.Bitmap'
