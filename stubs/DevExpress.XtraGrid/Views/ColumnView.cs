@@ -255,7 +255,8 @@ namespace DevExpress.XtraGrid.Views.Base
             OnDataChanged(false);
         }
 
-        public void RefreshRow(int rowHandle) => OnRowsChanged();
+        /// Redraws the row from its object; the rows and the scroll stay as they are (handlers of CustomDrawScroll call it).
+        public void RefreshRow(int rowHandle) => OnAppearanceChanged();
         #endregion
 
         #region values
