@@ -57,31 +57,15 @@ namespace OBTETIX.Telas.TelasPDV.TelaTroca
                 gridViewTrocas.Columns["NumeroOnline"].Visible = true;
                 gridViewTrocas.Columns["Serie"].Visible = true;
 
-                // Pre-increment starts the order at 1, so idTroca gets 1 and TotalLiquido gets 9.
+                // Pre-increment starts the order at 1, so idTroca gets 1 and Serie gets 7.
                 var idx = 0;
                 gridViewTrocas.Columns["idTroca"].VisibleIndex = ++idx;
                 gridViewTrocas.Columns["DataHora"].VisibleIndex = ++idx;
                 gridViewTrocas.Columns["NomeCliente"].VisibleIndex = ++idx;
                 gridViewTrocas.Columns["CNPJ_CPF"].VisibleIndex = ++idx;
                 gridViewTrocas.Columns["NumeroOfline"].VisibleIndex = ++idx;
-                gridViewTrocas.Columns["CupomDesconto"].VisibleIndex = ++idx;
-                gridViewTrocas.Columns["TotalBruto"].VisibleIndex = ++idx;
-                gridViewTrocas.Columns["TotalDesconto"].VisibleIndex = ++idx;
-                gridViewTrocas.Columns["TotalLiquido"].VisibleIndex = ++idx;
-
-                gridViewTrocas.Columns["NumeroPedido"].Caption = "Num. Pedido";
-                gridViewTrocas.Columns["DataPedido"].Caption = "Data";
-                gridViewTrocas.Columns["Status"].Caption = "Status";
-                gridViewTrocas.Columns["FormaDePagamento"].Caption = "Forma de Pagamento";
-                gridViewTrocas.Columns["Frete"].Caption = "Frete";
-
-                gridViewTrocas.Columns["CupomDesconto"].Caption = "Cupom de Desconto";
-                gridViewTrocas.Columns["TotalBruto"].Caption = "Total Bruto";
-                gridViewTrocas.Columns["TotalDesconto"].Caption = "Total de Desconto";
-                gridViewTrocas.Columns["TotalLiquido"].Caption = "Total Líquido";
-
-                gridViewTrocas.Columns["DataPedido"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-                gridViewTrocas.Columns["DataPedido"].DisplayFormat.FormatString = "dd/MM/yyyy HH:mm:ss";
+                gridViewTrocas.Columns["NumeroOnline"].VisibleIndex = ++idx;
+                gridViewTrocas.Columns["Serie"].VisibleIndex = ++idx;
 
                 // Runs last so the widths fit the final captions, font and date format.
                 gridViewTrocas.BestFitColumns();

@@ -25,7 +25,8 @@ namespace OBTETIX.Telas.TelasPDV.TelaTroca
     /// by product) go back into stock and their value becomes the customer's store credit
     /// (VendasCredito.IdTroca); the products taken in their place are sold through the normal
     /// sale (ControleVenda.NovaVenda as an exchange), where that credit can pay. Troca and
-    /// TrocaItens (Entrada true for the products coming back) record it.
+    /// TrocaItens (Entrada true for the products coming back) record it. F3 and F4 open the
+    /// history and the list of the exchanges made.
     /// </summary>
     public partial class FormTrocaDeMercadoria : Form
     {
@@ -275,6 +276,10 @@ namespace OBTETIX.Telas.TelasPDV.TelaTroca
         {
             if (e.KeyCode == Keys.Escape) Close();
             else if (e.KeyCode == Keys.F2) buttonConfirmar_Click(sender, e);
+            // The exchanges already made: their history (by period, customer or code, with the
+            // items and the receipt) and their list.
+            else if (e.KeyCode == Keys.F3) new FormHistoricoTroca().Abrir(this);
+            else if (e.KeyCode == Keys.F4) new FormListaDeTrocas().Abrir(this);
         }
     }
 }
