@@ -175,7 +175,18 @@ namespace OBTETIX.Telas.Recarga
 
                 pagamento.idFinanceiroMovimento = movimento.idFinanceiroMovimento;
                 pagamento.idCaixa = movimento.idCaixa;
-                pagamento.Post();
+                // The payment row is saved as its own record (FinanceiroPagamento), as the sale
+                // saves its payments; the complete payment keeps the card, TEF and description.
+                var pagamentoSalvo = new FinanceiroPagamento
+                {
+                    idFinanceiroMovimento = pagamento.idFinanceiroMovimento,
+                    idCaixa = pagamento.idCaixa,
+                    idFormaPagamento = pagamento.idFormaPagamento,
+                    Valor = pagamento.Valor,
+                    Troco = pagamento.Troco,
+                };
+                pagamentoSalvo.Post();
+                pagamento.idFinanceiroPagamento = pagamentoSalvo.idFinanceiroPagamento;
                 if (pagamento.Tef != null)
                 {
                     pagamento.Tef.IdFinanceiroPagamento = pagamento.idFinanceiroPagamento;

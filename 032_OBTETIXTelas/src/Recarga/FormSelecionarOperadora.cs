@@ -30,6 +30,8 @@ namespace OBTETIX.Telas.Recarga
             gridViewOperadoras.Columns["CodigoOperadora"].Caption = "Código";
             gridViewOperadoras.Columns["NomeOperadora"].VisibleIndex = 2;
             gridViewOperadoras.Columns["NomeOperadora"].Caption = "Operadora";
+            // Selecionar takes the focused operator, as a double click or Enter on the list does.
+            BtnPesquisar.Click += (s, e) => SelecionarSair();
         }
 
         private void gridViewOperadoras_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
