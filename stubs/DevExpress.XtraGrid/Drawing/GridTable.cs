@@ -63,9 +63,9 @@ namespace DevExpress.XtraGrid.Drawing
             footer.Invalidate();
         }
 
-        internal void RefreshAll()
+        internal void RefreshAll(bool rolagem = true)
         {
-            table.SyncRows();
+            table.SyncRows(rolagem);
             footer.Invalidate();
         }
 
@@ -225,7 +225,7 @@ namespace DevExpress.XtraGrid.Drawing
             SyncRows();
         }
 
-        internal void SyncRows()
+        internal void SyncRows(bool rolagem = true)
         {
             if (columnsPending || (ColumnCount == 0 && view.VisibleOrder.Count > 0)) { columnsPending = false; BuildColumns(); return; }
             syncing = true;
@@ -238,7 +238,7 @@ namespace DevExpress.XtraGrid.Drawing
             }
             finally { syncing = false; }
             Invalidate();
-            RaiseScroll();
+            if (rolagem) RaiseScroll();
         }
 
         bool painting;

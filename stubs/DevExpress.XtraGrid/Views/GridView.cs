@@ -87,7 +87,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region layout
         internal override void OnDataChanged(bool newSource) { if (newSource) CollapseAllDetails(); host.RefreshAll(); }
-        internal override void OnRowsChanged() => host.RefreshAll();
+        // A value changed in a row leaves the scroll bar as it was: no CustomDrawScroll, whose handlers may refresh rows.
+        internal override void OnRowsChanged() => host.RefreshAll(false);
         internal override void OnFocusChanged() => host.table.ShowFocus();
         internal override void OnSelectionUIChanged() => host.table.Invalidate();
         internal override void OnFindTextChanged() => host.SyncFindText();
