@@ -167,7 +167,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         controlFocar = TxtBoxDescricao;
                     possuiemErro = true;
                 }
-                if (ErroProvider.ErroProvider.ValidarVazio(maskedTextBoxTelefone, LabelTelefone, "Preencha este campo"))
+                if (ErroProvider.ErroProvider.ValidarMaskVazio(maskedTextBoxTelefone, LabelTelefone, "Preencha este campo"))
                 {
                     if (controlFocar == null)
                         controlFocar = maskedTextBoxTelefone;
@@ -282,7 +282,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 
                 if (DescartarAlteracoes)
                 {
-                    if (MessageBoxPDV.Show("Descartar alterações?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    if (MessageBoxPDV.Show("Descartar alterações?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {                        
                         DescartarAlteracoes = false;
                     }
