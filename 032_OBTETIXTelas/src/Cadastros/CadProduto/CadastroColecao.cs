@@ -175,6 +175,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     };
                     colecao.Post(true);
 
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Show("Cadastro salvo com sucesso!", "Cadastro de coleção");
                     if (_fecharAoCadastrar)
                         Close();
@@ -226,6 +227,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                                 }
                             }
 
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Show("Cadastro atualizado com sucesso!", "Cadastro de coleção");
                     AlteradoCadastro = true;
                     if (_fecharAoCadastrar)
@@ -237,6 +239,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Show(ex.Message, "Cadastro de fabricante", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -285,7 +285,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 // run first.
                 comboBoxUnidade.DataSource = new ProdutoUnidade().Get(null);
                 comboBoxUnidade.ValueMember = "Descricao";
-                comboBoxUnidade.DisplayMember = "Descrição";
+                comboBoxUnidade.DisplayMember = "Descricao";
                 _descartarAlteracoes = false;
             }
             catch (Exception erro)

@@ -308,9 +308,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                                 }
                                 else
                                 {
+                                    TelaEspera.TelaEspera.Fechar();
                                     MessageBoxPDV.Atencao("Ocorreu uma falha ao salvar este cadastro!\nPor favor, confira sua conexão com a internet, e o status do serviço de comunicação (OBTETIX API) e tente novamente!");
-                                    // This return leaves the wait screen open, because the Fechar
-                                    // call below is never reached.
                                     return;
                                 }
                             }
@@ -340,6 +339,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         SalvarPromocaoRapida(ProdutoSelecionadoAtual.Produto);
                     }
 
+                    TelaEspera.TelaEspera.Fechar();
                     if (!erro)
                     {
                         if (!duplicar)
@@ -379,6 +379,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     SalvarPromocaoRapida(prd);
 
                     IntegracaoBuscaPreco.ExportarBuscaPreco.ExportarLayoutAsync();
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Sucesso("Cadastro atualizado com sucesso!");
                 }
 
@@ -412,6 +413,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             }
             catch (Exception e)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(e);
                 MessageBoxPDV.Show(e.Message, "Cadastro de produto", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

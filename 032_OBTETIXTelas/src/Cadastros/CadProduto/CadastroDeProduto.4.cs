@@ -217,10 +217,9 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     // opened, e.g. new 12.00 and old 8.00 give 10.00. With no initial row the old
                     // side counts as 0, so 12.00 becomes 6.00.
                     p.PrecoMedioCusto = (p.PrecoCusto + (produtoInicial?.PrecoCusto ?? 0)) / 2;
-                    // This averages the new cost price, not the new purchase price, with the
-                    // initial purchase price. With no initial row the old purchase price counts as
-                    // 0.
-                    p.PrecoMedioCompra = (p.PrecoCusto + (produtoInicial?.PrecoCompra ?? 0)) / 2;
+                    // The same for the purchase price; with no initial row the old purchase price
+                    // counts as 0.
+                    p.PrecoMedioCompra = ((p.PrecoCompra ?? 0) + (produtoInicial?.PrecoCompra ?? 0)) / 2;
 
                     // The price row is only written back when one of the seven logged values
                     // differs from its initial value. The history record above is posted for every
