@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
@@ -12,7 +13,8 @@ namespace OBTETIX.Apis
     public class ReceitaWS
     {
         HttpClient client = new HttpClient();
-        private string _URL = "https://www.receitaws.com.br";
+        // The appSetting UrlReceitaWS of the program's config file, the registry's own address when absent.
+        private string _URL = ConfigurationManager.AppSettings["UrlReceitaWS"] ?? "https://www.receitaws.com.br";
         string api = "Cadastro";
         public ReceitaWS()
         {
