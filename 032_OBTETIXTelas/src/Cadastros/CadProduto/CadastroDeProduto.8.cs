@@ -34,7 +34,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 // supplier and code; a stored code is flagged Inativo instead.
                 if (string.IsNullOrEmpty(codigoEditar.idCodigo))
                 {
-                    codigosFornecedor.RemoveAll(n => n.Codigo.Equals(codigoEditar.Codigo) && n.idFornecedor.Equals(codigoEditar.idFornecedor));
+                    codigosFornecedor.RemoveAll(n => n.Codigo.Equals(codigoEditar.codigoFornecedor) && n.idFornecedor.Equals(codigoEditar.idFornecedor));
                 }
                 else
                     codigosFornecedor.FirstOrDefault(a => a.idCodigosFornecedor.Equals(codigoEditar.idCodigo)).Inativo = true;
