@@ -561,9 +561,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             {
                 item.ImpostoEmpresa.idProduto = produto.IdProduto;
 
-                // An empty idImposto is treated as a new record and posted; one that is already
-                // set is updated.
-                if (string.IsNullOrEmpty(item.ImpostoEmpresa.idImposto))
+                // A company's row not stored yet is posted; a stored one is updated.
+                if (string.IsNullOrEmpty(item.ImpostoEmpresa.idProdutoImpostoEmpresa))
                 {
                     item.ImpostoEmpresa.Post(true);
                 }
