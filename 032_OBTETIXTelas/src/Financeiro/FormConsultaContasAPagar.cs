@@ -58,9 +58,7 @@ namespace OBTETIX.Telas.Financeiro
                 var estados = lista.Select(a => new { a.IdEmpresa, a.DisplayCombo });
                 checkedComboBoxEditEmpresas.Properties.DataSource = estados;
                 checkedComboBoxEditEmpresas.Properties.ValueMember = "IdEmpresa";
-                // The display member names a field that the anonymous type does not have, because
-                // it only has IdEmpresa and DisplayCombo.
-                checkedComboBoxEditEmpresas.Properties.DisplayMember = "RazaoSocial";
+                checkedComboBoxEditEmpresas.Properties.DisplayMember = "DisplayCombo";
 
                 // The current company is checked by default, so the first query is limited to it.
                 checkedComboBoxEditEmpresas.SetEditValue(Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
@@ -265,7 +263,7 @@ namespace OBTETIX.Telas.Financeiro
         {
             try
             {
-                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetRows<ContasAPagarConsulta>();
+                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetSelectedRows().Select(h => (ContasAPagarConsulta)gridViewContasAPagar.GetRow(h)).ToList();
 
                 if (contasSelecionadas?.Count > 0)
                 {
@@ -435,7 +433,7 @@ namespace OBTETIX.Telas.Financeiro
 
                 int quantidadeContas = 0;
                 decimal totalValor = 0.0m;
-                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetRows<ContasAPagarConsulta>();
+                List<ContasAPagarConsulta> contasSelecionadas = gridViewContasAPagar.GetSelectedRows().Select(h => (ContasAPagarConsulta)gridViewContasAPagar.GetRow(h)).ToList();
 
                 if (contasSelecionadas?.Count > 0)
                 {
@@ -813,7 +811,7 @@ namespace OBTETIX.Telas.Financeiro
                 if (!buttonImprimir.Enabled || !buttonImprimir.Visible)
                     return;
 
-                List<ContasAPagarConsulta> listaIte = gridViewContasAPagar.GetRows<ContasAPagarConsulta>();
+                List<ContasAPagarConsulta> listaIte = gridViewContasAPagar.GetSelectedRows().Select(h => (ContasAPagarConsulta)gridViewContasAPagar.GetRow(h)).ToList();
 
                 // The report receives the selected rows and the picker dates, even when a picker
                 // is unchecked.
