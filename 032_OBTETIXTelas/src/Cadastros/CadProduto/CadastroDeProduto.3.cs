@@ -308,9 +308,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                                 }
                                 else
                                 {
+                                    TelaEspera.TelaEspera.Fechar();
                                     MessageBoxPDV.Atencao("Ocorreu uma falha ao salvar este cadastro!\nPor favor, confira sua conexão com a internet, e o status do serviço de comunicação (OBTETIX API) e tente novamente!");
-                                    // This return leaves the wait screen open, because the Fechar
-                                    // call below is never reached.
                                     return;
                                 }
                             }
@@ -414,6 +413,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             }
             catch (Exception e)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(e);
                 MessageBoxPDV.Show(e.Message, "Cadastro de produto", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -561,9 +561,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             {
                 item.ImpostoEmpresa.idProduto = produto.IdProduto;
 
-                // An empty idImposto is treated as a new record and posted; one that is already
-                // set is updated.
-                if (string.IsNullOrEmpty(item.ImpostoEmpresa.idImposto))
+                // A company's row not stored yet is posted; a stored one is updated.
+                if (string.IsNullOrEmpty(item.ImpostoEmpresa.idProdutoImpostoEmpresa))
                 {
                     item.ImpostoEmpresa.Post(true);
                 }
