@@ -83,6 +83,17 @@ namespace Retaguarda.Tests
             Assert.Equal(17.65m, pagar.ValorComissao);
             Assert.Equal(Testes.Comum.Sistema.Login, pagar.NomeUsuario);
             Assert.Equal(185m, pagar.TotalLiquido);
+            // The seller's items, by a double click on the seller.
+            Tela.Ui(() => grid.FocusedRowHandle = 0);
+            Tela.Acao(() => typeof(FormComissao).GetMethod("gridViewComissao_RowClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(comissao, new object[] { grid, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0) }));
+            var vendedor = Tela.Janela<FormComissaoVendedor>();
+            var itens = Tela.Campo<GridView>(vendedor, "gridViewComissao");
+            Tela.Esperar(() => Tela.Ui(() => itens.RowCount) == 2, "itens do vendedor");
+            Assert.Equal(new[] { 7.65m, 10m }, Tela.Ui(() => Enumerable.Range(0, 2).Select(i => ((ComissaoVendasItens)itens.GetRow(i)).ValorComissao).OrderBy(v => v).ToArray()));
+            Assert.All(Tela.Ui(() => Enumerable.Range(0, 2).Select(i => ((ComissaoVendasItens)itens.GetRow(i)).DataVenda.Date).ToList()), d => Assert.Equal(DateTime.Today, d));
+            Tela.Fechar(vendedor);
+
             Tela.Marcar(grid, r => true);
             Tela.Clicar(comissao, "buttonPagar");
             Assert.Equal("Deseja realmente pagar esta comissão?", Tela.Responder("Sim"));
