@@ -1,0 +1,137 @@
+// Issue 19 job 2 (suppliers and carriers): the supplier register (032 CadastroDeFornecedor) and the carrier register
+// (CadastroDeTrasportadora) with their CPF/CNPJ checks, opened as the back-office menu opens them, on the replacement.
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using OBTETIX.Conexao;
+using OBTETIX.Telas.Cadastros.CadFornecedor;
+using OBTETIX.Telas.Cadastros.Transporte;
+using Xunit;
+
+namespace Registros.Tests
+{
+    public class FornecedorETransportadoraTests : IDisposable
+    {
+        public FornecedorETransportadoraTests() => Tela.Iniciar();
+
+        public void Dispose() => Tela.FecharTudo();
+
+        private static dynamic Registro(string tabela, string documento) =>
+            Conexao.Query<dynamic>($"SELECT x.Inativo, p.RazaoSocial, p.NomeFantasia, p.Telefone, p.InscricaoEstadual, e.Municipio FROM {tabela} x JOIN Pessoa p ON p.IdPessoa = x.IdPessoa JOIN PessoaEndereco e ON e.IdPessoa = p.IdPessoa WHERE p.CNPJ_CPF = @documento", new { documento }).SingleOrDefault();
+
+        private static void Endereco(Form cad, string cidade, string municipio)
+        {
+            Tela.Texto(cad, "textBoxLogradouro", "RUA DAS FLORES");
+            Tela.Texto(cad, "textBoxBairro", "TIJUCA");
+            Tela.Texto(cad, "maskedTextBoxCEP", "20520050");
+            Tela.Clicar(cad, "ButtonPesquisarMunicipio");
+            Tela.Pesquisar(cidade);
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxMunicipios").Text == municipio, "cidade");
+        }
+
+        private static void Inativar(Form cad)
+        {
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "SwitchInativo").IsOn = false);
+            Tela.Chamar(cad, "SwitchInativo_Validating", new CancelEventArgs());
+            Tela.Autorizar();
+        }
+
+        [Fact]
+        public void FornecedorCadastradoPesquisadoAlteradoEInativado()
+        {
+            var cad = Tela.Abrir(() => new CadastroDeFornecedor());
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Selecione a cidade do fornecedor!", Tela.Responder());
+            var cidade = Tela.Janelas("Pesquisar Município");
+            Tela.Ui(() => cidade.Close());
+            Tela.Esperar(() => Tela.Erro(cad, "labelRazao") != "", "erros");
+            Assert.Equal("Preencha este campo", Tela.Erro(cad, "labelCNPJCPF"));
+            Assert.Equal("Preencha este campo", Tela.Erro(cad, "LabelNumero"));
+
+            Tela.Ui(() => Tela.Controle<ComboBox>(cad, "comboBoxTipo").SelectedIndex = 0);
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "98765432100");
+            Tela.Texto(cad, "textBoxRazaoSocial", "JOSE DA SILVA HORTIFRUTI");
+            Tela.Texto(cad, "maskedTextBoxTelefone", "21988887777");
+            Tela.Texto(cad, "textBoxNumero", "25");
+            Endereco(cad, "NITER", "Niterói");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Fornecedor salvo com sucesso!", Tela.Responder());
+            var salvo = Registro("PessoaFornecedor", "987.654.321-00");
+            Assert.Equal("JOSE DA SILVA HORTIFRUTI", (string)salvo.RazaoSocial);
+            Assert.Equal("Niterói", (string)salvo.Municipio);
+
+            Tela.Clicar(cad, "BtnPesquisarProduto");
+            Tela.Pesquisar("JOSE DA SILVA");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxRazaoSocial").Text == "JOSE DA SILVA HORTIFRUTI", "pesquisado");
+            Tela.Texto(cad, "maskedTextBoxTelefone", "21977776666");
+            Inativar(cad);
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Fornecedor salvo com sucesso!", Tela.Responder());
+            var alterado = Registro("PessoaFornecedor", "987.654.321-00");
+            Assert.Equal("(21)977776666", (string)alterado.Telefone);
+            Assert.True((bool)alterado.Inativo);
+            Tela.Fechar(cad);
+        }
+
+        [Fact]
+        public void CpfCnpjDoFornecedorConferidos()
+        {
+            Dados.Pessoas();
+            var cad = Tela.Abrir(() => new CadastroDeFornecedor());
+            void Conferir(int tipo, string numero, string erro)
+            {
+                Tela.Ui(() => Tela.Controle<ComboBox>(cad, "comboBoxTipo").SelectedIndex = tipo);
+                Tela.Texto(cad, "maskedTextBoxCNPJ", numero);
+                Tela.Chamar(cad, "maskedTextBoxCNPJ_Validating", new CancelEventArgs());
+                var fim = DateTime.Now.AddSeconds(5);
+                while (Tela.Erro(cad, "labelCNPJCPF") != erro && DateTime.Now < fim) System.Threading.Thread.Sleep(50);
+                Assert.Equal(erro, Tela.Erro(cad, "labelCNPJCPF"));
+            }
+            // A client becomes a supplier: its person is taken into the screen.
+            Conferir(0, "22233344405", "");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxRazaoSocial").Text == "ANA CLIENTE SILVA", "pessoa existente");
+            Conferir(0, "22233344400", "CPF Inválido");
+            Conferir(1, "77888999000181", "CNPJ já cadastrado");
+            Conferir(1, Testes.Comum.Sistema.Cnpj, "Não é possivel cadastrar uma empresa como fornecedor");
+        }
+
+        [Fact]
+        public void TransportadoraCadastradaPesquisadaAlteradaEInativada()
+        {
+            var cad = Tela.Abrir(() => new CadastroDeTrasportadora(false));
+            // A wrong CNPJ and nothing else.
+            Tela.Ui(() => Tela.Controle<ComboBox>(cad, "comboBoxTipo").SelectedIndex = 1);
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "11444777000100");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Selecione a cidade!", Tela.Responder());
+            var cidade = Tela.Janelas("Pesquisar Município");
+            Tela.Ui(() => cidade.Close());
+            Tela.Esperar(() => Tela.Erro(cad, "labelRazao") != "", "erros");
+            Assert.Equal("CNPJ Inválido", Tela.Erro(cad, "labelCNPJCPF"));
+            Assert.Equal("Preencha este campo", Tela.Erro(cad, "labelIEIdent"));
+
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "11444777000161");
+            Tela.Texto(cad, "textBoxInscricaoEstadual", "87654321");
+            Tela.Texto(cad, "textBoxRazaoSocial", "RAPIDO CARGAS LTDA");
+            Tela.Texto(cad, "textBoxNomeFantasia", "RAPIDO CARGAS");
+            Endereco(cad, "NITER", "Niterói");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Transportadora cadastrada com sucesso!", Tela.Responder());
+            Assert.Equal("RAPIDO CARGAS", (string)Registro("PessoaTransportadora", "11.444.777/0001-61").NomeFantasia);
+
+            Tela.Clicar(cad, "BtnPesquisarProduto");
+            Tela.Pesquisar("RAPIDO");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxRazaoSocial").Text == "RAPIDO CARGAS LTDA", "pesquisada");
+            Tela.Texto(cad, "textBoxNomeFantasia", "RAPIDO FRETES");
+            Inativar(cad);
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Transportadora atualizada com sucesso!", Tela.Responder());
+            var alterada = Registro("PessoaTransportadora", "11.444.777/0001-61");
+            Assert.Equal("RAPIDO FRETES", (string)alterada.NomeFantasia);
+            Assert.True((bool)alterada.Inativo);
+            Tela.Fechar(cad);
+        }
+    }
+}

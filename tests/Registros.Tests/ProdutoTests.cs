@@ -1,0 +1,239 @@
+// Issue 19 job 1: the product register (032 CadastroDeProduto: price, unit, barcodes, reference, tax profile, NCM)
+// and the registers it uses (CadastroGrupo, CadastroSubGrupo, CadastroFabricante, CadastroColecao), opened as the
+// back-office menu and the product screen open them, on the replacement.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Produto;
+using OBTETIX.Telas.Cadastros.CadProduto;
+using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
+using OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa;
+using Xunit;
+
+namespace Registros.Tests
+{
+    public class ProdutoTests : IDisposable
+    {
+        public ProdutoTests() => Tela.Iniciar();
+
+        public void Dispose() => Tela.FecharTudo();
+
+        private static void Aba(Form form, string abas, string pagina) =>
+            Tela.Ui(() => Tela.Campo<XtraTabControl>(form, abas).SelectedTabPage = Tela.Campo<XtraTabPage>(form, pagina));
+
+        /// <summary>Answers the message box if one opens within the time.</summary>
+        private static string ResponderSeHouver(string botao, int segundos = 2)
+        {
+            var fim = DateTime.Now.AddSeconds(segundos);
+            while (DateTime.Now < fim)
+            {
+                if (Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "MensagemPDV")))
+                    return Tela.Responder(botao);
+                System.Threading.Thread.Sleep(50);
+            }
+            return null;
+        }
+
+        [Fact]
+        public void GrupoESubgrupoCadastradosPesquisadosEAlterados()
+        {
+            foreach (var (criar, salvar, tabela, pesquisa) in new (Func<Form>, string, string, string)[]
+            {
+                (() => new CadastroGrupo(), "BtnSalvarGrupo", "ProdutoGrupo", "Pesquisar Grupo"),
+                (() => new CadastroSubGrupo(), "BtnSalvarSubGrupo", "ProdutoSubGrupo", "Pesquisar SubGrupo"),
+            })
+            {
+                var cad = Tela.Abrir(criar);
+                Tela.Clicar(cad, salvar);
+                Tela.Esperar(() => Tela.Erro(cad, "LabelDescricao") == "Preencha este campo", "vazio");
+                foreach (var descricao in new[] { "bebidas", "mercearia" })
+                {
+                    Tela.Texto(cad, "TxtBoxDescricao", descricao);
+                    Tela.Clicar(cad, salvar);
+                    Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+                }
+                Tela.Clicar(cad, "BtnPesquisar");
+                Tela.Janelas(pesquisa);
+                Tela.Pesquisar("MERCEARIA");
+                Tela.Esperar(() => Tela.Controle<Control>(cad, "TxtBoxDescricao").Text == "MERCEARIA", "pesquisado");
+                Tela.Texto(cad, "TxtBoxDescricao", "MERCEARIA SECA");
+                Tela.Clicar(cad, salvar);
+                Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+                var descricoes = Conexao.Query<string>($"SELECT Descricao FROM {tabela} WHERE Descricao IN ('BEBIDAS','MERCEARIA','MERCEARIA SECA')").OrderBy(d => d).ToList();
+                Assert.Equal(new[] { "BEBIDAS", "MERCEARIA SECA" }, descricoes);
+                Tela.Fechar(cad);
+            }
+        }
+
+        [Fact]
+        public void FabricanteCadastradoPesquisadoEAlterado()
+        {
+            var cad = Tela.Abrir(() => new CadastroFabricante(false));
+            // No phone, then a wrong e-mail.
+            Tela.Texto(cad, "TxtBoxDescricao", "ACME ALIMENTOS");
+            Tela.Clicar(cad, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelTelefone") == "Preencha este campo", "sem telefone");
+            Tela.Texto(cad, "maskedTextBoxTelefone", "2133334444");
+            Tela.Texto(cad, "textBoxemail", "contato@acme");
+            Tela.Clicar(cad, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelEmail") == "e-Mail inválido", "e-mail");
+            Tela.Texto(cad, "textBoxemail", "contato@acme.com.br");
+            Tela.Texto(cad, "textBoxcontato", "maria");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+
+            Tela.Clicar(cad, "BtnPesquisar");
+            Tela.Pesquisar("ACME");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "TxtBoxDescricao").Text == "ACME ALIMENTOS", "pesquisado");
+            Tela.Texto(cad, "textBoxcontato", "JOAO");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            var salvo = Conexao.Query<ProdutoFabricante>("SELECT * FROM ProdutoFabricante WHERE Descricao = 'ACME ALIMENTOS'").Single();
+            Assert.Equal("JOAO", salvo.Contato);
+            Assert.Equal("CONTATO@ACME.COM.BR", salvo.Email);
+            Assert.Equal("(21) 3333-4444", salvo.Telefone);
+            Tela.Fechar(cad);
+        }
+
+        [Fact]
+        public void ColecaoCadastradaPesquisadaEInativada()
+        {
+            var cad = Tela.Abrir(() => new CadastroColecao(false));
+            Tela.Clicar(cad, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelDescricao") == "Preencha este campo", "vazio");
+            Tela.Texto(cad, "TxtBoxDescricao", "inverno 2025");
+            Tela.Texto(cad, "textBoxEncarte", "encarte julho");
+            Tela.Ui(() => Tela.Controle<DateEdit>(cad, "textBoxDtLancamento").EditValue = new DateTime(2025, 7, 1));
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+
+            Tela.Clicar(cad, "BtnPesquisar");
+            Tela.Pesquisar("INVERNO");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "TxtBoxDescricao").Text == "INVERNO 2025", "pesquisada");
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "SwitchInativo").IsOn = false);
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Deseja realmente inativar a coleção?", Tela.Responder("Sim"));
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            var colecao = Conexao.Query<dynamic>("SELECT Encarte, DataLancamento, Inativo FROM Colecao WHERE DescricaoColecao = 'INVERNO 2025'").Single();
+            Assert.Equal("ENCARTE JULHO", (string)colecao.Encarte);
+            Assert.Equal(new DateTime(2025, 7, 1), (DateTime)colecao.DataLancamento);
+            Assert.True((bool)colecao.Inativo);
+            Tela.Fechar(cad);
+        }
+
+        private static void Preco(Form produto, decimal compra, decimal custo, decimal venda)
+        {
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageEstoquePreco");
+            Tela.Clicar(produto, "buttonEditarPreco");
+            var preco = Tela.Janela<FormAlterarPreco>();
+            Tela.Ui(() =>
+            {
+                Tela.Controle<NumericUpDown>(preco, "numericUpDownPrecoCompra").Value = compra;
+                Tela.Controle<NumericUpDown>(preco, "numericUpDownPrecoCusto").Value = custo;
+                Tela.Controle<NumericUpDown>(preco, "numericPrecoVenda").Value = venda;
+            });
+            Tela.Clicar(preco, "BtnSalvarProduto");
+            ResponderSeHouver("Não");
+            Tela.Fechou(preco);
+        }
+
+        /// <summary>Adds a barcode through its screen; gives the error that the screen shows when it refuses it.</summary>
+        private static string CodigoDeBarras(Form produto, string ean)
+        {
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageCodigos");
+            Tela.Clicar(produto, "BtnAddCodBarra");
+            var tela = Tela.Janela<CodigoBarras>();
+            Tela.Texto(tela, "TxtBoxBarras", ean);
+            Tela.Clicar(tela, "BtnSalvar");
+            System.Threading.Thread.Sleep(500);
+            if (Tela.Ui(() => tela.IsDisposed || !tela.Visible)) return "";
+            var erro = Tela.Erro(tela, "LabelCodBarra");
+            Tela.Fechar(tela);
+            return erro;
+        }
+
+        private static void PesquisarProduto(Form produto, string busca)
+        {
+            Tela.Clicar(produto, "BtnPesquisarProduto");
+            var pesquisa = Tela.Janela<FormPesquisarProduto>();
+            Tela.Texto(pesquisa, "textBoxPesquisa", busca);
+            var grade = Tela.Campo<GridView>(pesquisa, "gridViewProdutos");
+            Tela.Esperar(() => Tela.Ui(() => grade.RowCount == 1), "produto pesquisado");
+            System.Threading.Thread.Sleep(300);
+            Tela.Clicar(pesquisa, "buttonSelecionar");
+            Tela.Fechou(pesquisa);
+        }
+
+        private static void Cadastros()
+        {
+            if (Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoGrupo WHERE Descricao = 'REFRESCOS'").Single() > 0) return;
+            new ProdutoGrupo { Descricao = "REFRESCOS", AlterarDescontoNaVenda = true }.Post();
+            new ProdutoSubGrupo { Descricao = "TONICAS" }.Post();
+            new ProdutoFabricante { Descricao = "REFRESCOS SERRA", Telefone = "(21) 2222-1111", DataCadastro = DateTime.Now, Email = "", Contato = "", CNPJ = "" }.Post(true);
+        }
+
+        [Fact]
+        public void ProdutoCadastradoPesquisadoAlteradoEInativado()
+        {
+            Cadastros();
+            var produto = Tela.Abrir(() => new CadastroDeProduto(false, null));
+            Tela.Texto(produto, "textBoxDescricao", "agua tonica lata 350ml");
+            Tela.Clicar(produto, "buttonPesquisarGrupo");
+            Tela.Pesquisar("REFRESCOS");
+            Tela.Clicar(produto, "buttonPesquisarSubGrupo");
+            Tela.Pesquisar("TONICAS");
+            Tela.Clicar(produto, "ButtonPesquisarFabricante");
+            Tela.Pesquisar("REFRESCOS SERRA");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxFabricante").Text == "REFRESCOS SERRA", "fabricante");
+            Tela.Ui(() => { var unidade = Tela.Controle<ComboBox>(produto, "comboBoxUnidade"); unidade.SelectedIndex = unidade.FindStringExact("UNIDADE"); });
+            Preco(produto, 2.00m, 2.20m, 3.99m);
+            // The tax profile and the NCM.
+            Aba(produto, "xtraTabControlImposto", "xtraTabPagePerfilImposto");
+            Tela.Clicar(produto, "buttonBuscarImposto");
+            var imposto = Tela.Janela<FormPesquisarImposto>();
+            Tela.Texto(imposto, "TxtBoxDescricao", "ISENTO");
+            Tela.Clicar(imposto, "ButtonSelecionarImposto");
+            Tela.Fechou(imposto);
+            Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
+            Tela.Clicar(produto, "ButtonPesquisarNcm");
+            Tela.Pesquisar("22021000");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxNcm").Text != "", "NCM");
+            // A barcode with a wrong check digit is refused.
+            Assert.Equal("Código de barras inválido", CodigoDeBarras(produto, "7891234567890"));
+            Assert.Equal("", CodigoDeBarras(produto, "7891234567895"));
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
+
+            var salvo = Conexao.Query<dynamic>("SELECT p.IdProduto, p.Inativo, g.Descricao Grupo, n.NCM FROM Produto p JOIN ProdutoGrupo g ON g.idGrupo = p.idGrupo JOIN ProdutoNCM n ON n.idProdutoNCM = p.idProdutoNCM WHERE p.Descricao = 'AGUA TONICA LATA 350ML'").Single();
+            string id = salvo.IdProduto;
+            Assert.Equal("REFRESCOS", (string)salvo.Grupo);
+            Assert.Equal("22021000", ((string)salvo.NCM).Replace(".", ""));
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+            Assert.Equal(3.99m, Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @id AND IdEmpresa = @empresa", new { id, empresa }).Single());
+            Assert.Equal(new[] { "7891234567895" }, Conexao.Query<string>("SELECT EAN FROM ProdutoEan WHERE IdProduto = @id", new { id }).ToArray());
+            Assert.Single(Conexao.Query<string>("SELECT idImposto FROM ProdutoImpostoEmpresa WHERE idProduto = @id AND idEmpresa = @empresa", new { id, empresa }));
+
+            // Found through its search, its price changed; then inactivated.
+            PesquisarProduto(produto, "AGUA TONICA");
+            ResponderSeHouver("Sim");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA TONICA LATA 350ML", "pesquisado");
+            Preco(produto, 2.10m, 2.30m, 4.49m);
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            Assert.Equal(4.49m, Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @id AND IdEmpresa = @empresa", new { id, empresa }).Single());
+
+            PesquisarProduto(produto, "AGUA TONICA");
+            ResponderSeHouver("Sim");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA TONICA LATA 350ML", "pesquisado");
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(produto, "toggleSwitchStatusProduto").IsOn = false);
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            Assert.True(Conexao.Query<bool>("SELECT Inativo FROM Produto WHERE IdProduto = @id", new { id }).Single());
+            Tela.Fechar(produto);
+        }
+    }
+}
