@@ -171,9 +171,84 @@ namespace Registros.Tests
         private static void Cadastros()
         {
             if (Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoGrupo WHERE Descricao = 'REFRESCOS'").Single() > 0) return;
-            new ProdutoGrupo { Descricao = "REFRESCOS", AlterarDescontoNaVenda = true }.Post();
-            new ProdutoSubGrupo { Descricao = "TONICAS" }.Post();
-            new ProdutoFabricante { Descricao = "REFRESCOS SERRA", Telefone = "(21) 2222-1111", DataCadastro = DateTime.Now, Email = "", Contato = "", CNPJ = "" }.Post(true);
+            // Two of each: the product screen opens the search only when there is a choice.
+            foreach (var (grupo, subgrupo, fabricante) in new[] { ("REFRESCOS", "TONICAS", "REFRESCOS SERRA"), ("SUCOS", "NECTARES", "SUCOS DO VALE") })
+            {
+                new ProdutoGrupo { Descricao = grupo, AlterarDescontoNaVenda = true }.Post();
+                new ProdutoSubGrupo { Descricao = subgrupo }.Post();
+                new ProdutoFabricante { Descricao = fabricante, Telefone = "(21) 2222-1111", DataCadastro = DateTime.Now, Email = "", Contato = "", CNPJ = "" }.Post(true);
+            }
+        }
+
+        private static void CodigoDoFornecedor(Form produto, string codigo)
+        {
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageCodigos");
+            Tela.Clicar(produto, "ButtonAddCodFornecedor");
+            var tela = Tela.Janela<FormCodigoFornecedor>();
+            Tela.Clicar(tela, "buttonPesquisarFornecedor");
+            Tela.Pesquisar("DISTRIBUIDORA FORNECE");
+            Tela.Esperar(() => Tela.Controle<Control>(tela, "textBoxFornecedor").Text != "", "fornecedor");
+            Tela.Texto(tela, "textBoxCodigo", codigo);
+            Tela.Clicar(tela, "BtnSalvar");
+            Tela.Fechou(tela);
+        }
+
+        [Fact]
+        public void ReferenciaECodigosDoFornecedorSalvosComOProduto()
+        {
+            Cadastros();
+            Dados.Pessoas();
+            var produto = Tela.Abrir(() => new CadastroDeProduto(false, null));
+            Tela.Texto(produto, "textBoxDescricao", "agua tonica zero 350ml");
+            Tela.Clicar(produto, "buttonPesquisarGrupo");
+            Tela.Pesquisar("REFRESCOS");
+            Tela.Clicar(produto, "buttonPesquisarSubGrupo");
+            Tela.Pesquisar("TONICAS");
+            Tela.Clicar(produto, "ButtonPesquisarFabricante");
+            Tela.Pesquisar("REFRESCOS SERRA");
+            Preco(produto, 2.00m, 2.20m, 4.29m);
+            Aba(produto, "xtraTabControlImposto", "xtraTabPagePerfilImposto");
+            Tela.Clicar(produto, "buttonBuscarImposto");
+            var imposto = Tela.Janela<FormPesquisarImposto>();
+            Tela.Texto(imposto, "TxtBoxDescricao", "ISENTO");
+            Tela.Clicar(imposto, "ButtonSelecionarImposto");
+            Tela.Fechou(imposto);
+            Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
+            Tela.Clicar(produto, "ButtonPesquisarNcm");
+            Tela.Pesquisar("22021000");
+
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageCodigos");
+            Tela.Clicar(produto, "buttonAdicionarReferencia");
+            var referencia = Tela.Janela<FormAdicionarReferencia>();
+            Tela.Texto(referencia, "textBoxReferencia", "TON-ZERO-350");
+            Tela.Clicar(referencia, "buttonSalvar");
+            Tela.Fechou(referencia);
+            // Two supplier codes; the second, not saved yet, removed from the grid.
+            CodigoDoFornecedor(produto, "DF-1001");
+            CodigoDoFornecedor(produto, "DF-1002");
+            var codigos = Tela.Campo<GridView>(produto, "gridViewCodFornecedor");
+            Tela.Esperar(() => Tela.Ui(() => codigos.RowCount == 2), "dois códigos");
+            Tela.Ui(() => codigos.FocusedRowHandle = Enumerable.Range(0, 2).Single(i => $"{codigos.GetRowCellValue(i, "codigoFornecedor")}" == "DF-1002"));
+            Tela.Chamar(produto, "buttonRemoverCodigoFornecedor_Click");
+            Tela.Esperar(() => Tela.Ui(() => codigos.RowCount == 1), "código removido");
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
+            Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
+
+            var id = Conexao.Query<string>("SELECT IdProduto FROM Produto WHERE Descricao = 'AGUA TONICA ZERO 350ML'").Single();
+            Assert.Equal(new[] { "TON-ZERO-350" }, Conexao.Query<string>("SELECT Referencia FROM ProdutoReferencia WHERE IdProduto = @id", new { id }).ToArray());
+            Assert.Equal(new[] { "DF-1001" }, Conexao.Query<string>("SELECT Codigo FROM CodigosFornecedor WHERE idProduto = @id AND Inativo = 0", new { id }).ToArray());
+
+            // The same supplier's code is refused on another product.
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageCodigos");
+            Tela.Clicar(produto, "ButtonAddCodFornecedor");
+            var tela = Tela.Janela<FormCodigoFornecedor>();
+            Tela.Clicar(tela, "buttonPesquisarFornecedor");
+            Tela.Pesquisar("DISTRIBUIDORA FORNECE");
+            Tela.Texto(tela, "textBoxCodigo", "DF-1001");
+            Tela.Clicar(tela, "BtnSalvar");
+            var chamada = Conexao.Query<long>("SELECT Chamada FROM ProdutoChamada WHERE IdProduto = @id", new { id }).First();
+            Tela.Esperar(() => Tela.Erro(tela, "LabelCodigo") == $"Código e fornecedor já cadastrado no produto {chamada}!", "código repetido");
         }
 
         [Fact]
