@@ -299,7 +299,11 @@ namespace Registros.Tests
             Preco(produto, 2.10m, 2.30m, 4.49m);
             Tela.Clicar(produto, "BtnSalvarProduto");
             Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
-            Assert.Equal(4.49m, Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @id AND IdEmpresa = @empresa", new { id, empresa }).Single());
+            var preco = Conexao.Query<ProdutoPreco>("SELECT * FROM ProdutoPreco WHERE IdProduto = @id AND IdEmpresa = @empresa", new { id, empresa }).Single();
+            Assert.Equal(4.49m, preco.PrecoVenda);
+            // The averages of the new and the former purchase and cost prices.
+            Assert.Equal(2.05m, preco.PrecoMedioCompra);
+            Assert.Equal(2.25m, preco.PrecoMedioCusto);
 
             PesquisarProduto(produto, "AGUA TONICA");
             ResponderSeHouver("Sim");
