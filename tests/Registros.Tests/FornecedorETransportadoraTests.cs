@@ -117,9 +117,26 @@ namespace Registros.Tests
             Tela.Texto(cad, "textBoxRazaoSocial", "RAPIDO CARGAS LTDA");
             Tela.Texto(cad, "textBoxNomeFantasia", "RAPIDO CARGAS");
             Endereco(cad, "NITER", "Niterói");
+            // Its vehicle: a wrong plate is refused.
+            Tela.Clicar(cad, "ButtonEditarVeiculos");
+            var veiculos = Tela.Janela<FormVeiculos>();
+            Tela.Texto(veiculos, "TextBoxPlaca", "AB12");
+            Tela.Ui(() => Tela.Controle<ComboBox>(veiculos, "comboBoxUF").SelectedItem = "RJ");
+            Tela.Clicar(veiculos, "ButtonAddVeiculo");
+            Tela.Esperar(() => Tela.Erro(veiculos, "labelPlaca").StartsWith("Placa inválida"), "placa");
+            Tela.Texto(veiculos, "TextBoxPlaca", "ABC1234");
+            Tela.Ui(() => Tela.Controle<NumericUpDown>(veiculos, "numericUpDownCapKG").Value = 12000);
+            Tela.Clicar(veiculos, "ButtonAddVeiculo");
+            Tela.Esperar(() => Tela.Erro(veiculos, "labelPlaca") == "" && Tela.Controle<Control>(veiculos, "TextBoxPlaca").Text == "", "veículo incluído");
+            Tela.Clicar(veiculos, "BtnSalvar");
+            Tela.Fechou(veiculos);
             Tela.Clicar(cad, "BtnSalvar");
             Assert.Equal("Transportadora cadastrada com sucesso!", Tela.Responder());
             Assert.Equal("RAPIDO CARGAS", (string)Registro("PessoaTransportadora", "11.444.777/0001-61").NomeFantasia);
+            var veiculo = Conexao.Query<dynamic>("SELECT v.Placa, v.UF, v.CapKG FROM PessoaTransportadoraVeiculo v JOIN PessoaTransportadora t ON t.IdTransportadora = v.IdTransportadora JOIN Pessoa p ON p.IdPessoa = t.IdPessoa WHERE p.CNPJ_CPF = @cnpj", new { cnpj = "11.444.777/0001-61" }).Single();
+            Assert.Equal("ABC1234", (string)veiculo.Placa);
+            Assert.Equal("RJ", (string)veiculo.UF);
+            Assert.Equal(12000m, (decimal)veiculo.CapKG);
 
             Tela.Clicar(cad, "BtnPesquisarProduto");
             Tela.Pesquisar("RAPIDO");
