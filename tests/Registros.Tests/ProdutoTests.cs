@@ -249,6 +249,10 @@ namespace Registros.Tests
             Tela.Clicar(tela, "BtnSalvar");
             var chamada = Conexao.Query<long>("SELECT Chamada FROM ProdutoChamada WHERE IdProduto = @id", new { id }).First();
             Tela.Esperar(() => Tela.Erro(tela, "LabelCodigo") == $"Código e fornecedor já cadastrado no produto {chamada}!", "código repetido");
+            Tela.Clicar(tela, "BtnSairSubGrupo");
+            Assert.Equal("Descartar alterações?", Tela.Responder("Sim"));
+            Tela.Fechou(tela);
+            Tela.Fechar(produto);
         }
 
         [Fact]
@@ -293,7 +297,7 @@ namespace Registros.Tests
             Assert.Single(Conexao.Query<string>("SELECT idImposto FROM ProdutoImpostoEmpresa WHERE idProduto = @id AND idEmpresa = @empresa", new { id, empresa }));
 
             // Found through its search, its price changed; then inactivated.
-            PesquisarProduto(produto, "AGUA TONICA");
+            PesquisarProduto(produto, "AGUA TONICA LATA");
             ResponderSeHouver("Sim");
             Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA TONICA LATA 350ML", "pesquisado");
             Preco(produto, 2.10m, 2.30m, 4.49m);
@@ -305,7 +309,7 @@ namespace Registros.Tests
             Assert.Equal(2.05m, preco.PrecoMedioCompra);
             Assert.Equal(2.25m, preco.PrecoMedioCusto);
 
-            PesquisarProduto(produto, "AGUA TONICA");
+            PesquisarProduto(produto, "AGUA TONICA LATA");
             ResponderSeHouver("Sim");
             Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA TONICA LATA 350ML", "pesquisado");
             Tela.Ui(() => Tela.Controle<ToggleSwitch>(produto, "toggleSwitchStatusProduto").IsOn = false);
