@@ -282,7 +282,8 @@ namespace OBTETIX.Telas.AlteracaoDePreco
         {
             int v = 2;
             // Each branch gets the same prices as the main product. Only the price row id and the
-            // company id come from the branch entry.
+            // company id come from the branch entry. A product sold in no other branch has no list.
+            if (p.ListaProdutoAlterarPrecoFiliais == null) return;
             foreach (var produto in p.ListaProdutoAlterarPrecoFiliais)
             {
                 var produtoPreco = new ProdutoPreco
@@ -318,8 +319,8 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                     PrecoCusto_old = p.PrecoCustoAtual ?? 0,
                     PrecoDesconto_new = p.Desconto ?? 0,
                     PrecoDesconto_old = p.Desconto ?? 0,
-                    PrecoMargem_new = p.MargemAtual ?? 0,
-                    PrecoMargem_old = p.Margem ?? 0,
+                    PrecoMargem_new = p.Margem ?? 0,
+                    PrecoMargem_old = p.MargemAtual ?? 0,
                     PrecoVenda_new = p.PrecoVenda ?? 0,
                     PrecoVenda_old = produto.PrecoVendaAtual ?? 0,
                     idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario
@@ -368,8 +369,8 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                 PrecoCusto_old = p.PrecoCustoAtual ?? 0,
                 PrecoDesconto_new = p.Desconto ?? 0,
                 PrecoDesconto_old = p.Desconto ?? 0,
-                PrecoMargem_new = p.MargemAtual ?? 0,
-                PrecoMargem_old = p.Margem ?? 0,
+                PrecoMargem_new = p.Margem ?? 0,
+                PrecoMargem_old = p.MargemAtual ?? 0,
                 PrecoVenda_new = p.PrecoVenda ?? 0,
                 PrecoVenda_old = p.PrecoVendaAtual ?? 0,
                 idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario
