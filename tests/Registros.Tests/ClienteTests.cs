@@ -68,7 +68,8 @@ namespace Registros.Tests
             Assert.Equal("Selecione a cidade do cliente!", Tela.Responder());
             var cidade = Tela.Janelas("Pesquisar Município");
             Tela.Ui(() => cidade.Close());
-            Tela.Esperar(() => Tela.Erro(cad, "labelRazao") != "", "erros");
+            // The CEP is checked last, after the city's search.
+            Tela.Esperar(() => Tela.Erro(cad, "LabelCEP") != "", "erros");
             Assert.Equal("CPF Inválido", Tela.Erro(cad, "labelCNPJCPF"));
             Assert.Equal("Preencha este campo", Tela.Erro(cad, "labelFantasia"));
             Assert.Equal("Preencha este campo", Tela.Erro(cad, "LabelLogradouro"));

@@ -130,12 +130,13 @@ namespace Registros.Tests
             Tela.Esperar(() => Tela.Erro(veiculos, "labelPlaca") == "" && Tela.Controle<Control>(veiculos, "TextBoxPlaca").Text == "", "veículo incluído");
             Tela.Clicar(veiculos, "BtnSalvar");
             Tela.Fechou(veiculos);
+            // The carrier takes the list once the dialog has returned: its grid shows the vehicle.
+            var grade = Tela.Controle<DevExpress.XtraGrid.GridControl>(cad, "gridControlVeiculos");
+            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as System.Collections.ICollection)?.Count == 1), "veículo na transportadora");
             Tela.Clicar(cad, "BtnSalvar");
             Assert.Equal("Transportadora cadastrada com sucesso!", Tela.Responder());
             Assert.Equal("RAPIDO CARGAS", (string)Registro("PessoaTransportadora", "11.444.777/0001-61").NomeFantasia);
-            var veiculo = Conexao.Query<dynamic>("SELECT v.Placa, v.UF, v.CapKG FROM PessoaTransportadoraVeiculo v JOIN PessoaTransportadora t ON t.IdTransportadora = v.IdTransportadora JOIN Pessoa p ON p.IdPessoa = t.IdPessoa WHERE p.CNPJ_CPF = @cnpj", new { cnpj = "11.444.777/0001-61" }).SingleOrDefault();
-            Assert.True(veiculo != null, string.Join(";", Conexao.Query<string>("SELECT IdTransportadora + '/' + Placa FROM PessoaTransportadoraVeiculo")) + " | "
-                + string.Join(";", Conexao.Query<string>("SELECT t.IdTransportadora + '/' + p.CNPJ_CPF FROM PessoaTransportadora t JOIN Pessoa p ON p.IdPessoa = t.IdPessoa")));
+            var veiculo = Conexao.Query<dynamic>("SELECT v.Placa, v.UF, v.CapKG FROM PessoaTransportadoraVeiculo v JOIN PessoaTransportadora t ON t.IdTransportadora = v.IdTransportadora JOIN Pessoa p ON p.IdPessoa = t.IdPessoa WHERE p.CNPJ_CPF = @cnpj", new { cnpj = "11.444.777/0001-61" }).Single();
             Assert.Equal("ABC1234", (string)veiculo.Placa);
             Assert.Equal("RJ", (string)veiculo.UF);
             Assert.Equal(12000m, (decimal)veiculo.CapKG);

@@ -139,6 +139,9 @@ namespace Registros.Tests
             Tela.Clicar(preco, "BtnSalvarProduto");
             ResponderSeHouver("Não");
             Tela.Fechou(preco);
+            // The product screen takes the price once the dialog has returned: its price grid shows it.
+            var precos = Tela.Campo<GridView>(produto, "gridViewPrecos");
+            Tela.Esperar(() => Tela.Ui(() => precos.RowCount > 0 && Equals(precos.GetRowCellValue(0, "Venda"), venda)), "preço na tela");
         }
 
         /// <summary>Adds a barcode through its screen; gives the error that the screen shows when it refuses it.</summary>
@@ -180,6 +183,14 @@ namespace Registros.Tests
             }
         }
 
+        /// <summary>Picks in the search that the button opens and waits for the screen to show the choice.</summary>
+        private static void Escolher(Form produto, string botao, string busca, string campo)
+        {
+            Tela.Clicar(produto, botao);
+            Tela.Pesquisar(busca);
+            Tela.Esperar(() => Tela.Controle<Control>(produto, campo).Text.StartsWith(busca), campo);
+        }
+
         private static void CodigoDoFornecedor(Form produto, string codigo)
         {
             Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageCodigos");
@@ -200,12 +211,9 @@ namespace Registros.Tests
             Dados.Pessoas();
             var produto = Tela.Abrir(() => new CadastroDeProduto(false, null));
             Tela.Texto(produto, "textBoxDescricao", "agua tonica zero 350ml");
-            Tela.Clicar(produto, "buttonPesquisarGrupo");
-            Tela.Pesquisar("REFRESCOS");
-            Tela.Clicar(produto, "buttonPesquisarSubGrupo");
-            Tela.Pesquisar("TONICAS");
-            Tela.Clicar(produto, "ButtonPesquisarFabricante");
-            Tela.Pesquisar("REFRESCOS SERRA");
+            Escolher(produto, "buttonPesquisarGrupo", "REFRESCOS", "textBoxGrupo");
+            Escolher(produto, "buttonPesquisarSubGrupo", "TONICAS", "textBoxSubGrupo");
+            Escolher(produto, "ButtonPesquisarFabricante", "REFRESCOS SERRA", "textBoxFabricante");
             Preco(produto, 2.00m, 2.20m, 4.29m);
             Aba(produto, "xtraTabControlImposto", "xtraTabPagePerfilImposto");
             Tela.Clicar(produto, "buttonBuscarImposto");
@@ -214,8 +222,7 @@ namespace Registros.Tests
             Tela.Clicar(imposto, "ButtonSelecionarImposto");
             Tela.Fechou(imposto);
             Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
-            Tela.Clicar(produto, "ButtonPesquisarNcm");
-            Tela.Pesquisar("22021000");
+            Escolher(produto, "ButtonPesquisarNcm", "22021000", "textBoxNcm");
 
             Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageCodigos");
             Tela.Clicar(produto, "buttonAdicionarReferencia");
@@ -245,6 +252,7 @@ namespace Registros.Tests
             var tela = Tela.Janela<FormCodigoFornecedor>();
             Tela.Clicar(tela, "buttonPesquisarFornecedor");
             Tela.Pesquisar("DISTRIBUIDORA FORNECE");
+            Tela.Esperar(() => Tela.Controle<Control>(tela, "textBoxFornecedor").Text != "", "fornecedor");
             Tela.Texto(tela, "textBoxCodigo", "DF-1001");
             Tela.Clicar(tela, "BtnSalvar");
             var chamada = Conexao.Query<long>("SELECT Chamada FROM ProdutoChamada WHERE IdProduto = @id", new { id }).First();
@@ -261,13 +269,9 @@ namespace Registros.Tests
             Cadastros();
             var produto = Tela.Abrir(() => new CadastroDeProduto(false, null));
             Tela.Texto(produto, "textBoxDescricao", "agua tonica lata 350ml");
-            Tela.Clicar(produto, "buttonPesquisarGrupo");
-            Tela.Pesquisar("REFRESCOS");
-            Tela.Clicar(produto, "buttonPesquisarSubGrupo");
-            Tela.Pesquisar("TONICAS");
-            Tela.Clicar(produto, "ButtonPesquisarFabricante");
-            Tela.Pesquisar("REFRESCOS SERRA");
-            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxFabricante").Text == "REFRESCOS SERRA", "fabricante");
+            Escolher(produto, "buttonPesquisarGrupo", "REFRESCOS", "textBoxGrupo");
+            Escolher(produto, "buttonPesquisarSubGrupo", "TONICAS", "textBoxSubGrupo");
+            Escolher(produto, "ButtonPesquisarFabricante", "REFRESCOS SERRA", "textBoxFabricante");
             Tela.Ui(() => { var unidade = Tela.Controle<ComboBox>(produto, "comboBoxUnidade"); unidade.SelectedIndex = unidade.FindStringExact("UNIDADE"); });
             Preco(produto, 2.00m, 2.20m, 3.99m);
             // The tax profile and the NCM.
@@ -278,9 +282,7 @@ namespace Registros.Tests
             Tela.Clicar(imposto, "ButtonSelecionarImposto");
             Tela.Fechou(imposto);
             Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
-            Tela.Clicar(produto, "ButtonPesquisarNcm");
-            Tela.Pesquisar("22021000");
-            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxNcm").Text != "", "NCM");
+            Escolher(produto, "ButtonPesquisarNcm", "22021000", "textBoxNcm");
             // A barcode with a wrong check digit is refused.
             Assert.Equal("Código de barras inválido", CodigoDeBarras(produto, "7891234567890"));
             Assert.Equal("", CodigoDeBarras(produto, "7891234567895"));
