@@ -98,6 +98,32 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void FornecedorPreenchidoPeloCadastroDaReceita()
+        {
+            // The registry (its replacement, at the address of the setting UrlReceitaWS) knows one company.
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ReceitaWS." + Guid.NewGuid().ToString("N"));
+            using (var receita = new ReceitaWSServidor.ServidorReceitaWS(pasta, System.Configuration.ConfigurationManager.AppSettings["UrlReceitaWS"]))
+            {
+                receita.Registrar("22333444000181", new { nome = "HORTIFRUTI BOA SAFRA LTDA", fantasia = "BOA SAFRA", logradouro = "RUA DAS LARANJEIRAS", numero = "40", bairro = "LARANJEIRAS", cep = "22240-003", municipio = "RIO DE JANEIRO", uf = "RJ", email = "contato@boasafra.com.br", telefone = "(21) 3333-2222", situacao = "ATIVA" });
+                var cad = Tela.Abrir(() => new CadastroDeFornecedor());
+                Tela.Ui(() => Tela.Controle<ComboBox>(cad, "comboBoxTipo").SelectedIndex = 1);
+                Tela.Texto(cad, "maskedTextBoxCNPJ", "22333444000181");
+                // Leaving the CNPJ's box asks the registry.
+                Tela.Chamar(cad, "maskedTextBoxCNPJ_Leave");
+                Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxRazaoSocial").Text == "HORTIFRUTI BOA SAFRA LTDA", "dados da Receita");
+                Assert.Equal("22333444000181", receita.Consultas.Take());
+                Assert.Equal("RUA DAS LARANJEIRAS", Tela.Controle<Control>(cad, "textBoxLogradouro").Text);
+                Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxMunicipios").Text == "Rio de Janeiro", "cidade");
+                Tela.Texto(cad, "textBoxInscricaoEstadual", "12345678");
+                Tela.Clicar(cad, "BtnSalvar");
+                Assert.Equal("Fornecedor salvo com sucesso!", Tela.Responder());
+                var salvo = Registro("PessoaFornecedor", "22.333.444/0001-81");
+                Assert.Equal("HORTIFRUTI BOA SAFRA LTDA", (string)salvo.RazaoSocial);
+                Assert.Equal("RJ", Conexao.Query<string>("SELECT e.UF FROM PessoaEndereco e JOIN Pessoa p ON p.IdPessoa = e.IdPessoa WHERE p.CNPJ_CPF = @cnpj", new { cnpj = "22.333.444/0001-81" }).Single());
+            }
+        }
+
+        [Fact]
         public void TransportadoraCadastradaPesquisadaAlteradaEInativada()
         {
             var cad = Tela.Abrir(() => new CadastroDeTrasportadora(false));
