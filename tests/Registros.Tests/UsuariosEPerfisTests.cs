@@ -71,6 +71,9 @@ namespace Registros.Tests
             Tela.Marcar(usuarios, u => ((PessoaUsuario)u).Login == Testes.Comum.Sistema.Login);
             Tela.Clicar(sel, "BtnPesquisar");
             Tela.Fechou(sel);
+            // The profile takes the users once the dialog has returned: its users' grid shows them.
+            var doPerfil = Tela.Campo<GridView>(adm, "GridViewUsuariosDoPerfil");
+            Tela.Esperar(() => Tela.Ui(() => doPerfil.RowCount > 0), "usuário no perfil");
             Tela.Clicar(adm, "BtnSalvarProduto");
             Assert.Equal("Salvar alterações?", Tela.Responder("Sim"));
             Assert.Equal("Alterações salvas com sucesso!", Tela.Responder());
