@@ -349,6 +349,7 @@ namespace OBTETIX.Telas.FormsTransferencia
 
                         _transferenciaAtual.Put();
 
+                        TelaEspera.TelaEspera.Fechar();
                         MessageBoxPDV.Sucesso("Transferência recebida com sucesso!");
                         Close();
                     }

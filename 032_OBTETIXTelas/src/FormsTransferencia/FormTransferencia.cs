@@ -1250,6 +1250,7 @@ namespace OBTETIX.Telas.FormsTransferencia
 
                 _transferenciaAtual.StatusTransferencia = StatusTransferencia.Enviado;
                 _transferenciaAtual.Put();
+                TelaEspera.TelaEspera.Fechar();
 
                 if(MessageBoxPDV.Show("Transferência finalizada com sucesso!\nImprimir comprovante?", "", MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes)
                 {

@@ -672,6 +672,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						}
 						num++;
 					}
+					TelaEspera.TelaEspera.Fechar();
 					MessageBoxPDV.Sucesso("Alterações salvas com sucesso!");
 					ResetarTela();
 					// When the form was opened for a pricing code, it closes after saving.
