@@ -1,0 +1,86 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Model.ModelSugestaoCompra;
+using OBTETIX.Model.ModelSugestaoCompra.NoDb;
+using OBTETIX.Model.Produto;
+using OBTETIX.Telas.TelaSugestaoDeCompra;
+using Testes.Comum;
+using Xunit;
+using static Comercio.Tests.RoteiroDeTela;
+
+namespace Comercio.Tests
+{
+    /// <summary>
+    /// The purchase suggestion (menu Sugestão de Compra: its list, the filter, the suggestion, its export), on the
+    /// replacement.
+    /// </summary>
+    public class SugestaoDeCompraTests
+    {
+        [Fact]
+        public void AbaixoDoMinimoSugereADiferencaSalvaEExporta()
+        {
+            Sistema.Iniciar();
+            var arroz = EstoqueDeTeste.Produto("SUGERIDO ARROZ", 10m, 12m, 18m, 13m);
+            // The minimum stock as the product registration saves it with the store's price.
+            var preco = new ProdutoPreco().GetProdEmpresa(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, arroz.Produto.IdProduto);
+            preco.EstoqueMinimo = 20m;
+            preco.Put(true);
+            var arquivo = Path.Combine(Path.GetTempPath(), "sugestao-" + arroz.Produto.IdProduto + ".txt");
+            var lista = new FormListaSugestao();
+            Form filtro = null, grupos = null, exportar = null;
+            FormSugestaoDeCompra tela = null;
+
+            new RoteiroDeTela()
+                .Fazer("nova", () => Chamar(lista, "buttonNovo_Click", null, null))
+                .Quando("filtro", () => (filtro = Aberta("FormFiltroSugestaoCompra")) != null, () =>
+                {
+                    var empresas = Controle<CheckedComboBoxEdit>(filtro, "checkedComboBoxEditEmpresas");
+                    foreach (CheckedListBoxItem item in empresas.Properties.Items)
+                        if ((string)item.Value == ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa)
+                            item.CheckState = CheckState.Checked;
+                    Chamar(filtro, "buttonConfirmar_Click", null, null);
+                })
+                .Responder("Você deve incluir pelo menos um filtro", "OK")
+                .Fazer("grupo", () => Chamar(filtro, "buttonAddGrupo_Click", null, null))
+                .Quando("grupos", () => (grupos = Aberta("FormPesquisarGrupo")) != null, () =>
+                {
+                    var grid = Campo<GridView>(grupos, "gridViewPesquisa");
+                    for (int h = 0; h < grid.RowCount; h++)
+                        if ($"{grid.GetRowCellValue(h, "Descricao")}" == "GERAL") grid.SelectRow(h);
+                    Chamar(grupos, "SelecionarSair");
+                })
+                .Quando("grupo escolhido", () => Aberta("FormPesquisarGrupo") == null, () => Chamar(filtro, "buttonConfirmar_Click", null, null))
+                .Quando("sugestao", () => (tela = (FormSugestaoDeCompra)Aberta("FormSugestaoDeCompra")) != null, () =>
+                {
+                    Controle<TextBox>(tela, "textBoxSugestao").Text = "REPOSICAO DO TESTE";
+                    Chamar(tela, "buttonSalvar_Click", null, null);
+                })
+                .Responder("Sugestão salva com sucesso", "OK")
+                .Fazer("exportar", () => Chamar(tela, "barButtonItemExportar_ItemClick", null, null))
+                .Quando("exportacao", () => (exportar = Aberta("FormExportarSugestaoCompra")) != null, () => Chamar(exportar, "buttonExportarTXT_Click", null, null))
+                .Quando("arquivo", () => Aberta("DialogForm") != null, () =>
+                {
+                    // Mono's save dialog: the file name box is the topmost combo box.
+                    var dialogo = Aberta("DialogForm");
+                    Todos(dialogo).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = arquivo;
+                    Todos(dialogo).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                })
+                .Quando("exportado", () => File.Exists(arquivo), () => exportar.Close())
+                .Fazer("fecha", () => tela.Close())
+                .Quando("lista", () => Aberta("FormSugestaoDeCompra") == null, () => lista.Close())
+                .Rodar(() => lista.ShowDialog());
+
+            var item = Conexao.Query<SugestaoCompraItens>("SELECT * FROM SugestaoCompraItens WHERE idSugestaoCompra = @id AND idProduto = @p",
+                new { id = tela.SugestaoAtual.Sugestao.idSugestaoCompra, p = arroz.Produto.IdProduto }).Single();
+            Assert.Equal((7m, 13m), (item.Quantidade, item.Estoque));
+            Assert.Contains(File.ReadAllLines(arquivo), l => l.Contains("SUGERIDO ARROZ"));
+        }
+    }
+}
