@@ -73,7 +73,8 @@ namespace OBTETIX.TelaEspera
                 tela = _tela;
                 _tela = null;
             }
-            tela?.Invocar(() => tela.Close());
+            // A modal dialog opened while the screen was up leaves it disabled, and Mono ignores Close on a disabled form.
+            tela?.Invocar(() => { tela.Enabled = true; tela.Close(); });
         }
     }
 }
