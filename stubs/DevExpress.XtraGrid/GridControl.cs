@@ -109,6 +109,9 @@ namespace DevExpress.XtraGrid
             mainView?.Focus();
         }
 
+        /// <summary>The grid has the focus when its view (the control inside it) has it.</summary>
+        public override bool Focused => ContainsFocus;
+
         protected override void OnFontChanged(EventArgs e)
         {
             base.OnFontChanged(e);

@@ -2,7 +2,9 @@
 // calls of the PDV's start from its folder:
 // - Layout/GetSistema?tipo=<tipo>: the layout <folder>/layouts/<tipo>, sent as the server sends it (a JSON
 //   string of LZ-string Base64); an unknown layout is refused as the server refuses it ({"msg":"Requested
-//   value '<tipo>' was not found."}).
+//   value '<tipo>' was not found."}); a layout kept plain as <folder>/layouts/<tipo>.json is sent compressed so.
+// - Relatorio/GetSistema?tipo=<tipo>: the reports of <folder>/relatorios/<tipo>.json (a JSON list), sent as the
+//   server sends them (a JSON list of strings, one report each); none without it.
 // - Propaganda/GetSistema: the ads of <folder>/propagandas.json (a JSON list), none without it.
 // - MapaBing/Localizacao?endereco=<address>: the point of the first line "text;latitude;longitude" of
 //   <folder>/localizacoes.txt whose text the address holds, no place found otherwise.
@@ -53,7 +55,15 @@ namespace ApiVelvaTo
                     string tipo = consulta["tipo"] ?? "";
                     string arquivo = Path.Combine(_pasta, "layouts", Path.GetFileName(tipo));
                     Responder(ctx, File.Exists(arquivo) ? File.ReadAllText(arquivo, Encoding.UTF8)
+                        : File.Exists(arquivo + ".json") ? JsonConvert.SerializeObject(ComprimirParaBase64(File.ReadAllText(arquivo + ".json", Encoding.UTF8)))
                         : JsonConvert.SerializeObject(new { msg = $"Requested value '{tipo}' was not found." }));
+                }
+                else if (caminho.Equals("Relatorio/GetSistema", StringComparison.OrdinalIgnoreCase))
+                {
+                    string arquivo = Path.Combine(_pasta, "relatorios", Path.GetFileName(consulta["tipo"] ?? "") + ".json");
+                    var relatorios = File.Exists(arquivo) ? JsonConvert.DeserializeObject<Newtonsoft.Json.Linq.JArray>(File.ReadAllText(arquivo, Encoding.UTF8))
+                        : new Newtonsoft.Json.Linq.JArray();
+                    Responder(ctx, JsonConvert.SerializeObject(relatorios.Select(r => r.ToString(Formatting.None))));
                 }
                 else if (caminho.Equals("Propaganda/GetSistema", StringComparison.OrdinalIgnoreCase))
                 {
@@ -88,6 +98,40 @@ namespace ApiVelvaTo
                 Console.Error.WriteLine(ex);
                 Responder(ctx, "", 500);
             }
+        }
+
+        // LZ-string's compressToBase64 as the server sends its layouts, each character after the first written as a
+        // literal (a stream that LZ-string's decompression reads as it reads the server's).
+        private static string ComprimirParaBase64(string texto)
+        {
+            const string alfabeto = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/=";
+            var saida = new StringBuilder();
+            int valor = 0, posicao = 0, numBits = 2, aumentarEm = 4;
+            void Escrever(int v, int bits)
+            {
+                for (int i = 0; i < bits; i++)
+                {
+                    valor = (valor << 1) | ((v >> i) & 1);
+                    if (++posicao == 6) { saida.Append(alfabeto[valor]); valor = 0; posicao = 0; }
+                }
+            }
+            void Crescer()
+            {
+                if (--aumentarEm == 0) { aumentarEm = 1 << numBits; numBits++; }
+            }
+            for (int i = 0; i < texto.Length; i++)
+            {
+                bool largo = texto[i] > 255;
+                Escrever(largo ? 1 : 0, numBits);
+                Escrever(texto[i], largo ? 16 : 8);
+                if (i == 0) { numBits = 3; continue; }
+                Crescer();
+                Crescer();
+            }
+            Escrever(2, numBits);
+            while (posicao != 0) Escrever(0, 1);
+            while (saida.Length % 4 != 0) saida.Append('=');
+            return saida.ToString();
         }
 
         private static void Responder(HttpListenerContext ctx, string texto, int status = 200)
