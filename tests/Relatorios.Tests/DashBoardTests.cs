@@ -91,9 +91,9 @@ namespace Relatorios.Tests
             var imagens = Tela.Janela<FormSelecionarImagem>();
             var tile = Tela.Ui(() => Tela.Campo<TileControl>(imagens, "tileControlImagens").Groups[0].Items.Cast<TileItem>().Single());
             Tela.Chamar(imagens, "tileControlImagens_ItemDoubleClick", new TileItemEventArgs(tile));
-            Tela.Fechou(imagens);
+            // Closed dialogs are waited for by what they leave (polling a closing dialog keeps it open under Mono).
+            Tela.Esperar(() => ((FormSalvarDashBoard)dados).ImagemSelecionada != null, "a imagem não foi escolhida");
             Tela.Clicar(dados, "buttonImprimirLista");
-            Tela.Fechou(dados);
 
             Tela.Esperar(() => new LayoutDashBoard().GetByTipo(TipoDashBoard.Venda).Count == 2, "o dashboard novo não foi salvo");
             var salvo = new LayoutDashBoard().GetByTipo(TipoDashBoard.Venda).Single(l => l.Nome == "PRECOS");
