@@ -687,6 +687,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxSeguracaoHTTP.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownTimeOutSefaz.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownTimeOutSefaz.Name = "numericUpDownTimeOutSefaz";
+            this.numericUpDownTimeOutSefaz.Maximum = 3600;
             this.numericUpDownTimeOutSefaz.Size = new System.Drawing.Size(544, 24);
             this.groupBox4.Controls.Add(this.comboBoxSeguracaoHTTP);
             this.groupBox4.Controls.Add(this.numericUpDownTimeOutSefaz);
@@ -880,6 +881,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxStopBitsBalanca.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownBaud.Location = new System.Drawing.Point(8, 132);
             this.numericUpDownBaud.Name = "numericUpDownBaud";
+            this.numericUpDownBaud.Maximum = 115200;
             this.numericUpDownBaud.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownDataBits.Location = new System.Drawing.Point(8, 160);
             this.numericUpDownDataBits.Name = "numericUpDownDataBits";
@@ -1426,6 +1428,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxHostServico.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownPorta.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownPorta.Name = "numericUpDownPorta";
+            this.numericUpDownPorta.Maximum = 65535;
             this.numericUpDownPorta.Size = new System.Drawing.Size(544, 24);
             this.groupBoxHostsAPI.Controls.Add(this.textBoxHostServico);
             this.groupBoxHostsAPI.Controls.Add(this.numericUpDownPorta);
@@ -1873,6 +1876,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             this.numericUpDownImendesQtdEnviar.Location = new System.Drawing.Point(8, 20);
             this.numericUpDownImendesQtdEnviar.Name = "numericUpDownImendesQtdEnviar";
+            this.numericUpDownImendesQtdEnviar.Maximum = 100000;
             this.numericUpDownImendesQtdEnviar.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownImendesDiasConsulta.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownImendesDiasConsulta.Name = "numericUpDownImendesDiasConsulta";
@@ -1899,6 +1903,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxHostServidorIntegracao.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownPortaServidorIntegracao.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownPortaServidorIntegracao.Name = "numericUpDownPortaServidorIntegracao";
+            this.numericUpDownPortaServidorIntegracao.Maximum = 65535;
             this.numericUpDownPortaServidorIntegracao.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownSegundosLoopIntegracao.Location = new System.Drawing.Point(8, 76);
             this.numericUpDownSegundosLoopIntegracao.Name = "numericUpDownSegundosLoopIntegracao";
@@ -2027,6 +2032,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxTokenAlertaFiscal.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownIdClienteAlertaFiscal.Location = new System.Drawing.Point(8, 76);
             this.numericUpDownIdClienteAlertaFiscal.Name = "numericUpDownIdClienteAlertaFiscal";
+            this.numericUpDownIdClienteAlertaFiscal.Maximum = 2147483647;
             this.numericUpDownIdClienteAlertaFiscal.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownDiasAlertaFiscal.Location = new System.Drawing.Point(8, 104);
             this.numericUpDownDiasAlertaFiscal.Name = "numericUpDownDiasAlertaFiscal";
@@ -2244,6 +2250,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             this.numericUpDownQtdMaxItemVenda.Location = new System.Drawing.Point(8, 20);
             this.numericUpDownQtdMaxItemVenda.Name = "numericUpDownQtdMaxItemVenda";
+            this.numericUpDownQtdMaxItemVenda.Maximum = 100000;
             this.numericUpDownQtdMaxItemVenda.Size = new System.Drawing.Size(544, 24);
             this.buttonBuscarFormaPagamentoWooCommerce.Text = "Buscar Forma Pagamento Woo Commerce";
             this.buttonBuscarFormaPagamentoWooCommerce.Location = new System.Drawing.Point(8, 48);
@@ -2509,6 +2516,7 @@ namespace OBTETIX.Configuracao.Telas
             this.toggleSwitchConfigEmailAssincrono.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownConfigEmailTimeOut.Location = new System.Drawing.Point(8, 48);
             this.numericUpDownConfigEmailTimeOut.Name = "numericUpDownConfigEmailTimeOut";
+            this.numericUpDownConfigEmailTimeOut.Maximum = 3600;
             this.numericUpDownConfigEmailTimeOut.Size = new System.Drawing.Size(544, 24);
             this.labelTimeoutSMTP.Text = "Timeout SMTP";
             this.labelTimeoutSMTP.Location = new System.Drawing.Point(8, 76);
@@ -2544,6 +2552,7 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxConfigEmailEmail.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownConfigEmailPorta.Location = new System.Drawing.Point(8, 328);
             this.numericUpDownConfigEmailPorta.Name = "numericUpDownConfigEmailPorta";
+            this.numericUpDownConfigEmailPorta.Maximum = 65535;
             this.numericUpDownConfigEmailPorta.Size = new System.Drawing.Size(544, 24);
             this.labelPortaSMTP.Text = "Porta SMTP";
             this.labelPortaSMTP.Location = new System.Drawing.Point(8, 356);
