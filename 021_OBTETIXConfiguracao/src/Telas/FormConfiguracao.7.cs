@@ -700,6 +700,7 @@ namespace OBTETIX.Configuracao.Telas
                     fileInfoBackup.Delete();
                 }
 
+                fileInfoBackup.Directory.Create();
                 File.Copy(filenameBak, fileInfoBackup.FullName);
 
                 string servidor = string.IsNullOrEmpty(textBoxServidorSQL.Text) ? "." : textBoxServidorSQL.Text;

@@ -1,6 +1,7 @@
 // Stands in for SQL Server: BACKUP DATABASE X TO DISK = 'file' writes the schema of X as pg_dump's SQL to the file;
 // RESTORE DATABASE X FROM DISK = 'file' replaces the schema of X by the file's. A Windows path (C:\dir\file) is read as
-// Mono's MONO_IOMAP reads it (/dir/file), so the program finds the file where it asked for it.
+// Mono's MONO_IOMAP reads it: a folder C: of the working folder (C:/dir/file) when the program running there made it,
+// else /dir/file; so the program finds the file where it asked for it.
 using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -10,7 +11,12 @@ namespace SqlServer
 {
     static class Copia
     {
-        static string Caminho(string arquivo) => Regex.Replace(arquivo ?? "", @"^[A-Za-z]:", "").Replace('\\', '/');
+        static string Caminho(string arquivo)
+        {
+            var caminho = (arquivo ?? "").Replace('\\', '/');
+            var semUnidade = Regex.Replace(caminho, @"^[A-Za-z]:", "");
+            return semUnidade != caminho && Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(caminho))) ? caminho : semUnidade;
+        }
 
         static void Rodar(FabricaSessaoPostgres fabrica, string programa, string argumentos)
         {
