@@ -56,7 +56,8 @@ namespace OBTETIX.ConexoesSignalrCore
                     Connection?.InvokeAsync("ReceberScriptBancoDeDados", $"{nomeCliente}\n\nCompactando arquivo ...", connectionid);
                     
                     // Relative path, so the zip lands under the process working directory, not
-                    // under caminhodir.
+                    // under caminhodir; its folder is made there.
+                    Directory.CreateDirectory("BACKUP");
                     ZipFile zip = new ZipFile(@"BACKUP\" + nomearquivo + ".zip");
                     // Zip64 is forced so backups larger than 4 GB still save.
                     zip.UseZip64WhenSaving = Zip64Option.Always;

@@ -85,7 +85,8 @@ namespace CG.Web.MegaApiClient
             Conectado();
             var pasta = Pasta(parent);
             Directory.CreateDirectory(pasta);
-            var destino = Path.Combine(pasta, Path.GetFileName(filename));
+            // The file's name as the program's Windows paths give it (folder\name).
+            var destino = Path.Combine(pasta, Path.GetFileName(filename.Replace('\\', '/')));
             using (var origem = File.OpenRead(filename))
             using (var saida = File.Create(destino))
             {
