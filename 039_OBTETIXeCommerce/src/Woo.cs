@@ -1092,6 +1092,7 @@ namespace OBTETIX.eCommerce
             {
                 try
                 {
+                    new WooApi();
                     if (PaginaAtual <= 0)
                     {
                         PaginaAtual = 1;
@@ -1122,6 +1123,7 @@ namespace OBTETIX.eCommerce
             {
                 try
                 {
+                    new WooApi();
                     return await WooApi.Wc.Order.Get(id);
                 }
                 catch (Exception e)
