@@ -11,7 +11,7 @@ namespace OBTETIX.Apis
     public class APIAudittar
     {
         HttpClient client = new HttpClient();
-        private string _URL = "http://api.audittar.com.br/webservice/";
+        private string _URL = System.Configuration.ConfigurationManager.AppSettings["UrlAudittar"] ?? "http://api.audittar.com.br/webservice/";
         public APIAudittar()
         {
             //Iniciando variaveis
