@@ -19,6 +19,19 @@ namespace Integracoes.Retaguarda.Tests
     {
         public AcertoFiscalTests() => Tela.Iniciar(LicencaAtivacao.IdProdutoAcertoFiscal);
 
+        /// <summary>The two products with the code and the tax that their registration gives them.</summary>
+        internal static string[] ProdutosComImposto()
+        {
+            var ids = Dados.Produtos();
+            var idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
+            var imposto = new ProdutoImposto().GetLista().First();
+            foreach (var id in ids.Where(i => new ProdutoImpostoEmpresa().Get(i) == null))
+                new ProdutoImpostoEmpresa { idProduto = id, idEmpresa = idEmpresa, idImposto = imposto.idImposto }.Post();
+            foreach (var id in ids.Where(i => new ProdutoChamada().GetIdProduto(i) == null))
+                new ProdutoChamada { IdProduto = id, IdEmpresa = idEmpresa }.Post();
+            return ids;
+        }
+
         [Fact]
         public void RevisaoMostradaEAplicada()
         {
@@ -27,13 +40,7 @@ namespace Integracoes.Retaguarda.Tests
             try
             {
                 geral.ImendesCnpj = Testes.Comum.Sistema.Cnpj.Replace(".", "").Replace("/", "").Replace("-", "");
-                // The two products with the tax that their registration gives them.
-                var ids = Dados.Produtos();
-                var imposto = new ProdutoImposto().GetLista().First();
-                foreach (var id in ids.Where(i => new ProdutoImpostoEmpresa().Get(i) == null))
-                    new ProdutoImpostoEmpresa { idProduto = id, idEmpresa = idEmpresa, idImposto = imposto.idImposto }.Post();
-                foreach (var id in ids.Where(i => new ProdutoChamada().GetIdProduto(i) == null))
-                    new ProdutoChamada { IdProduto = id, IdEmpresa = idEmpresa }.Post();
+                var ids = ProdutosComImposto();
                 new AcertoFiscalProdutos().LimparTabela();
                 foreach (var (id, ncm, cest) in new[] { (ids[0], "2202.10.00", "03.007.00"), (ids[1], "3402.20.00", "") })
                     new AcertoFiscalProdutos
