@@ -19,10 +19,26 @@ namespace Comercio.Tests
     internal static class PdvDeTeste
     {
         private const BindingFlags Todas = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// The tests' own configuration folder (XDG_CONFIG_HOME), where Mono keeps the certificate store: set before
+        /// anything opens it.
+        /// </summary>
+        public static readonly string Config = CriarConfig();
         private static readonly Control Janela = IniciarJanela();
+
+        private static string CriarConfig()
+        {
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Comercio.Tests.config." + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", pasta);
+            return pasta;
+        }
 
         private static Control IniciarJanela()
         {
+            // Mono's X input method crashed now and then in XFilterEvent under Xvfb: none is used.
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             Control janela = null;
             var pronta = new ManualResetEventSlim(false);
             var thread = new Thread(() =>
@@ -123,7 +139,8 @@ namespace Comercio.Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        public static T Campo<T>(object alvo, string nome) => (T)alvo.GetType().GetField(nome, Todas).GetValue(alvo);
+        public static T Campo<T>(object alvo, string nome) =>
+            (T)(alvo.GetType().GetField(nome, Todas)?.GetValue(alvo) ?? alvo.GetType().GetProperty(nome, Todas)?.GetValue(alvo));
 
         /// <summary>Runs on the window thread; responder is called on every tick until it returns true.</summary>
         public static T Executar<T>(Func<T> mostrar, Func<bool> responder = null, int segundos = 60)
@@ -162,7 +179,7 @@ namespace Comercio.Tests
                 catch (Exception ex) { erro = erro ?? ex; }
                 fim.Set();
             }));
-            Assert.True(fim.Wait(TimeSpan.FromSeconds(segundos)), "a janela não foi respondida");
+            Assert.True(fim.Wait(TimeSpan.FromSeconds(segundos)), "a janela não foi respondida" + (erro == null ? "" : ": " + erro));
             if (erro != null) throw erro;
             return resultado;
         }

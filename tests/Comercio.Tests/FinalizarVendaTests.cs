@@ -1,0 +1,330 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+using Comercio.Telas.PDV.NewPDV;
+using DFe.Classes.Flags;
+using OBTETIX.Configuracao;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.Financeiro;
+using OBTETIX.Telas.Cadastros.CadCliente;
+using OBTETIX.Telas.TelasCheque;
+using OBTETIX.Telas.TelasPDV;
+using OBTETIX.Telas.TelasPDV.TelaCrediario;
+using OBTETIX.Telas.TelasPicPay;
+using Testes.Comum;
+using Xunit;
+using static Comercio.Tests.PdvDeTeste;
+
+namespace Comercio.Tests
+{
+    /// <summary>
+    /// A sale finished at the PDV (issue 18's job 3, FormFinalizarVenda) on the replacement: paid in cash with change,
+    /// by card through TEF (the CliSiTef stand-in) and PicPay (its replacement, stubs/PicPay), by crediário and cheque;
+    /// the NFC-e authorised by the local tax authority of the NFe stand-in with the test certificate that this code
+    /// makes, the sale, its payments and its stock saved.
+    /// </summary>
+    public class FinalizarVendaTests
+    {
+        private static readonly string Pasta = Path.Combine(Path.GetTempPath(), "Comercio.Tests.Venda." + Guid.NewGuid().ToString("N"));
+        private static readonly object _trava = new object();
+        private static PicPayServidor.ServidorPicPay _picPay;
+
+        /// <summary>
+        /// The store's fiscal settings as the configuration screen saves them: a self-signed certificate of the
+        /// company in the tests' certificate store, NFC-e series 1, homologation, CSC and the XML folder.
+        /// </summary>
+        private static FormPdv AbrirComFiscal()
+        {
+            lock (_trava)
+            {
+                if (_picPay == null)
+                {
+                    Assert.NotNull(PdvDeTeste.Config); // the certificate store of the tests, before certmgr fills it
+                    Directory.CreateDirectory(Pasta);
+                    var pfx = Path.Combine(Pasta, "certificado.pfx");
+                    Executar("makecert", $"-r -# 7340033 -n \"CN=LOJA DE TESTE LTDA:11222333000181\" -sky exchange -p12 \"{pfx}\" 1234");
+                    Executar("certmgr", $"-add -c -p 1234 My \"{pfx}\"");
+                    var certificado = new X509Certificate2(pfx, "1234");
+                    Sistema.Iniciar();
+                    var cfg = ConfiguracaoSistema._configuracoes;
+                    cfg.CfgServico.Certificado.Serial = certificado.SerialNumber;
+                    cfg.CfgServico.Certificado.TipoCertificado = DFe.Utils.TipoCertificado.A1Repositorio;
+                    cfg.ValidadeCertificado = certificado.NotAfter;
+                    cfg.SerieNFCe = 1;
+                    cfg.CfgServico.tpAmb = TipoAmbiente.Homologacao;
+                    cfg.ConfiguracaoCsc.CIdToken = "000001";
+                    cfg.ConfiguracaoCsc.Csc = "CSC0123456789";
+                    cfg.CfgServico.DiretorioSalvarXml = Path.Combine(Pasta, "xml");
+                    cfg.SalvarParaArquivo(DiretoriosConfiguracao.ArquivoConfiguracao);
+                    _picPay = new PicPayServidor.ServidorPicPay(Path.Combine(Pasta, "picpay"), System.Configuration.ConfigurationManager.AppSettings["UrlPicPay"]);
+                }
+            }
+            return Abrir();
+        }
+
+        private static void Executar(string programa, string argumentos)
+        {
+            var info = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var processo = Process.Start(info))
+            {
+                var saida = processo.StandardOutput.ReadToEnd() + processo.StandardError.ReadToEnd();
+                processo.WaitForExit();
+                Assert.True(processo.ExitCode == 0, programa + ": " + saida);
+            }
+        }
+
+        private static void Vender(FormPdv pdv, params string[] codigos)
+        {
+            PdvDeTeste.Executar(() => pdv.IniciarVenda());
+            foreach (var codigo in codigos)
+                PdvDeTeste.Executar(() => pdv.IncluirProduto(codigo));
+        }
+
+        // A payment of the finishing screen: its method and amount chosen, then Incluir.
+        private static Func<bool> Pagar(string formaNFe, decimal valor) => Pagar(f => f.FormaPagamentoNFe == formaNFe, valor);
+
+        private static Func<bool> Pagar(Func<FrmPagamento, bool> forma, decimal valor) => () =>
+        {
+            var tela = Aberta<FormFinalizarVenda>();
+            if (tela == null) return false;
+            var combo = Controle<ComboBox>(tela, "comboBoxFPagamento");
+            combo.SelectedItem = combo.Items.Cast<FrmPagamento>().First(forma);
+            Controle<NumericUpDown>(tela, "numericUpDownValorPago").Value = valor;
+            Clicar(Controle<Button>(tela, "buttonAddFormaPagamento"));
+            return true;
+        };
+
+        private static Func<bool> Pago(decimal total) => () =>
+        {
+            var tela = Aberta<FormFinalizarVenda>();
+            return tela != null && Application.OpenForms.Cast<Form>().Last(f => f.Visible) == tela
+                && ((System.Collections.Generic.List<OBTETIX.Model.ModelNoBD.FinanceiroNoDB.FinanceiroPagamentoCompleto>)Campo<object>(tela, "_pagamentosSelecionados")).Sum(p => p.Valor) == total;
+        };
+
+        private static Func<bool> Confirmar() => () =>
+        {
+            var tela = Aberta<FormFinalizarVenda>();
+            if (tela == null) return false;
+            Clicar(Controle<Button>(tela, "ButtonConfirmar"));
+            return true;
+        };
+
+        // The sale is over when the PDV starts a new one; the questions on the way (printing) are declined.
+        private static Func<bool> Encerrada(FormPdv pdv) => () =>
+        {
+            if (Mensagem() != null)
+            {
+                if (!Responder("Não")) Responder("OK");
+                return false;
+            }
+            return Aberta<FormFinalizarVenda>() == null && pdv.VendasCompleta.ListaProdutoSelecionados?.Count == 0;
+        };
+
+        private static OBTETIX.Model.Venda.VendasNFeProc Nota(string idVendas) =>
+            Conexao.Query<OBTETIX.Model.Venda.VendasNFeProc>("SELECT * FROM VendasNFeProc WHERE idVendas = @idVendas", new { idVendas }).Single();
+
+        private static string UltimaVenda() =>
+            Conexao.Query<string>("SELECT TOP 1 IdVendas FROM Vendas ORDER BY DataVenda DESC").Single();
+
+        [Fact]
+        public void VendaEmDinheiroComCpfNaNotaTemTrocoENFCeAutorizada()
+        {
+            var pdv = AbrirComFiscal();
+            var estoque = Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @id", new { id = CadastrosDaVenda.Feijao.IdProduto }).Single();
+            Vender(pdv, "1", "2*" + CadastrosDaVenda.EanFeijao);
+
+            // The consumer's CPF on the receipt (Alt+I).
+            PdvDeTeste.Executar(() => Chamar(pdv, "SelecionarClienteSemCadastrar"), Passos(() =>
+            {
+                var tela = Aberta<FormInformarCPFVenda>();
+                if (tela == null) return false;
+                Controle<MaskedTextBox>(tela, "maskedTextBoxCNPJCPF").Text = "52998224725";
+                Clicar(Controle<Button>(tela, "ButtonConfirmar"));
+                return true;
+            }, () => Aberta<FormInformarCPFVenda>() == null));
+
+            PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null),
+                Passos(Pagar("fpDinheiro", 50m), Pago(50m), Confirmar(), Encerrada(pdv)), 120);
+
+            var idVendas = UltimaVenda();
+            Assert.Equal(new[] { ("ARROZ TIPO 1 5KG", 1m), ("FEIJAO CARIOCA 1KG", 2m) },
+                Conexao.Query<(string, decimal)>("SELECT DescricaoProduto, Quantidade FROM VendasItens WHERE idVendas = @idVendas ORDER BY DescricaoProduto", new { idVendas }));
+            var pagamento = Conexao.Query<FinanceiroPagamento>(
+                "SELECT p.* FROM FinanceiroPagamento p JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = p.idFinanceiroMovimento WHERE m.idVendas = @idVendas", new { idVendas }).Single();
+            Assert.Equal((50m, 7.10m), (pagamento.Valor, pagamento.Troco));
+            var nota = Nota(idVendas);
+            Assert.False(string.IsNullOrEmpty(nota.ProtocoloNFe));
+            Assert.Equal(42.90m, nota.vNF);
+            var xml = System.Xml.Linq.XDocument.Parse(nota.XMLNFeProc);
+            string Valor(string nome) => xml.Descendants().First(e => e.Name.LocalName == nome).Value;
+            Assert.Equal("100", Valor("cStat"));
+            Assert.Equal("52998224725", Valor("CPF"));
+            Assert.Equal("7.10", Valor("vTroco"));
+            Assert.Equal(estoque - 2, Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @id", new { id = CadastrosDaVenda.Feijao.IdProduto }).Single());
+        }
+
+        [Fact]
+        public void CartaoPeloTefEPicPayNaMesmaVenda()
+        {
+            var pdv = AbrirComFiscal();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            // As the configuration screen saves them: TEF on this terminal, card brands controlled, PicPay's tokens and
+            // its payment method (the start's PICPAY, active once the token and seller are given).
+            var picpay = new FrmPagamento().GetDescricao("PICPAY");
+            picpay.Inativo = false;
+            picpay.Put();
+            geral.Tef_Trabalhar = true; geral.Tef_IpServidor = "127.0.0.1"; geral.Tef_IdLoja = "00000042"; geral.ControlarBandeiraCartao = true;
+            geral.PicPayToken = "token-loja"; geral.PicPaySeller = "seller-loja"; geral.PicPayFormaPagamento = picpay.idFormaPagamento;
+            geral.Put();
+            ConfiguracaoSistema.Terminal.Tef_Habilitado = true; ConfiguracaoSistema.Terminal.Tef_IdTerminal = "7"; ConfiguracaoSistema.Terminal.Tef_PortaSerial = "1";
+            ConfiguracaoSistema.Terminal.Put();
+            try
+            {
+                Vender(pdv, "1", CadastrosDaVenda.EanFeijao);
+                PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(
+                    Pagar("fpCartaoCredito", 20m),
+                    // The TEF screen transacts with the CliSiTef stand-in and says so.
+                    () => Mensagem() == "Transação concluída com sucesso" && Responder("OK"),
+                    Pago(20m),
+                    Pagar(f => f.idFormaPagamento == picpay.idFormaPagamento, 14.40m),
+                    () =>
+                    {
+                        var tela = Aberta<FormPagamentoPicPay>();
+                        if (tela == null) return false;
+                        Controle<TextBox>(tela, "textBoxNome").Text = "MARIA";
+                        Controle<TextBox>(tela, "textBoxSobrenome").Text = "SILVA";
+                        Controle<MaskedTextBox>(tela, "maskedTextBoxCpf").Text = "11144477735";
+                        Controle<TextBox>(tela, "textBoxEmail").Text = "maria@exemplo.com.br";
+                        Controle<MaskedTextBox>(tela, "maskedTextBoxTelefone").Text = "21988887777";
+                        Clicar(Controle<Button>(tela, "buttonConfirmar"));
+                        return true;
+                    },
+                    () =>
+                    {
+                        // The buyer pays the charge from the PicPay app, reading the QR code.
+                        var tela = Aberta<FormPagamentoPicPay>();
+                        var cobranca = tela == null ? null : Campo<OBTETIX.PicPay.Model.PicPayCobranca>(tela, "cobranca");
+                        if (cobranca == null || Campo<object>(tela, "vPicPay") == null) return false;
+                        using (var web = new WebClient())
+                            web.UploadString(System.Configuration.ConfigurationManager.AppSettings["UrlPicPay"] + "checkout/" + cobranca.referenceId, "");
+                        return true;
+                    },
+                    Pago(34.40m), Confirmar(), Encerrada(pdv)), 180);
+            }
+            finally
+            {
+                geral.Tef_Trabalhar = false; geral.ControlarBandeiraCartao = false; geral.PicPayFormaPagamento = null; geral.Put();
+                picpay.Inativo = true; picpay.Put();
+                ConfiguracaoSistema.Terminal.Tef_Habilitado = false; ConfiguracaoSistema.Terminal.Put();
+            }
+
+            var idVendas = UltimaVenda();
+            var tef = Conexao.Query<OBTETIX.Model.Venda.VendasTef>(
+                "SELECT t.* FROM VendasTef t JOIN FinanceiroPagamento p ON p.idFinanceiroPagamento = t.IdFinanceiroPagamento JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = p.idFinanceiroMovimento WHERE m.idVendas = @idVendas", new { idVendas }).Single();
+            Assert.True(tef.Sucesso);
+            Assert.Equal(20m, tef.Valor);
+            Assert.Contains("VALOR: R$ 20", tef.ViaCliente);
+            var vendaPicPay = Conexao.Query<OBTETIX.Model.Venda.VendasPicPay>(
+                "SELECT v.* FROM VendasPicPay v JOIN FinanceiroPagamento p ON p.idFinanceiroPagamento = v.IdFinanceiroPagamento JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = p.idFinanceiroMovimento WHERE m.idVendas = @idVendas", new { idVendas }).Single();
+            Assert.Equal(14.40m, vendaPicPay.Valor);
+            Assert.False(string.IsNullOrEmpty(vendaPicPay.AuthorizationId));
+            Assert.Equal("paid", (string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Pasta, "picpay", vendaPicPay.ReferenceId + ".json")))["status"]);
+            Assert.False(string.IsNullOrEmpty(Nota(idVendas).ProtocoloNFe));
+        }
+
+        [Fact]
+        public void CrediarioEChequeDoCliente()
+        {
+            var pdv = AbrirComFiscal();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            geral.ControlarCheque = true;
+            geral.Put();
+            try
+            {
+                Vender(pdv, "1", "2*" + CadastrosDaVenda.EanFeijao);
+                PdvDeTeste.Executar(() =>
+                {
+                    pdv.VendasCompleta.ClienteSelecionado = new OBTETIX.Model.ModelNoBD.ClienteSelecionado().Get(CadastrosDaVenda.Cliente.IdCliente);
+                    pdv.AjustarLabelCliente();
+                });
+                PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(
+                    Pagar("fpCreditoLoja", 22.90m),
+                    () =>
+                    {
+                        var tela = Aberta<FormRetiradoPorCrediario>();
+                        if (tela == null) return false;
+                        Controle<CheckBox>(tela, "checkBoxOproprio").Checked = true;
+                        Clicar(Controle<Button>(tela, "ButtonConfirmar"));
+                        return true;
+                    },
+                    Pago(22.90m),
+                    Pagar("fpCheque", 20m),
+                    () =>
+                    {
+                        var tela = Aberta<FormCadastroChequeVenda>();
+                        if (tela == null) return false;
+                        foreach (var (nome, valor) in new[] { ("textEditCompensasao", "018"), ("textEditBanco", "001"), ("textEditAgencia", "1234"), ("textEditDV", "5"), ("textEditC1", "1"),
+                            ("textEditConta", "123456"), ("textEditDigitoConta", "7"), ("textEditC2", "2"), ("textEditNumeroCheque", "000123"), ("textEditC3", "3") })
+                            Controle<Control>(tela, nome).Text = valor;
+                        Clicar(Controle<Button>(tela, "buttonSalvar"));
+                        return true;
+                    },
+                    Pago(42.90m), Confirmar(), Encerrada(pdv)), 120);
+            }
+            finally
+            {
+                geral.ControlarCheque = false;
+                geral.Put();
+            }
+
+            var idVendas = UltimaVenda();
+            Assert.Equal(CadastrosDaVenda.Cliente.IdCliente, Conexao.Query<string>("SELECT IdCliente FROM Vendas WHERE IdVendas = @idVendas", new { idVendas }).Single());
+            var parcela = Conexao.Query<OBTETIX.Model.Venda.VendasCrediario>("SELECT * FROM VendasCrediario WHERE idVendas = @idVendas", new { idVendas }).Single();
+            Assert.Equal((22.90m, 1), (parcela.ValorPagar, parcela.Parcelas));
+            var cheque = Conexao.Query<OBTETIX.Model.Cheques.Cheque>("SELECT * FROM Cheque WHERE idVendas = @idVendas", new { idVendas }).Single();
+            Assert.Equal((20m, 123L, "11144477735"), (cheque.Valor, cheque.Numero, cheque.CNPJ_CPF));
+            var xml = System.Xml.Linq.XDocument.Parse(Nota(idVendas).XMLNFeProc);
+            Assert.Equal(new[] { "05", "02" }, xml.Descendants().Where(e => e.Name.LocalName == "tPag").Select(e => e.Value));
+        }
+
+        [Fact]
+        public void ValePresenteMaiorQueAVendaDeixaTrocoEmOutroVale()
+        {
+            var pdv = AbrirComFiscal();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            geral.TrabalharComValePresente = true;
+            geral.Put();
+            // The PDV applies the settings it reloads (RecarregarConfiguracoes): the voucher tile shows.
+            PdvDeTeste.Executar(() => Chamar(pdv, "AplicarConfiguracaoGlobal"));
+            // A gift voucher of 30,00 sold at the till (Alt+P).
+            PdvDeTeste.Executar(() => Chamar(pdv, "NovoValePresente"), Passos(() =>
+            {
+                var tela = Aberta<FormSangriaSuprimento>();
+                if (tela == null) return false;
+                Controle<TextBox>(tela, "textBoxDescricao").Text = "FELIZ ANIVERSARIO";
+                Controle<NumericUpDown>(tela, "textBoxValor").Value = 30m;
+                Clicar(Controle<Button>(tela, "BtnLancar"));
+                return true;
+            }, () => Aberta<FormSangriaSuprimento>() == null));
+            var vale = Conexao.Query<OBTETIX.Model.Venda.VendasValePresente>("SELECT TOP 1 * FROM VendasValePresente ORDER BY DataHora DESC").Single();
+            Assert.Equal((30m, "FELIZ ANIVERSARIO", false), (vale.Valor, vale.Descricao, vale.Usado));
+
+            // The rice (25,90) paid with it: the 4,10 left over is a new voucher.
+            Vender(pdv, "1", vale.CodigoImpressao);
+            PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(Pago(30m), Confirmar(), Encerrada(pdv)), 120);
+
+            var idVendas = UltimaVenda();
+            var vales = Conexao.Query<OBTETIX.Model.Venda.VendasValePresente>("SELECT * FROM VendasValePresente WHERE IdVendasValePresente = @id OR idVendasValePresenteOrigem = @id",
+                new { id = vale.IdVendasValePresente }).ToList();
+            Assert.True(vales.Single(v => v.IdVendasValePresente == vale.IdVendasValePresente).Usado);
+            Assert.Equal(idVendas, vales.Single(v => v.IdVendasValePresente == vale.IdVendasValePresente).IdVendas);
+            Assert.Equal(4.10m, vales.Single(v => v.IdVendasValePresente != vale.IdVendasValePresente).Valor);
+            Assert.False(string.IsNullOrEmpty(Nota(idVendas).ProtocoloNFe));
+        }
+    }
+}
