@@ -178,7 +178,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                     // preview form and returns instead of printing directly.
                     if (ConfiguracaoSistema.ConfiguracaoGeralSistema?.Danfe_NFCePreVizualisar == true && nfeProc != null && nfeProc.NFe?.infNFe?.ide?.mod == DFe.Classes.Flags.ModeloDocumento.NFCe)
                     {
-                        ExForm.Abrir(new FormPrevizualisarDANFe(nfeProc, linha.idVendas, null));
+                        ExForm.Abrir(new FormPrevizualisarDANFe(nfeProc, null, linha.idVendas));
                         return;
                     }
                     NFeUtil.NFeUtil.ImprimirDanfenfCe(nfeProc);
