@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Grid;
+using DFe.Classes.Flags;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.ConsultaNFENFCe;
+using OBTETIX.NFeUtil;
+using OBTETIX.Telas.NFe_NFCe;
+using OBTETIX.Telas.NFe_NFCe.FormNFeNFCe;
+using OBTETIX.Util.Extendidos;
+using Xunit;
+
+namespace NotasFiscais.Tests
+{
+    /// <summary>
+    /// Job 1: the sales made at the PDV found by the NFe/NFCe query (FormConsultaNfeNfCe, as the back office's
+    /// "Listar notas" tile opens it), one's DANFE seen again (FormPrevizualisarDANFe), one cancelled through it with its reason (FormMotivoCancelamento), and a range
+    /// of numbers voided (FormInutilizacaoNFe) at the local tax authority.
+    /// </summary>
+    public class ConsultaNFeNFCeTests
+    {
+        public ConsultaNFeNFCeTests() => Loja.Preparar();
+
+        private static void Senha(Form f)
+        {
+            Tela.Controle<TextBox>(f, "textBoxSenha").Text = Testes.Comum.Sistema.Senha;
+            Tela.Clicar(f, "Confirmar");
+        }
+
+        [Fact]
+        public void VendasDoPdvListadasEUmaCanceladaComSeuMotivo()
+        {
+            var arroz = Loja.Produto("ARROZ CONSULTA 5KG", "7895550002016", 18.50m, 24.90m, 30);
+            var feijao = Loja.Produto("FEIJAO CONSULTA 1KG", "7895550002023", 6.20m, 8.99m, 30);
+            var primeira = Loja.Vender((arroz, 2), (feijao, 1));
+            var segunda = Loja.Vender((feijao, 3));
+            var chave = new OBTETIX.Model.Venda.VendasNFeProc().GetIdVendas(segunda).ChaveNFe;
+            var idCaixa = new OBTETIX.Model.Financeiro.Caixa().GetAbertoidUsuario(ConfiguracaoSistema.UsuarioLogado.PessoaUsuario, Loja.IdEmpresa)?.idCaixa;
+
+            List<Consulta_NFe_NFCe> antes = null, depois = null;
+            Color corAutorizada = Color.Empty, corCancelada = Color.Empty;
+            string erroMotivo = null;
+            // The configuration screen's "preview the NFCe's DANFE" option.
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.Danfe_NFCePreVizualisar = true;
+            bool? emailOferecido = null;
+            Tela.Executar(() => new FormConsultaNfeNfCe(idCaixa, false).Abrir(),
+                Tela.Em("FormConsultaNfeNfCe", f =>
+                {
+                    var grade = Loja.Campo<GridView>(f, "gridViewVendas");
+                    antes = Enumerable.Range(0, grade.RowCount).Select(i => (Consulta_NFe_NFCe)grade.GetRow(i)).ToList();
+                    var linha = antes.FindIndex(n => n.idVendas == primeira);
+                    grade.FocusedRowHandle = linha;
+                    grade.SelectRow(linha);
+                    Tela.Controle<Button>(f, "buttonImprimirDANFE").PerformClick();
+                }),
+                Tela.Em("FormPrevizualisarDANFe", f =>
+                {
+                    emailOferecido = Tela.Controle<Button>(f, "buttonEnviarEmail").Visible;
+                    Tela.Clicar(f, "Sair");
+                }),
+                Tela.Em("FormConsultaNfeNfCe", f =>
+                {
+                    var grade = Loja.Campo<GridView>(f, "gridViewVendas");
+                    grade.ClearSelection();
+                    var linha = antes.FindIndex(n => n.idVendas == segunda);
+                    grade.FocusedRowHandle = linha;
+                    grade.SelectRow(linha);
+                    Tela.Controle<Button>(f, "buttonCancelarNFe").PerformClick();
+                }),
+                Tela.Em("TelaSolicitarAcesso", Senha),
+                Tela.Responder("Deseja realmente cancelar a venda?", "Sim"),
+                Tela.Em("FormMotivoCancelamento", f =>
+                {
+                    var motivo = Tela.Controle<TextBox>(f, "textEditMotivoCancelamento");
+                    motivo.Text = "desistiu";
+                    Tela.Clicar(f, "Confirmar");
+                    erroMotivo = Tela.Erro(Tela.Controle<Label>(f, "labelInsiraOMotivo"));
+                    motivo.Text = "Cliente desistiu da compra no caixa";
+                    Tela.Clicar(f, "Confirmar");
+                }),
+                Tela.Responder("Nota cancelada com sucesso", "OK"),
+                Tela.Em("FormConsultaNfeNfCe", f =>
+                {
+                    var grade = Loja.Campo<GridView>(f, "gridViewVendas");
+                    depois = Enumerable.Range(0, grade.RowCount).Select(i => (Consulta_NFe_NFCe)grade.GetRow(i)).ToList();
+                    corAutorizada = Cor(f, grade, depois.FindIndex(n => n.idVendas == primeira));
+                    corCancelada = Cor(f, grade, depois.FindIndex(n => n.idVendas == segunda));
+                    Tela.Clicar(f, "Sair");
+                }),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            // The sale's DANFE seen again; no customer e-mail was given, so none is offered.
+            Assert.False(emailOferecido);
+            Assert.Contains(antes, n => n.idVendas == primeira && n.ModeloDocumento == "NFCe" && n.ProtocoloNFe != null && n.TotalLiquido == 58.79m);
+            Assert.Contains(antes, n => n.idVendas == segunda && !n.Cancelado);
+            Assert.Equal("O motivo do cancelamento deve conter no mínimo 15 caractéres", erroMotivo);
+            Assert.True(depois.Single(n => n.idVendas == segunda).Cancelado);
+            Assert.Equal(OBTETIX.Estilo.Estilo.VerdeEscuro, corAutorizada);
+            Assert.Equal(OBTETIX.Estilo.Estilo.VermelhoEscuro, corCancelada);
+            Assert.Equal(101, NFeUtil.ConsultaNFePorChave(chave).Retorno.cStat);
+            Assert.Equal("Cliente desistiu da compra no caixa",
+                Conexao.Query<string>("SELECT MotivoCancelamento FROM VendasCanceladas WHERE IdVendas = @id", new { id = segunda }).Single());
+        }
+
+        // The row's colour as the grid's RowCellStyle handler paints it.
+        private static Color Cor(Form f, GridView grade, int linha)
+        {
+            var aparencia = new AppearanceObject();
+            typeof(FormConsultaNfeNfCe).GetMethod("gridViewVendas_RowCellStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { grade, new RowCellStyleEventArgs(linha, grade.Columns[0], null, aparencia) });
+            return aparencia.ForeColor;
+        }
+
+        [Fact]
+        public void InutilizacaoSoDeNumerosAbaixoDoUltimoUsadoENaoAutorizados()
+        {
+            var acucar = Loja.Produto("ACUCAR INUTILIZACAO 1KG", "7895550002030", 3.80m, 4.99m, 30);
+            Loja.Vender((acucar, 1));
+            var ultimo = new OBTETIX.Model.Venda.VendasNumero().GetMaxNumeroOnline(Loja.IdEmpresa, ModeloDocumento.NFCe, 1) - 1;
+            // The numbers that another terminal of the store skipped: its last note went out with ultimo + 3.
+            new OBTETIX.Model.Venda.VendasNumero { IdEmpresa = Loja.IdEmpresa, NumeroOnline = ultimo + 3, SerieOnline = 1, ModeloDocumento = "NFCe" }.Post(true);
+
+            string aposOUltimo = null, usado = null, inutilizados = null;
+            void Faixa(Form f, long inicio, long fim)
+            {
+                Tela.Controle<RadioButton>(f, "radioButtonNFce").Checked = true;
+                Tela.Controle<NumericUpDown>(f, "TxtBoxSerie").Value = 1;
+                Tela.Controle<NumericUpDown>(f, "textBoxInicio").Value = inicio;
+                Tela.Controle<NumericUpDown>(f, "textBoxFim").Value = fim;
+                Tela.Controle<TextBox>(f, "textBoxJustificativa").Text = "Numeracao pulada por falha na impressora";
+                Tela.Clicar(f, "Inutilizar");
+            }
+            Tela.Executar(() => new FormInutilizacaoNFe().Abrir(),
+                Tela.Em("TelaSolicitarAcesso", Senha),
+                Tela.Em("FormInutilizacaoNFe", f =>
+                {
+                    Faixa(f, ultimo + 2, ultimo + 3);
+                    aposOUltimo = Tela.Erro(Tela.Controle<Label>(f, "labelNumeroFinal"));
+                    Faixa(f, ultimo, ultimo);
+                }),
+                Tela.Em("Um número da faixa já foi utilizado", f => { usado = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Tela.Em("FormInutilizacaoNFe", f => Faixa(f, ultimo + 1, ultimo + 2)),
+                Tela.Em("números inutilizados", f => { inutilizados = Tela.Texto(f); Tela.Clicar(f, "OK"); }));
+
+            Assert.StartsWith("Número final deve ser menor que o último número utilizado", aposOUltimo);
+            Assert.Contains("Rejeição: Um número da faixa já foi utilizado", usado);
+            Assert.Contains($"Inutilizados {ultimo + 1} até {ultimo + 2}, na Série 1!", inutilizados);
+            Assert.Equal(new[] { ultimo + 1, ultimo + 2 }, Conexao.Query<long>(
+                "SELECT Numero FROM VendasNumeroInutilizado WHERE Modelo = 'NFCe' AND Serie = 1 ORDER BY Numero").ToArray());
+        }
+    }
+}
