@@ -324,7 +324,7 @@ namespace OBTETIX.AlertaFiscal
                             Descricao = $"CEST Alerta Fiscal {DateTime.Now:dd/MM/yyyy HH:mm}",
                             DataVigenciaInicio = DateTime.Now,
                         };
-                        ncmalertafiscal?.Post(true);
+                        cestalertafiscal.Post(true);
                     }
 
                     // An unknown benefit code is created. The product's ICMS CST, lowercased,
