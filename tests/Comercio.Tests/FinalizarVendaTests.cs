@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -64,7 +65,11 @@ namespace Comercio.Tests
                     _picPay = new PicPayServidor.ServidorPicPay(Path.Combine(Pasta, "picpay"), System.Configuration.ConfigurationManager.AppSettings["UrlPicPay"]);
                 }
             }
-            return Abrir();
+            var pdv = Abrir();
+            // A PDV window opened before these settings checks the certificate again, as it does when it reloads
+            // them with another serial (RecarregarConfiguracoes).
+            PdvDeTeste.Executar(() => Chamar(pdv, "ValidarCertificado", false));
+            return pdv;
         }
 
         private static void Executar(string programa, string argumentos)
@@ -325,6 +330,73 @@ namespace Comercio.Tests
             Assert.Equal(idVendas, vales.Single(v => v.IdVendasValePresente == vale.IdVendasValePresente).IdVendas);
             Assert.Equal(4.10m, vales.Single(v => v.IdVendasValePresente != vale.IdVendasValePresente).Valor);
             Assert.False(string.IsNullOrEmpty(Nota(idVendas).ProtocoloNFe));
+        }
+
+        // The rules that refuse a payment or the confirmation: change only in cash or cheque, a wrong gift voucher
+        // code, less paid than the sale; leaving the screen saves nothing.
+        [Fact]
+        public void TrocoSoEmDinheiroValeInvalidoEPagamentoMenorQueAVenda()
+        {
+            var pdv = AbrirComFiscal();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            geral.TrabalharComValePresente = true;
+            geral.Put();
+            var vendas = Conexao.Query<int>("SELECT COUNT(*) FROM Vendas").Single();
+            var avisos = new List<string>();
+            Func<bool> aviso = () =>
+            {
+                var texto = Mensagem();
+                if (texto == null) return false;
+                avisos.Add(texto);
+                return Responder("OK");
+            };
+            FormFinalizarVenda Tela() => Aberta<FormFinalizarVenda>();
+            decimal valorSugerido = 0, pago = -1;
+            try
+            {
+                Vender(pdv, "1", CadastrosDaVenda.EanFeijao);
+                PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(
+                    // 50,00 on a credit card for a sale of 34,40.
+                    Pagar("fpCartaoCredito", 50m), aviso,
+                    () =>
+                    {
+                        valorSugerido = Controle<NumericUpDown>(Tela(), "numericUpDownValorPago").Value;
+                        return Adiar(Tela(), "AdicionarValePresente");
+                    },
+                    () =>
+                    {
+                        var codigo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv");
+                        if (codigo == null) return false;
+                        Campo<TextBox>(codigo, "textBoxInfo").Text = "000000000";
+                        Clicar(Campo<Button>(codigo, "buttonOk"));
+                        return true;
+                    },
+                    aviso,
+                    Pagar("fpDinheiro", 10m),
+                    () =>
+                    {
+                        if (Mensagem() != null || Tela() == null) return false;
+                        pago = ((IEnumerable<OBTETIX.Model.ModelNoBD.FinanceiroNoDB.FinanceiroPagamentoCompleto>)Campo<object>(Tela(), "_pagamentosSelecionados")).Sum(p => p.Valor);
+                        Clicar(Controle<Button>(Tela(), "ButtonConfirmar"));
+                        return true;
+                    },
+                    aviso,
+                    () => { Clicar(Controle<Button>(Tela(), "BtnSair")); return true; },
+                    () => Tela() == null));
+            }
+            finally
+            {
+                geral.TrabalharComValePresente = false;
+                geral.Put();
+            }
+
+            Assert.Equal(new[] { "O troco só pode ser gerado em DINHEIRO ou CHEQUE!", "Vale presente inválido!", "Valor pago menor que total da venda" }, avisos);
+            // The card's amount is brought down to what is owed; only the cash was taken.
+            Assert.Equal((34.40m, 10m), (valorSugerido, pago));
+            // Leaving the screen keeps the sale open at the PDV and saves nothing.
+            Assert.Equal(2, pdv.VendasCompleta.ListaProdutoSelecionados.Count(p => !p.Cancelado));
+            Assert.Equal(vendas, Conexao.Query<int>("SELECT COUNT(*) FROM Vendas").Single());
+            PdvDeTeste.Executar(() => pdv.IniciarVenda());
         }
     }
 }
