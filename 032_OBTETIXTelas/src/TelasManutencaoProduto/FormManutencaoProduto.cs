@@ -672,6 +672,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						}
 						num++;
 					}
+					TelaEspera.TelaEspera.Fechar();
 					MessageBoxPDV.Sucesso("Alterações salvas com sucesso!");
 					ResetarTela();
 					// When the form was opened for a pricing code, it closes after saving.
@@ -1064,7 +1065,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 		{
 			try
 			{
-				List<ProdutoManutencao> rows = ExGrid.GetRows<ProdutoManutencao>(gridViewProdutos);
+				List<ProdutoManutencao> rows = gridViewProdutos.GetSelectedRows().Select(h => (ProdutoManutencao)gridViewProdutos.GetRow(h)).ToList();
 				if (!(rows?.Count > 0))
 				{
 					return;
@@ -1107,7 +1108,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 		{
 			try
 			{
-				List<ProdutoManutencao> rows = ExGrid.GetRows<ProdutoManutencao>(gridViewProdutos);
+				List<ProdutoManutencao> rows = gridViewProdutos.GetSelectedRows().Select(h => (ProdutoManutencao)gridViewProdutos.GetRow(h)).ToList();
 				if (!(rows?.Count > 0))
 				{
 					return;
