@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using OBTETIX.Conexao;
 using OBTETIX.Telas.TelasPDV.TelaCrediario;
 using Xunit;
-using static Comercio.Tests.TelasDoPdv;
+using static OperacoesPdv.Tests.TelasDoPdv;
 
-namespace Comercio.Tests
+namespace OperacoesPdv.Tests
 {
     public class CrediarioTests
     {

@@ -9,9 +9,9 @@ using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Telas.TelasPDV.TelaTroca;
 using Xunit;
-using static Comercio.Tests.TelasDoPdv;
+using static OperacoesPdv.Tests.TelasDoPdv;
 
-namespace Comercio.Tests
+namespace OperacoesPdv.Tests
 {
     public class TrocaTests
     {

@@ -4,9 +4,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using OBTETIX.Telas.TelaConsultaPreco;
 using Xunit;
-using static Comercio.Tests.TelasDoPdv;
+using static OperacoesPdv.Tests.TelasDoPdv;
 
-namespace Comercio.Tests
+namespace OperacoesPdv.Tests
 {
     public class ConsultaPrecoTests
     {

@@ -17,7 +17,7 @@ using OBTETIX.Telas.AbrirEncerrarCaixa;
 using Testes.Comum;
 using Xunit;
 
-namespace Comercio.Tests
+namespace OperacoesPdv.Tests
 {
     internal static class TelasDoPdv
     {

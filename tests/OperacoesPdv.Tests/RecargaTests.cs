@@ -8,9 +8,9 @@ using OBTETIX.Telas.Recarga;
 using OBTETIX.ValidaProduto;
 using RecargaServidor;
 using Xunit;
-using static Comercio.Tests.TelasDoPdv;
+using static OperacoesPdv.Tests.TelasDoPdv;
 
-namespace Comercio.Tests
+namespace OperacoesPdv.Tests
 {
     /// <summary>
     /// The phone top-up (Alt+R on the PDV, FormEfetuarRecarga) against the provider's replacement (stubs/Recarga),
@@ -22,7 +22,7 @@ namespace Comercio.Tests
         public void RecargaDeCelularVendidaConfirmadaESalva()
         {
             Preparar(LicencaAtivacao.IdProdutoRecarga);
-            string pasta = Path.Combine(Path.GetTempPath(), "Comercio.Tests.Recarga." + Path.GetRandomFileName());
+            string pasta = Path.Combine(Path.GetTempPath(), "OperacoesPdv.Tests.Recarga." + Path.GetRandomFileName());
             Directory.CreateDirectory(pasta);
             File.WriteAllText(Path.Combine(pasta, "lojas.txt"), "LOJA01;operador;segredo\n");
             // As the configuration screen saves the top-up account.
