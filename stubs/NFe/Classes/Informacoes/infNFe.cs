@@ -26,7 +26,7 @@ namespace NFe.Classes.Informacoes
         [XmlElement("dest")] public dest dest { get; set; }
         [XmlElement("entrega")] public entrega entrega { get; set; }
         [XmlElement("autXML")] public List<autXML> autXML { get; set; }
-        [XmlElement("det")] public List<det> det { get; set; }
+        [XmlElement("det")] public List<det> det { get; set; } = new List<det>();
         [XmlElement("total")] public total total { get; set; }
         [XmlElement("transp")] public transp transp { get; set; }
         [XmlElement("cobr")] public cobr cobr { get; set; }
