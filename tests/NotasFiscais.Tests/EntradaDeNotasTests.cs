@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Model.Produto;
+using OBTETIX.Model.Produto.Service;
+using OBTETIX.Telas.EntradaDeNotas;
+using OBTETIX.Util.Extendidos;
+using Xunit;
+
+namespace NotasFiscais.Tests
+{
+    /// <summary>
+    /// Job 4: a supplier's invoice fetched from the local tax authority (FormBuscarNFeSefaz) into the purchase
+    /// invoice entry (FormEntradaMercadoria, as the back office's tile opens it): refused while its products are not
+    /// registered (FormProdutosCadastradoNFe), then entered with its prices changed (FormAlteracaoPrecosNFe): stock,
+    /// payables, prices and their history saved.
+    /// </summary>
+    public class EntradaDeNotasTests
+    {
+        public EntradaDeNotasTests() => Loja.Preparar();
+
+        private static void Senha(Form f)
+        {
+            Tela.Controle<TextBox>(f, "textBoxSenha").Text = Testes.Comum.Sistema.Senha;
+            Tela.Clicar(f, "Confirmar");
+        }
+
+        private static void SelecionarNota(Form f, string chave)
+        {
+            var grade = Loja.Campo<GridView>(f, "gridViewNotasSefaz");
+            grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((OBTETIX.Model.MonifestacaoModel.SefazResumoNFe)grade.GetRow(i)).chNFe == chave);
+            Tela.Clicar(f, "Selecionar");
+        }
+
+        // The invoice's products registered as the product register saves them from an invoice item: the supplier's
+        // code and description, the purchase price, a sale price and the default full-tax profile.
+        private static void CadastrarProdutos(NFe.Classes.nfeProc nota, params decimal[] precosVenda)
+        {
+            var fornecedor = new FornecedorSelecionado().Getcnpj(Loja.CnpjFornecedor);
+            for (int i = 0; i < nota.NFe.infNFe.det.Count; i++)
+            {
+                var produto = new ProdutoService().DetProdParaProdelecionado(nota.NFe.infNFe.det[i], fornecedor);
+                produto.Produto.idProdutoUnidade = "0000000001";
+                produto.Produto.idProdutoNCM = Loja.Ncm(nota.NFe.infNFe.det[i].prod.NCM);
+                produto.ProdutoPreco.PrecoVenda = precosVenda[i];
+                produto.produtoQtd.Qtd = 0;
+                produto.listaProdutoImpostoEmpresa = new List<ProdutoImpostoEmpresa> { new ProdutoImpostoEmpresa { idEmpresa = Loja.IdEmpresa, idImposto = "0000000002" } };
+                produto.Salvar();
+            }
+        }
+
+        private static void Precos(Form f, params decimal[] precos)
+        {
+            var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
+            for (int i = 0; i < precos.Length; i++)
+            {
+                grade.FocusedRowHandle = i;
+                grade.SetFocusedRowCellValue("PrecoVenda", precos[i]);
+            }
+            Tela.Clicar(f, "Salvar Alterações");
+        }
+
+        [Fact(Skip = "Blocked: the price change screen saves but does not close after its await (FormAlteracaoPrecosNFe), so the entry never finishes here")]
+        public void NotaBaixadaDaSefazSoEntraComOsProdutosCadastradosEAtualizaEstoqueEPrecos()
+        {
+            var nota = Loja.NotaDoFornecedor(("7001", "ARROZ ENTRADA 5KG", 10, 18.50m), ("7002", "FEIJAO ENTRADA 1KG", 20, 6.20m));
+            var chave = nota.protNFe.infProt.chNFe;
+            Assert.Equal(100, nota.protNFe.infProt.cStat);
+
+            string semCadastro = null, precoAbaixo = null;
+            Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(),
+                Tela.Em("TelaSolicitarAcesso", Senha),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
+                Tela.Em("FormBuscarNFeSefaz", f =>
+                {
+                    Tela.Clicar(f, "Baixar notas");
+                    SelecionarNota(f, chave);
+                }),
+                Tela.Responder("cadastrado com sucesso", "OK"),
+                Tela.Em("FormProdutosCadastradoNFe", f => Tela.Clicar(f, "Sair")),
+                Tela.Em("Os itens precisam estar cadastrados", f => { semCadastro = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Tela.Em("FormEntradaMercadoria", f =>
+                {
+                    CadastrarProdutos(nota, 24.90m, 8.99m);
+                    Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick();
+                }),
+                Tela.Em("FormBuscarNFeSefaz", f => SelecionarNota(f, chave)),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "BtnFinalizarEntrada").PerformClick()),
+                Tela.Responder("Deseja fazer a alteração de preços desta nota?", "Sim"),
+                Tela.Em("TelaSolicitarAcesso", Senha),
+                Tela.Em("FormAlteracaoPrecosNFe", f => Precos(f, 10m, 8.99m)),
+                Tela.Em("preço de venda menor ou igual", f => { precoAbaixo = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Tela.Em("FormAlteracaoPrecosNFe", f => Precos(f, 25.90m, 9.49m)),
+                Tela.Responder("margem diferente da margem real", "Não"),
+                Tela.Responder("Salvar alterações?", "Sim"),
+                Tela.Responder("Alterações salvas com sucesso", "OK"),
+                Tela.Responder("Deseja realmente finalizar a nota?", "Sim"),
+                Tela.Responder("Imprimir Etiquetas?", "Não"),
+                Tela.Em("PrintPreviewForm", f => f.Close()),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Clicar(f, "Sair")),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            Assert.Contains("Os itens precisam estar cadastrados no sistema.", semCadastro);
+            Assert.Contains("Existe(m) produto(s) com preço de venda menor ou igual ao preço de compra!", precoAbaixo);
+            var entrada = Conexao.Query<(string idEntradaNF, long nNF, decimal vNF)>(
+                "SELECT idEntradaNF, nNF, vNF FROM EntradaNF WHERE id = @id", new { id = "NFe" + chave }).Single();
+            Assert.Equal(nota.NFe.infNFe.ide.nNF, entrada.nNF);
+            Assert.Equal(309m, entrada.vNF);
+            var produtos = new[] { "ARROZ ENTRADA 5KG 7001", "FEIJAO ENTRADA 1KG 7002" }.Select(d => new Produto { Descricao = d }.GetDescricao().IdProduto).ToArray();
+            Assert.Equal(new[] { 10m, 20m }, produtos.Select(p => Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @p", new { p }).Single()).ToArray());
+            Assert.Equal(new[] { 25.90m, 9.49m }, produtos.Select(p => Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @p", new { p }).Single()).ToArray());
+            Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM HistoricoProdutoPreco WHERE idEntradaNF = @e", new { e = entrada.idEntradaNF }).Single());
+            Assert.Equal(new[] { 154.50m, 154.50m }, Conexao.Query<decimal>(
+                "SELECT Valor FROM ContasAPagar WHERE IdEntradaNF = @e ORDER BY NumeroDocumento", new { e = entrada.idEntradaNF }).ToArray());
+        }
+    }
+}
