@@ -133,7 +133,13 @@ namespace NotasFiscais.Tests
             string idVendas = null;
             Tela.Executar(() =>
             {
-                if (_pdv == null) _pdv = new FormPdv();
+                if (_pdv == null)
+                {
+                    _pdv = new FormPdv();
+                    // As the PDV's start does: the configured certificate looked up in the store.
+                    typeof(FormPdv).GetMethod("ValidarCertificado", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                        .Invoke(_pdv, new object[] { false });
+                }
                 Definir(_pdv, "caixa", caixa);
                 _pdv.IniciarVenda(0, false);
                 int n = 1;
