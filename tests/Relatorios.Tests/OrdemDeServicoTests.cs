@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using OBTETIX.Model.ConsultaOS;
 using OBTETIX.Model.ModelNoBD.ServicoNoDB;
+using OBTETIX.Model.OrdemDeServicoModel;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.TelasOrdemDeServico;
 using Registros.Tests;
@@ -62,6 +63,32 @@ namespace Relatorios.Tests
             Assert.Equal(120m, new ServicoCompleto().Get(salva.IdOrdemDeServico).Servicos.Single().Valor);
             var grade = Tela.Campo<GridControl>(lista, "gridControlOS");
             Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Count) == 1, "a ordem não foi listada");
+
+            // A deposit on it, as the list opens the order: in cash, on the till that the user opens for it.
+            os = Tela.Abrir(() => new FormOrdemDeServico(salva.IdOrdemDeServico));
+            Tela.Clicar(os, "buttonLancarSinal");
+            var sinal = Tela.Janela<FormLancarSinal>();
+            Tela.Ui(() =>
+            {
+                Tela.Controle<NumericUpDown>(sinal, "numericUpDownValorPagar").Value = 50m;
+                var formas = Tela.Controle<ComboBox>(sinal, "comboBoxFPagamento");
+                formas.SelectedIndex = Enumerable.Range(0, formas.Items.Count).First(i => formas.GetItemText(formas.Items[i]) == "DINHEIRO");
+            });
+            // Leaving the amount's box takes it (the amount paid follows it).
+            Tela.Chamar(sinal, "numericUpDownValorPagar_Validating", new System.ComponentModel.CancelEventArgs());
+            Tela.Esperar(() => Tela.Ui(() => Tela.Controle<NumericUpDown>(sinal, "numericUpDownValorPago").Value) == 50m, "o valor não foi tomado");
+            Tela.Clicar(sinal, "buttonAddFormaPagamento");
+            Tela.Clicar(sinal, "ButtonConfirmar");
+            Tela.Esperar(() => Tela.Erro(sinal, "labelDescricao") == "Preencha este campo", "a descrição não foi pedida");
+            Tela.Texto(sinal, "textBoxDescricao", "SINAL DA TROCA DE TELA");
+            Tela.Clicar(sinal, "ButtonConfirmar");
+            var caixa = Tela.Janela<OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa>();
+            Tela.Texto(caixa, "TxtBoxNumeroCaixa", "9");
+            Tela.Ui(() => Tela.Controle<NumericUpDown>(caixa, "textBoxValorAbertura").Value = 100m);
+            Tela.Clicar(caixa, "BtnConfirmar");
+            Assert.StartsWith("Caixa aberto com sucesso!", Tela.Responder());
+            Tela.Esperar(() => new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Count == 1, "o sinal não foi salvo");
+            Assert.Equal(50m, new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Single().Valor);
         }
     }
 }
