@@ -69,7 +69,8 @@ namespace Relatorios.Tests
             Tela.Ui(() => { view.GridControl.Focus(); view.FocusedRowHandle = 0; });
             Tela.Esperar(() => Tela.Ui(() => view.GridControl.Focused), "a grade não tomou o foco");
             Tela.Chamar(pesquisa, "gridViewGrupos_KeyDown", new KeyEventArgs(Keys.Return));
-            Tela.Fechou(pesquisa);
+            // Waited for by what it leaves (polling a closing dialog keeps it open under Mono).
+            Tela.Esperar(() => ConfiguracaoSistema._configuracoes.ParametrosRelatorio.IdUltimoRelatorio != null, "o relatório não foi escolhido");
         }
 
         [Fact]
