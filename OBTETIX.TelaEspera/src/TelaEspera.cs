@@ -51,7 +51,7 @@ namespace OBTETIX.TelaEspera
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                pronta.Wait(TimeSpan.FromSeconds(10));
+                pronta.Wait();
                 _tela = tela;
             }
         }
