@@ -87,6 +87,10 @@ namespace Relatorios.Tests
             Tela.Ui(() => Tela.Controle<NumericUpDown>(caixa, "textBoxValorAbertura").Value = 100m);
             Tela.Clicar(caixa, "BtnConfirmar");
             Assert.StartsWith("Caixa aberto com sucesso!", Tela.Responder());
+            // No printer here: the receipt's printer is refused, its setup declined, and the deposit confirmed.
+            Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
+            Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
+            Assert.Equal("Lançamento efetuado com sucesso!", Tela.Responder());
             Tela.Esperar(() => new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Count == 1, "o sinal não foi salvo");
             Assert.Equal(50m, new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Single().Valor);
         }

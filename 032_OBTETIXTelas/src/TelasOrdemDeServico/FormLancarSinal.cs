@@ -595,6 +595,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                             ValorRestante = valorComDesconto,
                         };
                         sinal.Post();
+                        TelaEspera.TelaEspera.Fechar();
 
                         // A print failure is caught here, so it does not undo what was saved. The
                         // success message and the registration on the service order still follow.
