@@ -54,6 +54,8 @@ namespace Relatorios.Tests
             Tela.Pesquisar("TROCA DE TELA");
             Tela.Clicar(servico, "buttonSelecionarResponsavel");
             Tela.Pesquisar("ADMINISTRADOR");
+            // The screen takes the user once the search's dialog has returned: saved before, it has none.
+            Tela.Esperar(() => Tela.Ui(() => Tela.Controle<TextBox>(servico, "textBoxResponsavel").Text) != "", "responsável não escolhido");
             Tela.Clicar(servico, "buttonSalvar");
             Assert.StartsWith("Nenhum produto adicionado!", Tela.Responder("Sim"));
             Assert.StartsWith("Ordem de Serviço salva com sucesso!", Tela.Responder("Não"));
