@@ -72,12 +72,15 @@ namespace NotasFiscais.Tests
                 pessoa.InscricaoEstadual = "12345678";
                 pessoa.Put();
 
-                // As the configuration screen saves them: homologation, the certificate, series and CSC.
+                // As the configuration screen saves them: homologation, the certificate with its expiry, series and CSC.
                 var c = ConfiguracaoSistema._configuracoes;
                 c.CfgServico.tpAmb = TipoAmbiente.Homologacao;
                 c.CfgServico.tpEmis = TipoEmissao.teNormal;
                 c.CfgServico.ModeloDocumento = ModeloDocumento.NFCe;
-                c.CfgServico.Certificado.Serial = new X509Certificate2(pfx, "1234").SerialNumber;
+                var certificado = new X509Certificate2(pfx, "1234");
+                c.CfgServico.Certificado.Serial = certificado.SerialNumber;
+                c.CfgServico.Certificado.TipoCertificado = TipoCertificado.A1Repositorio;
+                c.ValidadeCertificado = certificado.NotAfter;
                 c.CfgServico.DiretorioSalvarXml = PastaXml;
                 c.SerieNFCe = 1;
                 c.SerieNFe = 1;
