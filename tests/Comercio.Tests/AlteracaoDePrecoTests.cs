@@ -60,7 +60,7 @@ namespace Comercio.Tests
             Sistema.Iniciar();
             var arroz = EstoqueDeTeste.Produto("REPASSE ARROZ", 10m, 12m, 18m, 5m);
             var feijao = EstoqueDeTeste.Produto("REPASSE FEIJAO", 5m, 6m, 9m, 5m);
-            var tela = new FormAlteracaoPreco(null);
+            var tela = PdvDeTeste.Executar(() => new FormAlteracaoPreco(null));
 
             var r = new RoteiroDeTela().Fazer("F3", () => Chamar(tela, "Filtrar"));
             Pesquisar(r, "REPASSE ")
@@ -90,7 +90,7 @@ namespace Comercio.Tests
         {
             Sistema.Iniciar();
             var produto = EstoqueDeTeste.Produto("ABAIXO DO CUSTO", 10m, 12m, 18m, 5m);
-            var tela = new FormAlteracaoPreco(new List<ProdutoSelecionado> { produto });
+            var tela = PdvDeTeste.Executar(() => new FormAlteracaoPreco(new List<ProdutoSelecionado> { produto }));
             new RoteiroDeTela()
                 .Fazer("venda igual ao custo", () =>
                 {
@@ -135,7 +135,7 @@ namespace Comercio.Tests
             var feijao = EstoqueDeTeste.Produto("NOTA FEIJAO", 5m, 6m, 9m, 5m, ean: "7890000000024");
             var linhas = new List<ProdutosNotas> { Linha(1, "7890000000017", arroz, 10m, 11m, 5m), Linha(2, "7890000000024", feijao, 20m, 5.5m, 5m) };
             // As FormEntradaMercadoria opens it once the user asks to change the invoice's prices.
-            var tela = new FormAlteracaoPrecosNFe(ConfiguracaoSistema.EmpresaSelecionada, linhas);
+            var tela = PdvDeTeste.Executar(() => new FormAlteracaoPrecosNFe(ConfiguracaoSistema.EmpresaSelecionada, linhas));
 
             new RoteiroDeTela()
                 .Quando("aberta", () => tela.Visible, () => Controle<ToggleSwitch>(tela, "toggleSwitchFreteNFe").IsOn = true)
@@ -169,7 +169,7 @@ namespace Comercio.Tests
             var a = EstoqueDeTeste.Produto("MANUTENCAO A", 1m, 1m, 2m, 0m);
             var b = EstoqueDeTeste.Produto("MANUTENCAO B", 1m, 1m, 2m, 0m);
             var subGrupo = new ProdutoSubGrupo { Descricao = "MANUTENCAO NOVO" }.Post(true);
-            var tela = new FormManutencaoProduto("");
+            var tela = PdvDeTeste.Executar(() => new FormManutencaoProduto(""));
             GridView grid = null;
 
             var r = new RoteiroDeTela();

@@ -31,6 +31,10 @@ namespace Comercio.Tests
         public static Kit KitCafe;
         public static PessoaCliente Cliente;
 
+        /// <summary>The rice's call code (what the PDV's code field takes), as its registration numbered it.</summary>
+        public static string CodigoArroz =>
+            new ProdutoChamada().GetLista().First(c => c.IdProduto == Arroz.IdProduto).Chamada.ToString();
+
         public static void Cadastrar()
         {
             lock (_trava)

@@ -34,7 +34,7 @@ namespace Comercio.Tests
             Sistema.Iniciar();
             var arroz = EstoqueDeTeste.Produto("CONTAGEM ARROZ", 10m, 12m, 18m, 20m);
             var feijao = EstoqueDeTeste.Produto("CONTAGEM FEIJAO", 5m, 6m, 9m, 30m);
-            var lista = new FormListaContagem();
+            var lista = PdvDeTeste.Executar(() => new FormListaContagem());
             Form tela = null, ajuste = null;
 
             var r = new RoteiroDeTela()
@@ -92,7 +92,7 @@ namespace Comercio.Tests
         {
             Sistema.Iniciar();
             var antes = Conexao.Query<int>("SELECT COUNT(*) FROM Contagem").Single();
-            var tela = new FormContagem();
+            var tela = PdvDeTeste.Executar(() => new FormContagem());
             new RoteiroDeTela()
                 .Quando("aberta", () => tela.Visible, () => Chamar(tela, "BtnSalvar_Click", null, null))
                 .Fazer("sai", () => tela.Close())

@@ -141,7 +141,7 @@ namespace Comercio.Tests
         {
             var pdv = AbrirComFiscal();
             var estoque = Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @id", new { id = CadastrosDaVenda.Feijao.IdProduto }).Single();
-            Vender(pdv, "1", "2*" + CadastrosDaVenda.EanFeijao);
+            Vender(pdv, CadastrosDaVenda.CodigoArroz, "2*" + CadastrosDaVenda.EanFeijao);
 
             // The consumer's CPF on the receipt (Alt+I).
             PdvDeTeste.Executar(() => Chamar(pdv, "SelecionarClienteSemCadastrar"), Passos(() =>
@@ -190,7 +190,7 @@ namespace Comercio.Tests
             ConfiguracaoSistema.Terminal.Put();
             try
             {
-                Vender(pdv, "1", CadastrosDaVenda.EanFeijao);
+                Vender(pdv, CadastrosDaVenda.CodigoArroz, CadastrosDaVenda.EanFeijao);
                 PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(
                     Pagar("fpCartaoCredito", 20m),
                     // The TEF screen transacts with the CliSiTef stand-in and says so.
@@ -251,7 +251,7 @@ namespace Comercio.Tests
             geral.Put();
             try
             {
-                Vender(pdv, "1", "2*" + CadastrosDaVenda.EanFeijao);
+                Vender(pdv, CadastrosDaVenda.CodigoArroz, "2*" + CadastrosDaVenda.EanFeijao);
                 PdvDeTeste.Executar(() =>
                 {
                     pdv.VendasCompleta.ClienteSelecionado = new OBTETIX.Model.ModelNoBD.ClienteSelecionado().Get(CadastrosDaVenda.Cliente.IdCliente);
@@ -320,7 +320,7 @@ namespace Comercio.Tests
             Assert.Equal((30m, "FELIZ ANIVERSARIO", false), (vale.Valor, vale.Descricao, vale.Usado));
 
             // The rice (25,90) paid with it: the 4,10 left over is a new voucher.
-            Vender(pdv, "1", vale.CodigoImpressao);
+            Vender(pdv, CadastrosDaVenda.CodigoArroz, vale.CodigoImpressao);
             PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(Pago(30m), Confirmar(), Encerrada(pdv)), 120);
 
             var idVendas = UltimaVenda();
@@ -354,7 +354,7 @@ namespace Comercio.Tests
             decimal valorSugerido = 0, pago = -1;
             try
             {
-                Vender(pdv, "1", CadastrosDaVenda.EanFeijao);
+                Vender(pdv, CadastrosDaVenda.CodigoArroz, CadastrosDaVenda.EanFeijao);
                 PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(
                     // 50,00 on a credit card for a sale of 34,40.
                     Pagar("fpCartaoCredito", 50m), aviso,

@@ -20,50 +20,62 @@ namespace Comercio.Tests
         [Fact]
         public void ConfirmarDevolveOsLimitesInformados()
         {
-            using (var form = new FormTesteVenda())
+            // On the tests' one window thread (PdvDeTeste's), as every screen here.
+            PdvDeTeste.Executar(() =>
             {
-                form.Show();
-                Controle<NumericUpDown>(form, "numericUpDownQtdVendas").Value = 3;
-                Controle<NumericUpDown>(form, "numericUpDownFimProd").Value = 8;
-                Controle<NumericUpDown>(form, "numericUpDownIniProd").Value = 2;
-                Controle<NumericUpDown>(form, "numericUpDownDescMax").Value = 10;
-                Controle<CheckBox>(form, "checkBoxNotaManual").Checked = true;
-                Controle<Button>(form, "buttonPagamentoParcial").PerformClick();
+                using (var form = new FormTesteVenda())
+                {
+                    form.Show();
+                    Controle<NumericUpDown>(form, "numericUpDownQtdVendas").Value = 3;
+                    Controle<NumericUpDown>(form, "numericUpDownFimProd").Value = 8;
+                    Controle<NumericUpDown>(form, "numericUpDownIniProd").Value = 2;
+                    Controle<NumericUpDown>(form, "numericUpDownDescMax").Value = 10;
+                    Controle<CheckBox>(form, "checkBoxNotaManual").Checked = true;
+                    Controle<Button>(form, "buttonPagamentoParcial").PerformClick();
 
-                var teste = form.ConfigTeste;
-                Assert.NotNull(teste);
-                Assert.Equal(3, teste.Qtd);
-                Assert.Equal(2, teste.ProdIni);
-                Assert.Equal(8, teste.ProdFim);
-                Assert.Equal(10, teste.DescMax);
-                Assert.True(teste.NotaManual);
-                Assert.False(form.Visible);
-            }
+                    var teste = form.ConfigTeste;
+                    Assert.NotNull(teste);
+                    Assert.Equal(3, teste.Qtd);
+                    Assert.Equal(2, teste.ProdIni);
+                    Assert.Equal(8, teste.ProdFim);
+                    Assert.Equal(10, teste.DescMax);
+                    Assert.True(teste.NotaManual);
+                    Assert.False(form.Visible);
+                }
+            });
         }
 
         [Fact]
         public void InicioAcimaDoFimLevaOFimJunto()
         {
-            using (var form = new FormTesteVenda())
+            // On the tests' one window thread (PdvDeTeste's), as every screen here.
+            PdvDeTeste.Executar(() =>
             {
-                form.Show();
-                var fim = Controle<NumericUpDown>(form, "numericUpDownQtdProdFim");
-                Controle<NumericUpDown>(form, "numericUpDownQtdProdINic").Value = 20;
-                // The end can't stay below the start.
-                Assert.Equal(20, fim.Value);
-                Assert.Equal(20, fim.Minimum);
-            }
+                using (var form = new FormTesteVenda())
+                {
+                    form.Show();
+                    var fim = Controle<NumericUpDown>(form, "numericUpDownQtdProdFim");
+                    Controle<NumericUpDown>(form, "numericUpDownQtdProdINic").Value = 20;
+                    // The end can't stay below the start.
+                    Assert.Equal(20, fim.Value);
+                    Assert.Equal(20, fim.Minimum);
+                }
+            });
         }
 
         [Fact]
         public void SairNaoDevolveConfiguracao()
         {
-            using (var form = new FormTesteVenda())
+            // On the tests' one window thread (PdvDeTeste's), as every screen here.
+            PdvDeTeste.Executar(() =>
             {
-                form.Show();
-                Controle<Button>(form, "buttonSair").PerformClick();
-                Assert.Null(form.ConfigTeste);
-            }
+                using (var form = new FormTesteVenda())
+                {
+                    form.Show();
+                    Controle<Button>(form, "buttonSair").PerformClick();
+                    Assert.Null(form.ConfigTeste);
+                }
+            });
         }
     }
 }

@@ -27,13 +27,17 @@ namespace Comercio.Tests
             var vales = new List<ValeTrocaSelecionado> { Vale("0000000001", 10m, 2m, 1m, 3m), Vale("0000000002", 5m, 1m, 0m, 0m) };
             var abatido = new VendaCompleta { ListaValeTrocaSelecionado = vales }.DescontoValeTroca();
 
-            using (var form = new FormVales(vales, null))
+            // On the tests' one window thread (PdvDeTeste's), as every screen here.
+            PdvDeTeste.Executar(() =>
             {
-                form.Show();
-                var totais = form.Controls.Find("labelTotais", true).Single();
-                Assert.Equal(27m, abatido);
-                Assert.Equal($"2 Vales troca: {abatido:C}", totais.Text);
-            }
+                using (var form = new FormVales(vales, null))
+                {
+                    form.Show();
+                    var totais = form.Controls.Find("labelTotais", true).Single();
+                    Assert.Equal(27m, abatido);
+                    Assert.Equal($"2 Vales troca: {abatido:C}", totais.Text);
+                }
+            });
         }
     }
 }

@@ -65,7 +65,7 @@ namespace Comercio.Tests
             var venda = PedidoDaMesa(21, (lanche, 2m), (suco, 1m));
             Assert.Equal("AGUARDANDO", new StatusProducao().Get(false).Single(s => s.idStatusProducao == Pedido(venda, lanche).idStatusProducao).Descricao);
 
-            var tela = new FormProducaoInterna();
+            var tela = PdvDeTeste.Executar(() => new FormProducaoInterna());
             Func<string, Control> cartao = produto => Todos(tela).First(c => c is UserControlPedido
                 && Controle<Label>(c, "labelNomeProduto").Text == produto);
             new RoteiroDeTela()
@@ -91,7 +91,7 @@ namespace Comercio.Tests
         public void StatusNovoPedeDescricaoEObservacaoESalvaComACor()
         {
             Sistema.Iniciar();
-            var tela = new FormCadastroStatusProducao();
+            var tela = PdvDeTeste.Executar(() => new FormCadastroStatusProducao());
             var cor = OBTETIX.Estilo.Estilo.ListaDeCores[3];
             new RoteiroDeTela()
                 .Quando("aberta", () => tela.Visible, () => Chamar(tela, "BtnSalvarGrupo_Click", null, null))
@@ -121,7 +121,7 @@ namespace Comercio.Tests
             // 2 x 20.00 + 2 x 8.00 = 56.00, split by three.
             var venda = PedidoDaMesa(22, (lanche, 2m), (suco, 2m));
             // As FormPdv.FinalizarVendaParcial opens it for the table loaded at the PDV.
-            var tela = new FormFinalizarVendaParcial(venda);
+            var tela = PdvDeTeste.Executar(() => new FormFinalizarVendaParcial(venda));
             Form dividir = null;
             Dictionary<int, decimal> partes = null;
 

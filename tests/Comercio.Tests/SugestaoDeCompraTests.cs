@@ -33,7 +33,7 @@ namespace Comercio.Tests
             preco.EstoqueMinimo = 20m;
             preco.Put(true);
             var arquivo = Path.Combine(Path.GetTempPath(), "sugestao-" + arroz.Produto.IdProduto + ".txt");
-            var lista = new FormListaSugestao();
+            var lista = PdvDeTeste.Executar(() => new FormListaSugestao());
             Form filtro = null, grupos = null, exportar = null;
             FormSugestaoDeCompra tela = null;
 

@@ -39,7 +39,7 @@ namespace Comercio.Tests
             var origem = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada;
             var arroz = EstoqueDeTeste.Produto("TRANSFERIDO ARROZ", 10m, 12m, 18m, 10m);
             var feijao = EstoqueDeTeste.Produto("TRANSFERIDO FEIJAO", 5m, 6m, 9m, 10m);
-            var lista = new FormListaTransferencia();
+            var lista = PdvDeTeste.Executar(() => new FormListaTransferencia());
             FormTransferencia tela = null;
 
             new RoteiroDeTela()
@@ -66,7 +66,7 @@ namespace Comercio.Tests
             EstoqueDeTeste.Selecionar(filial);
             try
             {
-                var receber = new FormFinalizarTransferencia(enviada.idTransferencia);
+                var receber = PdvDeTeste.Executar(() => new FormFinalizarTransferencia(enviada.idTransferencia));
                 new RoteiroDeTela()
                     .Quando("aberta", () => receber.Visible, () =>
                     {

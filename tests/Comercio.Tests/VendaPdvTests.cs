@@ -42,7 +42,7 @@ namespace Comercio.Tests
             var pdv = Abrir();
             Executar(() => pdv.IniciarVenda());
 
-            Executar(() => pdv.IncluirProduto("1"));
+            Executar(() => pdv.IncluirProduto(CadastrosDaVenda.CodigoArroz));
             Executar(() => pdv.IncluirProduto("2*" + CadastrosDaVenda.EanFeijao));
             // A price label of the scale: 2, the product's scale code (000123), the price 019,95 and a check digit.
             Executar(() => pdv.IncluirProduto("2000123019956"));
