@@ -64,7 +64,7 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Salvar Alterações");
         }
 
-        [Fact(Skip = "Blocked: the price change screen saves but does not close after its await (FormAlteracaoPrecosNFe), so the entry never finishes here")]
+        [Fact]
         public void NotaBaixadaDaSefazSoEntraComOsProdutosCadastradosEAtualizaEstoqueEPrecos()
         {
             var nota = Loja.NotaDoFornecedor(("7001", "ARROZ ENTRADA 5KG", 10, 18.50m), ("7002", "FEIJAO ENTRADA 1KG", 20, 6.20m));

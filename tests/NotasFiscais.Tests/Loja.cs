@@ -60,6 +60,9 @@ namespace NotasFiscais.Tests
             lock (_trava)
             {
                 if (_pronta) return;
+                // The window thread first: Mono's WinForms context sends every await's continuation to the thread
+                // that made the process's first control (else the wait screen's thread, gone once it closes).
+                Tela.Na(() => { });
                 Sistema.Iniciar();
                 var pfx = Path.Combine(Ambiente.Pasta, "loja.pfx");
                 Executar("makecert", $"-r -# 7340033 -n \"CN=LOJA DE TESTE LTDA:11222333000181\" -sky exchange -p12 \"{pfx}\" 1234");
