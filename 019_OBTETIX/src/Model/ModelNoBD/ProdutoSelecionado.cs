@@ -947,6 +947,7 @@ namespace OBTETIX.Model.ModelNoBD
                 ProdutoGrupo = new ProdutoGrupo().Get(Produto);
                 ProdutoSubGrupo = new ProdutoSubGrupo().Get(Produto);
                 produtoQtd = new ProdutoQtd().GetQtdProdutoEmpresa(idEmpresa, Produto.IdProduto, true);
+                produtoQtdFiliais = new ProdutoQtd().GetListaQtdProdutoEmpresa(Produto.IdProduto);
                 ProdutoUnidade = new ProdutoUnidade().Get(Produto.idProdutoUnidade).FirstOrDefault();
                 ProdutoChamada = new ProdutoChamada().GetIdProduto(Produto.IdProduto);
                 ProdutoGrade = new ProdutoGrade().Get(idProduto, false);
