@@ -29,6 +29,14 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Confirmar");
         }
 
+        // Leaves the entry once the message before it is gone (its handler has returned), as a user's click comes.
+        private static Passo Sair(System.Action<Form> antes = null) => new Passo
+        {
+            Janela = "FormEntradaMercadoria",
+            Quando = f => f is FormEntradaMercadoria && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == "MensagemPDV"),
+            Faz = f => { antes?.Invoke(f); Tela.Clicar(f, "Sair"); }
+        };
+
         private static void SelecionarNota(Form f, string chave)
         {
             var grade = Loja.Campo<GridView>(f, "gridViewNotasSefaz");
@@ -65,13 +73,43 @@ namespace NotasFiscais.Tests
         }
 
         [Fact]
+        public void XmlDeOutraEmpresaLidoDoArquivoERecusado()
+        {
+            // The supplier's XML as another store (its recipient) received it.
+            var nota = Loja.NotaDoFornecedor(("7101", "ACUCAR OUTRA LOJA 1KG", 5, 4.10m), ("7102", "SAL OUTRA LOJA 1KG", 8, 2.30m));
+            nota.NFe.infNFe.dest.CNPJ = "33444555000172";
+            var arquivo = System.IO.Path.Combine(Loja.PastaXml, "outra-loja.xml");
+            System.IO.Directory.CreateDirectory(Loja.PastaXml);
+            NFe.Classes.ExtNfeProc.SalvarArquivoXml(nota, arquivo);
+
+            string recusa = null;
+            int itens = -1;
+            Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(),
+                Tela.Em("TelaSolicitarAcesso", Senha),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeXML").PerformClick()),
+                Tela.Em("DialogForm", f =>
+                {
+                    var dialogo = Loja.Campo<FileDialog>(f, "owner");
+                    Loja.Campo<ComboBox>(dialogo, "fileNameComboBox").Text = arquivo;
+                    Loja.Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                }),
+                Tela.Em("não pertence à esta empresa", f => { recusa = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Sair(f => itens = Loja.Campo<GridView>(f, "gridViewProdutos").RowCount),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            Assert.Contains("O XML importado não pertence à esta empresa!", recusa);
+            Assert.Equal(0, itens);
+            Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM EntradaNF WHERE id = @id", new { id = "NFe" + nota.protNFe.infProt.chNFe }).Single());
+        }
+
+        [Fact]
         public void NotaBaixadaDaSefazSoEntraComOsProdutosCadastradosEAtualizaEstoqueEPrecos()
         {
             var nota = Loja.NotaDoFornecedor(("7001", "ARROZ ENTRADA 5KG", 10, 18.50m), ("7002", "FEIJAO ENTRADA 1KG", 20, 6.20m));
             var chave = nota.protNFe.infProt.chNFe;
             Assert.Equal(100, nota.protNFe.infProt.cStat);
 
-            string semCadastro = null, precoAbaixo = null;
+            string semCadastro = null, precoAbaixo = null, jaLiberada = null;
             Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(),
                 Tela.Em("TelaSolicitarAcesso", Senha),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
@@ -101,7 +139,21 @@ namespace NotasFiscais.Tests
                 Tela.Responder("Deseja realmente finalizar a nota?", "Sim"),
                 Tela.Responder("Imprimir Etiquetas?", "Não"),
                 Tela.Em("PrintPreviewForm", f => f.Close()),
-                Tela.Em("FormEntradaMercadoria", f => Tela.Clicar(f, "Sair")),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
+                Tela.Em("FormBuscarNFeSefaz", f => SelecionarNota(f, chave)),
+                Tela.Em("Esta nota já foi liberada!", f => { jaLiberada = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Sair(),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            // The back office's list of entered invoices (its tile) opens listing the store's entries of the month.
+            List<OBTETIX.Model.EntradaDeNF.EntradaNF> listadas = null;
+            Tela.Executar(() => new FormListaNFeEntrada().ShowDialog(),
+                Tela.Em("FormListaNFeEntrada", f =>
+                {
+                    var grade = Loja.Campo<GridView>(f, "gridViewNFe");
+                    listadas = Enumerable.Range(0, grade.RowCount).Select(i => (OBTETIX.Model.EntradaDeNF.EntradaNF)grade.GetRow(i)).ToList();
+                    Tela.Clicar(f, "Sair");
+                }),
                 Tela.Responder("Deseja realmente sair?", "Sim"));
 
             Assert.Contains("Os itens precisam estar cadastrados no sistema.", semCadastro);
@@ -114,6 +166,8 @@ namespace NotasFiscais.Tests
             Assert.Equal(new[] { 10m, 20m }, produtos.Select(p => Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(new[] { 25.90m, 9.49m }, produtos.Select(p => Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM HistoricoProdutoPreco WHERE idEntradaNF = @e", new { e = entrada.idEntradaNF }).Single());
+            Assert.Contains(listadas, e => e.idEntradaNF == entrada.idEntradaNF && e.nNF == nota.NFe.infNFe.ide.nNF);
+            Assert.NotNull(jaLiberada);
             Assert.Equal(new[] { 154.50m, 154.50m }, Conexao.Query<decimal>(
                 "SELECT Valor FROM ContasAPagar WHERE IdEntradaNF = @e ORDER BY NumeroDocumento", new { e = entrada.idEntradaNF }).ToArray());
         }
