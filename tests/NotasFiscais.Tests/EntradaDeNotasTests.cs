@@ -73,6 +73,42 @@ namespace NotasFiscais.Tests
         }
 
         [Fact]
+        public void NaEdicaoAlteracaoDePrecosListaOsProdutosComOEstoqueDaFilial()
+        {
+            // A branch store with its own price and stock of the two products.
+            var produtos = new[] { Loja.Produto("CAFE FILIAL 500G", "7891000100103", 9m, 14.90m, 6), Loja.Produto("LEITE FILIAL 1L", "7891000100110", 3m, 4.99m, 12) };
+            var pessoa = new OBTETIX.Model.Pessoa.Pessoa { CNPJ_CPF = "33.444.555/0001-72", RazaoSocial = "LOJA FILIAL LTDA", NomeFantasia = "LOJA FILIAL", DataCadastro = System.DateTime.Now, Email = "", InscricaoEstadual = "", Telefone = "" };
+            pessoa.Post(true);
+            var filial = new OBTETIX.Model.Pessoa.Empresa { IdPessoa = pessoa.IdPessoa, Filial = "002", CRT = "3", DataCadastro = System.DateTime.Now, Inativo = false }.Post(true);
+            try
+            {
+                foreach (var (p, i) in produtos.Select((p, i) => (p, i)))
+                {
+                    new ProdutoPreco { IdEmpresa = filial.IdEmpresa, IdProduto = p, PrecoCompra = 9m, PrecoCusto = 9m, PrecoVenda = 15.50m }.Post();
+                    new ProdutoQtd { DataMovimentacao = System.DateTime.Now, IdEmpresa = filial.IdEmpresa, IdProduto = p, Qtd = 4 + i, Descricao = "Estoque inicial" }.Post();
+                }
+                // As the entry in edit loads its items (ValidarProdutos): each by its id, for the entry's store.
+                var itens = produtos.Select((p, i) => new ProdutosNotas
+                {
+                    NItem = i + 1, Qtd = 10, ValorUnitario = 9m, ValorTotal = 90m,
+                    ProdutoSelecionado = new ProdutoSelecionado().GetIdProduto(p, Loja.IdEmpresa)
+                }).ToList();
+
+                List<ProdutosAlterarPreco> linhas = null;
+                Tela.Executar(() => new OBTETIX.Telas.AlteracaoDePreco.FormAlteracaoPrecosNFe(ConfiguracaoSistema.EmpresaSelecionada, itens).Abrir(),
+                    Tela.Em("TelaSolicitarAcesso", Senha),
+                    Tela.Em("FormAlteracaoPrecosNFe", f => { linhas = Loja.Campo<List<ProdutosAlterarPreco>>(f, "listaProdutosAlterarPreco"); f.Close(); }));
+
+                Assert.Equal(produtos, linhas.Select(l => l.idProduto).ToArray());
+                Assert.Equal(new decimal?[] { 4m, 5m }, linhas.Select(l => l.ListaProdutoAlterarPrecoFiliais.Single().Estoque).ToArray());
+            }
+            finally
+            {
+                Conexao.Execute("DELETE FROM ProdutoQtd WHERE IdEmpresa = @e; DELETE FROM ProdutoPreco WHERE IdEmpresa = @e; DELETE FROM Empresa WHERE IdEmpresa = @e", new { e = filial.IdEmpresa });
+            }
+        }
+
+        [Fact]
         public void XmlDeOutraEmpresaLidoDoArquivoERecusado()
         {
             // The supplier's XML as another store (its recipient) received it.
