@@ -6,7 +6,6 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Produto.Service;
 using OBTETIX.Telas.EntradaDeNotas;
 using OBTETIX.Util.Extendidos;
 using Xunit;
@@ -16,8 +15,8 @@ namespace NotasFiscais.Tests
     /// <summary>
     /// Job 4: a supplier's invoice fetched from the local tax authority (FormBuscarNFeSefaz) into the purchase
     /// invoice entry (FormEntradaMercadoria, as the back office's tile opens it): refused while its products are not
-    /// registered (FormProdutosCadastradoNFe), then entered with its prices changed (FormAlteracaoPrecosNFe): stock,
-    /// payables, prices and their history saved.
+    /// registered (FormProdutosCadastradoNFe), then its items linked to the store's products (FormVincularCadastros) and
+    /// entered with its prices changed (FormAlteracaoPrecosNFe): stock, payables, prices and their history saved, listed.
     /// </summary>
     public class EntradaDeNotasTests
     {
@@ -44,22 +43,19 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Selecionar");
         }
 
-        // The invoice's products registered as the product register saves them from an invoice item: the supplier's
-        // code and description, the purchase price, a sale price and the default full-tax profile.
-        private static void CadastrarProdutos(NFe.Classes.nfeProc nota, params decimal[] precosVenda)
+        // Links the grid's row of the invoice item to the registered product, as a click on the row does.
+        private static void Vincular(Form f, int linha)
         {
-            var fornecedor = new FornecedorSelecionado().Getcnpj(Loja.CnpjFornecedor);
-            for (int i = 0; i < nota.NFe.infNFe.det.Count; i++)
-            {
-                var produto = new ProdutoService().DetProdParaProdelecionado(nota.NFe.infNFe.det[i], fornecedor);
-                produto.Produto.idProdutoUnidade = "0000000001";
-                produto.Produto.idProdutoNCM = Loja.Ncm(nota.NFe.infNFe.det[i].prod.NCM);
-                produto.ProdutoPreco.PrecoVenda = precosVenda[i];
-                produto.produtoQtd.Qtd = 0;
-                produto.listaProdutoImpostoEmpresa = new List<ProdutoImpostoEmpresa> { new ProdutoImpostoEmpresa { idEmpresa = Loja.IdEmpresa, idImposto = "0000000002" } };
-                produto.Salvar();
-            }
+            Loja.Campo<GridView>(f, "gridViewProdutos").FocusedRowHandle = linha;
+            f.GetType().GetMethod("SelecionarVincularProduto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
         }
+
+        private static Passo Pesquisado(string descricao) => Tela.Em("FormPesquisarProduto", f =>
+        {
+            var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
+            grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((dynamic)grade.GetRow(i)).Descricao == descricao);
+            Tela.Clicar(f, "Selecionar");
+        });
 
         private static void Precos(Form f, params decimal[] precos)
         {
@@ -144,6 +140,8 @@ namespace NotasFiscais.Tests
             var nota = Loja.NotaDoFornecedor(("7001", "ARROZ ENTRADA 5KG", 10, 18.50m), ("7002", "FEIJAO ENTRADA 1KG", 20, 6.20m));
             var chave = nota.protNFe.infProt.chNFe;
             Assert.Equal(100, nota.protNFe.infProt.cStat);
+            // The store's own products, which the invoice's items are linked to.
+            var produtos = new[] { Loja.Produto("ARROZ TIPO 1 LOJA 5KG", "7896000700101", 15m, 24.90m, 0), Loja.Produto("FEIJAO CARIOCA LOJA 1KG", "7896000700118", 5m, 8.99m, 0) };
 
             string semCadastro = null, precoAbaixo = null, jaLiberada = null;
             Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(),
@@ -157,12 +155,16 @@ namespace NotasFiscais.Tests
                 Tela.Responder("cadastrado com sucesso", "OK"),
                 Tela.Em("FormProdutosCadastradoNFe", f => Tela.Clicar(f, "Sair")),
                 Tela.Em("Os itens precisam estar cadastrados", f => { semCadastro = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
-                Tela.Em("FormEntradaMercadoria", f =>
-                {
-                    CadastrarProdutos(nota, 24.90m, 8.99m);
-                    Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick();
-                }),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
                 Tela.Em("FormBuscarNFeSefaz", f => SelecionarNota(f, chave)),
+                Tela.Em("FormProdutosCadastradoNFe", f => Tela.Clicar(f, "Vincular produto")),
+                Tela.Em("FormVincularCadastros", f => Vincular(f, 0)),
+                Pesquisado("ARROZ TIPO 1 LOJA 5KG"),
+                Tela.Em("FormVincularCadastros", f => Vincular(f, 1)),
+                Pesquisado("FEIJAO CARIOCA LOJA 1KG"),
+                Tela.Em("FormVincularCadastros", f => Tela.Clicar(f, "Salvar")),
+                Tela.Responder("Deseja realmente vincular os cadastros?", "Sim"),
+                Tela.Responder("Cadastros vinculados com sucesso!", "OK"),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "BtnFinalizarEntrada").PerformClick()),
                 Tela.Responder("Deseja fazer a alteração de preços desta nota?", "Sim"),
                 Tela.Em("TelaSolicitarAcesso", Senha),
@@ -198,7 +200,6 @@ namespace NotasFiscais.Tests
                 "SELECT idEntradaNF, nNF, vNF FROM EntradaNF WHERE id = @id", new { id = "NFe" + chave }).Single();
             Assert.Equal(nota.NFe.infNFe.ide.nNF, entrada.nNF);
             Assert.Equal(309m, entrada.vNF);
-            var produtos = new[] { "ARROZ ENTRADA 5KG 7001", "FEIJAO ENTRADA 1KG 7002" }.Select(d => new Produto { Descricao = d }.GetDescricao().IdProduto).ToArray();
             Assert.Equal(new[] { 10m, 20m }, produtos.Select(p => Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(new[] { 25.90m, 9.49m }, produtos.Select(p => Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM HistoricoProdutoPreco WHERE idEntradaNF = @e", new { e = entrada.idEntradaNF }).Single());
