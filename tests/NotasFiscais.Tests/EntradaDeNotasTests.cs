@@ -197,6 +197,23 @@ namespace NotasFiscais.Tests
                 }),
                 Tela.Responder("Deseja realmente sair?", "Sim"));
 
+            // The search of entered invoices in its pick mode (as the transfer screen opens it), found by its access key.
+            OBTETIX.Model.EntradaDeNF.EntradaNF escolhida = null;
+            Tela.Executar(() =>
+            {
+                var pesquisa = new FormPesquisaNFeEntrada(true, true, false);
+                pesquisa.ShowDialog();
+                escolhida = pesquisa.EntradaNFSelecionada;
+            },
+                Tela.Em("FormPesquisaNFeEntrada", f =>
+                {
+                    Tela.Controle<TextBox>(f, "textBoxChave").Text = chave;
+                    var grade = Loja.Campo<GridView>(f, "gridViewNotas");
+                    grade.FocusedRowHandle = 0;
+                    grade.SelectRow(0);
+                    Tela.Clicar(f, "Selecionar");
+                }));
+
             Assert.Contains("Os itens precisam estar cadastrados no sistema.", semCadastro);
             Assert.Contains("Existe(m) produto(s) com preço de venda menor ou igual ao preço de compra!", precoAbaixo);
             var entrada = Conexao.Query<(string idEntradaNF, long nNF, decimal vNF)>(
@@ -207,6 +224,7 @@ namespace NotasFiscais.Tests
             Assert.Equal(new[] { 25.90m, 9.49m }, produtos.Select(p => Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM HistoricoProdutoPreco WHERE idEntradaNF = @e", new { e = entrada.idEntradaNF }).Single());
             Assert.Contains(listadas, e => e.idEntradaNF == entrada.idEntradaNF && e.nNF == nota.NFe.infNFe.ide.nNF);
+            Assert.Equal(entrada.idEntradaNF, escolhida?.idEntradaNF);
             Assert.NotNull(jaLiberada);
             Assert.Equal(new[] { 154.50m, 154.50m }, Conexao.Query<decimal>(
                 "SELECT Valor FROM ContasAPagar WHERE IdEntradaNF = @e ORDER BY NumeroDocumento", new { e = entrada.idEntradaNF }).ToArray());
