@@ -1,0 +1,91 @@
+// Issue 18's job 4, the pre-sale: a seller (a user who is not a cashier) finishes a sale of two items as a
+// pre-sale on FormPreVenda; the cashier loads it with F7 (FormPreVenda, its search FormConsultaPreVenda, a number of
+// no pre-sale refused), finishes the sale in cash, and the pre-sale is closed.
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Telas.PreVenda;
+using Xunit;
+using static OperacoesPdv.Tests.PdvDaPreVenda;
+using static OperacoesPdv.Tests.TelasDoPdv;
+
+namespace OperacoesPdv.Tests
+{
+    public class PreVendaTests
+    {
+        // F5 of a seller: the pre-sale's number and note asked on FormPreVenda.
+        internal static void SalvarPreVenda(Comercio.Telas.PDV.NewPDV.FormPdv pdv, int numero, string descricao)
+        {
+            var usuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario;
+            usuario.Caixa = false;
+            try
+            {
+                Tecla(pdv, Keys.F5, () =>
+                {
+                    var tela = Aberta<FormPreVenda>();
+                    if (tela == null) return false;
+                    Controle<NumericUpDown>(tela, "textBoxNumeroPreVenda").Value = numero;
+                    Controle<TextBox>(tela, "textBoxDescricao").Text = descricao;
+                    return Clicar(Controle<Button>(tela, "BtnConfirmar"));
+                });
+            }
+            finally { usuario.Caixa = true; }
+        }
+
+        [Fact]
+        public void PreVendaDoVendedorCarregadaPeloCaixaEFinalizada()
+        {
+            var pdv = Abrir();
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComPreVenda = true;
+            Vender(pdv, EanCafe, "2*" + EanAcucar);
+            SalvarPreVenda(pdv, 11, "BALCAO");
+
+            var preVenda = Conexao.Query<dynamic>("SELECT idPreVenda, TotalVenda, Baixada, EmUso FROM VendasPreVenda WHERE Numero = 11").Single();
+            Assert.Equal(29.88m, (decimal)preVenda.TotalVenda);
+            Assert.False((bool)preVenda.EmUso);
+            Assert.Empty(pdv.VendasCompleta.ListaProdutoSelecionados);
+
+            // F7: a number of no open pre-sale is refused; the search (F2) lists the pre-sale and it is picked.
+            Tecla(pdv, Keys.F7, () =>
+            {
+                var tela = Aberta<FormPreVenda>();
+                if (tela == null) return false;
+                Controle<NumericUpDown>(tela, "textBoxNumeroPreVenda").Value = 99;
+                return Clicar(Controle<Button>(tela, "BtnConfirmar"));
+            },
+            () => Clicar(Mensagem("Pré-Venda não encontrada!"), "OK"),
+            () =>
+            {
+                var tela = Aberta<FormPreVenda>();
+                if (tela == null || Mensagem("Pré-Venda não encontrada!") != null) return false;
+                return Clicar(Controle<Button>(tela, "buttonPesquisarPreVenda"));
+            }, () =>
+            {
+                var consulta = Aberta<FormConsultaPreVenda>();
+                if (consulta == null) return false;
+                var grid = (GridView)Controle<DevExpress.XtraGrid.GridControl>(consulta, "gridControlPreVEnda").MainView;
+                if (grid.RowCount == 0) return false;
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(h => System.Convert.ToInt64(grid.GetRowCellValue(h, "Numero")) == 11);
+                return Clicar(Controle<Button>(consulta, "BtnPesquisar"));
+            },
+            // The pre-sale's note shown as it is loaded.
+            () => Clicar(Mensagem("BALCAO"), "OK"));
+
+            Assert.Equal(11, pdv.VendasCompleta.VendasPreVenda.Numero);
+            Assert.Equal(new[] { "CAFE TORRADO 500G", "ACUCAR CRISTAL 1KG" }, pdv.VendasCompleta.ListaProdutoSelecionados.Select(p => p.Produto.Descricao));
+
+            FinalizarEmDinheiro(pdv, 30m);
+
+            var fechada = Conexao.Query<dynamic>("SELECT Baixada, EmUso FROM VendasPreVenda WHERE Numero = 11").Single();
+            Assert.True((bool)fechada.Baixada);
+            var venda = Conexao.Query<dynamic>("SELECT IdVendas FROM Vendas WHERE IdPreVenda = @id", new { id = (string)preVenda.idPreVenda }).Single();
+            Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM VendasItens WHERE idVendas = @id", new { id = (string)venda.IdVendas }).Single());
+            var pagamento = Conexao.Query<dynamic>("SELECT p.Valor, p.Troco FROM FinanceiroPagamento p JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = p.idFinanceiroMovimento WHERE m.idVendas = @id",
+                new { id = (string)venda.IdVendas }).Single();
+            Assert.Equal(30m, (decimal)pagamento.Valor);
+            Assert.Equal(0.12m, (decimal)pagamento.Troco);
+        }
+    }
+}
