@@ -101,6 +101,13 @@ namespace OperacoesPdv.Tests
             return Clicar(Controle<Button>(tela, "ButtonConfirmar"));
         }, () => Clicar(Mensagem("Deseja imprimir a Nota?"), "Não"));
 
+        /// <summary>The print type asked before a slip (FormTipoImpressao) confirmed as offered.</summary>
+        public static bool ConfirmarImpressao()
+        {
+            var tipo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "FormTipoImpressao");
+            return tipo != null && Clicar(Controle<Button>(tipo, "buttonConfirmar"));
+        }
+
         private static void Executar(string programa, string argumentos)
         {
             var info = new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
