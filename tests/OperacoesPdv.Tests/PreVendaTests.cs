@@ -2,6 +2,7 @@
 // pre-sale on FormPreVenda; the cashier loads it with F7 (FormPreVenda, its search FormConsultaPreVenda, a number of
 // no pre-sale refused), finishes the sale in cash, and the pre-sale is closed.
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Conexao;
@@ -86,6 +87,42 @@ namespace OperacoesPdv.Tests
                 new { id = (string)venda.IdVendas }).Single();
             Assert.Equal(30m, (decimal)pagamento.Valor);
             Assert.Equal(0.12m, (decimal)pagamento.Troco);
+        }
+
+        [Fact]
+        public void MesaEscolhidaNaConsultaDeMesasCarregadaNaVenda()
+        {
+            var pdv = Abrir();
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComPreVenda = true;
+            Vender(pdv, EanAcucar, EanCafe);
+            SalvarPreVenda(pdv, 12, "MESA DA JANELA");
+
+            // The pre-sales shown as tables (the search of FormPreVenda opens FormConsultaMesa); the table's tile clicked.
+            ConfiguracaoSistema._configuracoes.PreVendaTipoMesa = true;
+            try
+            {
+                Tecla(pdv, Keys.F7, () =>
+                {
+                    var tela = Aberta<FormPreVenda>();
+                    return tela != null && Clicar(Controle<Button>(tela, "buttonPesquisarPreVenda"));
+                }, () =>
+                {
+                    var mesas = Aberta<FormConsultaMesa>();
+                    if (mesas == null) return false;
+                    var tiles = Controle<DevExpress.XtraEditors.TileControl>(mesas, "tileControlMesas");
+                    var mesa = tiles.Groups.Cast<DevExpress.XtraEditors.TileGroup>().SelectMany(g => g.Items.Cast<DevExpress.XtraEditors.TileItem>()).FirstOrDefault(t => t.Name == "tItem12");
+                    if (mesa == null) return false;
+                    tiles.BeginInvoke(new MethodInvoker(() => typeof(DevExpress.XtraEditors.TileControl).GetMethod("RaiseItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tiles, new object[] { mesa })));
+                    return true;
+                },
+                () => Clicar(Mensagem("MESA DA JANELA"), "OK"));
+            }
+            finally { ConfiguracaoSistema._configuracoes.PreVendaTipoMesa = false; }
+
+            Assert.Equal(12, pdv.VendasCompleta.VendasPreVenda.Numero);
+            Assert.Equal(new[] { "ACUCAR CRISTAL 1KG", "CAFE TORRADO 500G" }, pdv.VendasCompleta.ListaProdutoSelecionados.Select(p => p.Produto.Descricao));
+            FinalizarEmDinheiro(pdv, 24.39m);
+            Assert.True(Conexao.Query<bool>("SELECT Baixada FROM VendasPreVenda WHERE Numero = 12").Single());
         }
     }
 }
