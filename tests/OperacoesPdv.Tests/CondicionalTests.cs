@@ -52,7 +52,7 @@ namespace OperacoesPdv.Tests
             // The conditional's slip.
             ConfirmarImpressao);
 
-            var condicional = Conexao.Query<dynamic>("SELECT idVendasCondicional, idCliente, Baixado FROM VendasCondicional").Single();
+            var condicional = Conexao.Query<dynamic>("SELECT TOP 1 idVendasCondicional, idCliente, Baixado FROM VendasCondicional ORDER BY DataVenda DESC").Single();
             Assert.Equal(maria.PessoaCliente.IdCliente, (string)condicional.idCliente);
             Assert.False((bool)condicional.Baixado);
             Assert.Empty(pdv.VendasCompleta.ListaProdutoSelecionados);

@@ -34,7 +34,7 @@ namespace OperacoesPdv.Tests
             // The quote's slip.
             ConfirmarImpressao);
 
-            var orcamento = Conexao.Query<dynamic>("SELECT idVendasOrcamento, Numero, Baixado FROM VendasOrcamento").Single();
+            var orcamento = Conexao.Query<dynamic>("SELECT TOP 1 idVendasOrcamento, Numero, Baixado FROM VendasOrcamento ORDER BY DataVenda DESC").Single();
             Assert.False((bool)orcamento.Baixado);
             Assert.Empty(pdv.VendasCompleta.ListaProdutoSelecionados);
 

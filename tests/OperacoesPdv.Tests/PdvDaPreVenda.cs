@@ -26,7 +26,7 @@ namespace OperacoesPdv.Tests
         /// <summary>
         /// The PDV window once the start has passed the licence check (TelasDoPdv.Preparar's till open), with the
         /// store's fiscal settings as the configuration screen saves them: a self-signed certificate of the company
-        /// in the tests' own certificate store (XDG_CONFIG_HOME, set before anything opens it), NFC-e series 1,
+        /// in the tests' own certificate store (XDG_CONFIG_HOME, set before anything opens it, or the one another test set), NFC-e series 1,
         /// homologation, CSC and the XML folder (the NFC-e goes to the NFe stand-in's local tax authority).
         /// </summary>
         public static FormPdv Abrir()
@@ -35,9 +35,11 @@ namespace OperacoesPdv.Tests
                 return _pdv;
             var pasta = Path.Combine(Path.GetTempPath(), "OperacoesPdv.Tests.PreVenda." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", pasta);
+            // Another test of the process may have given the store its folder already: Mono keeps the first.
+            if (Environment.GetEnvironmentVariable("XDG_CONFIG_HOME")?.StartsWith(Path.GetTempPath()) != true)
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", pasta);
             var pfx = Path.Combine(pasta, "certificado.pfx");
-            Executar("makecert", $"-r -# 7340034 -n \"CN=LOJA DE TESTE LTDA:11222333000181\" -sky exchange -p12 \"{pfx}\" 1234");
+            Executar("makecert", $"-r -# 7340418 -n \"CN=LOJA DE TESTE LTDA:11222333000181\" -sky exchange -p12 \"{pfx}\" 1234");
             Executar("certmgr", $"-add -c -p 1234 My \"{pfx}\"");
             var certificado = new X509Certificate2(pfx, "1234");
             Preparar();
