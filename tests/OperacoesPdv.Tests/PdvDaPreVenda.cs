@@ -91,8 +91,11 @@ namespace OperacoesPdv.Tests
                 return 0;
             });
 
-        /// <summary>F5 on the sale: paid in cash with this amount on the finishing screen and confirmed, its receipt not printed.</summary>
-        public static void FinalizarEmDinheiro(FormPdv pdv, decimal valor) => Tecla(pdv, Keys.F5, () =>
+        /// <summary>
+        /// F5 on the sale: paid in cash with this amount on the finishing screen and confirmed, the steps given
+        /// taken, its receipt not printed.
+        /// </summary>
+        public static void FinalizarEmDinheiro(FormPdv pdv, decimal valor, params Func<bool>[] depois) => Tecla(pdv, Keys.F5, new Func<bool>[] { () =>
         {
             var tela = Aberta<FormFinalizarVenda>();
             if (tela == null) return false;
@@ -101,7 +104,7 @@ namespace OperacoesPdv.Tests
             Controle<NumericUpDown>(tela, "numericUpDownValorPago").Value = valor;
             Controle<Button>(tela, "buttonAddFormaPagamento").PerformClick();
             return Clicar(Controle<Button>(tela, "ButtonConfirmar"));
-        }, () => Clicar(Mensagem("Deseja imprimir a Nota?"), "Não"));
+        } }.Concat(depois).Concat(new Func<bool>[] { () => Clicar(Mensagem("Deseja imprimir a Nota?"), "Não") }).ToArray());
 
         /// <summary>The print type asked before a slip (FormTipoImpressao) confirmed as offered.</summary>
         public static bool ConfirmarImpressao()
