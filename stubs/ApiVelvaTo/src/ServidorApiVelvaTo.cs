@@ -8,6 +8,8 @@
 // - Propaganda/GetSistema: the ads of <folder>/propagandas.json (a JSON list), none without it.
 // - MapaBing/Localizacao?endereco=<address>: the point of the first line "text;latitude;longitude" of
 //   <folder>/localizacoes.txt whose text the address holds, no place found otherwise.
+// - MapaBing/Rota?posicoes=<lat,lng;lat,lng;...>: a route through the positions in their order, straight from
+//   one to the next (no road map here).
 using System;
 using System.Globalization;
 using System.IO;
@@ -88,6 +90,16 @@ namespace ApiVelvaTo
                     {
                         statusCode = 200,
                         resourceSets = new[] { new { estimatedTotal = recursos.Length, resources = recursos } }
+                    }));
+                }
+                else if (caminho.Equals("MapaBing/Rota", StringComparison.OrdinalIgnoreCase))
+                {
+                    var pontos = (consulta["posicoes"] ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
+                        .Select(p => p.Split(',').Select(c => double.Parse(c, CultureInfo.InvariantCulture)).ToArray()).ToList();
+                    Responder(ctx, JsonConvert.SerializeObject(new
+                    {
+                        statusCode = 200,
+                        resourceSets = new[] { new { estimatedTotal = 1, resources = new[] { new { routePath = new { line = new { type = "LineString", coordinates = pontos } } } } } }
                     }));
                 }
                 else
