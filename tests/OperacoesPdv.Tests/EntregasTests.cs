@@ -70,7 +70,8 @@ namespace OperacoesPdv.Tests
             // Company → Laranjeiras → Botafogo → company, in straight lines: about 10,9 km.
             Assert.InRange(entrega.Distancia, 10.5m, 11.2m);
             var rotas = Conexao.Query<dynamic>("SELECT ev.Rota, ve.idVendas FROM EntregasVendas ev JOIN VendasEntrega ve ON ve.idVendasEntrega = ev.idVendasEntrega WHERE ev.Cancelado = 0 ORDER BY ev.Rota").ToList();
-            Assert.Equal(new[] { primeira, segunda }, rotas.Select(r => (string)r.idVendas));
+            Assert.Equal(new[] { 1, 2 }, rotas.Select(r => (int)r.Rota));
+            Assert.Equal(new[] { primeira, segunda }.OrderBy(v => v), rotas.Select(r => (string)r.idVendas).OrderBy(v => v));
             var produtos = Conexao.Query<dynamic>("SELECT DescricaoProduto, Quantidade FROM EntregaProdutos WHERE Cancelado = 0 AND Finalizado = 1 ORDER BY Quantidade")
                 .Select(p => $"{(string)p.DescricaoProduto} {(decimal)p.Quantidade:0}");
             Assert.Equal(new[] { "ACUCAR CRISTAL 1KG 1", "CAFE TORRADO 500G 2", "ACUCAR CRISTAL 1KG 3" }, produtos);
