@@ -93,7 +93,9 @@ namespace NotasFiscais.Tests
                             Tela.Controle<Button>(f, "BtnConfirmar").PerformClick();
                         }),
                         Tela.Responder("NFe criada com sucesso", "OK"),
-                        Tela.Em("Form", f => f.Close()),
+                        // No printer here: the DANFE's printer is refused and its setup declined.
+                        Tela.Responder("está indisponível ou é inválida", "OK"),
+                        Tela.Responder("deseja abrir a configuração", "Não"),
                         Tela.Em("FormConsultaNFeAvulsa", f =>
                         {
                             var grade = Loja.Campo<GridView>(f, "gridViewNFe");
@@ -106,7 +108,7 @@ namespace NotasFiscais.Tests
             }
         }
 
-        [Fact(Skip = "Blocked: Processar ends in a NullReferenceException after sending (the record read back by id after EnviarNfe); see the report")]
+        [Fact]
         public void NFeAvulsaComDoisProdutosAutorizadaSalvaEListada()
         {
             var nota = Emitida();

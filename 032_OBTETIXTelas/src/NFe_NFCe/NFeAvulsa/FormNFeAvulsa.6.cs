@@ -185,6 +185,8 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 
             // This overwrites any earlier infCpl with the text built here, so the text box is the
             // source for the free notes.
+            if (nfeProc.NFe.infNFe.infAdic == null)
+                nfeProc.NFe.infNFe.infAdic = new infAdic();
             nfeProc.NFe.infNFe.infAdic.infCpl = infCpl;
         }
 

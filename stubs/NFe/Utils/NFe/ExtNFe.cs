@@ -8,13 +8,13 @@ namespace NFe.Utils.NFe
     public static class ExtNFe
     {
         /// <summary>Composes the access key from ide and the issuer (infNFe.Id and ide.cDV), then signs infNFe with the
-        /// given certificate, or the one the configuration names.</summary>
+        /// given certificate, or the one the configuration names. A new invoice without its code (cNF) yet counts it as 0.</summary>
         public static Classes.NFe Assina(this Classes.NFe nfe, ConfiguracaoServico cfgServico = null, X509Certificate2 certificadoDigital = null)
         {
             var configuracao = cfgServico ?? ConfiguracaoServico.Instancia;
             var ide = nfe.infNFe.ide;
             var chave = ChaveFiscal.ObterChave(ide.cUF, ide.dhEmi.DateTime, nfe.infNFe.emit?.CNPJ ?? nfe.infNFe.emit?.CPF, ide.mod,
-                ide.serie, ide.nNF, (int)ide.tpEmis, int.Parse(ide.cNF));
+                ide.serie, ide.nNF, (int)ide.tpEmis, System.Convert.ToInt32(ide.cNF));
             nfe.infNFe.Id = "NFe" + chave.Chave;
             ide.cDV = chave.DigitoVerificador;
 

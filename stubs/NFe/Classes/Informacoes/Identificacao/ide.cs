@@ -28,7 +28,8 @@ namespace NFe.Classes.Informacoes.Identificacao
         [XmlIgnore] public DateTimeOffset? dhSaiEnt { get; set; }
         [XmlElement("dhSaiEnt")] public string ProxydhSaiEnt { get => FormatoXml.DataHora(dhSaiEnt); set => dhSaiEnt = FormatoXml.DataHoraNula(value); }
         [XmlElement("tpNF")] public TipoNFe tpNF { get; set; }
-        [XmlElement("idDest")] public DestinoOperacao idDest { get; set; }
+        [XmlElement("idDest")] public DestinoOperacao? idDest { get; set; }
+        public bool ShouldSerializeidDest() => idDest.HasValue;
         [XmlElement("cMunFG")] public long cMunFG { get; set; }
         [XmlElement("tpImp")] public TipoImpressao tpImp { get; set; }
         [XmlElement("tpEmis")] public TipoEmissao tpEmis { get; set; }
