@@ -11,14 +11,14 @@ namespace NotasFiscais.Tests
 {
     /// <summary>
     /// Job 3: the correction letter of an authorised stand-alone NFe, from its list's "Carta de correção"
-    /// (FormListaCartaCorrecao, then its "Novo": FormCartaCorrecao): refused under 15 characters, then sent to the
+    /// (FormListaCartaCorrecao, which opens FormCartaCorrecao while the note has none): refused under 15 characters, then sent to the
     /// local tax authority, saved with its protocol, printed and listed.
     /// </summary>
     public class CartaCorrecaoTests
     {
         public CartaCorrecaoTests() => Loja.Preparar();
 
-        [Fact(Skip = "Blocked: starts from the stand-alone NFe, whose send is not yet mended")]
+        [Fact]
         public void CartaDeCorrecaoRecusadaCurtaEDepoisRegistradaSalvaEListada()
         {
             var nota = NFeAvulsaTests.Emitida();
@@ -29,9 +29,11 @@ namespace NotasFiscais.Tests
                 {
                     var grade = Loja.Campo<GridView>(f, "gridViewNFe");
                     grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((NFeLivreViewModel)grade.GetRow(i)).ChaveNFe == nota.ChaveNFe);
-                    Tela.Controle<Button>(f, "buttonCartaCorrecao").PerformClick();
+                    // Ticked as a click on its row does: the note's actions are turned on for the selected row.
+                    grade.SelectRow(grade.FocusedRowHandle);
+                    Tela.Controle<DevExpress.XtraEditors.SimpleButton>(f, "buttonCartaCorrecao").PerformClick();
                 }),
-                Tela.Em("FormListaCartaCorrecao", f => Tela.Clicar(f, "Novo")),
+                // With no letter yet for the note, the list opens the new letter before it shows.
                 Tela.Em("FormCartaCorrecao", f =>
                 {
                     var texto = Tela.Controle<RichTextBox>(f, "richTextBoxDescricao");
