@@ -62,20 +62,99 @@ namespace OperacoesPdv.Tests
                 File.Delete(urlHub);
             }
 
-            var entrega = Conexao.Query<Entregas>("SELECT * FROM Entregas").Single();
+            var entrega = Conexao.Query<Entregas>("SELECT * FROM Entregas WHERE Retirada = 0").Single();
             Assert.Equal(new PessoaUsuario().GetLoginSenha("ENTREGA1", "1234").IdUsuario, entrega.idUsuarioEntrega);
             Assert.NotNull(entrega.DataSaida);
             Assert.NotNull(entrega.DataEntrega);
             Assert.True(entrega.Finalizada);
             // Company → Laranjeiras → Botafogo → company, in straight lines: about 10,9 km.
             Assert.InRange(entrega.Distancia, 10.5m, 11.2m);
-            var rotas = Conexao.Query<dynamic>("SELECT ev.Rota, ve.idVendas FROM EntregasVendas ev JOIN VendasEntrega ve ON ve.idVendasEntrega = ev.idVendasEntrega WHERE ev.Cancelado = 0 ORDER BY ev.Rota").ToList();
+            var rotas = Conexao.Query<dynamic>("SELECT ev.Rota, ve.idVendas FROM EntregasVendas ev JOIN VendasEntrega ve ON ve.idVendasEntrega = ev.idVendasEntrega WHERE ev.Cancelado = 0 AND ev.idEntregas = @idEntregas ORDER BY ev.Rota", new { entrega.idEntregas }).ToList();
             Assert.Equal(new[] { 1, 2 }, rotas.Select(r => (int)r.Rota));
             Assert.Equal(new[] { primeira, segunda }.OrderBy(v => v), rotas.Select(r => (string)r.idVendas).OrderBy(v => v));
-            var produtos = Conexao.Query<dynamic>("SELECT DescricaoProduto, Quantidade FROM EntregaProdutos WHERE Cancelado = 0 AND Finalizado = 1 ORDER BY Quantidade")
+            var produtos = Conexao.Query<dynamic>("SELECT DescricaoProduto, Quantidade FROM EntregaProdutos WHERE Cancelado = 0 AND Finalizado = 1 AND idEntregas = @idEntregas ORDER BY Quantidade", new { entrega.idEntregas })
                 .Select(p => $"{(string)p.DescricaoProduto} {(decimal)p.Quantidade:0}");
             Assert.Equal(new[] { "ACUCAR CRISTAL 1KG 1", "CAFE TORRADO 500G 2", "ACUCAR CRISTAL 1KG 3" }, produtos);
-            Assert.All(Conexao.Query<VendasEntrega>("SELECT * FROM VendasEntrega"), v => Assert.True(v.Finalizada && !v.Pendente));
+            Assert.All(Conexao.Query<VendasEntrega>("SELECT * FROM VendasEntrega WHERE idVendas IN @ids", new { ids = new[] { primeira, segunda } }), v => Assert.True(v.Finalizada && !v.Pendente));
+        }
+
+        [Fact]
+        public void VendaReservadaRetiradaPeloCliente()
+        {
+            Preparar();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            // As the configuration screen saves it: the PDV works with reserved goods.
+            geral.TrabalharComReservaDeMercadoria = true;
+            geral.Put();
+            try
+            {
+                var venda = VendaParaEntregar("RUA DAS LARANJEIRAS", "50", "LARANJEIRAS", (EanCafe, 1), (EanAcucar, 2));
+                Responder(() =>
+                {
+                    using (var lista = new FormListaEntregas())
+                        lista.ShowDialog();
+                    return 0;
+                }, () =>
+                {
+                    var lista = Aberta<FormListaEntregas>();
+                    return lista != null && Clicar(Controle<Button>(lista, "buttonNovaRetirada"));
+                }, () =>
+                {
+                    var reservadas = Aberta<FormVendasReservadas>();
+                    if (reservadas == null) return false;
+                    var grid = (GridView)Controle<DevExpress.XtraGrid.GridControl>(reservadas, "gridControlVendas").MainView;
+                    var linha = Enumerable.Range(0, grid.RowCount).Single(i => ((VendasEntrega)grid.GetRow(i)).idVendas == venda);
+                    grid.FocusedRowHandle = linha;
+                    return Clicar(Controle<Button>(reservadas, "buttonSelecionar"));
+                }, () =>
+                {
+                    var retirada = Aberta<FormRetiradaDeReserva>();
+                    // Confirmed with no quantity.
+                    return retirada != null && Clicar(Controle<Button>(retirada, "buttonConfirmarRetirada"));
+                },
+                () => Clicar(Mensagem("Você não preencheu a quantidade em nenhum produto!"), "OK"),
+                () =>
+                {
+                    var retirada = Aberta<FormRetiradaDeReserva>();
+                    if (retirada == null || Mensagem("Você não preencheu") != null) return false;
+                    Controle<Button>(retirada, "buttonTudoEntregue").PerformClick();
+                    return Clicar(Controle<Button>(retirada, "buttonConfirmarRetirada"));
+                }, () =>
+                {
+                    var quem = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "FormRetiradoPor");
+                    if (quem == null) return false;
+                    Controle<TextBox>(quem, "textBoxRetiradoPor").Text = "jose da silva";
+                    return Clicar(Controle<Button>(quem, "ButtonConfirmar"));
+                }, () =>
+                {
+                    var tipo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "FormTipoImpressao");
+                    if (tipo != null) return !Clicar(Controle<Button>(tipo, "buttonConfirmar"));
+                    return Clicar(Mensagem("Retirada concluída com sucesso!"), "OK");
+                }, () =>
+                {
+                    var reservadas = Aberta<FormVendasReservadas>();
+                    if (reservadas == null || Aberta<FormRetiradaDeReserva>() != null) return false;
+                    reservadas.Close();
+                    return true;
+                }, () =>
+                {
+                    var lista = Aberta<FormListaEntregas>();
+                    if (lista == null || Aberta<FormVendasReservadas>() != null) return false;
+                    lista.Close();
+                    return true;
+                });
+
+                var entrega = Conexao.Query<Entregas>("SELECT e.* FROM Entregas e JOIN EntregasVendas ev ON ev.idEntregas = e.idEntregas JOIN VendasEntrega ve ON ve.idVendasEntrega = ev.idVendasEntrega WHERE ve.idVendas = @venda", new { venda }).Single();
+                Assert.True(entrega.Retirada);
+                Assert.Equal("JOSE DA SILVA", entrega.RetiradoPor);
+                Assert.Equal(new[] { 1m, 2m }, Conexao.Query<decimal>("SELECT Quantidade FROM EntregaProdutos WHERE idEntregas = @idEntregas ORDER BY Quantidade", new { entrega.idEntregas }));
+                Assert.False(Conexao.Query<VendasEntrega>("SELECT * FROM VendasEntrega WHERE idVendas = @venda", new { venda }).Single().Pendente);
+            }
+            finally
+            {
+                geral.TrabalharComReservaDeMercadoria = false;
+                geral.Put();
+            }
         }
 
         private static void SaidaERetorno()
