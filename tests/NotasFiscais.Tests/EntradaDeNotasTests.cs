@@ -28,13 +28,16 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Confirmar");
         }
 
-        // Leaves the entry once the message before it is gone (its handler has returned), as a user's click comes.
-        private static Passo Sair(System.Action<Form> antes = null) => new Passo
+        // A step on the window once the dialog before it is gone (its handler has returned), as a user's click comes.
+        private static Passo Depois(string anterior, string janela, System.Action<Form> faz) => new Passo
         {
-            Janela = "FormEntradaMercadoria",
-            Quando = f => f is FormEntradaMercadoria && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == "MensagemPDV"),
-            Faz = f => { antes?.Invoke(f); Tela.Clicar(f, "Sair"); }
+            Janela = janela,
+            Quando = f => f.GetType().Name == janela && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == anterior),
+            Faz = faz
         };
+
+        private static Passo Sair(System.Action<Form> antes = null) =>
+            Depois("MensagemPDV", "FormEntradaMercadoria", f => { antes?.Invoke(f); Tela.Clicar(f, "Sair"); });
 
         private static void SelecionarNota(Form f, string chave)
         {
@@ -163,9 +166,9 @@ namespace NotasFiscais.Tests
                 Tela.Em("FormProdutosCadastradoNFe", f => Tela.Clicar(f, "Vincular produto")),
                 Tela.Em("FormVincularCadastros", f => Vincular(f, 0)),
                 Pesquisado("ARROZ TIPO 1 LOJA 5KG"),
-                Tela.Em("FormVincularCadastros", f => Vincular(f, 1)),
+                Depois("FormPesquisarProduto", "FormVincularCadastros", f => Vincular(f, 1)),
                 Pesquisado("FEIJAO CARIOCA LOJA 1KG"),
-                Tela.Em("FormVincularCadastros", f => Tela.Clicar(f, "Salvar")),
+                Depois("FormPesquisarProduto", "FormVincularCadastros", f => Tela.Clicar(f, "Salvar")),
                 Tela.Responder("Deseja realmente vincular os cadastros?", "Sim"),
                 Tela.Responder("Cadastros vinculados com sucesso!", "OK"),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "BtnFinalizarEntrada").PerformClick()),
