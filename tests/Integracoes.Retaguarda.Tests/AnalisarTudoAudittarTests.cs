@@ -1,0 +1,92 @@
+// Issue 22, job 5: the back-office menu's fiscal tile (032 FormMenu, FormMenuFiscal) opens the Audittar screen
+// (FormAudittar), whose "Analisar tudo" (023 AudittarControl.AnalisarTudo) asks the Audittar replacement
+// (stubs/Audittar, setting UrlAudittar) about each product due for a review, shows the ones it classifies with their
+// differences, keeps the others' refusal as their status, and applies the classification.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using OBTETIX.Audittar.Model;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.ModelAudittar;
+using OBTETIX.Model.Produto;
+using OBTETIX.Telas;
+using OBTETIX.Telas.TelaImendes;
+using OBTETIX.Telas.TelasAudittar;
+using OBTETIX.Telas.TelasIntegracoesFiscais;
+using OBTETIX.ValidaProduto;
+using Registros.Tests;
+using Xunit;
+
+namespace Integracoes.Retaguarda.Tests
+{
+    [Collection("Telas")]
+    public class AnalisarTudoAudittarTests
+    {
+        public AnalisarTudoAudittarTests() => Tela.Iniciar(LicencaAtivacao.IdProdutoAudittar);
+
+        // The service's JSON answer for the product of this barcode.
+        private const string Classificacao = @"{""ncm"":""2202.10.00"",""cest"":""03.007.00"",""idSegmento"":""12"",""nomeSegmento"":""BEBIDAS"",
+  ""estadual"":{""saida"":{""aliqIcmsSaida"":""20"",""origem"":""0"",""icmsCstSaida"":""60"",""csosn"":""500"",""cfopSaida"":""5405""},
+                ""entrada"":{""cfopEntrada"":""1403"",""mvaInterno"":""0""}},
+  ""federal"":{""saida"":{""pisCst"":""04"",""cofinsCst"":""04"",""pis"":""0"",""cofins"":""0""}}}";
+
+        [Fact]
+        public void AnaliseCompletaPeloMenuFiscal()
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "Testes.Audittar." + Guid.NewGuid().ToString("N"));
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            var idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
+            try
+            {
+                using (var servico = new Audittar.ServidorAudittar(pasta, 18343))
+                {
+                    servico.Iniciar();
+                    File.WriteAllText(Path.Combine(pasta, "7891000000014.json"), Classificacao);
+                    geral.AudittarToken = "token-loja";
+                    geral.AudittarIdCliente = "77";
+                    // Two products with an NCM, last reviewed two months ago; the first has the barcode that the service knows.
+                    var ids = AcertoFiscalTests.ProdutosComImposto();
+                    OBTETIX.Conexao.Conexao.Execute("UPDATE ProdutoImpostoEmpresa SET DataAtualizacao = @data WHERE idProduto IN @ids",
+                        new { data = DateTime.Now.AddDays(-60), ids });
+                    OBTETIX.Conexao.Conexao.Execute("UPDATE Produto SET idProdutoNCM = @ncm WHERE idProdutoNCM IS NULL AND idProduto IN @ids",
+                        new { ncm = new ProdutoNCM().Get().First(n => n.NCM != "22021000").idProdutoNCM, ids });
+                    if (new ProdutoEan().GetEan("7891000000014") == null)
+                        new ProdutoEan { IdProduto = ids[0], EAN = "7891000000014" }.Post();
+                    var chamadas = ids.Select(i => new ProdutoChamada().GetIdProduto(i).Chamada.ToString()).ToArray();
+
+                    var menu = Tela.Abrir(() => new FormMenu());
+                    Tela.Chamar(menu, "tileItemImendes_ItemClick", new TileItemEventArgs(Tela.Campo<TileItem>(menu, "tileItemImendes")));
+                    var fiscal = Tela.Janela<FormMenuFiscal>();
+                    Tela.Chamar(fiscal, "tileItemAcertoFiscal_ItemClick", new TileItemEventArgs(Tela.Campo<TileItem>(fiscal, "tileItemAudittar")));
+                    var tela = Tela.Janela<FormAudittar>();
+
+                    Tela.Clicar(tela, "buttonAnalisarTudo");
+                    Assert.Equal("Efetuar analise completa?", Tela.Responder("Sim"));
+                    var grade = Tela.Controle<GridControl>(tela, "gridControAnalise");
+                    Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as System.Collections.IList)?.Count) > 0, "sem análise");
+                    var analise = Assert.Single(Tela.Ui(() => ((IEnumerable<AudittarAnalise>)grade.DataSource).ToList()));
+                    Assert.Equal(ids[0], analise.Produto.IdProduto);
+                    Assert.True(analise.Diferente);
+                    Assert.Equal("22021000", analise.Impostos.ProdutoNCM[1].NCM.Replace(".", ""));
+                    Assert.Equal("0300700", analise.Impostos.ProdutoCEST[1].CEST);
+                    Assert.Equal("1", Tela.Ui(() => Tela.Controle<System.Windows.Forms.Label>(tela, "labelDiferencas").Text));
+                    // The product that the service doesn't know keeps its refusal, to be sent again later.
+                    Assert.Equal("Produto não encontrado", new AudittarProdutos().GetCodigo(idEmpresa, chamadas[1]).Status);
+
+                    Tela.Clicar(tela, "ButtonSalvarAlteracoes");
+                    Tela.Esperar(() => new Produto().GetProdutoId(ids[0])?.idProdutoNCM == analise.Impostos.ProdutoNCM[1].idProdutoNCM, "a análise não foi aplicada");
+                    Assert.Equal(analise.Impostos.ProdutoCEST[1].IdProdutoCEST, new Produto().GetProdutoId(ids[0]).idProdutoCEST);
+                }
+            }
+            finally
+            {
+                Tela.FecharTudo();
+                geral.AudittarToken = geral.AudittarIdCliente = null;
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
+            }
+        }
+    }
+}
