@@ -23,6 +23,15 @@ namespace Integracoes.Retaguarda.Tests
 
         private static int Contar(string tabela) => Conexao.QueryFirstOrDefault<int>("SELECT COUNT(*) FROM " + tabela);
 
+        // The update's message, once its wait screen (OBTETIX.TelaEspera) has gone.
+        private static string Resultado()
+        {
+            var mensagem = Tela.Responder();
+            Tela.Esperar(() => !Tela.Ui(() => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                .Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible)), "a tela de espera ficou aberta", 3);
+            return mensagem;
+        }
+
         [Fact]
         public void TabelasBaixadasDaCentral()
         {
@@ -68,7 +77,7 @@ namespace Integracoes.Retaguarda.Tests
 
                 int antes = Contar("ProdutoCFOP");
                 Tela.Clicar(tela, "buttonAtualizarCFOP");
-                Assert.Equal("CFOP atualizado com sucesso!", Tela.Responder());
+                Assert.Equal("CFOP atualizado com sucesso!", Resultado());
                 Assert.Equal(antes + 1, Contar("ProdutoCFOP"));
                 Assert.Equal("DESCRICAO DA CENTRAL", new ProdutoCFOP().Get().Single(c => c.CFOP == cfop.CFOP).Descricao);
                 Assert.Equal($"Linhas: {antes + 1}", Tela.Ui(() => Tela.Controle<System.Windows.Forms.Label>(tela, "labelLinhasCFOP").Text));
@@ -77,32 +86,32 @@ namespace Integracoes.Retaguarda.Tests
 
                 antes = Contar("ProdutoCEST");
                 Tela.Clicar(tela, "buttonAtualizarCest");
-                Assert.Equal("CEST atualizado com sucesso!", Tela.Responder());
+                Assert.Equal("CEST atualizado com sucesso!", Resultado());
                 Assert.Equal(antes + 1, Contar("ProdutoCEST"));
                 // A row without a start of validity gets today's.
                 Assert.Equal(DateTime.Today, new ProdutoCEST().Get().Single(c => c.CEST == "9999901").DataVigenciaInicio?.Date);
 
                 antes = Contar("ProdutoNCM");
                 Tela.Clicar(tela, "buttonAtualizarNCM");
-                Assert.Equal("NCM atualizado com sucesso!", Tela.Responder());
+                Assert.Equal("NCM atualizado com sucesso!", Resultado());
                 Assert.Equal(antes + 1, Contar("ProdutoNCM"));
                 Assert.Contains(new ProdutoNCM().Get(), n => n.NCM == "99999901");
 
                 antes = Contar("ImpostosIBPT");
                 Tela.Clicar(tela, "buttonAtualizarIbpt");
-                Assert.Equal("IBPT atualizado com sucesso!", Tela.Responder());
+                Assert.Equal("IBPT atualizado com sucesso!", Resultado());
                 Assert.Equal(antes + 1, Contar("ImpostosIBPT"));
                 var atualizado = new ImpostosIBPT().Get().Single(i => i.idImpostosIBPT == ibpt.idImpostosIBPT);
                 Assert.Equal(new[] { "IBPT DA CENTRAL", "RJ" }, new[] { atualizado.descricao, atualizado.Estado });
 
                 Tela.Clicar(tela, "buttonAliqXUf");
-                Assert.Equal("Aliq. x UF atualizados com sucesso!", Tela.Responder());
+                Assert.Equal("Aliq. x UF atualizados com sucesso!", Resultado());
                 Assert.Equal(4m, new Aliquotainterestadual().GetOrigemDestino("RJ", "SP").Icms);
 
                 // The benefits of RJ that the server doesn't hold: nothing changes, the update is still recorded.
                 antes = Contar("ImpostoBeneficio");
                 Tela.Clicar(tela, "buttonAtualizarBeneficios");
-                Assert.Equal("Beneficios atualizados com sucesso!", Tela.Responder());
+                Assert.Equal("Beneficios atualizados com sucesso!", Resultado());
                 Assert.Equal(antes, Contar("ImpostoBeneficio"));
                 Assert.Equal(antes, new HistoricoAtualizacaoTabela().GetUltima(TipoTabela.ImpostoBeneficio).LinhasDepois);
             }

@@ -53,8 +53,8 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
         {
             try
             {
-                // The last argument is false on every screen here. The waiting screen is not
-                // closed anywhere in this handler.
+                // The last argument is false on every screen here. The waiting screen is closed
+                // before the result is shown.
                 TelaEspera.TelaEspera.Exibir("Atualizando IBPT...", "Aguarde...", false);
 
                 ApiVelvaTo api = new ApiVelvaTo();
@@ -115,6 +115,7 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
                 // The panel is refreshed before the success message, so the new count and time are
                 // already visible while the message is shown.
                 AtualizarTelaIbpt();
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("IBPT atualizado com sucesso!");
             }
             catch (Exception ex)
@@ -128,6 +129,7 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
         {
             try
             {
+                TelaEspera.TelaEspera.Fechar();
                 // The message shows only the exception text, while the last argument passes the
                 // full exception with its stack trace as detail.
                 MessageBoxPDV.Erro(e?.Message, null, 10, "Sim", "Não", "Cancelar", string.Format("{0}", e));
@@ -220,6 +222,7 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
                 historico.FimAtualizacao = DateTime.Now;
                 historico.Post();
                 AtualizarTelaCest();
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("CEST atualizado com sucesso!");
             }
             catch (Exception ex)
@@ -368,6 +371,7 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
                 historico.Post();
                 AtualizarTelaCFOP();
 
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("CFOP atualizado com sucesso!");
             }
             catch (Exception ex)
@@ -450,6 +454,7 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
                 historico.FimAtualizacao = DateTime.Now;
                 historico.Post();
                 AtualizarTelaBeneficio();
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("Beneficios atualizados com sucesso!");
             }
             catch (Exception ex)
@@ -530,6 +535,7 @@ namespace OBTETIX.Telas.TelasIntegracoesFiscais.FormTabelas
                 historico.FimAtualizacao = DateTime.Now;
                 historico.Post();
                 AtualizarTelaAliqXUF();
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("Aliq. x UF atualizados com sucesso!");
             }
             catch (Exception ex)
