@@ -53,8 +53,7 @@ namespace Integracoes.Retaguarda.Tests
                         new { data = DateTime.Now.AddDays(-60), ids });
                     OBTETIX.Conexao.Conexao.Execute("UPDATE Produto SET idProdutoNCM = @ncm WHERE idProdutoNCM IS NULL AND idProduto IN @ids",
                         new { ncm = new ProdutoNCM().Get().First(n => n.NCM != "22021000").idProdutoNCM, ids });
-                    if (new ProdutoEan().GetEan("7891000000014") == null)
-                        new ProdutoEan { IdProduto = ids[0], EAN = "7891000000014" }.Post();
+                    new ProdutoEan { IdProduto = ids[0], EAN = "7891000000014" }.Post();
                     var chamadas = ids.Select(i => new ProdutoChamada().GetIdProduto(i).Chamada.ToString()).ToArray();
 
                     var menu = Tela.Abrir(() => new FormMenu());
@@ -85,6 +84,8 @@ namespace Integracoes.Retaguarda.Tests
             {
                 Tela.FecharTudo();
                 geral.AudittarToken = geral.AudittarIdCliente = null;
+                // The other tests send these products by their internal code.
+                OBTETIX.Conexao.Conexao.Execute("DELETE FROM ProdutoEan WHERE EAN = @ean", new { ean = "7891000000014" });
                 if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
             }
         }
