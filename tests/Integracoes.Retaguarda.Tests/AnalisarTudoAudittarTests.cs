@@ -74,6 +74,11 @@ namespace Integracoes.Retaguarda.Tests
                     Assert.Equal("1", Tela.Ui(() => Tela.Controle<System.Windows.Forms.Label>(tela, "labelDiferencas").Text));
                     // The product that the service doesn't know keeps its refusal, to be sent again later.
                     Assert.Equal("Produto não encontrado", new AudittarProdutos().GetCodigo(idEmpresa, chamadas[1]).Status);
+                    // The differences label sums them up (FormDiferencas).
+                    Tela.Chamar(tela, "labelDiferencas_Click");
+                    var diferencas = Tela.Janela<FormDiferencas>();
+                    Assert.Contains("1 Produto com NCM diferente", Tela.Ui(() => (List<string>)Tela.Controle<GridControl>(diferencas, "gridControAnalise").DataSource));
+                    Tela.Fechar(diferencas);
 
                     Tela.Clicar(tela, "ButtonSalvarAlteracoes");
                     Tela.Esperar(() => new Produto().GetProdutoId(ids[0])?.idProdutoNCM == analise.Impostos.ProdutoNCM[1].idProdutoNCM, "a análise não foi aplicada");
