@@ -47,11 +47,12 @@ namespace Integracoes.Retaguarda.Tests
                     File.WriteAllText(Path.Combine(pasta, "7891000000014.json"), Classificacao);
                     geral.AudittarToken = "token-loja";
                     geral.AudittarIdCliente = "77";
-                    // Two products with an NCM, last reviewed two months ago; the first has the barcode that the service knows.
+                    // Two products with an NCM other than the service's, last reviewed two months ago; the first has the barcode
+                    // that the service knows.
                     var ids = AcertoFiscalTests.ProdutosComImposto();
                     OBTETIX.Conexao.Conexao.Execute("UPDATE ProdutoImpostoEmpresa SET DataAtualizacao = @data WHERE idProduto IN @ids",
                         new { data = DateTime.Now.AddDays(-60), ids });
-                    OBTETIX.Conexao.Conexao.Execute("UPDATE Produto SET idProdutoNCM = @ncm WHERE idProdutoNCM IS NULL AND idProduto IN @ids",
+                    OBTETIX.Conexao.Conexao.Execute("UPDATE Produto SET idProdutoNCM = @ncm WHERE idProduto IN @ids",
                         new { ncm = new ProdutoNCM().Get().First(n => n.NCM != "22021000").idProdutoNCM, ids });
                     new ProdutoEan { IdProduto = ids[0], EAN = "7891000000014" }.Post();
                     var chamadas = ids.Select(i => new ProdutoChamada().GetIdProduto(i).Chamada.ToString()).ToArray();
