@@ -73,6 +73,12 @@ namespace Integracoes.Retaguarda.Tests
                     Assert.Equal("22021000", analise.Impostos.ProdutoNCM[1].NCM.Replace(".", ""));
                     Assert.Equal("0300700", analise.Impostos.ProdutoCEST[1].CEST);
                     Assert.Equal("1", Tela.Ui(() => Tela.Controle<System.Windows.Forms.Label>(tela, "labelDiferencas").Text));
+                    // Both were asked about, with the client's token, the second by its internal code alone.
+                    var consultas = File.ReadAllLines(Path.Combine(pasta, "consultas.txt"))
+                        .Select(l => l.TrimStart('?').Split('&').Select(p => p.Split('=')).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]))).ToList();
+                    Assert.Equal(chamadas.OrderBy(c => c), consultas.Select(c => c["codInterno"]).OrderBy(c => c));
+                    Assert.All(consultas, c => Assert.Equal(new[] { "77", "token-loja" }, new[] { c["idClient"], c["token"] }));
+                    Assert.False(consultas.Single(c => c["codInterno"] == chamadas[1]).ContainsKey("ean"));
                     // The product that the service doesn't know keeps its refusal, to be sent again later.
                     Assert.Equal("Produto não encontrado", new AudittarProdutos().GetCodigo(idEmpresa, chamadas[1]).Status);
                     // The differences label sums them up (FormDiferencas).

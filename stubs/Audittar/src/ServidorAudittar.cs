@@ -2,7 +2,8 @@
 // each call needs the client's idClient and token. The classifications it holds are its folder's files, one a product
 // by barcode: <ean>.xml is the ProductSearch answer (the product's segment: details, state and federal taxes) and
 // <ean>.json the ConsultaJSON one; a product it lacks is answered as the service does (an Excecao, or an erro). The
-// products that the shop sends to synchronise (Sincronizar) are kept, one a line, in <folder>/sincronizados.txt.
+// products that the shop asks about (ConsultaJSON) and sends to synchronise (Sincronizar) are kept, one a line, in
+// <folder>/consultas.txt and <folder>/sincronizados.txt.
 using System;
 using System.IO;
 using System.Net;
@@ -60,6 +61,8 @@ namespace Audittar
             }
             else if (comando == "ConsultaJSON")
             {
+                lock (_listener)
+                    File.AppendAllText(Path.Combine(_pasta, "consultas.txt"), contexto.Request.Url.Query + Environment.NewLine);
                 var arquivo = Arquivo(consulta["ean"], ".json");
                 resposta = arquivo != null ? File.ReadAllText(arquivo) : "{\"erro\":\"Produto não encontrado\"}";
             }
