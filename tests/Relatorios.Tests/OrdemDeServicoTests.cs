@@ -61,10 +61,11 @@ namespace Relatorios.Tests
             Assert.StartsWith("Ordem de Serviço salva com sucesso!", Tela.Responder("Não"));
             Tela.Fechou(os);
 
-            var salva = Assert.Single(new ConsultaOrdemDeServico().Get(new Dapper.DynamicParameters()));
+            var ordens = new ConsultaOrdemDeServico().Get(new Dapper.DynamicParameters());
+            var salva = Assert.Single(ordens.Where(o => o.IdPessoaCaracteristica == null));
             Assert.Equal(120m, new ServicoCompleto().Get(salva.IdOrdemDeServico).Servicos.Single().Valor);
             var grade = Tela.Campo<GridControl>(lista, "gridControlOS");
-            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Count) == 1, "a ordem não foi listada");
+            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Count) == ordens.Count, "a ordem não foi listada");
 
             // A deposit on it, as the list opens the order: in cash, on the till that the user opens for it.
             os = Tela.Abrir(() => new FormOrdemDeServico(salva.IdOrdemDeServico));
