@@ -94,8 +94,32 @@ namespace Relatorios.Tests
             Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
             Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
             Assert.Equal("Lançamento efetuado com sucesso!", Tela.Responder());
+            Tela.Fechou(sinal);
             Tela.Esperar(() => new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Count == 1, "o sinal não foi salvo");
             Assert.Equal(50m, new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Single().Valor);
+
+            // The deposit seen (a double click on its row) and reversed: a reason too short is refused.
+            var sinais = (DevExpress.XtraGrid.Views.Grid.GridView)Tela.Controle<GridControl>(os, "gridControlSinal").MainView;
+            Tela.Esperar(() => Tela.Ui(() => sinais.RowCount) == 1, "o sinal não foi listado");
+            Tela.Chamar(os, "gridViewSinais_RowClick", new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0));
+            var visto = Tela.Janela<FormVisualizarSinal>();
+            Assert.Equal("SINAL DA TROCA DE TELA", Tela.Ui(() => Tela.Controle<Label>(visto, "labelDescricao").Text));
+            Tela.Clicar(visto, "buttonEstornar");
+            Assert.Equal("Deseja realmente estornar este sinal?", Tela.Responder("Sim"));
+            var motivo = Tela.Janela<OBTETIX.Telas.NFe_NFCe.FormMotivoCancelamento>();
+            Tela.Texto(motivo, "textEditMotivoCancelamento", "DESISTIU");
+            Tela.Clicar(motivo, "buttonConfirmar");
+            Tela.Esperar(() => Tela.Erro(motivo, "labelInsiraOMotivo").StartsWith("O motivo do cancelamento deve conter"), "o motivo curto foi aceito");
+            Tela.Texto(motivo, "textEditMotivoCancelamento", "CLIENTE DESISTIU DO REPARO");
+            Tela.Clicar(motivo, "buttonConfirmar");
+            Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
+            Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
+            Assert.Equal("Estorno efetuado com sucesso!", Tela.Responder());
+            Tela.Fechou(visto);
+            var estornado = new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Single();
+            Assert.Equal("CLIENTE DESISTIU DO REPARO", estornado.Estornado ? estornado.MotivoEstorno : null);
+            Assert.Equal(50m, OBTETIX.Conexao.Conexao.Query<decimal>("SELECT m.TotalLiquido FROM FinanceiroMovimento m JOIN FinanceiroMovimentoTipo t " +
+                "ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo WHERE t.Descricao = 'ESTORNO DE SINAL O.S.'").Single());
         }
     }
 }

@@ -621,6 +621,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
 
                         _ServicoCompleto.Sinais.Add(sinal);
 
+                        // Disabled while saving; Mono ignores Close on a disabled form.
+                        Enabled = true;
                         Close();
                     }
                     else

@@ -203,6 +203,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                         Sinal.MotivoEstorno = motivo;
                         Sinal.IdUsuarioEstorno = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario;
                         Sinal.Put();
+                        TelaEspera.TelaEspera.Fechar();
 
                         NotaSinalOs nota = new NotaSinalOs(Sinal.IdOrdemDeServicoSinal);
                         // Printing runs after the reversal is saved, so a print failure does not
@@ -213,6 +214,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                         });
 
                         MessageBoxPDV.Sucesso("Estorno efetuado com sucesso!");
+                        // Disabled while reversing; Mono ignores Close on a disabled form.
+                        Enabled = true;
                         Close();
                     }
                     else
