@@ -72,6 +72,19 @@ namespace Relatorios.Tests
             Tela.Fechou(produto);
         }
 
+        // The till that the deposit asks for: opened by the user here unless another job of the process left one open.
+        private static void CaixaAberto()
+        {
+            Form aberta = null;
+            Tela.Esperar(() => (aberta = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible
+                && (f is OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa || f.GetType().Name == "MensagemPDV")))) != null, "nem caixa nem mensagem");
+            if (!(aberta is OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa)) return;
+            Tela.Texto(aberta, "TxtBoxNumeroCaixa", "9");
+            Tela.Ui(() => Tela.Controle<NumericUpDown>(aberta, "textBoxValorAbertura").Value = 100m);
+            Tela.Clicar(aberta, "BtnConfirmar");
+            Assert.StartsWith("Caixa aberto com sucesso!", Tela.Responder());
+        }
+
         [Fact]
         public void OrdemComCaracteristicaServicoEDoisProdutos()
         {
@@ -87,8 +100,13 @@ namespace Relatorios.Tests
             Tela.Pesquisar("ANA CLIENTE");
 
             // The client's phone: refused without its brand and colour, then saved and picked for this order.
-            Tela.Ui(() => Tela.Campo<DevExpress.XtraTab.XtraTabControl>(os, "xtraTabControlCaracteristicas").SelectedTabPage =
-                Tela.Campo<DevExpress.XtraTab.XtraTabPage>(os, "xtraTabPageCelular"));
+            // Its tab chosen (the client's characteristics tab is brought forward once the client is taken).
+            Tela.Esperar(() => Tela.Ui(() =>
+            {
+                Tela.Campo<DevExpress.XtraTab.XtraTabControl>(os, "xtraTabControlCaracteristicas").SelectedTabPage =
+                    Tela.Campo<DevExpress.XtraTab.XtraTabPage>(os, "xtraTabPageCelular");
+                return Tela.Controle<Button>(os, "buttonAdicionarCelular").CanSelect;
+            }), "a aba do celular não foi escolhida");
             Tela.Texto(os, "textBoxModeloCelular", "GALAXY S10");
             Tela.Clicar(os, "buttonAdicionarCelular");
             Tela.Esperar(() => Tela.Erro(os, "labelMarcaCelular") == "Preencha este campo", "a marca não foi pedida");
@@ -130,6 +148,48 @@ namespace Relatorios.Tests
                 new { id = ordem.IdOrdemDeServico }).ToList();
             Assert.Equal(new[] { (_produtos[0], 2m, 9.90m), (_produtos[1], 3m, 2.49m) },
                 itens.Select(i => ((string)i.IdProduto, (decimal)i.Quantidade, (decimal)i.PrecoVenda)));
+
+            // A deposit above the order's total (120 + 2 x 9.90 + 3 x 2.49 = 147.27) ...
+            os = Tela.Abrir(() => new FormOrdemDeServico(ordem.IdOrdemDeServico));
+            Tela.Clicar(os, "buttonLancarSinal");
+            var sinal = Tela.Janela<FormLancarSinal>();
+            Tela.Ui(() =>
+            {
+                Tela.Controle<NumericUpDown>(sinal, "numericUpDownValorPagar").Value = 160m;
+                var formas = Tela.Controle<ComboBox>(sinal, "comboBoxFPagamento");
+                formas.SelectedIndex = Enumerable.Range(0, formas.Items.Count).First(i => formas.GetItemText(formas.Items[i]) == "DINHEIRO");
+            });
+            Tela.Chamar(sinal, "numericUpDownValorPagar_Validating", new CancelEventArgs());
+            Tela.Esperar(() => Tela.Ui(() => Tela.Controle<NumericUpDown>(sinal, "numericUpDownValorPago").Value) == 160m, "o valor não foi tomado");
+            Tela.Clicar(sinal, "buttonAddFormaPagamento");
+            Tela.Texto(sinal, "textBoxDescricao", "SINAL DO CELULAR");
+            Tela.Clicar(sinal, "ButtonConfirmar");
+            CaixaAberto();
+            Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
+            Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
+            Assert.Equal("Lançamento efetuado com sucesso!", Tela.Responder());
+            Tela.Fechou(sinal);
+            Tela.Fechar(os);
+
+            // ... is returned in cash when the order is finished (the PDV's check, ControleServico.ValidarSinal):
+            // refused once, then a withdrawal of the difference, taken from the deposit.
+            var completo = new OBTETIX.Model.ModelNoBD.ServicoNoDB.ServicoCompleto().Get(ordem.IdOrdemDeServico);
+            bool? validado = null;
+            Tela.Acao(() => validado = OBTETIX.Telas.Util.ControleServico.ValidarSinal(completo));
+            Assert.StartsWith("O cliente deixou um Sinal maior que o valor da O.S.!", Tela.Responder("Não"));
+            Tela.Esperar(() => validado == false, "a recusa foi aceita");
+            Tela.Acao(() => validado = OBTETIX.Telas.Util.ControleServico.ValidarSinal(completo));
+            Assert.EndsWith("sangria de R$ 12,73 agora?", Tela.Responder("Sim"));
+            // The withdrawal asks for the supervisor's password.
+            Assert.True(Tela.Autorizar(), "a senha não foi pedida");
+            Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
+            Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
+            Assert.Equal("Sangria efetuada com sucesso!", Tela.Responder());
+            Tela.Esperar(() => validado == true, "a devolução não foi aceita");
+            var devolvido = new OBTETIX.Model.OrdemDeServicoModel.OrdemDeServicoSinal().GetIdServico(ordem.IdOrdemDeServico).Single();
+            Assert.Equal((12.73m, 147.27m), (devolvido.ValorDevolvido, devolvido.ValorRestante));
+            Assert.Equal(12.73m, Conexao.Query<decimal>("SELECT TotalLiquido FROM FinanceiroMovimento WHERE Descricao = @d",
+                new { d = "Devolução de Sinal O.S Nº " + ordem.Numero }).Single());
         }
     }
 }
