@@ -72,12 +72,13 @@ namespace Relatorios.Tests
             Tela.Fechou(produto);
         }
 
-        // The till that the deposit asks for: opened by the user here unless another job of the process left one open.
-        private static void CaixaAberto()
+        // The till that a job asks for: opened by the user here unless another job of the process left one open.
+        internal static void CaixaAberto()
         {
             Form aberta = null;
             Tela.Esperar(() => (aberta = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible
-                && (f is OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa || f.GetType().Name == "MensagemPDV")))) != null, "nem caixa nem mensagem");
+                && (f is OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa || f is OBTETIX.ControleDeAcesso.Telas.TelaSolicitarAcesso
+                    || f.GetType().Name == "MensagemPDV")))) != null, "nem caixa nem mensagem");
             if (!(aberta is OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa)) return;
             Tela.Texto(aberta, "TxtBoxNumeroCaixa", "9");
             Tela.Ui(() => Tela.Controle<NumericUpDown>(aberta, "textBoxValorAbertura").Value = 100m);

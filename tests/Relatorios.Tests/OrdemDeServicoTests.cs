@@ -61,13 +61,13 @@ namespace Relatorios.Tests
             Assert.StartsWith("Ordem de Serviço salva com sucesso!", Tela.Responder("Não"));
             Tela.Fechou(os);
 
-            var ordens = new ConsultaOrdemDeServico().Get(new Dapper.DynamicParameters());
-            var salva = Assert.Single(ordens.Where(o => o.IdPessoaCaracteristica == null));
+            var salva = Assert.Single(new ConsultaOrdemDeServico().Get(new Dapper.DynamicParameters()).Where(o => o.IdPessoaCaracteristica == null));
             Assert.Equal(120m, new ServicoCompleto().Get(salva.IdOrdemDeServico).Servicos.Single().Valor);
             var grade = Tela.Campo<GridControl>(lista, "gridControlOS");
-            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Count) == ordens.Count, "a ordem não foi listada");
+            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Cast<ConsultaOrdemDeServico>()
+                .Any(o => o.IdOrdemDeServico == salva.IdOrdemDeServico)) == true, "a ordem não foi listada");
 
-            // A deposit on it, as the list opens the order: in cash, on the till that the user opens for it.
+            // A deposit on it, as the list opens the order: in cash, on the user's till.
             os = Tela.Abrir(() => new FormOrdemDeServico(salva.IdOrdemDeServico));
             Tela.Clicar(os, "buttonLancarSinal");
             var sinal = Tela.Janela<FormLancarSinal>();
@@ -85,11 +85,7 @@ namespace Relatorios.Tests
             Tela.Esperar(() => Tela.Erro(sinal, "labelDescricao") == "Preencha este campo", "a descrição não foi pedida");
             Tela.Texto(sinal, "textBoxDescricao", "SINAL DA TROCA DE TELA");
             Tela.Clicar(sinal, "ButtonConfirmar");
-            var caixa = Tela.Janela<OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa>();
-            Tela.Texto(caixa, "TxtBoxNumeroCaixa", "9");
-            Tela.Ui(() => Tela.Controle<NumericUpDown>(caixa, "textBoxValorAbertura").Value = 100m);
-            Tela.Clicar(caixa, "BtnConfirmar");
-            Assert.StartsWith("Caixa aberto com sucesso!", Tela.Responder());
+            OrdemDeServicoProdutosTests.CaixaAberto();
             // No printer here: the receipt's printer is refused, its setup declined, and the deposit confirmed.
             Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
             Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));

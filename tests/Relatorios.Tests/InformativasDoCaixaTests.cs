@@ -1,0 +1,65 @@
+// Issue 22 job 3: the till's conference (032 Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
+// the user's open till and a cash addition made through the program's own routine, its rows checked against the
+// database; a movement type's rows seen on FormVisualizarMovimentos.
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Financeiro;
+using OBTETIX.Telas.Informativas.EncerramentoCaixa;
+using Registros.Tests;
+using Xunit;
+
+namespace Relatorios.Tests
+{
+    public class InformativasDoCaixaTests : IDisposable
+    {
+        public InformativasDoCaixaTests()
+        {
+            Tela.Iniciar();
+        }
+
+        public void Dispose() => Tela.FecharTudo();
+
+        [Fact]
+        public void ConferenciaDoCaixaMostraSeusMovimentos()
+        {
+            // A cash addition on the user's till (opened for it unless another job left it open).
+            var dinheiro = new FrmPagamento().GetPagamentoNFe("fpDinheiro");
+            Tela.Acao(() => OBTETIX.Telas.Util.SangriaUtil.LancarSuprimento(dinheiro, 40m, "TROCO DO DIA"));
+            OrdemDeServicoProdutosTests.CaixaAberto();
+            Assert.True(Tela.Autorizar(), "a senha não foi pedida");
+            Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
+            Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
+            Assert.StartsWith("Suprimento efetuado com sucesso!", Tela.Responder());
+            var caixa = Conexao.Query<OBTETIX.Model.Financeiro.Caixa>("SELECT * FROM Caixa WHERE DataFechamento IS NULL").Single();
+            var movimentos = new FinanceiroMovimento().GetidCaixa(caixa.idCaixa);
+
+            var tela = Tela.Abrir(() => new FormEncerramentoCaixa(true, null));
+            Assert.Equal(caixa.NumeroCaixa.ToString(), Tela.Ui(() => Tela.Controle<Label>(tela, "LabelNumeroCaixa").Text));
+            Assert.Equal("O caixa ainda está aberto!", Tela.Ui(() => Tela.Controle<Label>(tela, "LabelDataEncerramento").Text));
+
+            // One row a movement type of the till, and the additions and withdrawals one by one.
+            var porTipo = Tela.Campo<GridControl>(tela, "gridControlMovimentoFinanceiro");
+            Tela.Esperar(() => Tela.Ui(() => (porTipo.DataSource as IList)?.Count) == movimentos.Select(m => m.idFinanceiroMovimentoTipo).Distinct().Count(),
+                "os tipos de movimento não foram listados");
+            var suprimentos = Tela.Ui(() => (IList)Tela.Campo<GridControl>(tela, "gridControlSangridSuprimento").DataSource);
+            Assert.Contains(suprimentos.Cast<object>(), s => (string)s.GetType().GetProperty("Descricao").GetValue(s) == "TROCO DO DIA"
+                && (decimal)s.GetType().GetProperty("TotalLiquido").GetValue(s) == 40m);
+
+            // The addition type's row opened with a double click: its movements of the till.
+            var view = (GridView)porTipo.MainView;
+            var linha = Tela.Ui(() => Enumerable.Range(0, view.RowCount).First(i => (string)view.GetRowCellValue(i, "Descricao") == "SUPRIMENTO"));
+            Tela.Ui(() => view.FocusedRowHandle = linha);
+            Tela.Chamar(tela, "gridViewMovimentoFinanceiro_RowClick", new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), linha));
+            var vistos = Tela.Janela<FormVisualizarMovimentos>();
+            var lista = Tela.Ui(() => (IList)Tela.Campo<GridControl>(vistos, "gridControlMovimentoFinanceiro").DataSource).Cast<FinanceiroMovimento>().ToList();
+            Assert.Equal(movimentos.Where(m => m.Descricao == "TROCO DO DIA" || lista.Any(l => l.idFinanceiroMovimento == m.idFinanceiroMovimento))
+                .Select(m => m.idFinanceiroMovimento).OrderBy(i => i), lista.Select(m => m.idFinanceiroMovimento).OrderBy(i => i));
+            Assert.Contains(lista, m => m.Descricao == "TROCO DO DIA" && m.TotalLiquido == 40m);
+        }
+    }
+}
