@@ -1,8 +1,9 @@
 // Issue 22 job 3: the till's conference (032 Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
 // the user's open till and a cash addition made through the program's own routine, its rows checked against the
-// database; a movement type's rows seen on FormVisualizarMovimentos.
+// database; a movement type's rows seen on FormVisualizarMovimentos. A product's stock history (TelaHistoricoProduto).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -15,9 +16,9 @@ using Xunit;
 
 namespace Relatorios.Tests
 {
-    public class InformativasDoCaixaTests : IDisposable
+    public class InformativasHistoricosTests : IDisposable
     {
-        public InformativasDoCaixaTests()
+        public InformativasHistoricosTests()
         {
             Tela.Iniciar();
         }
@@ -60,6 +61,39 @@ namespace Relatorios.Tests
             Assert.Equal(movimentos.Where(m => m.Descricao == "TROCO DO DIA" || lista.Any(l => l.idFinanceiroMovimento == m.idFinanceiroMovimento))
                 .Select(m => m.idFinanceiroMovimento).OrderBy(i => i), lista.Select(m => m.idFinanceiroMovimento).OrderBy(i => i));
             Assert.Contains(lista, m => m.Descricao == "TROCO DO DIA" && m.TotalLiquido == 40m);
+        }
+
+        [Fact]
+        public void HistoricoDoProdutoMostraSuasMovimentacoesDeEstoque()
+        {
+            Dados.Pessoas();
+            var id = Dados.Produtos()[1];
+            var idEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+            // The call number that the product register gives each product it saves, and two stock movements of it:
+            // an entry and an exit, as the stock routines write them.
+            if (new OBTETIX.Model.Produto.ProdutoChamada().GetIdProduto(id) == null)
+                new OBTETIX.Model.Produto.ProdutoChamada { IdProduto = id, IdEmpresa = idEmpresa }.Post();
+            foreach (var (descricao, qtd) in new[] { ("ENTRADA DO HISTORICO", 10m), ("SAIDA DO HISTORICO", -3m) })
+                new OBTETIX.Model.Produto.ProdutoQtd
+                {
+                    IdEmpresa = idEmpresa, Descricao = descricao, DataMovimentacao = DateTime.Now, IdProduto = id, Qtd = qtd,
+                    idUsuario = OBTETIX.Model.Configuracao.ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                }.Post();
+            var noBanco = Conexao.Query<decimal>("SELECT Qtd FROM ProdutoQtd WHERE IdProduto = @id", new { id }).OrderBy(q => q).ToList();
+
+            // Opened as the product register's history button opens it, on the product as the register loads it.
+            var produto = new OBTETIX.Model.ModelNoBD.ProdutoSelecionado().Get(id);
+            var tela = Tela.Abrir(() => new OBTETIX.Telas.Informativas.Historicos.TelaHistoricoProduto(produto));
+            Assert.Equal(produto.ProdutoChamada.Chamada + " - DETERGENTE NEUTRO 500ML", Tela.Ui(() => Tela.Controle<Label>(tela, "LabelNomeProduto").Text));
+            var grade = Tela.Campo<GridControl>(tela, "GridControlHistorico");
+            Func<List<decimal>> linhas = () => Tela.Ui(() => ((IList)grade.DataSource)?.Cast<object>()
+                .Select(l => (decimal)l.GetType().GetProperty("Qtd").GetValue(l)).OrderBy(q => q).ToList());
+            Tela.Esperar(() => linhas()?.SequenceEqual(noBanco) == true, "o histórico não foi listado");
+
+            // Only the entries, filtered.
+            Tela.Ui(() => Tela.Controle<RadioButton>(tela, "RadioButtonEntrada").Checked = true);
+            Tela.Clicar(tela, "ButtonFiltrar");
+            Tela.Esperar(() => linhas()?.SequenceEqual(noBanco.Where(q => q >= 0)) == true, "as entradas não foram filtradas");
         }
     }
 }
