@@ -1,6 +1,7 @@
 // Issue 22 job 3: the till's conference (032 Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
 // the user's open till and a cash addition made through the program's own routine, its rows checked against the
-// database; a movement type's rows seen on FormVisualizarMovimentos. A product's stock history (TelaHistoricoProduto).
+// database; a movement type's rows seen on FormVisualizarMovimentos. A product's stock history (TelaHistoricoProduto);
+// the quotes of the day (TelaOrcamento).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Conexao;
 using OBTETIX.Model.Financeiro;
 using OBTETIX.Telas.Informativas.EncerramentoCaixa;
+using OBTETIX.Telas.Informativas.Especiais;
 using Registros.Tests;
 using Xunit;
 
@@ -94,6 +96,56 @@ namespace Relatorios.Tests
             Tela.Ui(() => Tela.Controle<RadioButton>(tela, "RadioButtonEntrada").Checked = true);
             Tela.Clicar(tela, "ButtonFiltrar");
             Tela.Esperar(() => linhas()?.SequenceEqual(noBanco.Where(q => q >= 0)) == true, "as entradas não foram filtradas");
+        }
+            [Fact]
+        public void OrcamentoDoDiaListadoComSeuValor()
+        {
+            // A quote of two products for the client, saved as the PDV saves it (FormFinalizarOrcamento's record,
+            // ControleVenda.SalvarVendas and SalvarVendasItens) and left when the PDV clears the sale.
+            Dados.Pessoas();
+            var venda = OBTETIX.Telas.Util.ControleVenda.IniciarVenda(null);
+            venda.GerandoOrcamento = true;
+            foreach (var (id, qtd) in Dados.Produtos().Zip(new[] { 2m, 5m }, (id, qtd) => (id, qtd)))
+            {
+                var ps = new OBTETIX.Model.ModelNoBD.ProdutoSelecionado();
+                ps.GetnaVenda(new OBTETIX.Model.Produto.Produto().GetProdutoId(id));
+                ps.Quantidade = qtd;
+                ps.nIten = venda.ListaProdutoSelecionados.Count + 1;
+                venda.ListaProdutoSelecionados.Add(ps);
+            }
+            var cliente = new OBTETIX.Model.Pessoa.PessoaCliente().Get().First();
+            venda.VendasOrcamento = new OBTETIX.Model.Venda.VendasOrcamento
+            {
+                Baixado = false, DataVenda = DateTime.Now, idCliente = cliente.IdCliente,
+                IdEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
+                idUsuario = OBTETIX.Model.Configuracao.ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                Inativo = false, Validade = DateTime.Today.AddDays(7), RetiradoPor = "NÃO INFORMADO", Obs = "", Cancelado = false, EmUso = true,
+            };
+            venda.VendasOrcamento.Post();
+            OBTETIX.Telas.Util.ControleVenda.SalvarVendas(venda, null, true);
+            OBTETIX.Telas.Util.ControleVenda.SalvarVendasItens(venda, true, false);
+            venda.VendasOrcamento.MarcarUso(false);
+            var valor = Conexao.Query<decimal>("SELECT SUM(i.PrecoVenda * i.Quantidade) FROM VendasItens i JOIN Vendas v ON v.idVendas = i.idVendas " +
+                "WHERE v.idVendasOrcamento = @id", new { id = venda.VendasOrcamento.idVendasOrcamento }).Single();
+            Assert.Equal(2 * 9.90m + 5 * 2.49m, valor);
+
+            // The quotes of the day, as the menu opens them: this one with its client and value.
+            var tela = Tela.Abrir(() => new TelaOrcamento(false, false, null));
+            var grade = Tela.Campo<GridControl>(tela, "gridControlOrcamentos");
+            Func<List<OBTETIX.Model.ConsultaOrcamento.OrcamentoConsulta>> linhas = () =>
+                Tela.Ui(() => ((IList)grade.DataSource)?.Cast<OBTETIX.Model.ConsultaOrcamento.OrcamentoConsulta>().ToList());
+            Tela.Esperar(() => linhas()?.Any(o => o.idVendasOrcamento == venda.VendasOrcamento.idVendasOrcamento) == true, "o orçamento não foi listado");
+            var linha = linhas().Single(o => o.idVendasOrcamento == venda.VendasOrcamento.idVendasOrcamento);
+            Assert.Equal((valor, "ANA CLIENTE SILVA"), (linha.Valor, linha.Cliente));
+
+            // Another day's filter leaves it out.
+            Tela.Ui(() =>
+            {
+                Tela.Controle<DateTimePicker>(tela, "dateTimePickerFim").Value = DateTime.Today.AddDays(-1);
+                Tela.Controle<DateTimePicker>(tela, "dateTimePickerInicio").Value = DateTime.Today.AddDays(-1);
+            });
+            Tela.Clicar(tela, "buttonFiltrar");
+            Tela.Esperar(() => linhas()?.Any(o => o.idVendasOrcamento == venda.VendasOrcamento.idVendasOrcamento) == false, "o filtro não foi aplicado");
         }
     }
 }
