@@ -27,12 +27,6 @@ namespace Retaguarda.Tests
 
         public void Dispose() => Tela.FecharTudo();
 
-        private static void Foto(string nome)
-        {
-            var p = System.Diagnostics.Process.Start("import", "-window root /work/scratch/j21a/" + nome + ".png");
-            p.WaitForExit();
-        }
-
         /// <summary>A client allowed to buy on crediário, as the client register saves it.</summary>
         private static ClienteSelecionado Cliente(string nome, string cpf)
         {
@@ -90,18 +84,15 @@ namespace Retaguarda.Tests
             var vendas = Tela.Campo<GridView>(lista, "gridViewVendas");
             int Linha(string idVendas) => Tela.Ui(() => Enumerable.Range(0, vendas.RowCount).Where(i => ((Consulta_NFe_NFCe)vendas.GetRow(i)).idVendas == idVendas).DefaultIfEmpty(-1).First());
             Tela.Esperar(() => Linha(primeira.IdVendas) >= 0 && Linha(segunda.IdVendas) >= 0, "vendas listadas");
-            Foto("c1_lista");
 
             // The sale opened by a double click, its client's profile by a click on the name.
             Tela.Ui(() => vendas.FocusedRowHandle = Linha(segunda.IdVendas));
             Tela.Chamar(lista, "gridViewVendas_RowClick", new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), Linha(segunda.IdVendas)));
             var itens = Tela.Janela<TelaItensPorVenda>();
-            Foto("c2_venda");
             Tela.Chamar(itens, "LabelNomeCliente_Click");
             var perfil = Tela.Janela<FormPerfilCliente>();
             var avisos = Tela.Campo<GridView>(perfil, "gridViewObs");
             Tela.Esperar(() => Tela.Ui(() => avisos.RowCount) > 0, "avisos");
-            Foto("c3_perfil");
             Assert.Equal("Debito atual: R$ 56,80\n", Tela.Ui(() => (string)avisos.GetRowCellValue(0, "Obs")));
 
             // The debt opens the client's titles.
@@ -110,7 +101,6 @@ namespace Retaguarda.Tests
             var crediario = Tela.Janela<FormRecebimentoCrediario>();
             var titulos = Tela.Campo<GridView>(crediario, "gridViewVendasCrediario");
             Tela.Esperar(() => Tela.Ui(() => titulos.RowCount) == 3, "três títulos");
-            Foto("c4_titulos");
             Assert.Equal("R$ 56,80", Tela.Controle<Control>(crediario, "labelTotalDebito").Text);
             var exibidos = Tela.Ui(() => Enumerable.Range(0, titulos.RowCount).Select(i => (CrediarioExibicao)titulos.GetRow(i)).ToList());
             Assert.Equal(new[] { "1/2|18.90", "1/1|19.00", "2/2|18.90" }.OrderBy(x => x), exibidos.Select(t => $"{t.Parcela}|{t.ValorRestante}").OrderBy(x => x));
@@ -120,13 +110,10 @@ namespace Retaguarda.Tests
             Tela.Esperar(() => Tela.Controle<Control>(crediario, "labelTotalSelecionado").Text == "R$ 19,00", "selecionado");
             Tela.Clicar(crediario, "ButtonFinalizarRecebimento");
             var abertura = Tela.Janela<OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa>();
-            Foto("c5_abrir_caixa");
             Tela.Ui(() => Tela.Controle<NumericUpDown>(abertura, "textBoxValorAbertura").Value = 50);
             Tela.Clicar(abertura, "BtnConfirmar");
-            Foto("c6_caixa_aberto");
             Tela.Responder();
             var recebimento = Tela.Janela<FormFinalizarRecebimento>();
-            Foto("c7_recebimento");
             // Finishing with no payment is refused.
             Tela.Clicar(recebimento, "ButtonFinalizar");
             Assert.Equal("Você deve incluir a forma de pagamento antes de continuar!", Tela.Responder());
@@ -139,7 +126,6 @@ namespace Retaguarda.Tests
             Tela.Clicar(recebimento, "buttonAddFormaPagamento");
             Tela.Clicar(recebimento, "ButtonFinalizar");
             var tipo = Tela.Janela<OBTETIX.ImpressaoDocumento.Ajustes.FormTipoImpressao>();
-            Foto("c8_tipo_impressao");
             Tela.Clicar(tipo, "buttonConfirmar");
             Assert.Equal("Exibir débito atual?", Tela.Responder("Sim"));
             // The receipt's printing finds no printer here (Mono has no WMI: README).
@@ -147,7 +133,6 @@ namespace Retaguarda.Tests
             Assert.Equal("Impressora configurada é inválida, deseja abrir a configuração?", Tela.Responder("Não"));
             Tela.Fechou(recebimento);
             Tela.Esperar(() => Tela.Ui(() => titulos.RowCount) == 2, "dois títulos em aberto");
-            Foto("c9_depois");
             Assert.Equal("R$ 37,80", Tela.Controle<Control>(crediario, "labelTotalDebito").Text);
 
             // The title paid, the others open; the receipt in today's till, paid in cash.
