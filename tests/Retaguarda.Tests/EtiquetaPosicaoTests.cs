@@ -87,6 +87,8 @@ namespace Retaguarda.Tests
             // The labels' screen, as the Etiquetas tile opens it, with two products found by the product search.
             Dados.Produto("BISCOITO POSICAO 200G", 3.99m, "7891000200100");
             Dados.Produto("TORRADA POSICAO 160G", 6.49m, "7891000200117");
+            // The screen opens with the layout last printed (saved in the settings); here none has been.
+            OBTETIX.Model.Configuracao.ConfiguracaoSistema._configuracoes.idEtiquetaLayout = null;
             var etiquetas = Tela.Abrir(() => new FormEtiquetaProduto());
             Tela.Clicar(etiquetas, "ButtonIncluirProduto");
             var produtos = Tela.Janela<OBTETIX.Telas.Cadastros.CadProduto.Pesquisas.FormPesquisaProdutoAvancado>();

@@ -25,7 +25,15 @@ namespace Retaguarda.Tests
     {
         public ReceberCrediarioTests() => Tela.Iniciar();
 
-        public void Dispose() => Tela.FecharTudo();
+        private readonly System.Collections.Generic.List<string> _vendas = new System.Collections.Generic.List<string>();
+
+        public void Dispose()
+        {
+            Tela.FecharTudo();
+            // The tests share one database: these sales' items leave the seller's commission that another test sums.
+            foreach (var id in _vendas)
+                Conexao.Execute("UPDATE VendasItens SET Cancelado = 1 WHERE idVendas = @id", new { id });
+        }
 
         /// <summary>A client allowed to buy on crediário, as the client register saves it.</summary>
         private static ClienteSelecionado Cliente(string nome, string cpf)
@@ -41,9 +49,10 @@ namespace Retaguarda.Tests
         /// A crediário sale of the client at yesterday's till, as the PDV's save writes it (032 ControleVenda): the
         /// sale (Dados.Venda) with its client and till, paid with the crediário, and one unpaid title an instalment.
         /// </summary>
-        private static Vendas VendaCrediario(Caixa caixa, ClienteSelecionado cliente, decimal[] parcelas, params (ProdutoSelecionado produto, decimal quantidade, decimal desconto)[] itens)
+        private Vendas VendaCrediario(Caixa caixa, ClienteSelecionado cliente, decimal[] parcelas, params (ProdutoSelecionado produto, decimal quantidade, decimal desconto)[] itens)
         {
             var venda = Dados.Venda(itens);
+            _vendas.Add(venda.IdVendas);
             venda.IdCliente = cliente.PessoaCliente.IdCliente;
             venda.IdCaixa = caixa.idCaixa;
             venda.Put();
@@ -69,8 +78,8 @@ namespace Retaguarda.Tests
         public void TitulosDoCrediarioListadosComSeusTotaisEUmRecebido()
         {
             var cliente = Cliente("PAULO CREDIARIO SOUZA", "529.982.247-25");
-            var cafe = Dados.Produto("CAFE CREDIARIO 500G", 18.90m, "7891000100103");
-            var leite = Dados.Produto("LEITE CREDIARIO 1L", 4.75m, "7891000100110");
+            var cafe = Dados.Produto("CAFE CREDIARIO 500G", 18.90m, "7891000300107");
+            var leite = Dados.Produto("LEITE CREDIARIO 1L", 4.75m, "7891000300114");
             var ontem = new Caixa
             {
                 NumeroCaixa = 7, idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario, idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
