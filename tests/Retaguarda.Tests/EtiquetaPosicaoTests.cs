@@ -1,3 +1,4 @@
+// Issue 21 job 7: a label line placed in the position screen, previewed and printed to the label printer stand-in.
 using System;
 using System.Drawing;
 using System.IO;

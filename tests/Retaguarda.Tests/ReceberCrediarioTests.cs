@@ -1,3 +1,4 @@
+// Issue 21 job 8: the crediário receivables as the back office shows them (sales list, client profile, titles, one received).
 using System;
 using System.Linq;
 using System.Windows.Forms;
