@@ -11,6 +11,7 @@ using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.CadProduto;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Telas.Cadastros.CadTipoGrade;
+using OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto;
 using OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa;
 using Xunit;
 
@@ -64,6 +65,39 @@ namespace Registros.Tests
             Tela.Clicar(tipo, "BtnSalvar");
             Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
             Tela.Fechar(tipo);
+        }
+
+        /// <summary>Opens the product screen (with the grid type registered first, when asked) and fills a new product up to its taxes.</summary>
+        private static Form Produto(string descricao, bool grade = false, string grupo = "VESTUARIO", string subgrupo = "CAMISETAS", string fabricante = "MALHARIA SUL", string ncm = "34011190")
+        {
+            foreach (var (g, sg, f) in new[] { ("VESTUARIO", "CAMISETAS", "MALHARIA SUL"), ("AGUAS", "MINERAIS", "FONTE CLARA") })
+                if (Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoGrupo WHERE Descricao = @g", new { g }).Single() == 0)
+                {
+                    new ProdutoGrupo { Descricao = g, AlterarDescontoNaVenda = true }.Post();
+                    new ProdutoSubGrupo { Descricao = sg }.Post();
+                    new ProdutoFabricante { Descricao = f, Telefone = "(21) 2222-1111", DataCadastro = DateTime.Now, Email = "", Contato = "", CNPJ = "" }.Post(true);
+                }
+            var produto = Tela.Abrir(() => new CadastroDeProduto(false, null));
+            if (grade) TipoDeGrade(produto);
+            Tela.Texto(produto, "textBoxDescricao", descricao);
+            Escolher(produto, "buttonPesquisarGrupo", grupo, "textBoxGrupo");
+            Escolher(produto, "buttonPesquisarSubGrupo", subgrupo, "textBoxSubGrupo");
+            Escolher(produto, "ButtonPesquisarFabricante", fabricante, "textBoxFabricante");
+            if (grade) PerfilDeImposto(produto, "ISENTO");
+            Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
+            Escolher(produto, "ButtonPesquisarNcm", ncm, "textBoxNcm");
+            return produto;
+        }
+
+        /// <summary>Picks the tax profile in its search (FormPesquisarImposto), from the button that opens it.</summary>
+        private static void PerfilDeImposto(Form produto, string busca, string handler = "BtnBuscarImposto_Click")
+        {
+            Aba(produto, "xtraTabControlImposto", "xtraTabPagePerfilImposto");
+            Tela.Chamar(produto, handler, EventArgs.Empty);
+            var imposto = Tela.Janela<FormPesquisarImposto>();
+            Tela.Texto(imposto, "TxtBoxDescricao", busca);
+            Tela.Clicar(imposto, "ButtonSelecionarImposto");
+            Tela.Fechou(imposto);
         }
 
         private static void Escolher(Form produto, string botao, string busca, string campo)
@@ -121,29 +155,7 @@ namespace Registros.Tests
         [Fact]
         public void GradeDoProdutoCadastradaPesquisadaAlteradaERemovida()
         {
-            Dados.Pessoas();
-            foreach (var (grupo, subgrupo, fabricante) in new[] { ("VESTUARIO", "CAMISETAS", "MALHARIA SUL"), ("CALCADOS", "TENIS", "PASSO FIRME") })
-                if (Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoGrupo WHERE Descricao = @grupo", new { grupo }).Single() == 0)
-                {
-                    new ProdutoGrupo { Descricao = grupo, AlterarDescontoNaVenda = true }.Post();
-                    new ProdutoSubGrupo { Descricao = subgrupo }.Post();
-                    new ProdutoFabricante { Descricao = fabricante, Telefone = "(21) 2222-1111", DataCadastro = DateTime.Now, Email = "", Contato = "", CNPJ = "" }.Post(true);
-                }
-            var produto = Tela.Abrir(() => new CadastroDeProduto(false, null));
-            TipoDeGrade(produto);
-
-            Tela.Texto(produto, "textBoxDescricao", "camiseta basica");
-            Escolher(produto, "buttonPesquisarGrupo", "VESTUARIO", "textBoxGrupo");
-            Escolher(produto, "buttonPesquisarSubGrupo", "CAMISETAS", "textBoxSubGrupo");
-            Escolher(produto, "ButtonPesquisarFabricante", "MALHARIA SUL", "textBoxFabricante");
-            Aba(produto, "xtraTabControlImposto", "xtraTabPagePerfilImposto");
-            Tela.Clicar(produto, "buttonBuscarImposto");
-            var imposto = Tela.Janela<FormPesquisarImposto>();
-            Tela.Texto(imposto, "TxtBoxDescricao", "ISENTO");
-            Tela.Clicar(imposto, "ButtonSelecionarImposto");
-            Tela.Fechou(imposto);
-            Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
-            Escolher(produto, "ButtonPesquisarNcm", "34011190", "textBoxNcm");
+            var produto = Produto("camiseta basica", grade: true);
 
             // The grid: its type picked in the search, two cells marked in the generator.
             Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageGrade");
@@ -222,6 +234,116 @@ namespace Registros.Tests
             variantes = Conexao.Query<dynamic>(sql, new { id }).ToList();
             Assert.Equal(new[] { true, false }, variantes.Select(v => (bool)v.Inativo));
             Assert.Equal(44.90m, (decimal)variantes[1].PrecoVenda);
+        }
+    
+
+        private static void Preco(Form produto, decimal compra, decimal custo, decimal venda)
+        {
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageEstoquePreco");
+            Tela.Clicar(produto, "buttonEditarPreco");
+            var preco = Tela.Janela<FormAlterarPreco>();
+            Tela.Ui(() =>
+            {
+                Tela.Controle<NumericUpDown>(preco, "numericUpDownPrecoCompra").Value = compra;
+                Tela.Controle<NumericUpDown>(preco, "numericUpDownPrecoCusto").Value = custo;
+                Tela.Controle<NumericUpDown>(preco, "numericPrecoVenda").Value = venda;
+            });
+            Tela.Clicar(preco, "BtnSalvarProduto");
+            // The question whether to pass the price on, if asked.
+            var fim = DateTime.Now.AddSeconds(2);
+            while (DateTime.Now < fim && !Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "MensagemPDV"))) System.Threading.Thread.Sleep(50);
+            if (DateTime.Now < fim) Tela.Responder("Não");
+            Tela.Fechou(preco);
+        }
+
+        /// <summary>Picks the CFOP in the search that the tax profile's button opens (FormPesquisarCFOP).</summary>
+        private static void Cfop(Form perfil, string handler, string cfop, string caixa)
+        {
+            Tela.Chamar(perfil, handler, EventArgs.Empty);
+            Tela.Pesquisar(cfop);
+            Tela.Esperar(() => Tela.Controle<Control>(perfil, caixa).Text == cfop, caixa);
+        }
+
+        private static void Combo(Form perfil, string nome, string valor) => Tela.Ui(() =>
+        {
+            var combo = Tela.Controle<ComboBox>(perfil, nome);
+            if (combo.ValueMember == "Key") combo.SelectedValue = valor; else combo.SelectedItem = valor;
+        });
+
+        [Fact]
+        public void PerfilDeImpostoComCfopsCadastradoNoProdutoETrocadoNaEmpresa()
+        {
+            var produto = Produto("agua mineral 5l", grupo: "AGUAS", subgrupo: "MINERAIS", fabricante: "FONTE CLARA", ncm: "22011000");
+            Preco(produto, 4m, 4.20m, 8.99m);
+            // A new tax profile, registered from the product screen.
+            Aba(produto, "xtraTabControlImposto", "xtraTabPagePerfilImposto");
+            Tela.Chamar(produto, "ButtonCadastrarImposto_Click", EventArgs.Empty);
+            var perfil = Tela.Janela<CadastroProdutoImposto>();
+            Tela.Chamar(perfil, "BtnSalvar_Click", EventArgs.Empty);
+            Tela.Esperar(() => Tela.Erro(perfil, "labelDescricao") == "Preencha este campo", "vazio");
+            Assert.Equal("Preencha este campo", Tela.Erro(perfil, "LabelCFOPVenda"));
+            Tela.Texto(perfil, "textBoxDescricao", "SUBSTITUICAO TRIBUTARIA");
+            Combo(perfil, "comboBoxOrigemMercadoria", "OmNacional");
+            Combo(perfil, "ComboBoxCSOSN", "Csosn500");
+            Combo(perfil, "comboBoxCSTICMS", "Cst60");
+            Combo(perfil, "ComboBoxCstPis", "pis04");
+            Combo(perfil, "ComboBoxCstCofins", "cofins04");
+            Combo(perfil, "ComboBoxCstIpi", "ipi53");
+            Cfop(perfil, "ButtonPesquisarCFOP_Click", "5405", "TextBoxCFOPVenda");
+            Cfop(perfil, "buttonCfopInterestadual_Click", "6102", "textBoxCfopInterestadual");
+            Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeEntrada_Click", "5202", "TextBoxCFOPDevolucaoEntrada");
+            Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeVenda_Click", "1202", "textBoxCFOPDevolucaoSaida");
+            Cfop(perfil, "buttonPesquisaCFOPDevolucaoDeVendaInterestadual_Click", "2202", "textBoxCFOPDevolucaoDeVendaInterestadual");
+            // A purchase CFOP that the CSOSN of substitution doesn't go with is refused.
+            Cfop(perfil, "ButtonPesquisarCfopEntrada_Click", "1102", "TextBoxCFOPEntrada");
+            Tela.Chamar(perfil, "BtnSalvar_Click", EventArgs.Empty);
+            Tela.Esperar(() => Tela.Erro(perfil, "LabelCFOPEntrada") == "CFOP incompatível com CSOSN", "CFOP incompatível");
+            Cfop(perfil, "ButtonPesquisarCfopEntrada_Click", "1403", "TextBoxCFOPEntrada");
+            Tela.Chamar(perfil, "BtnSalvar_Click", EventArgs.Empty);
+            Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+            Tela.Fechou(perfil);
+
+            // The product takes it for its company, shown with its sale CFOP.
+            var impostos = Tela.Campo<GridView>(produto, "gridViewImposto");
+            Tela.Esperar(() => Tela.Ui(() => impostos.RowCount == 1 && $"{impostos.GetRowCellValue(0, "CFOP")}" == "5405"), "perfil no produto");
+            // Substitution asks for the product's CEST.
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Tela.Esperar(() => Tela.Erro(produto, "LabelCest") == "Preencha este campo", "sem CEST");
+            Aba(produto, "xtraTabControlImposto", "xtraTabPageImpostos");
+            Escolher(produto, "ButtonPesquisarCest", "0300100", "textBoxCEST");
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
+            Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+            const string sql = @"SELECT i.Descricao, i.ICMS_Csosnicms, v.CFOP Venda, e.CFOP Entrada, d.CFOP DevolucaoSaida
+                FROM Produto p JOIN ProdutoImpostoEmpresa pe ON pe.idProduto = p.IdProduto JOIN ProdutoImposto i ON i.idImposto = pe.idImposto
+                JOIN ProdutoCFOP v ON v.idProdutoCFOP = i.idProdutoCFOPVenda JOIN ProdutoCFOP e ON e.idProdutoCFOP = i.idProdutoCFOPEntrada
+                JOIN ProdutoCFOP d ON d.idProdutoCFOP = i.idProdutoCFOPDevolucaoSaida
+                WHERE p.Descricao = 'AGUA MINERAL 5L' AND pe.idEmpresa = @empresa";
+            var salvo = Conexao.Query<dynamic>(sql, new { empresa }).Single();
+            Assert.Equal("SUBSTITUICAO TRIBUTARIA", (string)salvo.Descricao);
+            Assert.Equal("Csosn500", (string)salvo.ICMS_Csosnicms);
+            Assert.Equal(new[] { 5405, 1403, 1202 }, new[] { (int)salvo.Venda, (int)salvo.Entrada, (int)salvo.DevolucaoSaida });
+
+            // Found again through the product search; the company's row given the exempt profile instead.
+            Tela.Clicar(produto, "BtnPesquisarProduto");
+            var pesquisa = Tela.Janela<FormPesquisarProduto>();
+            Tela.Texto(pesquisa, "textBoxPesquisa", "AGUA MINERAL 5L");
+            var achados = Tela.Campo<GridView>(pesquisa, "gridViewProdutos");
+            Tela.Esperar(() => Tela.Ui(() => achados.RowCount >= 1), "produto pesquisado");
+            System.Threading.Thread.Sleep(300);
+            Tela.Clicar(pesquisa, "buttonSelecionar");
+            Tela.Fechou(pesquisa);
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA MINERAL 5L", "pesquisado");
+            Tela.Esperar(() => Tela.Ui(() => impostos.RowCount == 1), "imposto carregado");
+            Tela.Ui(() => impostos.FocusedRowHandle = 0);
+            PerfilDeImposto(produto, "ISENTO", "AlterarImpostoEmpresa");
+            Tela.Esperar(() => Tela.Ui(() => $"{impostos.GetRowCellValue(0, "CFOP")}" == "5102"), "perfil trocado");
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            salvo = Conexao.Query<dynamic>(sql, new { empresa }).Single();
+            Assert.Equal("ISENTO - PADRÃO", (string)salvo.Descricao);
+            Assert.Equal(5102, (int)salvo.Venda);
         }
     }
 }
