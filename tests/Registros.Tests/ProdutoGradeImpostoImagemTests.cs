@@ -1,5 +1,6 @@
-// Issue 19 job 1, the product's grid: the grid type (032 CadastroTipoGrade, opened from the product screen) and
-// the product's variants (FormCadastroGrade, FormGerarGrade) saved as ProdutoGrade rows, on the replacement.
+// Issue 19 job 1, the product's pieces that ProdutoTests leaves: its grid (032 CadastroTipoGrade, FormCadastroGrade,
+// FormGerarGrade: ProdutoGrade rows), its taxes by CFOP per company (CadastroProdutoImposto, the company's row of the
+// product's tax grid) and its image (FormSelecionarImagem: Imagens), each run from the product screen, on the replacement.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,14 +13,15 @@ using OBTETIX.Telas.Cadastros.CadProduto;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
 using OBTETIX.Telas.Cadastros.CadTipoGrade;
 using OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto;
+using OBTETIX.Telas.Cadastros.Imagem;
 using OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa;
 using Xunit;
 
 namespace Registros.Tests
 {
-    public class ProdutoGradeTests : IDisposable
+    public class ProdutoGradeImpostoImagemTests : IDisposable
     {
-        public ProdutoGradeTests() => Tela.Iniciar();
+        public ProdutoGradeImpostoImagemTests() => Tela.Iniciar();
 
         public void Dispose() => Tela.FecharTudo();
 
@@ -98,6 +100,21 @@ namespace Registros.Tests
             Tela.Texto(imposto, "TxtBoxDescricao", busca);
             Tela.Clicar(imposto, "ButtonSelecionarImposto");
             Tela.Fechou(imposto);
+        }
+
+        /// <summary>Finds the product in its search (FormPesquisarProduto), once it shows only its rows, and takes the first.</summary>
+        private static void PesquisarProduto(Form produto, string busca)
+        {
+            Tela.Clicar(produto, "BtnPesquisarProduto");
+            var pesquisa = Tela.Janela<FormPesquisarProduto>();
+            Tela.Texto(pesquisa, "textBoxPesquisa", busca);
+            var achados = Tela.Campo<GridView>(pesquisa, "gridViewProdutos");
+            Tela.Esperar(() => Tela.Ui(() => achados.RowCount >= 1
+                && Enumerable.Range(0, achados.RowCount).All(i => $"{achados.GetRowCellValue(i, "Descricao")}".StartsWith(busca))), "produto pesquisado");
+            System.Threading.Thread.Sleep(300);
+            Tela.Ui(() => achados.FocusedRowHandle = 0);
+            Tela.Clicar(pesquisa, "buttonSelecionar");
+            Tela.Fechou(pesquisa);
         }
 
         private static void Escolher(Form produto, string botao, string busca, string campo)
@@ -204,14 +221,7 @@ namespace Registros.Tests
                 Conexao.Query<string>("SELECT Referencia FROM ProdutoReferencia WHERE IdProduto = @id AND IdProdutoGrade IS NOT NULL", new { id }).OrderBy(r => r));
 
             // Found through the product search; its grid changed (a price) and a variant removed.
-            Tela.Clicar(produto, "BtnPesquisarProduto");
-            var pesquisa = Tela.Janela<FormPesquisarProduto>();
-            Tela.Texto(pesquisa, "textBoxPesquisa", "CAMISETA BASICA");
-            var achados = Tela.Campo<GridView>(pesquisa, "gridViewProdutos");
-            Tela.Esperar(() => Tela.Ui(() => achados.RowCount >= 1), "produto pesquisado");
-            System.Threading.Thread.Sleep(300);
-            Tela.Clicar(pesquisa, "buttonSelecionar");
-            Tela.Fechou(pesquisa);
+            PesquisarProduto(produto, "CAMISETA BASICA");
             Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "CAMISETA BASICA", "pesquisado");
             Tela.Esperar(() => Tela.Ui(() => gradeNaTela.RowCount == 2), "grade carregada");
 
@@ -326,14 +336,7 @@ namespace Registros.Tests
             Assert.Equal(new[] { 5405, 1403, 1202 }, new[] { (int)salvo.Venda, (int)salvo.Entrada, (int)salvo.DevolucaoSaida });
 
             // Found again through the product search; the company's row given the exempt profile instead.
-            Tela.Clicar(produto, "BtnPesquisarProduto");
-            var pesquisa = Tela.Janela<FormPesquisarProduto>();
-            Tela.Texto(pesquisa, "textBoxPesquisa", "AGUA MINERAL 5L");
-            var achados = Tela.Campo<GridView>(pesquisa, "gridViewProdutos");
-            Tela.Esperar(() => Tela.Ui(() => achados.RowCount >= 1), "produto pesquisado");
-            System.Threading.Thread.Sleep(300);
-            Tela.Clicar(pesquisa, "buttonSelecionar");
-            Tela.Fechou(pesquisa);
+            PesquisarProduto(produto, "AGUA MINERAL 5L");
             Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA MINERAL 5L", "pesquisado");
             Tela.Esperar(() => Tela.Ui(() => impostos.RowCount == 1), "imposto carregado");
             Tela.Ui(() => impostos.FocusedRowHandle = 0);
@@ -344,6 +347,73 @@ namespace Registros.Tests
             salvo = Conexao.Query<dynamic>(sql, new { empresa }).Single();
             Assert.Equal("ISENTO - PADRÃO", (string)salvo.Descricao);
             Assert.Equal(5102, (int)salvo.Venda);
+        }
+    
+
+        /// <summary>Adds the image through the picker's URL button (InputBoxPdv); gives the picker's tiles afterwards.</summary>
+        private static DevExpress.XtraEditors.TileItem[] ImagemPorUrl(Form seletor, string url)
+        {
+            var tiles = Tela.Campo<DevExpress.XtraEditors.TileControl>(seletor, "tileControlImagens");
+            var antes = Tela.Ui(() => tiles.Groups[0].Items.Cast<DevExpress.XtraEditors.TileItem>().ToArray());
+            Tela.Chamar(seletor, "buttonNovaImagemUrl_Click", EventArgs.Empty);
+            Form entrada = null;
+            Tela.Esperar(() => (entrada = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "endereço pedido");
+            Tela.Ui(() => Tela.Campo<TextBox>(entrada, "textBoxInfo").Text = url);
+            Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
+            Tela.Fechou(entrada);
+            return Tela.Ui(() => tiles.Groups[0].Items.Cast<DevExpress.XtraEditors.TileItem>().ToArray());
+        }
+
+        [Fact]
+        public void ImagemDoProdutoSalvaPesquisadaERemovida()
+        {
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "imagens" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            System.IO.Directory.CreateDirectory(pasta);
+            var arquivo = System.IO.Path.Combine(pasta, "garrafa.png");
+            using (var bmp = new System.Drawing.Bitmap(900, 600))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bmp)) g.Clear(System.Drawing.Color.SteelBlue);
+                bmp.Save(arquivo, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            var produto = Produto("agua mineral com gas 500ml", grupo: "AGUAS", subgrupo: "MINERAIS", fabricante: "FONTE CLARA", ncm: "22011000");
+            Preco(produto, 1m, 1.10m, 2.49m);
+            PerfilDeImposto(produto, "ISENTO");
+
+            // The picker looks the description up among the saved images; with none, in the outside image catalogue,
+            // which isn't reached here and shows nothing.
+            Tela.Chamar(produto, "buttonSelecionarImagem_Click", EventArgs.Empty);
+            var catalogo = Tela.Janela<FormPesquisaImagemApi>();
+            Tela.Esperar(() => Tela.Campo<Label>(catalogo, "labelNadaEncontrado").Visible, "catálogo sem resposta");
+            Tela.Fechar(catalogo);
+            var seletor = Tela.Janela<FormSelecionarImagem>();
+            // An address with no image adds nothing; the picture's file does.
+            Assert.Empty(ImagemPorUrl(seletor, new Uri(System.IO.Path.Combine(pasta, "nada.png")).AbsoluteUri));
+            Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM Imagens").Single());
+            var tile = Assert.Single(ImagemPorUrl(seletor, new Uri(arquivo).AbsoluteUri));
+            Tela.Chamar(seletor, "tileControlImagens_ItemDoubleClick", new DevExpress.XtraEditors.TileItemEventArgs(tile));
+            Tela.Fechou(seletor);
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem no produto");
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
+            Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
+
+            const string sql = "SELECT i.Descricao, i.Imagen FROM Produto p JOIN Imagens i ON i.idImagens = p.idImagens WHERE p.Descricao = 'AGUA MINERAL COM GAS 500ML'";
+            var salva = Conexao.Query<dynamic>(sql).Single();
+            Assert.EndsWith("/garrafa.png", (string)salva.Descricao);
+            // Kept as PNG in base64, its longer side cut down to the PDV's size.
+            using (var imagem = System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String((string)salva.Imagen))))
+                Assert.Equal((800, 533), (imagem.Width, imagem.Height));
+
+            // Found through its search, the product shows it; the image is removed.
+            PesquisarProduto(produto, "AGUA MINERAL COM GAS");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA MINERAL COM GAS 500ML", "pesquisado");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem carregada");
+            Tela.Chamar(produto, "buttonRemoverFoto_Click", EventArgs.Empty);
+            Assert.Equal("Deseja realmente remover a imagem?", Tela.Responder("Sim"));
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            Assert.Empty(Conexao.Query<dynamic>(sql));
+            System.IO.Directory.Delete(pasta, true);
         }
     }
 }
