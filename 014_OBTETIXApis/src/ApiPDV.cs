@@ -7,12 +7,12 @@ namespace OBTETIX.Apis
 {
     /// <summary>
     /// Image search client. The method is truly async and returns null on failure or non-2xx
-    /// status.
+    /// status. The catalogue's address is the appSetting UrlCatalogoImagens, its own when absent.
     /// </summary>
     public class ApiPDV
     {
         HttpClient client = new HttpClient();
-        private string _URL = "https://www.catalogo.example/api/";
+        private string _URL = System.Configuration.ConfigurationManager.AppSettings["UrlCatalogoImagens"] ?? "https://www.catalogo.example/api/";
         public ApiPDV()
         {
             //Iniciando variaveis

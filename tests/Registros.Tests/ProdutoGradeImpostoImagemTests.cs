@@ -314,8 +314,11 @@ namespace Registros.Tests
             Tela.Fechou(perfil);
 
             // The product takes it for its company, shown with its sale CFOP.
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
             var impostos = Tela.Campo<GridView>(produto, "gridViewImposto");
-            Tela.Esperar(() => Tela.Ui(() => impostos.RowCount == 1 && $"{impostos.GetRowCellValue(0, "CFOP")}" == "5405"), "perfil no produto");
+            Func<int> linha = () => Tela.Ui(() => Enumerable.Range(0, impostos.RowCount).DefaultIfEmpty(-1)
+                .FirstOrDefault(i => i >= 0 && ((OBTETIX.Model.Produto.ModelNoDB.ImpostoEmpresaSelecionado)impostos.GetRow(i)).idEmpresa == empresa));
+            Tela.Esperar(() => linha() >= 0 && Tela.Ui(() => $"{impostos.GetRowCellValue(linha(), "CFOP")}") == "5405", "perfil no produto");
             // Substitution asks for the product's CEST.
             Tela.Clicar(produto, "BtnSalvarProduto");
             Tela.Esperar(() => Tela.Erro(produto, "LabelCest") == "Preencha este campo", "sem CEST");
@@ -324,7 +327,6 @@ namespace Registros.Tests
             Tela.Clicar(produto, "BtnSalvarProduto");
             Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
             Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
-            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
             const string sql = @"SELECT i.Descricao, i.ICMS_Csosnicms, v.CFOP Venda, e.CFOP Entrada, d.CFOP DevolucaoSaida
                 FROM Produto p JOIN ProdutoImpostoEmpresa pe ON pe.idProduto = p.IdProduto JOIN ProdutoImposto i ON i.idImposto = pe.idImposto
                 JOIN ProdutoCFOP v ON v.idProdutoCFOP = i.idProdutoCFOPVenda JOIN ProdutoCFOP e ON e.idProdutoCFOP = i.idProdutoCFOPEntrada
@@ -338,10 +340,10 @@ namespace Registros.Tests
             // Found again through the product search; the company's row given the exempt profile instead.
             PesquisarProduto(produto, "AGUA MINERAL 5L");
             Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA MINERAL 5L", "pesquisado");
-            Tela.Esperar(() => Tela.Ui(() => impostos.RowCount == 1), "imposto carregado");
-            Tela.Ui(() => impostos.FocusedRowHandle = 0);
+            Tela.Esperar(() => linha() >= 0, "imposto carregado");
+            Tela.Ui(() => impostos.FocusedRowHandle = linha());
             PerfilDeImposto(produto, "ISENTO", "AlterarImpostoEmpresa");
-            Tela.Esperar(() => Tela.Ui(() => $"{impostos.GetRowCellValue(0, "CFOP")}" == "5102"), "perfil trocado");
+            Tela.Esperar(() => Tela.Ui(() => $"{impostos.GetRowCellValue(linha(), "CFOP")}") == "5102", "perfil trocado");
             Tela.Clicar(produto, "BtnSalvarProduto");
             Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
             salvo = Conexao.Query<dynamic>(sql, new { empresa }).Single();
@@ -353,66 +355,89 @@ namespace Registros.Tests
         /// <summary>Adds the image through the picker's URL button (InputBoxPdv); gives the picker's tiles afterwards.</summary>
         private static DevExpress.XtraEditors.TileItem[] ImagemPorUrl(Form seletor, string url)
         {
-            var tiles = Tela.Campo<DevExpress.XtraEditors.TileControl>(seletor, "tileControlImagens");
-            var antes = Tela.Ui(() => tiles.Groups[0].Items.Cast<DevExpress.XtraEditors.TileItem>().ToArray());
             Tela.Chamar(seletor, "buttonNovaImagemUrl_Click", EventArgs.Empty);
             Form entrada = null;
             Tela.Esperar(() => (entrada = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "endereço pedido");
             Tela.Ui(() => Tela.Campo<TextBox>(entrada, "textBoxInfo").Text = url);
             Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
             Tela.Fechou(entrada);
+            return Imagens(seletor);
+        }
+
+        /// <summary>Takes the first picture that the catalogue's window (FormPesquisaImagemApi) shows, as a click on it does.</summary>
+        private static void EscolherNoCatalogo()
+        {
+            var catalogo = Tela.Janela<FormPesquisaImagemApi>();
+            var painel = Tela.Campo<FlowLayoutPanel>(catalogo, "flowLayoutPanelImagens");
+            Tela.Esperar(() => Tela.Ui(() => painel.Controls.Count) == 1, "imagem do catálogo");
+            Tela.Acao(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(painel.Controls[0], new object[] { EventArgs.Empty }));
+            Tela.Fechou(catalogo);
+        }
+
+        private static DevExpress.XtraEditors.TileItem[] Imagens(Form seletor)
+        {
+            var tiles = Tela.Campo<DevExpress.XtraEditors.TileControl>(seletor, "tileControlImagens");
             return Tela.Ui(() => tiles.Groups[0].Items.Cast<DevExpress.XtraEditors.TileItem>().ToArray());
         }
 
         [Fact]
         public void ImagemDoProdutoSalvaPesquisadaERemovida()
         {
-            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "imagens" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            // The outside image catalogue (its replacement) holds a picture of the product.
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "catalogo" + Guid.NewGuid().ToString("N").Substring(0, 8));
             System.IO.Directory.CreateDirectory(pasta);
-            var arquivo = System.IO.Path.Combine(pasta, "garrafa.png");
             using (var bmp = new System.Drawing.Bitmap(900, 600))
             {
                 using (var g = System.Drawing.Graphics.FromImage(bmp)) g.Clear(System.Drawing.Color.SteelBlue);
-                bmp.Save(arquivo, System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Save(System.IO.Path.Combine(pasta, "agua-mineral-com-gas-500ml.png"), System.Drawing.Imaging.ImageFormat.Png);
             }
-            var produto = Produto("agua mineral com gas 500ml", grupo: "AGUAS", subgrupo: "MINERAIS", fabricante: "FONTE CLARA", ncm: "22011000");
-            Preco(produto, 1m, 1.10m, 2.49m);
-            PerfilDeImposto(produto, "ISENTO");
+            using (new CatalogoImagens.ServidorCatalogoImagens(pasta, System.Configuration.ConfigurationManager.AppSettings["UrlCatalogoImagens"]))
+            {
+                var produto = Produto("agua mineral com gas 500ml", grupo: "AGUAS", subgrupo: "MINERAIS", fabricante: "FONTE CLARA", ncm: "22011000");
+                Preco(produto, 1m, 1.10m, 2.49m);
+                PerfilDeImposto(produto, "ISENTO");
 
-            // The picker looks the description up among the saved images; with none, in the outside image catalogue,
-            // which isn't reached here and shows nothing.
-            Tela.Chamar(produto, "buttonSelecionarImagem_Click", EventArgs.Empty);
-            var catalogo = Tela.Janela<FormPesquisaImagemApi>();
-            Tela.Esperar(() => Tela.Campo<Label>(catalogo, "labelNadaEncontrado").Visible, "catálogo sem resposta");
-            Tela.Fechar(catalogo);
-            var seletor = Tela.Janela<FormSelecionarImagem>();
-            // An address with no image adds nothing; the picture's file does.
-            Assert.Empty(ImagemPorUrl(seletor, new Uri(System.IO.Path.Combine(pasta, "nada.png")).AbsoluteUri));
-            Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM Imagens").Single());
-            var tile = Assert.Single(ImagemPorUrl(seletor, new Uri(arquivo).AbsoluteUri));
-            Tela.Chamar(seletor, "tileControlImagens_ItemDoubleClick", new DevExpress.XtraEditors.TileItemEventArgs(tile));
-            Tela.Fechou(seletor);
-            Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem no produto");
-            Tela.Clicar(produto, "BtnSalvarProduto");
-            Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
-            Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
+                // No saved image has the description: the picker asks the catalogue, whose answer is first left aside.
+                Tela.Chamar(produto, "buttonSelecionarImagem_Click", EventArgs.Empty);
+                Tela.Fechar(Tela.Janela<FormPesquisaImagemApi>());
+                var seletor = Tela.Janela<FormSelecionarImagem>();
+                // An address with no image adds nothing.
+                Assert.Empty(ImagemPorUrl(seletor, new Uri(System.IO.Path.Combine(pasta, "nada.png")).AbsoluteUri));
+                Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM Imagens").Single());
+                // The catalogue asked again; its picture saved and picked.
+                Tela.Chamar(seletor, "buttonImageGoogle_Click", EventArgs.Empty);
+                EscolherNoCatalogo();
+                Tela.Esperar(() => Imagens(seletor).Length == 1, "imagem salva");
+                Tela.Chamar(seletor, "tileControlImagens_ItemDoubleClick", new DevExpress.XtraEditors.TileItemEventArgs(Imagens(seletor)[0]));
+                Tela.Fechou(seletor);
+                Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem no produto");
+                Tela.Clicar(produto, "BtnSalvarProduto");
+                Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
+                Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
 
-            const string sql = "SELECT i.Descricao, i.Imagen FROM Produto p JOIN Imagens i ON i.idImagens = p.idImagens WHERE p.Descricao = 'AGUA MINERAL COM GAS 500ML'";
-            var salva = Conexao.Query<dynamic>(sql).Single();
-            Assert.EndsWith("/garrafa.png", (string)salva.Descricao);
-            // Kept as PNG in base64, its longer side cut down to the PDV's size.
-            using (var imagem = System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String((string)salva.Imagen))))
-                Assert.Equal((800, 533), (imagem.Width, imagem.Height));
+                const string sql = "SELECT i.idImagens, i.Descricao, i.Imagen FROM Produto p JOIN Imagens i ON i.idImagens = p.idImagens WHERE p.Descricao = 'AGUA MINERAL COM GAS 500ML'";
+                var salva = Conexao.Query<dynamic>(sql).Single();
+                Assert.Equal("agua mineral com gas 500ml", (string)salva.Descricao);
+                // Kept as PNG in base64, its longer side cut down to the PDV's size.
+                using (var imagem = System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String((string)salva.Imagen))))
+                    Assert.Equal((800, 533), (imagem.Width, imagem.Height));
 
-            // Found through its search, the product shows it; the image is removed.
-            PesquisarProduto(produto, "AGUA MINERAL COM GAS");
-            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA MINERAL COM GAS 500ML", "pesquisado");
-            Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem carregada");
-            Tela.Chamar(produto, "buttonRemoverFoto_Click", EventArgs.Empty);
-            Assert.Equal("Deseja realmente remover a imagem?", Tela.Responder("Sim"));
-            Tela.Clicar(produto, "BtnSalvarProduto");
-            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
-            Assert.Empty(Conexao.Query<dynamic>(sql));
+                // Found through its search, the product shows it, and the picker now finds it among the saved images;
+                // the image is removed.
+                PesquisarProduto(produto, "AGUA MINERAL COM GAS");
+                Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "AGUA MINERAL COM GAS 500ML", "pesquisado");
+                Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem carregada");
+                Tela.Chamar(produto, "buttonSelecionarImagem_Click", EventArgs.Empty);
+                seletor = Tela.Janela<FormSelecionarImagem>();
+                Assert.Equal(new[] { (string)salva.idImagens }, Imagens(seletor).Select(t => ((OBTETIX.Model.ImagensModel.Imagens)t.Tag).idImagens));
+                Tela.Fechar(seletor);
+                Tela.Chamar(produto, "buttonRemoverFoto_Click", EventArgs.Empty);
+                Assert.Equal("Deseja realmente remover a imagem?", Tela.Responder("Sim"));
+                Tela.Clicar(produto, "BtnSalvarProduto");
+                Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+                Assert.Empty(Conexao.Query<dynamic>(sql));
+            }
             System.IO.Directory.Delete(pasta, true);
         }
     }
