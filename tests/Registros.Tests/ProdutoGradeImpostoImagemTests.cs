@@ -300,7 +300,22 @@ namespace Registros.Tests
             Combo(perfil, "ComboBoxCstCofins", "cofins04");
             Combo(perfil, "ComboBoxCstIpi", "ipi53");
             Cfop(perfil, "ButtonPesquisarCFOP_Click", "5405", "TextBoxCFOPVenda");
-            Cfop(perfil, "buttonCfopInterestadual_Click", "6102", "textBoxCfopInterestadual");
+            // The interstate sale's CFOP, which the table lacks, registered from the profile (CadastroCFOP).
+            Tela.Chamar(perfil, "buttonCadCfopInternestadual_Click", EventArgs.Empty);
+            var cfop = Tela.Janela<OBTETIX.Telas.Cadastros.Impostos.CFOP.CadastroCFOP>();
+            Tela.Clicar(cfop, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cfop, "labelCFOP") == "Preencha este campo", "CFOP vazio");
+            Tela.Texto(cfop, "textBoxCFOP", "6405");
+            Tela.Texto(cfop, "textBoxDescricao", "Venda de mercadoria sujeita a ST, contribuinte substituido");
+            Tela.Ui(() =>
+            {
+                Tela.Controle<DevExpress.XtraEditors.DateEdit>(cfop, "dateEditDataInicio").EditValue = new DateTime(2020, 1, 1);
+                Tela.Controle<DevExpress.XtraEditors.DateEdit>(cfop, "dateEditDataFim").EditValue = new DateTime(2099, 12, 31);
+            });
+            Tela.Clicar(cfop, "BtnSalvar");
+            Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+            Tela.Fechou(cfop);
+            Tela.Esperar(() => Tela.Controle<Control>(perfil, "textBoxCfopInterestadual").Text == "6405", "CFOP cadastrado");
             Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeEntrada_Click", "5202", "TextBoxCFOPDevolucaoEntrada");
             Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeVenda_Click", "1202", "textBoxCFOPDevolucaoSaida");
             Cfop(perfil, "buttonPesquisaCFOPDevolucaoDeVendaInterestadual_Click", "2202", "textBoxCFOPDevolucaoDeVendaInterestadual");
@@ -327,15 +342,16 @@ namespace Registros.Tests
             Tela.Clicar(produto, "BtnSalvarProduto");
             Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
             Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
-            const string sql = @"SELECT i.Descricao, i.ICMS_Csosnicms, v.CFOP Venda, e.CFOP Entrada, d.CFOP DevolucaoSaida
+            const string sql = @"SELECT i.Descricao, i.ICMS_Csosnicms, v.CFOP Venda, e.CFOP Entrada, d.CFOP DevolucaoSaida, vi.CFOP VendaInterestadual, vi.Descricao DescricaoInterestadual
                 FROM Produto p JOIN ProdutoImpostoEmpresa pe ON pe.idProduto = p.IdProduto JOIN ProdutoImposto i ON i.idImposto = pe.idImposto
                 JOIN ProdutoCFOP v ON v.idProdutoCFOP = i.idProdutoCFOPVenda JOIN ProdutoCFOP e ON e.idProdutoCFOP = i.idProdutoCFOPEntrada
-                JOIN ProdutoCFOP d ON d.idProdutoCFOP = i.idProdutoCFOPDevolucaoSaida
+                JOIN ProdutoCFOP d ON d.idProdutoCFOP = i.idProdutoCFOPDevolucaoSaida JOIN ProdutoCFOP vi ON vi.idProdutoCFOP = i.idProdutoCFOPVendaInterestadual
                 WHERE p.Descricao = 'AGUA MINERAL 5L' AND pe.idEmpresa = @empresa";
             var salvo = Conexao.Query<dynamic>(sql, new { empresa }).Single();
             Assert.Equal("SUBSTITUICAO TRIBUTARIA", (string)salvo.Descricao);
             Assert.Equal("Csosn500", (string)salvo.ICMS_Csosnicms);
-            Assert.Equal(new[] { 5405, 1403, 1202 }, new[] { (int)salvo.Venda, (int)salvo.Entrada, (int)salvo.DevolucaoSaida });
+            Assert.Equal(new[] { 5405, 1403, 1202, 6405 }, new[] { (int)salvo.Venda, (int)salvo.Entrada, (int)salvo.DevolucaoSaida, (int)salvo.VendaInterestadual });
+            Assert.Equal("VENDA DE MERCADORIA SUJEITA A ST, CONTRIBUINTE SUBSTITUIDO", (string)salvo.DescricaoInterestadual);
 
             // Found again through the product search; the company's row given the exempt profile instead.
             PesquisarProduto(produto, "AGUA MINERAL 5L");
