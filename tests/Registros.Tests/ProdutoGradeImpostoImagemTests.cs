@@ -428,6 +428,16 @@ namespace Registros.Tests
                 Tela.Chamar(seletor, "tileControlImagens_ItemDoubleClick", new DevExpress.XtraEditors.TileItemEventArgs(Imagens(seletor)[0]));
                 Tela.Fechou(seletor);
                 Tela.Esperar(() => Tela.Controle<Control>(produto, "buttonRemoverImagem").Visible, "imagem no produto");
+                // The same picture in the product's gallery (FormGaleria), taken among the saved images.
+                Tela.Chamar(produto, "buttonGaleria_Click", EventArgs.Empty);
+                var galeria = Tela.Janela<FormGaleria>();
+                Tela.Chamar(galeria, "buttonAddImagem_Click", EventArgs.Empty);
+                seletor = Tela.Janela<FormSelecionarImagem>();
+                Tela.Esperar(() => Imagens(seletor).Length == 1, "imagens salvas");
+                Tela.Chamar(seletor, "tileControlImagens_ItemDoubleClick", new DevExpress.XtraEditors.TileItemEventArgs(Imagens(seletor)[0]));
+                Tela.Fechou(seletor);
+                Tela.Chamar(galeria, "buttonConfirmar_Click", EventArgs.Empty);
+                Tela.Fechou(galeria);
                 Tela.Clicar(produto, "BtnSalvarProduto");
                 Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
                 Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
@@ -435,6 +445,8 @@ namespace Registros.Tests
                 const string sql = "SELECT i.idImagens, i.Descricao, i.Imagen FROM Produto p JOIN Imagens i ON i.idImagens = p.idImagens WHERE p.Descricao = 'AGUA MINERAL COM GAS 500ML'";
                 var salva = Conexao.Query<dynamic>(sql).Single();
                 Assert.Equal("agua mineral com gas 500ml", (string)salva.Descricao);
+                Assert.Equal(new[] { (string)salva.idImagens }, Conexao.Query<string>(
+                    "SELECT g.idImagens FROM ProdutoGaleriaFoto g JOIN Produto p ON p.IdProduto = g.idProduto WHERE p.Descricao = 'AGUA MINERAL COM GAS 500ML' AND g.Inativo = 0"));
                 // Kept as PNG in base64, its longer side cut down to the PDV's size.
                 using (var imagem = System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String((string)salva.Imagen))))
                     Assert.Equal((800, 533), (imagem.Width, imagem.Height));
