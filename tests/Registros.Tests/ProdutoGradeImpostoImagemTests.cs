@@ -124,17 +124,35 @@ namespace Registros.Tests
             Tela.Esperar(() => Tela.Controle<Control>(produto, campo).Text.StartsWith(busca), campo);
         }
 
+        /// <summary>Answers the text prompt (029 InputBoxPdv) that the screen opened.</summary>
+        private static void Digitar(string texto)
+        {
+            Form entrada = null;
+            Tela.Esperar(() => (entrada = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "texto pedido");
+            Tela.Ui(() => Tela.Campo<TextBox>(entrada, "textBoxInfo").Text = texto);
+            Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
+            Tela.Fechou(entrada);
+        }
+
         /// <summary>Marks in the generator (FormGerarGrade) the cells of the colour and the sizes, as a click on each does.</summary>
         private static void Gerar(string cor, params string[] tamanhos)
         {
             var gerar = Tela.Janela<FormGerarGrade>();
             var view = Tela.Campo<GridView>(gerar, "gridViewGrade");
+            // A colour added from the generator; one it already has is refused.
+            Tela.Chamar(gerar, "buttonAddLinha_Click", EventArgs.Empty);
+            Digitar("verde");
+            Tela.Esperar(() => Tela.Ui(() => Enumerable.Range(0, view.RowCount).Any(i => ((ProdutoGradeLinha)view.GetRow(i)).Nome == "VERDE")), "cor adicionada");
+            Tela.Chamar(gerar, "buttonAddLinha_Click", EventArgs.Empty);
+            Digitar(cor);
+            Assert.Equal($"COR {cor} já existente.", Tela.Responder());
+            Assert.Equal(3, Tela.Ui(() => view.RowCount));
             foreach (var tamanho in tamanhos)
             {
                 Tela.Ui(() =>
                 {
                     view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((ProdutoGradeLinha)view.GetRow(i)).Nome == cor);
-                    view.FocusedColumn = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == tamanho);
+                    view.FocusedColumn = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == tamanho && c.Visible);
                 });
                 Tela.Chamar(gerar, "gridViewGrade_RowClick");
                 Tela.Ui(() => 0);
@@ -213,6 +231,8 @@ namespace Registros.Tests
                 JOIN ProdutoGradeColuna c ON c.idProdutoGradeColuna = g.idProdutoGradeColuna WHERE g.IdProduto = @id ORDER BY c.Nome DESC";
             var variantes = Conexao.Query<dynamic>(sql, new { id }).ToList();
             Assert.Equal(new[] { "AZUL/P", "AZUL/M" }, variantes.Select(v => (string)v.Variante));
+            Assert.Equal(new[] { "AZUL", "PRETO", "VERDE" }, Conexao.Query<string>(
+                "SELECT l.Nome FROM ProdutoGradeLinha l JOIN ProdutoGradeTipo t ON t.idProdutoGradeTipo = l.idProdutoGradeTipo WHERE t.Descricao = 'CAMISETAS' ORDER BY l.Nome"));
             Assert.Equal(new[] { 39.90m, 42.90m }, variantes.Select(v => (decimal)v.PrecoVenda));
             Assert.Equal(22m, (decimal)variantes[0].PrecoCusto);
             Assert.Equal("7891234561008", (string)variantes[0].EAN);
@@ -372,11 +392,7 @@ namespace Registros.Tests
         private static DevExpress.XtraEditors.TileItem[] ImagemPorUrl(Form seletor, string url)
         {
             Tela.Chamar(seletor, "buttonNovaImagemUrl_Click", EventArgs.Empty);
-            Form entrada = null;
-            Tela.Esperar(() => (entrada = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "endereço pedido");
-            Tela.Ui(() => Tela.Campo<TextBox>(entrada, "textBoxInfo").Text = url);
-            Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
-            Tela.Fechou(entrada);
+            Digitar(url);
             return Imagens(seletor);
         }
 
