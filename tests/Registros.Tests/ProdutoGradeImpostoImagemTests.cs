@@ -452,8 +452,10 @@ namespace Registros.Tests
                 Tela.Esperar(() => Imagens(seletor).Length == 1, "imagens salvas");
                 Tela.Chamar(seletor, "tileControlImagens_ItemDoubleClick", new DevExpress.XtraEditors.TileItemEventArgs(Imagens(seletor)[0]));
                 Tela.Fechou(seletor);
+                Tela.Esperar(() => Imagens(galeria).Length == 1, "imagem na galeria");
                 Tela.Chamar(galeria, "buttonConfirmar_Click", EventArgs.Empty);
                 Tela.Fechou(galeria);
+                Tela.Esperar(() => Tela.Ui(() => produto.GetType().GetProperty("galeriaDoProduto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(produto)) != null, "galeria no produto");
                 Tela.Clicar(produto, "BtnSalvarProduto");
                 Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
                 Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
