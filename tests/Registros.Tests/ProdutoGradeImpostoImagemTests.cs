@@ -336,11 +336,15 @@ namespace Registros.Tests
             Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
             Tela.Fechou(cfop);
             Tela.Esperar(() => Tela.Controle<Control>(perfil, "textBoxCfopInterestadual").Text == "6405", "CFOP cadastrado");
-            Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeEntrada_Click", "5202", "TextBoxCFOPDevolucaoEntrada");
             Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeVenda_Click", "1202", "textBoxCFOPDevolucaoSaida");
             Cfop(perfil, "buttonPesquisaCFOPDevolucaoDeVendaInterestadual_Click", "2202", "textBoxCFOPDevolucaoDeVendaInterestadual");
-            // A purchase CFOP that the CSOSN of substitution doesn't go with is refused.
             Cfop(perfil, "ButtonPesquisarCfopEntrada_Click", "1102", "TextBoxCFOPEntrada");
+            // The purchase return's CFOP still missing: marked beside its own field.
+            Tela.Chamar(perfil, "BtnSalvar_Click", EventArgs.Empty);
+            Tela.Esperar(() => Tela.Erro(perfil, "LabelCFOPDevolucaoDeEntrada") == "Preencha este campo", "devolução de entrada vazia");
+            Assert.Equal("", Tela.Erro(perfil, "LabelCFOPDevolucaoDeVenda"));
+            Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeEntrada_Click", "5202", "TextBoxCFOPDevolucaoEntrada");
+            // A purchase CFOP that the CSOSN of substitution doesn't go with is refused.
             Tela.Chamar(perfil, "BtnSalvar_Click", EventArgs.Empty);
             Tela.Esperar(() => Tela.Erro(perfil, "LabelCFOPEntrada") == "CFOP incompatível com CSOSN", "CFOP incompatível");
             Cfop(perfil, "ButtonPesquisarCfopEntrada_Click", "1403", "TextBoxCFOPEntrada");

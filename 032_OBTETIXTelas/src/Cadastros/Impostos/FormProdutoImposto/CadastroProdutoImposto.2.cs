@@ -465,7 +465,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
                 dadosValidados = false;
             }
 
-            if (ErroProvider.ErroProvider.ValidarVazio(TextBoxCFOPDevolucaoEntrada, LabelCFOPDevolucaoDeVenda,
+            if (ErroProvider.ErroProvider.ValidarVazio(TextBoxCFOPDevolucaoEntrada, LabelCFOPDevolucaoDeEntrada,
                 "Preencha este campo", true))
             {
                 if (aux == null)
@@ -476,7 +476,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
                 dadosValidados = false;
             }
 
-            if (ErroProvider.ErroProvider.ValidarVazio(textBoxCFOPDevolucaoSaida, LabelCFOPDevolucaoDeEntrada,
+            if (ErroProvider.ErroProvider.ValidarVazio(textBoxCFOPDevolucaoSaida, LabelCFOPDevolucaoDeVenda,
                 "Preencha este campo", true))
             {
                 if (aux == null)
