@@ -100,6 +100,8 @@ namespace Registros.Tests
             Tela.Texto(imposto, "TxtBoxDescricao", busca);
             Tela.Clicar(imposto, "ButtonSelecionarImposto");
             Tela.Fechou(imposto);
+            var impostos = Tela.Campo<GridView>(produto, "gridViewImposto");
+            Tela.Esperar(() => Tela.Ui(() => Enumerable.Range(0, impostos.RowCount).Any(i => $"{impostos.GetRowCellValue(i, "Descricao")}".StartsWith(busca))), "perfil de imposto");
         }
 
         /// <summary>Finds the product in its search (FormPesquisarProduto), once it shows only its rows, and takes the first.</summary>
@@ -489,6 +491,71 @@ namespace Registros.Tests
                 Assert.Empty(Conexao.Query<dynamic>(sql));
             }
             System.IO.Directory.Delete(pasta, true);
+        }
+    
+
+        [Fact]
+        public void EstoqueDoProdutoPassaParaAGradeEPrendeAVariante()
+        {
+            // A product saved on its screen, given stock, and a grid type as its register leaves it.
+            var produto = Produto("meia esportiva");
+            Preco(produto, 5m, 5.50m, 12.90m);
+            PerfilDeImposto(produto, "ISENTO");
+            Tela.Clicar(produto, "BtnSalvarProduto");
+            Assert.Equal("Deseja prosseguir sem informar um código de barras ?", Tela.Responder("Sim"));
+            Assert.Equal("Cadastro efetuado com sucesso!", Tela.Responder());
+            var id = Conexao.Query<string>("SELECT IdProduto FROM Produto WHERE Descricao = 'MEIA ESPORTIVA'").Single();
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
+            new ProdutoQtd { IdEmpresa = empresa, IdProduto = id, Qtd = 12, DataMovimentacao = DateTime.Now, Descricao = "ENTRADA", idUsuario = OBTETIX.Model.Configuracao.ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario }.Post(true);
+            var tipo = new ProdutoGradeTipo { Descricao = "MEIAS", DescricaoLinha = "COR", DescricaoColuna = "TAMANHO" }.Post();
+            foreach (var cor in new[] { "BRANCA", "PRETA" }) new ProdutoGradeLinha { idProdutoGradeTipo = tipo.idProdutoGradeTipo, Nome = cor }.Post();
+            new ProdutoGradeColuna { idProdutoGradeTipo = tipo.idProdutoGradeTipo, Nome = "UNICO" }.Post();
+
+            PesquisarProduto(produto, "MEIA ESPORTIVA");
+            Tela.Esperar(() => Tela.Controle<Control>(produto, "textBoxDescricao").Text == "MEIA ESPORTIVA", "pesquisado");
+            Aba(produto, "xtraTabControlDadosProduto", "xtraTabPageGrade");
+            Tela.Clicar(produto, "ButtonAddEditarGrade");
+            Tela.Pesquisar("MEIAS");
+            var gerar = Tela.Janela<FormGerarGrade>();
+            var celulas = Tela.Campo<GridView>(gerar, "gridViewGrade");
+            foreach (var cor in new[] { "BRANCA", "PRETA" })
+            {
+                Tela.Ui(() =>
+                {
+                    celulas.FocusedRowHandle = Enumerable.Range(0, celulas.RowCount).Single(i => ((ProdutoGradeLinha)celulas.GetRow(i)).Nome == cor);
+                    celulas.FocusedColumn = celulas.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "UNICO" && c.Visible);
+                });
+                Tela.Chamar(gerar, "gridViewGrade_RowClick");
+                Tela.Ui(() => 0);
+            }
+            Tela.Clicar(gerar, "buttonProcessar");
+            Tela.Fechou(gerar);
+            // The variants take the product's price and are saved at once, the product being saved already.
+            var grade = Tela.Janela<FormCadastroGrade>();
+            Tela.Clicar(grade, "buttonSalvar");
+            Tela.Fechou(grade);
+            var gradeNaTela = Tela.Campo<GridView>(produto, "gridViewGrade");
+            Tela.Esperar(() => Tela.Ui(() => gradeNaTela.RowCount == 2), "grade na tela do produto");
+
+            // The stock without grid moved onto the first variant.
+            var variantes = Conexao.Query<ProdutoGrade>("SELECT * FROM ProdutoGrade WHERE IdProduto = @id", new { id }).ToList();
+            Assert.Equal(new[] { 12.90m, 12.90m }, variantes.Select(v => v.PrecoVenda));
+            var estoque = Conexao.Query<dynamic>("SELECT IdProdutoGrade, SUM(Qtd) Qtd FROM ProdutoQtd WHERE IdProduto = @id GROUP BY IdProdutoGrade", new { id })
+                .ToDictionary(r => (string)r.IdProdutoGrade ?? "", r => (decimal)r.Qtd);
+            Assert.Equal(0m, estoque[""]);
+            var comEstoque = Assert.Single(estoque.Where(e => e.Key != "" && e.Value == 12m)).Key;
+            Assert.Contains(variantes, v => v.idProdutoGrade == comEstoque);
+
+            // The variant holding stock can't be removed.
+            Tela.Clicar(produto, "ButtonAddEditarGrade");
+            grade = Tela.Janela<FormCadastroGrade>();
+            var view = Tela.Campo<GridView>(grade, "gridViewGrade");
+            Tela.Ui(() => view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((ProdutoGrade)view.GetRow(i)).idProdutoGrade == comEstoque));
+            Tela.Chamar(grade, "removerGrade", EventArgs.Empty);
+            Assert.Equal("Deseja realmente remover esta linha da grade?", Tela.Responder("Sim"));
+            Tela.Autorizar(1);
+            Assert.Equal("Não é possível remover uma grade que contenha estoque!", Tela.Responder());
+            Assert.Equal(2, Tela.Ui(() => view.RowCount));
         }
     }
 }
