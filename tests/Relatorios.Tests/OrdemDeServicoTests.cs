@@ -61,12 +61,13 @@ namespace Relatorios.Tests
             Assert.StartsWith("Ordem de Serviço salva com sucesso!", Tela.Responder("Não"));
             Tela.Fechou(os);
 
-            var salva = Assert.Single(new ConsultaOrdemDeServico().Get(new Dapper.DynamicParameters()));
+            var salva = Assert.Single(new ConsultaOrdemDeServico().Get(new Dapper.DynamicParameters()).Where(o => o.IdPessoaCaracteristica == null));
             Assert.Equal(120m, new ServicoCompleto().Get(salva.IdOrdemDeServico).Servicos.Single().Valor);
             var grade = Tela.Campo<GridControl>(lista, "gridControlOS");
-            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Count) == 1, "a ordem não foi listada");
+            Tela.Esperar(() => Tela.Ui(() => (grade.DataSource as IList)?.Cast<ConsultaOrdemDeServico>()
+                .Any(o => o.IdOrdemDeServico == salva.IdOrdemDeServico)) == true, "a ordem não foi listada");
 
-            // A deposit on it, as the list opens the order: in cash, on the till that the user opens for it.
+            // A deposit on it, as the list opens the order: in cash, on the user's till.
             os = Tela.Abrir(() => new FormOrdemDeServico(salva.IdOrdemDeServico));
             Tela.Clicar(os, "buttonLancarSinal");
             var sinal = Tela.Janela<FormLancarSinal>();
@@ -84,17 +85,37 @@ namespace Relatorios.Tests
             Tela.Esperar(() => Tela.Erro(sinal, "labelDescricao") == "Preencha este campo", "a descrição não foi pedida");
             Tela.Texto(sinal, "textBoxDescricao", "SINAL DA TROCA DE TELA");
             Tela.Clicar(sinal, "ButtonConfirmar");
-            var caixa = Tela.Janela<OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa>();
-            Tela.Texto(caixa, "TxtBoxNumeroCaixa", "9");
-            Tela.Ui(() => Tela.Controle<NumericUpDown>(caixa, "textBoxValorAbertura").Value = 100m);
-            Tela.Clicar(caixa, "BtnConfirmar");
-            Assert.StartsWith("Caixa aberto com sucesso!", Tela.Responder());
+            OrdemDeServicoProdutosTests.CaixaAberto();
             // No printer here: the receipt's printer is refused, its setup declined, and the deposit confirmed.
             Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
             Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
             Assert.Equal("Lançamento efetuado com sucesso!", Tela.Responder());
+            Tela.Fechou(sinal);
             Tela.Esperar(() => new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Count == 1, "o sinal não foi salvo");
             Assert.Equal(50m, new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Single().Valor);
+
+            // The deposit seen (a double click on its row) and reversed: a reason too short is refused.
+            var sinais = (DevExpress.XtraGrid.Views.Grid.GridView)Tela.Controle<GridControl>(os, "gridControlSinal").MainView;
+            Tela.Esperar(() => Tela.Ui(() => sinais.RowCount) == 1, "o sinal não foi listado");
+            Tela.Chamar(os, "gridViewSinais_RowClick", new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0));
+            var visto = Tela.Janela<FormVisualizarSinal>();
+            Assert.Equal("SINAL DA TROCA DE TELA", Tela.Ui(() => Tela.Controle<Label>(visto, "labelDescricao").Text));
+            Tela.Clicar(visto, "buttonEstornar");
+            Assert.Equal("Deseja realmente estornar este sinal?", Tela.Responder("Sim"));
+            var motivo = Tela.Janela<OBTETIX.Telas.NFe_NFCe.FormMotivoCancelamento>();
+            Tela.Texto(motivo, "textEditMotivoCancelamento", "DESISTIU");
+            Tela.Clicar(motivo, "buttonConfirmar");
+            Tela.Esperar(() => Tela.Erro(motivo, "labelInsiraOMotivo").StartsWith("O motivo do cancelamento deve conter"), "o motivo curto foi aceito");
+            Tela.Texto(motivo, "textEditMotivoCancelamento", "CLIENTE DESISTIU DO REPARO");
+            Tela.Clicar(motivo, "buttonConfirmar");
+            Assert.EndsWith("está indisponível ou é inválida, verifique!", Tela.Responder());
+            Assert.StartsWith("Impressora configurada é inválida", Tela.Responder("Não"));
+            Assert.Equal("Estorno efetuado com sucesso!", Tela.Responder());
+            Tela.Fechou(visto);
+            var estornado = new OrdemDeServicoSinal().GetIdServico(salva.IdOrdemDeServico).Single();
+            Assert.Equal("CLIENTE DESISTIU DO REPARO", estornado.Estornado ? estornado.MotivoEstorno : null);
+            Assert.Equal(50m, OBTETIX.Conexao.Conexao.Query<decimal>("SELECT m.TotalLiquido FROM FinanceiroMovimento m JOIN FinanceiroMovimentoTipo t " +
+                "ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo WHERE t.Descricao = 'ESTORNO DE SINAL O.S.'").Single());
         }
     }
 }
