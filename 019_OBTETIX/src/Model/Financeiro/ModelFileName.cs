@@ -274,7 +274,7 @@ namespace OBTETIX.Model.Financeiro
             set => _contasMovimentacao = value;
         }
         private IList<MovimentacaoBancaria.ContaMovimentacao> _contasMovimentacao;
-        private static readonly string[] NaoColunas = { nameof(idFormaPagamento), nameof(ContasMovimentacao) };
+        internal static readonly string[] NaoColunas = { nameof(idFormaPagamento), nameof(ContasMovimentacao) };
 
         /// <summary>
         /// Payments of this movement.

@@ -65,7 +65,7 @@ namespace OBTETIX.Model.Repasse.Vendas_Trade
                     Conexao.Conexao.BulkInsert(vendasNumero, "idVendasNumero", "Comercio", null);
                     Conexao.Conexao.BulkInsert(vendasNFe, "idVendasNFeProc", "Comercio", new string[] { "XMLNFeProc" });
                     Conexao.Conexao.BulkInsert(crediario, "IdVendasCrediario", "Comercio", null);
-                    Conexao.Conexao.BulkInsert(financeiro, "", "Comercio", null);
+                    Conexao.Conexao.BulkInsert(financeiro, "", "Comercio", FinanceiroMovimento.NaoColunas);
                     Conexao.Conexao.BulkInsert(pagamentos, "idFinanceiroPagamento", "Comercio", null);
                     Conexao.Conexao.BulkInsert(itens, "idVendasItens", "Comercio", null);
                 }
