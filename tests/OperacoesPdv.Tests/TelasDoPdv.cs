@@ -93,7 +93,7 @@ namespace OperacoesPdv.Tests
         }
 
         // As 032 CadastroDeCliente saves a client: person, address (Rio de Janeiro) and client.
-        private static void Cliente(string nome, string cpf, decimal limite)
+        internal static void Cliente(string nome, string cpf, decimal limite)
         {
             var municipio = new Municipios().GetIdMunicipio(3304557);
             var pessoa = new Pessoa { CNPJ_CPF = cpf, DataCadastro = DateTime.Now, Email = "", InscricaoEstadual = "", NomeFantasia = nome, RazaoSocial = nome, Telefone = "(21) 98888-7777" };

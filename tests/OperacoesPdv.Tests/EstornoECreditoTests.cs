@@ -1,0 +1,269 @@
+// The rest of the crediário at the PDV (FormRecebimentoCrediario, opened from the PDV's crediário key): a receipt of
+// two titles reversed (FormEstornoRecebimento) and the title's history (FormHistoricoTitulo, "Detalhar"); a client
+// credit (FormAdicionarCreditoCliente); titles passed on from another system's files (FormRepasseTitulos, Ctrl+Shift+R).
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Telas.TelasPDV.TelaCrediario;
+using OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos;
+using Xunit;
+using static OperacoesPdv.Tests.TelasDoPdv;
+
+namespace OperacoesPdv.Tests
+{
+    public class EstornoECreditoTests
+    {
+        private static readonly object _trava = new object();
+
+        /// <summary>A client of these tests' own (JOSE DOS SANTOS, crediário, limit 1000), so that MARIA's titles stay as the other tests leave them.</summary>
+        private static ClienteSelecionado Jose
+        {
+            get
+            {
+                lock (_trava)
+                    if (Conexao.Query<int>("SELECT COUNT(*) FROM Pessoa WHERE RazaoSocial = 'JOSE DOS SANTOS'").Single() == 0)
+                        Cliente("JOSE DOS SANTOS", "529.982.247-25", 1000m);
+                return new ClienteSelecionado().Get(Conexao.Query<string>("SELECT c.IdCliente FROM PessoaCliente c JOIN Pessoa p ON p.IdPessoa = c.IdPessoa WHERE p.RazaoSocial = 'JOSE DOS SANTOS'").Single());
+            }
+        }
+
+        // Opens the crediário screen on JOSE DOS SANTOS and runs the steps; closing it (and its confirmation) last.
+        private static void NoCrediario(params System.Func<bool>[] passos)
+        {
+            var jose = Jose;
+            Responder(() =>
+            {
+                using (var form = new FormRecebimentoCrediario(jose.PessoaCliente.IdCliente))
+                    form.ShowDialog();
+                return 0;
+            }, passos.Concat(new System.Func<bool>[]
+            {
+                () =>
+                {
+                    var form = Aberta<FormRecebimentoCrediario>();
+                    if (form == null || Application.OpenForms.Cast<Form>().Count(f => f.Visible) > 1) return false;
+                    form.BeginInvoke(new MethodInvoker(form.Close));
+                    return true;
+                },
+                () => Mensagem("Deseja realmente sair?") == null || Clicar(Mensagem("Deseja realmente sair?"), "Sim"),
+            }).ToArray());
+        }
+
+        private static string Estorno =>
+            Conexao.Query<string>("SELECT idFinanceiroMovimentoTipo FROM FinanceiroMovimentoTipo WHERE Descricao = 'ESTORNO DE RECEBIMENTO (CANCELAMENTO)'").Single();
+
+        private static GridView Grade(Form form, string nome) => (GridView)Controle<GridControl>(form, nome).MainView;
+
+        [Fact]
+        public void DoisTitulosRecebidosEEstornadosVoltamEmAbertoComHistorico()
+        {
+            Preparar();
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.ParcelasMaximasCrediario = 3;
+            var antes = Conexao.Query<string>("SELECT IdVendasCrediario FROM VendasCrediario").ToList();
+            var estornos = Conexao.Query<string>("SELECT idFinanceiroMovimento FROM FinanceiroMovimento WHERE idFinanceiroMovimentoTipo = @tipo", new { tipo = Estorno }).Concat(new[] { "" }).ToList();
+            List<string> titulos = null;
+            string recebimento = null;
+
+            NoCrediario(() =>
+            {
+                var form = Aberta<FormRecebimentoCrediario>();
+                return form != null && Clicar(Controle<Button>(form, "buttonNovoDebito"));
+            }, () =>
+            {
+                var debito = Aberta<FormAdicionarDebitoCliente>();
+                if (debito == null) return false;
+                Controle<NumericUpDown>(debito, "numericUpDownValor").Value = 120;
+                Controle<NumericUpDown>(debito, "numericUpDownParcelas").Value = 2;
+                return Clicar(Controle<Button>(debito, "buttonAdicionarDebito"));
+            },
+            () => Clicar(Mensagem("Deseja realmente lançar um débito manual no valor de"), "Sim"),
+            () => Clicar(Mensagem("Exibir débito atual?"), "Sim"),
+            () => Clicar(Mensagem("Débito adicionado com sucesso!"), "OK"),
+            () =>
+            {
+                // Both new titles selected and received together.
+                var form = Aberta<FormRecebimentoCrediario>();
+                if (form == null || Aberta<FormAdicionarDebitoCliente>() != null) return false;
+                titulos = Conexao.Query<string>("SELECT IdVendasCrediario FROM VendasCrediario").Except(antes).ToList();
+                Assert.Equal(2, titulos.Count);
+                var grade = Grade(form, "gridVendasCrediario");
+                foreach (var linha in Enumerable.Range(0, grade.RowCount).Where(i => titulos.Contains(((CrediarioExibicao)grade.GetRow(i)).IdVendasCrediario)))
+                    grade.SelectRow(linha);
+                return Clicar(Controle<Button>(form, "ButtonFinalizarRecebimento"));
+            }, () =>
+            {
+                var pagar = Aberta<FormFinalizarRecebimento>();
+                if (pagar == null) return false;
+                var formas = Controle<ComboBox>(pagar, "comboBoxFPagamento");
+                formas.SelectedIndex = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().ToList().FindIndex(f => f.FormaPagamentoNFe == "fpDinheiro");
+                Controle<NumericUpDown>(pagar, "textBoxValorPago").Value = 120;
+                Controle<Button>(pagar, "buttonAddFormaPagamento").PerformClick();
+                return Clicar(Controle<Button>(pagar, "ButtonFinalizar"));
+            }, () =>
+            {
+                var tipo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "FormTipoImpressao");
+                return tipo != null && Clicar(Controle<Button>(tipo, "buttonConfirmar"));
+            }, () =>
+            {
+                if (Mensagem("Exibir débito atual?") != null) return !Clicar(Mensagem("Exibir débito atual?"), "Sim");
+                var form = Aberta<FormRecebimentoCrediario>();
+                if (form == null || Aberta<FormFinalizarRecebimento>() != null) return false;
+                Assert.Equal(new[] { 0m, 0m }, Conexao.Query<decimal>("SELECT ValorRestante FROM VendasCrediario WHERE IdVendasCrediario IN @titulos", new { titulos }));
+                return Clicar(Controle<Button>(form, "buttonEstorno"));
+            }, () =>
+            {
+                // The receipt in the list of the last days, picked by its code.
+                var estorno = Aberta<FormEstornoRecebimento>();
+                if (estorno == null) return false;
+                recebimento = Conexao.Query<string>("SELECT DISTINCT idFinanceiroMovimento FROM VendasCrediarioRecebido WHERE IdVendasCrediario IN @titulos", new { titulos }).Single();
+                var grade = Grade(estorno, "gridControlRecebimentos");
+                grade.SelectRow(Enumerable.Range(0, grade.RowCount).Single(i => (string)grade.GetRowCellValue(i, "idFinanceiroMovimento") == recebimento));
+                Assert.Equal(120m, (decimal)grade.GetRowCellValue(grade.GetSelectedRows()[0], "ValorPago"));
+                return Clicar(Controle<Button>(estorno, "buttonEstorno"));
+            }, () =>
+            {
+                // A reason under 15 characters is refused; the screen stays open.
+                var motivo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "FormMotivoCancelamento");
+                if (motivo == null) return false;
+                Controle<TextBox>(motivo, "textEditMotivoCancelamento").Text = "ENGANO";
+                Controle<Button>(motivo, "buttonConfirmar").PerformClick();
+                Assert.True(motivo.Visible);
+                Controle<TextBox>(motivo, "textEditMotivoCancelamento").Text = "RECEBIDO NO CLIENTE ERRADO";
+                return Clicar(Controle<Button>(motivo, "buttonConfirmar"));
+            },
+            () => Clicar(Mensagem("Estorno efetuado com sucesso!"), "OK"),
+            () =>
+            {
+                // The history of one of the titles ("Detalhar" on its row): one receipt, reversed.
+                var form = Aberta<FormRecebimentoCrediario>();
+                if (form == null || Aberta<FormEstornoRecebimento>() != null) return false;
+                var grade = Grade(form, "gridVendasCrediario");
+                grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((CrediarioExibicao)grade.GetRow(i)).IdVendasCrediario == titulos[0]);
+                var detalhar = Controle<GridControl>(form, "gridVendasCrediario").ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Detalhar");
+                form.BeginInvoke(new MethodInvoker(detalhar.PerformClick));
+                return true;
+            }, () =>
+            {
+                var historico = Aberta<FormHistoricoTitulo>();
+                if (historico == null) return false;
+                Assert.Equal("1 Recebimento", Controle<Label>(historico, "labelCabRecebimentos").Text);
+                Assert.Equal("60,00", Controle<Label>(historico, "labelValorRestante").Text);
+                Assert.True((bool)Grade(historico, "gridControlRecebimentos").GetRowCellValue(0, "Estornado"));
+                historico.Close();
+                return true;
+            });
+
+            // Both titles open again; the receipt marked reversed with its reason; the reversal booked with the cash paid.
+            Assert.Equal(new[] { 60m, 60m }, Conexao.Query<decimal>("SELECT ValorRestante FROM VendasCrediario WHERE IdVendasCrediario IN @titulos", new { titulos }));
+            var recebidos = Conexao.Query<dynamic>("SELECT Estornado, Motivo FROM VendasCrediarioRecebido WHERE idFinanceiroMovimento = @recebimento", new { recebimento }).ToList();
+            Assert.Equal(2, recebidos.Count);
+            Assert.All(recebidos, r => { Assert.True((bool)r.Estornado); Assert.Equal("RECEBIDO NO CLIENTE ERRADO", (string)r.Motivo); });
+            var estorno = Conexao.Query<dynamic>("SELECT m.ValorPago, p.Valor FROM FinanceiroMovimento m JOIN FinanceiroPagamento p ON p.idFinanceiroMovimento = m.idFinanceiroMovimento " +
+                "WHERE m.idFinanceiroMovimento NOT IN @estornos AND m.idFinanceiroMovimentoTipo = @tipo", new { estornos, tipo = Estorno }).Single();
+            Assert.Equal(120m, (decimal)estorno.ValorPago);
+            Assert.Equal(120m, (decimal)estorno.Valor);
+        }
+
+        [Fact]
+        public void CreditoDoClienteLancadoEmDinheiro()
+        {
+            Preparar();
+            string cliente = Jose.PessoaCliente.IdCliente;
+            int creditos = Conexao.Query<int>("SELECT COUNT(*) FROM VendasCredito").Single();
+
+            NoCrediario(() =>
+            {
+                var form = Aberta<FormRecebimentoCrediario>();
+                return form != null && Clicar(Controle<Button>(form, "buttonNovoCredito"));
+            }, () =>
+            {
+                var credito = Aberta<FormAdicionarCreditoCliente>();
+                if (credito == null) return false;
+                var formas = Controle<ComboBox>(credito, "comboBoxFormaPagamento");
+                formas.SelectedIndex = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().ToList().FindIndex(f => f.FormaPagamentoNFe == "fpDinheiro");
+                // No amount: refused, nothing saved.
+                Controle<Button>(credito, "BtnLancar").PerformClick();
+                Assert.True(credito.Visible);
+                Assert.Equal(creditos, Conexao.Query<int>("SELECT COUNT(*) FROM VendasCredito").Single());
+                Controle<NumericUpDown>(credito, "textBoxValor").Value = 25;
+                Controle<TextBox>(credito, "textBoxDescricao").Text = "adiantamento";
+                return Clicar(Controle<Button>(credito, "BtnLancar"));
+            },
+            // The second copy is offered when the note printed.
+            () => Mensagem("Imprimir 2ª via?") != null ? !Clicar(Mensagem("Imprimir 2ª via?"), "Não") : Clicar(Mensagem("Lançamento efetuado com sucesso!"), "OK"));
+
+            var salvo = Conexao.Query<dynamic>("SELECT c.Valor, c.ValorRestante, c.Descricao, p.Valor AS Pago FROM VendasCredito c JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = c.IdFinanceiroMovimento " +
+                "JOIN FinanceiroMovimentoTipo t ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo JOIN FinanceiroPagamento p ON p.idFinanceiroMovimento = m.idFinanceiroMovimento " +
+                "WHERE t.Descricao = 'CREDITO CLIENTE' AND c.IdCliente = @cliente", new { cliente }).Single();
+            Assert.Equal(25m, (decimal)salvo.Valor);
+            Assert.Equal(25m, (decimal)salvo.ValorRestante);
+            Assert.Equal(25m, (decimal)salvo.Pago);
+            Assert.Equal("ADIANTAMENTO", (string)salvo.Descricao);
+        }
+
+        // The file picked in the open dialog (Mono's, under Xvfb): the name typed in its file name box, then Open.
+        private static bool Escolher(string arquivo)
+        {
+            var dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(CommonDialog));
+            if (dialogo == null) return false;
+            Todos(dialogo).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = arquivo;
+            return Clicar(Todos(dialogo).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open"));
+        }
+
+        [Fact]
+        public void TitulosDeOutroSistemaRepassadosAoCartaoDoCliente()
+        {
+            Preparar();
+            var jose = Jose;
+            // His card in the company's agreement, as the clients passed on before the titles got it.
+            var convenio = new OBTETIX.Model.Pessoa.PessoaConvenio { IdPessoa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdPessoa, DataCadastro = System.DateTime.Now, Inativo = false }.Post();
+            new OBTETIX.Model.Pessoa.PessoaConvenioCliente { IdPessoaConvenio = convenio.IdPessoaConvenio, IdCliente = jose.PessoaCliente.IdCliente, Cartao = "000123" }.Post();
+            string Chamada(string descricao) => Conexao.Query<string>("SELECT CAST(c.Chamada AS varchar(20)) FROM ProdutoChamada c JOIN Produto p ON p.IdProduto = c.IdProduto WHERE p.Descricao = @descricao", new { descricao }).First();
+
+            // Order 777 in two titles of 29,88, and its two items (net 37,80 and 21,96).
+            var pasta = Path.Combine(Path.GetTempPath(), "repasse-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            string titulos = Path.Combine(pasta, "titulos.csv"), itens = Path.Combine(pasta, "itens.csv");
+            File.WriteAllLines(titulos, new[] { "777;1;29.88;01/12/2026;10/01/2027;123;JOSE||#||", "777;2;29.88;01/12/2026;10/02/2027;123;JOSE||#||" });
+            File.WriteAllLines(itens, new[] { $"777;{Chamada("CAFE TORRADO 500G")};2;18.90;9.45;37.80||#||", $"777;{Chamada("ACUCAR CRISTAL 1KG")};4;5.49;2.75;21.96||#||" });
+            System.Func<FormRepasseTitulos> repasse = Aberta<FormRepasseTitulos>;
+
+            NoCrediario(() =>
+            {
+                var form = Aberta<FormRecebimentoCrediario>();
+                if (form == null) return false;
+                var tecla = typeof(FormRecebimentoCrediario).GetMethod("FormRecebimentoCrediario_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                form.BeginInvoke(new MethodInvoker(() => tecla.Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.R) })));
+                return true;
+            },
+            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonEfetuarRepasse")),
+            () => Clicar(Mensagem("Selecione o arquivo de títulos"), "OK"),
+            // The items file in the titles' box: refused.
+            () => repasse() != null && Mensagem("Selecione") == null && Clicar(Controle<Button>(repasse(), "buttonSelecionarTitulos")),
+            () => Escolher(itens),
+            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonSelecionarItens")),
+            () => Escolher(itens),
+            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonEfetuarRepasse")),
+            () => Clicar(Mensagem("Arquivo de títulos inválido!"), "OK"),
+            () => repasse() != null && Mensagem("Arquivo") == null && Clicar(Controle<Button>(repasse(), "buttonSelecionarTitulos")),
+            () => Escolher(titulos),
+            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonEfetuarRepasse")),
+            () => Clicar(Mensagem("Repasse concluído!"), "OK"));
+
+            // The sale of order 777 with its items, and its two titles on his crediário.
+            Assert.Equal(1, Conexao.Query<int>("SELECT COUNT(*) FROM Vendas WHERE IdVendas = '0000000777' AND IdCliente = @id", new { id = jose.PessoaCliente.IdCliente }).Single());
+            Assert.Equal(new[] { 37.80m, 21.96m }, Conexao.Query<decimal>("SELECT PrecoVenda * Quantidade FROM VendasItens WHERE idVendas = '0000000777' ORDER BY Quantidade"));
+            var parcelas = Conexao.Query<dynamic>("SELECT NumeroParcela, Parcelas, ValorRestante FROM VendasCrediario WHERE IdVendas = '0000000777' AND IdCliente = @id ORDER BY NumeroParcela",
+                new { id = jose.PessoaCliente.IdCliente }).ToList();
+            Assert.Equal(new[] { 1, 2 }, parcelas.Select(p => (int)p.NumeroParcela));
+            Assert.All(parcelas, p => { Assert.Equal(2, (int)p.Parcelas); Assert.Equal(29.88m, (decimal)p.ValorRestante); });
+        }
+    }
+}
