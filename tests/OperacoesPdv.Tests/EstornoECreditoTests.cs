@@ -1,5 +1,5 @@
 // The rest of the crediário at the PDV (FormRecebimentoCrediario, opened from the PDV's crediário key): a receipt of
-// two titles reversed (FormEstornoRecebimento) and the title's history (FormHistoricoTitulo, "Detalhar"); a client
+// two titles reversed (FormEstornoRecebimento), the receipts tab and the title's history (FormHistoricoTitulo, "Detalhar"); a client
 // credit (FormAdicionarCreditoCliente); titles passed on from another system's files (FormRepasseTitulos, Ctrl+Shift+R).
 using System.Collections.Generic;
 using System.IO;
@@ -144,6 +144,13 @@ namespace OperacoesPdv.Tests
                 // The history of one of the titles ("Detalhar" on its row): one receipt, reversed.
                 var form = Aberta<FormRecebimentoCrediario>();
                 if (form == null || Aberta<FormEstornoRecebimento>() != null) return false;
+                // The receipts tab: the reversed receipt under the legend "Cancelado(s)", none under "Ativo(s)".
+                var legenda = typeof(FormRecebimentoCrediario).GetMethod("labelLegendaCancelada_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                legenda.Invoke(form, new object[] { Controle<Label>(form, "labelLegendaCancelada"), System.EventArgs.Empty });
+                Assert.Equal("1", Controle<Label>(form, "labelQtdRecebimentos").Text);
+                Assert.Equal(120m, (decimal)Grade(form, "gridControlRecebimentos").GetRowCellValue(0, "Valor"));
+                legenda.Invoke(form, new object[] { Controle<Label>(form, "labelAtivos"), System.EventArgs.Empty });
+                Assert.Equal("0", Controle<Label>(form, "labelQtdRecebimentos").Text);
                 var grade = Grade(form, "gridVendasCrediario");
                 grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((CrediarioExibicao)grade.GetRow(i)).IdVendasCrediario == titulos[0]);
                 var detalhar = Controle<GridControl>(form, "gridVendasCrediario").ContextMenu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Detalhar");
@@ -264,6 +271,15 @@ namespace OperacoesPdv.Tests
                 new { id = jose.PessoaCliente.IdCliente }).ToList();
             Assert.Equal(new[] { 1, 2 }, parcelas.Select(p => (int)p.NumeroParcela));
             Assert.All(parcelas, p => { Assert.Equal(2, (int)p.Parcelas); Assert.Equal(29.88m, (decimal)p.ValorRestante); });
+            // Opened again, his crediário lists them as titles of sale 777.
+            NoCrediario(() =>
+            {
+                var form = Aberta<FormRecebimentoCrediario>();
+                if (form == null) return false;
+                var grade = Grade(form, "gridVendasCrediario");
+                Assert.Equal(2, Enumerable.Range(0, grade.RowCount).Count(i => ((CrediarioExibicao)grade.GetRow(i)).NumeroVenda == 777));
+                return true;
+            });
         }
     }
 }
