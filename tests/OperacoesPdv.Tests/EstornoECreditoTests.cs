@@ -1,6 +1,7 @@
-// The rest of the crediário at the PDV (FormRecebimentoCrediario, opened from the PDV's crediário key): a receipt of
-// two titles reversed (FormEstornoRecebimento), the receipts tab and the title's history (FormHistoricoTitulo, "Detalhar"); a client
-// credit (FormAdicionarCreditoCliente); titles passed on from another system's files (FormRepasseTitulos, Ctrl+Shift+R).
+// The rest of the crediário at the PDV (FormRecebimentoCrediario, opened from the PDV's crediário key): a client credit
+// (FormAdicionarCreditoCliente) spent on a receipt of two titles, the receipt reversed (FormEstornoRecebimento), the
+// receipts tab and the title's history (FormHistoricoTitulo, "Detalhar"); titles passed on from another system's files
+// (FormRepasseTitulos, Ctrl+Shift+R).
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -62,10 +63,12 @@ namespace OperacoesPdv.Tests
         private static GridView Grade(Form form, string nome) => (GridView)Controle<GridControl>(form, nome).MainView;
 
         [Fact]
-        public void DoisTitulosRecebidosEEstornadosVoltamEmAbertoComHistorico()
+        public void CreditoEDoisTitulosRecebidosEstornadosVoltamEmAberto()
         {
             Preparar();
             ConfiguracaoSistema.ConfiguracaoGeralSistema.ParcelasMaximasCrediario = 3;
+            string cliente = Jose.PessoaCliente.IdCliente;
+            int creditos = Conexao.Query<int>("SELECT COUNT(*) FROM VendasCredito").Single();
             var antes = Conexao.Query<string>("SELECT IdVendasCrediario FROM VendasCrediario").ToList();
             var estornos = Conexao.Query<string>("SELECT idFinanceiroMovimento FROM FinanceiroMovimento WHERE idFinanceiroMovimentoTipo = @tipo", new { tipo = Estorno }).Concat(new[] { "" }).ToList();
             List<string> titulos = null;
@@ -74,7 +77,28 @@ namespace OperacoesPdv.Tests
             NoCrediario(() =>
             {
                 var form = Aberta<FormRecebimentoCrediario>();
-                return form != null && Clicar(Controle<Button>(form, "buttonNovoDebito"));
+                return form != null && Clicar(Controle<Button>(form, "buttonNovoCredito"));
+            }, () =>
+            {
+                // A credit of 25 in cash.
+                var credito = Aberta<FormAdicionarCreditoCliente>();
+                if (credito == null) return false;
+                var formas = Controle<ComboBox>(credito, "comboBoxFormaPagamento");
+                formas.SelectedIndex = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().ToList().FindIndex(f => f.FormaPagamentoNFe == "fpDinheiro");
+                // No amount: refused, nothing saved.
+                Controle<Button>(credito, "BtnLancar").PerformClick();
+                Assert.True(credito.Visible);
+                Assert.Equal(creditos, Conexao.Query<int>("SELECT COUNT(*) FROM VendasCredito").Single());
+                Controle<NumericUpDown>(credito, "textBoxValor").Value = 25;
+                Controle<TextBox>(credito, "textBoxDescricao").Text = "adiantamento";
+                return Clicar(Controle<Button>(credito, "BtnLancar"));
+            },
+            // The second copy is offered when the note printed.
+            () => Mensagem("Imprimir 2ª via?") != null ? !Clicar(Mensagem("Imprimir 2ª via?"), "Não") : Clicar(Mensagem("Lançamento efetuado com sucesso!"), "OK"),
+            () =>
+            {
+                var form = Aberta<FormRecebimentoCrediario>();
+                return form != null && Aberta<FormAdicionarCreditoCliente>() == null && Clicar(Controle<Button>(form, "buttonNovoDebito"));
             }, () =>
             {
                 var debito = Aberta<FormAdicionarDebitoCliente>();
@@ -101,10 +125,14 @@ namespace OperacoesPdv.Tests
             {
                 var pagar = Aberta<FormFinalizarRecebimento>();
                 if (pagar == null) return false;
+                // 25 of his credit and 95 in cash.
                 var formas = Controle<ComboBox>(pagar, "comboBoxFPagamento");
-                formas.SelectedIndex = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().ToList().FindIndex(f => f.FormaPagamentoNFe == "fpDinheiro");
-                Controle<NumericUpDown>(pagar, "textBoxValorPago").Value = 120;
-                Controle<Button>(pagar, "buttonAddFormaPagamento").PerformClick();
+                foreach (var (forma, valor) in new[] { ("fpCreditoLoja", 25m), ("fpDinheiro", 95m) })
+                {
+                    formas.SelectedIndex = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().ToList().FindIndex(f => f.FormaPagamentoNFe == forma);
+                    Controle<NumericUpDown>(pagar, "textBoxValorPago").Value = valor;
+                    Controle<Button>(pagar, "buttonAddFormaPagamento").PerformClick();
+                }
                 return Clicar(Controle<Button>(pagar, "ButtonFinalizar"));
             }, () =>
             {
@@ -116,6 +144,7 @@ namespace OperacoesPdv.Tests
                 var form = Aberta<FormRecebimentoCrediario>();
                 if (form == null || Aberta<FormFinalizarRecebimento>() != null) return false;
                 Assert.Equal(new[] { 0m, 0m }, Conexao.Query<decimal>("SELECT ValorRestante FROM VendasCrediario WHERE IdVendasCrediario IN @titulos", new { titulos }));
+                Assert.Equal(0m, Conexao.Query<decimal>("SELECT ValorRestante FROM VendasCredito WHERE IdCliente = @cliente", new { cliente }).Single());
                 return Clicar(Controle<Button>(form, "buttonEstorno"));
             }, () =>
             {
@@ -148,7 +177,9 @@ namespace OperacoesPdv.Tests
                 var legenda = typeof(FormRecebimentoCrediario).GetMethod("labelLegendaCancelada_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 legenda.Invoke(form, new object[] { Controle<Label>(form, "labelLegendaCancelada"), System.EventArgs.Empty });
                 Assert.Equal("1", Controle<Label>(form, "labelQtdRecebimentos").Text);
-                Assert.Equal(120m, (decimal)Grade(form, "gridControlRecebimentos").GetRowCellValue(0, "Valor"));
+                var pagos = Grade(form, "gridControlRecebimentos");
+                var formas = Enumerable.Range(0, pagos.RowCount).Select(i => $"{pagos.GetRowCellValue(i, "Forma")} {pagos.GetRowCellValue(i, "Valor"):N2}").ToList();
+                Assert.Contains("DINHEIRO 95,00", formas);
                 legenda.Invoke(form, new object[] { Controle<Label>(form, "labelAtivos"), System.EventArgs.Empty });
                 Assert.Equal("0", Controle<Label>(form, "labelQtdRecebimentos").Text);
                 var grade = Grade(form, "gridVendasCrediario");
@@ -160,59 +191,32 @@ namespace OperacoesPdv.Tests
             {
                 var historico = Aberta<FormHistoricoTitulo>();
                 if (historico == null) return false;
-                Assert.Equal("1 Recebimento", Controle<Label>(historico, "labelCabRecebimentos").Text);
+                // One row a part received (of the credit, of the cash), every one reversed.
+                int partes = Conexao.Query<int>("SELECT COUNT(*) FROM VendasCrediarioRecebido WHERE IdVendasCrediario = @id", new { id = titulos[0] }).Single();
+                Assert.Equal(partes == 1 ? "1 Recebimento" : $"{partes} Recebimentos", Controle<Label>(historico, "labelCabRecebimentos").Text);
                 Assert.Equal("60,00", Controle<Label>(historico, "labelValorRestante").Text);
-                Assert.True((bool)Grade(historico, "gridControlRecebimentos").GetRowCellValue(0, "Estornado"));
+                var linhas = Grade(historico, "gridControlRecebimentos");
+                Assert.Equal(partes, linhas.RowCount);
+                Assert.All(Enumerable.Range(0, partes), i => Assert.True((bool)linhas.GetRowCellValue(i, "Estornado")));
                 historico.Close();
                 return true;
             });
 
-            // Both titles open again; the receipt marked reversed with its reason; the reversal booked with the cash paid.
+            // Both titles open again; the receipt marked reversed with its reason; the reversal booked with what was
+            // paid; his credit whole again, as the credit screen saved it.
             Assert.Equal(new[] { 60m, 60m }, Conexao.Query<decimal>("SELECT ValorRestante FROM VendasCrediario WHERE IdVendasCrediario IN @titulos", new { titulos }));
             var recebidos = Conexao.Query<dynamic>("SELECT Estornado, Motivo FROM VendasCrediarioRecebido WHERE idFinanceiroMovimento = @recebimento", new { recebimento }).ToList();
-            Assert.Equal(2, recebidos.Count);
+            Assert.NotEmpty(recebidos);
             Assert.All(recebidos, r => { Assert.True((bool)r.Estornado); Assert.Equal("RECEBIDO NO CLIENTE ERRADO", (string)r.Motivo); });
-            var estorno = Conexao.Query<dynamic>("SELECT m.ValorPago, p.Valor FROM FinanceiroMovimento m JOIN FinanceiroPagamento p ON p.idFinanceiroMovimento = m.idFinanceiroMovimento " +
-                "WHERE m.idFinanceiroMovimento NOT IN @estornos AND m.idFinanceiroMovimentoTipo = @tipo", new { estornos, tipo = Estorno }).Single();
-            Assert.Equal(120m, (decimal)estorno.ValorPago);
-            Assert.Equal(120m, (decimal)estorno.Valor);
-        }
-
-        [Fact]
-        public void CreditoDoClienteLancadoEmDinheiro()
-        {
-            Preparar();
-            string cliente = Jose.PessoaCliente.IdCliente;
-            int creditos = Conexao.Query<int>("SELECT COUNT(*) FROM VendasCredito").Single();
-
-            NoCrediario(() =>
-            {
-                var form = Aberta<FormRecebimentoCrediario>();
-                return form != null && Clicar(Controle<Button>(form, "buttonNovoCredito"));
-            }, () =>
-            {
-                var credito = Aberta<FormAdicionarCreditoCliente>();
-                if (credito == null) return false;
-                var formas = Controle<ComboBox>(credito, "comboBoxFormaPagamento");
-                formas.SelectedIndex = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().ToList().FindIndex(f => f.FormaPagamentoNFe == "fpDinheiro");
-                // No amount: refused, nothing saved.
-                Controle<Button>(credito, "BtnLancar").PerformClick();
-                Assert.True(credito.Visible);
-                Assert.Equal(creditos, Conexao.Query<int>("SELECT COUNT(*) FROM VendasCredito").Single());
-                Controle<NumericUpDown>(credito, "textBoxValor").Value = 25;
-                Controle<TextBox>(credito, "textBoxDescricao").Text = "adiantamento";
-                return Clicar(Controle<Button>(credito, "BtnLancar"));
-            },
-            // The second copy is offered when the note printed.
-            () => Mensagem("Imprimir 2ª via?") != null ? !Clicar(Mensagem("Imprimir 2ª via?"), "Não") : Clicar(Mensagem("Lançamento efetuado com sucesso!"), "OK"));
-
-            var salvo = Conexao.Query<dynamic>("SELECT c.Valor, c.ValorRestante, c.Descricao, p.Valor AS Pago FROM VendasCredito c JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = c.IdFinanceiroMovimento " +
+            var estorno = Conexao.Query<string>("SELECT idFinanceiroMovimento FROM FinanceiroMovimento WHERE idFinanceiroMovimento NOT IN @estornos AND idFinanceiroMovimentoTipo = @tipo",
+                new { estornos, tipo = Estorno }).Single();
+            Assert.Equal(120m, Conexao.Query<decimal>("SELECT ValorPago FROM FinanceiroMovimento WHERE idFinanceiroMovimento = @estorno", new { estorno }).Single());
+            Assert.Equal(95m, Conexao.Query<decimal>("SELECT SUM(Valor - Troco) FROM FinanceiroPagamento WHERE idFinanceiroMovimento = @estorno", new { estorno }).Single());
+            var credito = Conexao.Query<dynamic>("SELECT c.Valor, c.ValorRestante, c.ValorUsado, c.Descricao, p.Valor AS Pago FROM VendasCredito c JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = c.IdFinanceiroMovimento " +
                 "JOIN FinanceiroMovimentoTipo t ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo JOIN FinanceiroPagamento p ON p.idFinanceiroMovimento = m.idFinanceiroMovimento " +
                 "WHERE t.Descricao = 'CREDITO CLIENTE' AND c.IdCliente = @cliente", new { cliente }).Single();
-            Assert.Equal(25m, (decimal)salvo.Valor);
-            Assert.Equal(25m, (decimal)salvo.ValorRestante);
-            Assert.Equal(25m, (decimal)salvo.Pago);
-            Assert.Equal("ADIANTAMENTO", (string)salvo.Descricao);
+            Assert.Equal(new[] { 25m, 25m, 0m, 25m }, new[] { (decimal)credito.Valor, (decimal)credito.ValorRestante, (decimal)credito.ValorUsado, (decimal)credito.Pago });
+            Assert.Equal("ADIANTAMENTO", (string)credito.Descricao);
         }
 
         // The file picked in the open dialog (Mono's, under Xvfb): the name typed in its file name box, then Open.
