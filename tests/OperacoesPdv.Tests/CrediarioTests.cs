@@ -33,7 +33,7 @@ namespace OperacoesPdv.Tests
                 if (debito == null) return false;
                 // No amount: the screen refuses it.
                 Controle<Button>(debito, "buttonAdicionarDebito").PerformClick();
-                Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM VendasCrediario").Single());
+                Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM VendasCrediario WHERE IdCliente = @id", new { id = maria.PessoaCliente.IdCliente }).Single());
                 Controle<NumericUpDown>(debito, "numericUpDownValor").Value = 100;
                 Controle<NumericUpDown>(debito, "numericUpDownParcelas").Value = 3;
                 return Clicar(Controle<Button>(debito, "buttonAdicionarDebito"));
@@ -83,7 +83,8 @@ namespace OperacoesPdv.Tests
             Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, parcelas.Select(p => (decimal)p.ValorPagar));
             Assert.Equal(new[] { 0m, 33.33m, 33.34m }, parcelas.Select(p => (decimal)p.ValorRestante));
             var pagamento = Conexao.Query<dynamic>("SELECT p.Valor, p.Troco FROM FinanceiroPagamento p JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = p.idFinanceiroMovimento " +
-                "JOIN FinanceiroMovimentoTipo t ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo WHERE t.Descricao = 'RECEBIMENTO'").Single();
+                "JOIN FinanceiroMovimentoTipo t ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo WHERE t.Descricao = 'RECEBIMENTO' " +
+                "AND m.idFinanceiroMovimento IN (SELECT idFinanceiroMovimento FROM VendasCrediarioRecebido WHERE IdCliente = @id)", new { id = maria.PessoaCliente.IdCliente }).Single();
             Assert.Equal(50m, (decimal)pagamento.Valor);
             Assert.Equal(16.67m, (decimal)pagamento.Troco);
         }
