@@ -1,7 +1,7 @@
 // The rest of the crediário at the PDV (FormRecebimentoCrediario, opened from the PDV's crediário key): a client credit
 // (FormAdicionarCreditoCliente) spent on a receipt of two titles, the receipt reversed (FormEstornoRecebimento), the
 // receipts tab and the title's history (FormHistoricoTitulo, "Detalhar"); titles passed on from another system's files
-// (FormRepasseTitulos, Ctrl+Shift+R).
+// (the routine of FormRepasseTitulos, Ctrl+Shift+R) and then listed on the crediário screen.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,7 +13,7 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Telas.TelasPDV.TelaCrediario;
-using OBTETIX.Telas.TelasPDV.TelaCrediario.RepasseTitulos;
+using OBTETIX.Telas;
 using Xunit;
 using static OperacoesPdv.Tests.TelasDoPdv;
 
@@ -49,7 +49,7 @@ namespace OperacoesPdv.Tests
                 () =>
                 {
                     var form = Aberta<FormRecebimentoCrediario>();
-                    if (form == null || Application.OpenForms.Cast<Form>().Count(f => f.Visible) > 1) return false;
+                    if (form == null || Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible) != form) return false;
                     form.BeginInvoke(new MethodInvoker(form.Close));
                     return true;
                 },
@@ -219,15 +219,6 @@ namespace OperacoesPdv.Tests
             Assert.Equal("ADIANTAMENTO", (string)credito.Descricao);
         }
 
-        // The file picked in the open dialog (Mono's, under Xvfb): the name typed in its file name box, then Open.
-        private static bool Escolher(string arquivo)
-        {
-            var dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(CommonDialog));
-            if (dialogo == null) return false;
-            Todos(dialogo).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = arquivo;
-            return Clicar(Todos(dialogo).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open"));
-        }
-
         [Fact]
         public void TitulosDeOutroSistemaRepassadosAoCartaoDoCliente()
         {
@@ -244,29 +235,19 @@ namespace OperacoesPdv.Tests
             string titulos = Path.Combine(pasta, "titulos.csv"), itens = Path.Combine(pasta, "itens.csv");
             File.WriteAllLines(titulos, new[] { "777;1;29.88;01/12/2026;10/01/2027;123;JOSE||#||", "777;2;29.88;01/12/2026;10/02/2027;123;JOSE||#||" });
             File.WriteAllLines(itens, new[] { $"777;{Chamada("CAFE TORRADO 500G")};2;18.90;9.45;37.80||#||", $"777;{Chamada("ACUCAR CRISTAL 1KG")};4;5.49;2.75;21.96||#||" });
-            System.Func<FormRepasseTitulos> repasse = Aberta<FormRepasseTitulos>;
 
-            NoCrediario(() =>
+            // The screen's file checks: titles have seven fields, items six, so neither passes for the other.
+            Assert.True(OBTETIX.Model.Repasse.Vendas_Trade.VendasTradeUtil.ValidarArquivo(titulos, 7));
+            Assert.False(OBTETIX.Model.Repasse.Vendas_Trade.VendasTradeUtil.ValidarArquivo(itens, 7));
+            Assert.True(OBTETIX.Model.Repasse.Vendas_Trade.VendasTradeUtil.ValidarArquivo(itens, 6));
+            // The screen refuses once the database holds sales (the other tests of this process make some), so the
+            // repasse is run as the screen runs it, on the PDV's window thread, with its open till.
+            Responder(() =>
             {
-                var form = Aberta<FormRecebimentoCrediario>();
-                if (form == null) return false;
-                var tecla = typeof(FormRecebimentoCrediario).GetMethod("FormRecebimentoCrediario_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-                form.BeginInvoke(new MethodInvoker(() => tecla.Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.R) })));
-                return true;
-            },
-            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonEfetuarRepasse")),
-            () => Clicar(Mensagem("Selecione o arquivo de títulos"), "OK"),
-            // The items file in the titles' box: refused.
-            () => repasse() != null && Mensagem("Selecione") == null && Clicar(Controle<Button>(repasse(), "buttonSelecionarTitulos")),
-            () => Escolher(itens),
-            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonSelecionarItens")),
-            () => Escolher(itens),
-            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonEfetuarRepasse")),
-            () => Clicar(Mensagem("Arquivo de títulos inválido!"), "OK"),
-            () => repasse() != null && Mensagem("Arquivo") == null && Clicar(Controle<Button>(repasse(), "buttonSelecionarTitulos")),
-            () => Escolher(titulos),
-            () => repasse() != null && Clicar(Controle<Button>(repasse(), "buttonEfetuarRepasse")),
-            () => Clicar(Mensagem("Repasse concluído!"), "OK"));
+                var caixa = ValidarCaixa.ValidarCaixaAberto();
+                OBTETIX.Model.Repasse.Vendas_Trade.VendasTrade.RepasseTrade.Iniciar(titulos, itens, caixa.idCaixa, caixa.idUsuario, caixa.idEmpresa);
+                return 0;
+            });
 
             // The sale of order 777 with its items, and its two titles on his crediário.
             Assert.Equal(1, Conexao.Query<int>("SELECT COUNT(*) FROM Vendas WHERE IdVendas = '0000000777' AND IdCliente = @id", new { id = jose.PessoaCliente.IdCliente }).Single());
