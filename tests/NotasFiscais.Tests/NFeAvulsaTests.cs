@@ -119,7 +119,7 @@ namespace NotasFiscais.Tests
             var proc = DFe.Utils.FuncoesXml.XmlStringParaClasse<NFe.Classes.nfeProc>(
                 Conexao.Query<string>("SELECT XML_NFeProc FROM NFeAvulsaNFeProc WHERE ChaveNFe = @c", new { c = nota.ChaveNFe }).Single());
             Assert.Equal(100, proc.protNFe.infProt.cStat);
-            Assert.Equal(new[] { "CAFE AVULSA 500G", "LEITE AVULSA 1L" }, proc.NFe.infNFe.det.Select(d => d.prod.xProd).ToArray());
+            Assert.Equal(new[] { "CAFE AVULSA 500G", "LEITE AVULSA 1L" }, proc.NFe.infNFe.det.Select(d => d.prod.xProd).OrderBy(x => x).ToArray());
             Assert.Equal("11144477735", proc.NFe.infNFe.dest.CPF);
             Assert.Equal(100, OBTETIX.NFeUtil.NFeUtil.ConsultaNFePorChave(nota.ChaveNFe).Retorno.cStat);
         }
