@@ -1,0 +1,127 @@
+// Issue 22 job 3: the information screens on sales (032 Informativas) as the back-office menu opens them: the
+// conditional sales of a period (TelaCondicionais) and a sale's items (TelaItensPorVenda, as the sales list opens it),
+// on data saved through the program's own routines and checked against the database.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using OBTETIX.Conexao;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.Financeiro;
+using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Model.Venda;
+using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
+using OBTETIX.Telas.Informativas.Especiais;
+using OBTETIX.Telas.Informativas.ItensPorVenda;
+using OBTETIX.Telas.Util;
+using Registros.Tests;
+using Xunit;
+
+namespace Relatorios.Tests
+{
+    public class InformativasDeVendasTests : IDisposable
+    {
+        public InformativasDeVendasTests()
+        {
+            Tela.Iniciar();
+            Dados.Pessoas();
+        }
+
+        public void Dispose() => Tela.FecharTudo();
+
+        // A sale of two products (2 and 5 units) started as the PDV starts one.
+        private static VendaCompleta Venda(Caixa caixa)
+        {
+            var venda = ControleVenda.IniciarVenda(caixa);
+            foreach (var (id, qtd) in Dados.Produtos().Zip(new[] { 2m, 5m }, (id, qtd) => (id, qtd)))
+            {
+                var ps = new OBTETIX.Model.ModelNoBD.ProdutoSelecionado();
+                ps.GetnaVenda(new OBTETIX.Model.Produto.Produto().GetProdutoId(id));
+                ps.Quantidade = qtd;
+                ps.nIten = venda.ListaProdutoSelecionados.Count + 1;
+                venda.ListaProdutoSelecionados.Add(ps);
+            }
+            return venda;
+        }
+
+        [Fact]
+        public void CondicionalDoClienteListadaNoSeuDia()
+        {
+            // A conditional sale for the client, saved as the PDV saves it once FormFinalizarCondicional has made its
+            // record: the record posted, then the sale and its items. Dated yesterday, so that the day's list (which
+            // the audit test sees empty) keeps none of it.
+            var venda = Venda(null);
+            venda.GerandoCondicional = true;
+            var cliente = new OBTETIX.Model.Pessoa.PessoaCliente().Get().First();
+            venda.VendasCondicional = new VendasCondicional
+            {
+                Baixado = false, DataVenda = DateTime.Now.AddDays(-1), idCliente = cliente.IdCliente,
+                idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
+                idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                Inativo = false, Validade = DateTime.Today.AddDays(6), RetiradoPor = "ANA CLIENTE SILVA",
+            };
+            venda.VendasCondicional.Post();
+            venda.Vendas.idVendasCondicional = venda.VendasCondicional.idVendasCondicional;
+            Assert.True(ControleVenda.SalvarVendas(venda, null, false));
+            Assert.True(ControleVenda.SalvarVendasItens(venda, false, true));
+            var id = venda.VendasCondicional.idVendasCondicional;
+            var total = Conexao.Query<decimal>("SELECT SUM(i.PrecoVenda * i.Quantidade) FROM VendasItens i JOIN Vendas v ON v.idVendas = i.idVendas " +
+                "WHERE v.idVendasCondicional = @id", new { id }).Single();
+            Assert.Equal(2 * 9.90m + 5 * 2.49m, total);
+
+            // The menu's list of the day leaves it out; yesterday's filter lists it, open, with its client.
+            var tela = Tela.Abrir(() => new TelaCondicionais(false, null));
+            var grade = Tela.Campo<GridControl>(tela, "gridControlCondicionais");
+            Func<List<VendasCondicional>> linhas = () => Tela.Ui(() => ((IList)grade.DataSource)?.Cast<VendasCondicional>().ToList());
+            Tela.Esperar(() => linhas() != null, "a lista não foi carregada");
+            Assert.DoesNotContain(linhas(), c => c.idVendasCondicional == id);
+            Tela.Ui(() =>
+            {
+                Tela.Controle<DateTimePicker>(tela, "dateTimePickerInicio").Value = DateTime.Today.AddDays(-1);
+                Tela.Controle<DateTimePicker>(tela, "dateTimePickerFim").Value = DateTime.Today.AddDays(-1);
+            });
+            Tela.Clicar(tela, "buttonFiltrar");
+            Tela.Esperar(() => linhas()?.Any(c => c.idVendasCondicional == id) == true, "a condicional não foi listada");
+            var linha = linhas().Single(c => c.idVendasCondicional == id);
+            Assert.Equal((cliente.IdCliente, false, "ANA CLIENTE SILVA"), (linha.idCliente, linha.Baixado, linha.RetiradoPor));
+        }
+        [Fact]
+        public void ItensDaVendaComSeuCaixaEPagamento()
+        {
+            // A till of the user (closed yesterday, so the open till's conference keeps none of it) and a sale of two
+            // products on it, saved as the PDV's finishing saves it once FormFinalizarVenda has taken a cash payment
+            // of 40,00: the sale, its items and the money (movement and payment).
+            var caixa = new Caixa
+            {
+                NumeroCaixa = 9, idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario, idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
+                DataAbertura = DateTime.Today.AddDays(-1).AddHours(8), DataFechamento = DateTime.Today.AddDays(-1).AddHours(18), ValorAbertura = 100, ValorEncerramento = 100,
+            }.Post();
+            var venda = Venda(caixa);
+            Assert.True(ControleVenda.SalvarVendas(venda, caixa, false));
+            Assert.True(ControleVenda.SalvarVendasItens(venda, false, false));
+            var total = venda.TotalLiquido();
+            venda.financeiroMovimento.TotalLiquido = total;
+            venda.financeiroMovimento.TotalBruto = venda.TotalBruto();
+            venda.financeiroMovimento.ValorPago = 40m;
+            var dinheiro = new FrmPagamento().GetPagamentoNFe("fpDinheiro");
+            venda.financeiroPagamentoCompleto = new List<FinanceiroPagamentoCompleto>
+            {
+                new FinanceiroPagamentoCompleto { idFormaPagamento = dinheiro.idFormaPagamento, Valor = 40m, Troco = 40m - total },
+            };
+            Assert.True(ControleVenda.SalvarFinanceiro(venda, false));
+            var id = venda.Vendas.IdVendas;
+            var itens = Conexao.Query<VendasItens>("SELECT * FROM VendasItens WHERE idVendas = @id", new { id }).OrderBy(i => i.nIten).ToList();
+            Assert.Equal(new[] { 2m, 5m }, itens.Select(i => i.Quantidade));
+
+            // The sale opened as the sales list opens it: its till, payment, totals and items.
+            var tela = Tela.Abrir(() => new TelaItensPorVenda(id));
+            string Texto(string nome) => Tela.Ui(() => Tela.Controle<Label>(tela, nome).Text);
+            Assert.Equal(("9", dinheiro.DescricaoFormaPagamento, "2", Tela.Ui(() => total.ToString("C"))),
+                (Texto("LabelNumeroCaixa"), Texto("LabelFormaPagamento"), Texto("LabelQtdItens"), Texto("LabelTotalLiquido")));
+            var linhas = Tela.Ui(() => ((IList)Tela.Campo<GridControl>(tela, "GridControlInfoVenda").DataSource).Cast<ProdutoVenda>().OrderBy(p => p.nIten).ToList());
+            Assert.Equal(itens.Select(i => (i.DescricaoProduto, i.Quantidade, i.PrecoVenda)), linhas.Select(p => (p.Descricao, p.Quantidade, p.PrecoVenda)));
+        }
+    }
+}
