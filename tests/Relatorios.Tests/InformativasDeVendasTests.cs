@@ -1,6 +1,7 @@
 // Issue 22 job 3: the information screens on sales (032 Informativas) as the back-office menu opens them: the
 // conditional sales of a period (TelaCondicionais) and a sale's items (TelaItensPorVenda, as the sales list opens it),
-// on data saved through the program's own routines and checked against the database.
+// on data saved through the program's own routines and checked against the database; a purchase invoice's information
+// (InformacoesEntradaDeNF, as the invoice list opens a finished entry).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +14,8 @@ using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Venda;
 using OBTETIX.Model.ModelNoBD.FinanceiroNoDB;
+using OBTETIX.Model.EntradaDeNF;
+using OBTETIX.Telas.Informativas.EntradaDeNotas;
 using OBTETIX.Telas.Informativas.Especiais;
 using OBTETIX.Telas.Informativas.ItensPorVenda;
 using OBTETIX.Telas.Util;
@@ -122,6 +125,37 @@ namespace Relatorios.Tests
                 (Texto("LabelNumeroCaixa"), Texto("LabelFormaPagamento"), Texto("LabelQtdItens"), Texto("LabelTotalLiquido")));
             var linhas = Tela.Ui(() => ((IList)Tela.Campo<GridControl>(tela, "GridControlInfoVenda").DataSource).Cast<ProdutoVenda>().OrderBy(p => p.nIten).ToList());
             Assert.Equal(itens.Select(i => (i.DescricaoProduto, i.Quantidade, i.PrecoVenda)), linhas.Select(p => (p.Descricao, p.Quantidade, p.PrecoVenda)));
+        }
+        [Fact]
+        public void InformacoesDaNotaDeEntradaComSeusItens()
+        {
+            // A manual purchase invoice of two products from the supplier, saved as the goods entry screen saves one
+            // (FormEntradaMercadoria.SalvarEntradaNF: the invoice, then an item a product).
+            var fornecedor = new OBTETIX.Model.Pessoa.PessoaFornecedor().Get().First();
+            var nota = new EntradaNF
+            {
+                idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, idFornecedor = fornecedor.IdFornecedor,
+                NomeFornecedor = "DISTRIBUIDORA FORNECE LTDA", id = "MANUAL", cNF = "00004321", natOp = "COMPRA", nNF = 4321, serie = 1,
+                dhEmi = DateTimeOffset.Now, dhSaiEnt = DateTimeOffset.Now, vProd = 2 * 5.50m + 10 * 1.20m, vNF = 2 * 5.50m + 10 * 1.20m,
+                XMLNFeProc = "", DataHoraEntrada = DateTimeOffset.Now, NotaManual = true, EmEdicao = false,
+            }.Salvar();
+            var produtos = Dados.Produtos();
+            foreach (var (n, descricao, qtd, preco) in new[] { (1, "REFRIGERANTE COLA 2L", 2m, 5.50m), (2, "DETERGENTE NEUTRO 500ML", 10m, 1.20m) })
+                new EntradaNFItem
+                {
+                    idEntradaNF = nota.idEntradaNF, idProduto = produtos[n - 1], nItem = n, NCM = "22021000", CFOP = 1102, cEAN = "", cProd = "P" + n,
+                    qCom = qtd, qComNota = qtd, uCom = "UN", vDesc = 0, vFrete = 0, vOutro = 0, vProd = qtd * preco, vUnCom = preco, xProd = descricao, Fracionado = 1,
+                }.Salvar();
+            var itens = Conexao.Query<(string xProd, decimal qCom)>("SELECT xProd, qCom FROM EntradaNFItem WHERE idEntradaNF = @id ORDER BY nItem", new { id = nota.idEntradaNF }).ToList();
+
+            // Opened on the invoice as the list reads it: its number and supplier, total, quantity and items.
+            var lida = new EntradaNF().GetId(nota.idEntradaNF);
+            var tela = Tela.Abrir(() => new InformacoesEntradaDeNF(lida));
+            string Texto(string nome) => Tela.Ui(() => Tela.Controle<Label>(tela, nome).Text);
+            Assert.Equal(("4321 - DISTRIBUIDORA FORNECE LTDA", Tela.Ui(() => 23m.ToString("C")), Tela.Ui(() => itens.Sum(i => i.qCom).ToString())),
+                (Texto("labelNotalAtualSelecionada"), Texto("labelTotalDaNota"), Texto("labelQuantidade")));
+            var linhas = Tela.Ui(() => ((IList)Tela.Campo<GridControl>(tela, "gridControlProdutosNotas").DataSource).Cast<EntradaNFItem>().ToList());
+            Assert.Equal(itens, linhas.OrderBy(i => i.nItem).Select(i => (i.xProd, i.qCom)));
         }
     }
 }
