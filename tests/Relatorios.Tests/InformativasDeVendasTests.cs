@@ -34,12 +34,15 @@ namespace Relatorios.Tests
 
         public void Dispose() => Tela.FecharTudo();
 
-        // A sale of two products (2 and 5 units) started as the PDV starts one.
+        // A sale of two products (2 and 5 units) started as the PDV starts one; each product with the call number that
+        // the product register gives it.
         private static VendaCompleta Venda(Caixa caixa)
         {
             var venda = ControleVenda.IniciarVenda(caixa);
             foreach (var (id, qtd) in Dados.Produtos().Zip(new[] { 2m, 5m }, (id, qtd) => (id, qtd)))
             {
+                if (new OBTETIX.Model.Produto.ProdutoChamada().GetIdProduto(id) == null)
+                    new OBTETIX.Model.Produto.ProdutoChamada { IdProduto = id, IdEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa }.Post();
                 var ps = new OBTETIX.Model.ModelNoBD.ProdutoSelecionado();
                 ps.GetnaVenda(new OBTETIX.Model.Produto.Produto().GetProdutoId(id));
                 ps.Quantidade = qtd;
