@@ -94,6 +94,34 @@ namespace Relatorios.Tests
             Assert.Equal((cliente.IdCliente, false, "ANA CLIENTE SILVA"), (linha.idCliente, linha.Baixado, linha.RetiradoPor));
         }
         [Fact]
+        public void CondicionaisVencidasDoClienteSoAsEmAberto()
+        {
+            // Three conditionals of the client from ten days ago, as FormFinalizarCondicional makes them: one open past
+            // its validity, one past it but written off as the sale's finishing writes it off, one still valid.
+            var cliente = new OBTETIX.Model.Pessoa.PessoaCliente().Get().First();
+            VendasCondicional Condicional(int validade) => new VendasCondicional
+            {
+                Baixado = false, DataVenda = DateTime.Now.AddDays(-10), idCliente = cliente.IdCliente,
+                idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
+                idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                Inativo = false, Validade = DateTime.Today.AddDays(validade), RetiradoPor = "ANA CLIENTE SILVA",
+            }.Post();
+            var vencida = Condicional(-3);
+            var baixada = Condicional(-3);
+            baixada.DataBaixa = DateTime.Now;
+            baixada.Baixado = true;
+            baixada.Put();
+            Condicional(3);
+
+            // Opened as the client's profile opens the overdue ones: only the open one past its validity.
+            var tela = Tela.Abrir(() => new TelaCondicionais(true, cliente.IdCliente));
+            var grade = Tela.Campo<GridControl>(tela, "gridControlCondicionais");
+            List<VendasCondicional> linhas = null;
+            Tela.Esperar(() => (linhas = Tela.Ui(() => ((IList)grade.DataSource)?.Cast<VendasCondicional>().ToList())) != null, "a lista não foi carregada");
+            Assert.Equal(vencida.idVendasCondicional, Assert.Single(linhas).idVendasCondicional);
+        }
+
+        [Fact]
         public void ItensDaVendaComSeuCaixaEPagamento()
         {
             // A till of the user (closed yesterday, so the open till's conference keeps none of it) and a sale of two
