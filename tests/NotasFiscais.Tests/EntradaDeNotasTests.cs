@@ -6,7 +6,6 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
-using OBTETIX.Model.Produto.Service;
 using OBTETIX.Telas.EntradaDeNotas;
 using OBTETIX.Util.Extendidos;
 using Xunit;
@@ -16,8 +15,8 @@ namespace NotasFiscais.Tests
     /// <summary>
     /// Job 4: a supplier's invoice fetched from the local tax authority (FormBuscarNFeSefaz) into the purchase
     /// invoice entry (FormEntradaMercadoria, as the back office's tile opens it): refused while its products are not
-    /// registered (FormProdutosCadastradoNFe), then entered with its prices changed (FormAlteracaoPrecosNFe): stock,
-    /// payables, prices and their history saved.
+    /// registered (FormProdutosCadastradoNFe), then its items linked to the store's products (FormVincularCadastros) and
+    /// entered with its prices changed (FormAlteracaoPrecosNFe): stock, payables, prices and their history saved, listed.
     /// </summary>
     public class EntradaDeNotasTests
     {
@@ -29,6 +28,17 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Confirmar");
         }
 
+        // A step on the window once the dialog before it is gone (its handler has returned), as a user's click comes.
+        private static Passo Depois(string anterior, string janela, System.Action<Form> faz) => new Passo
+        {
+            Janela = janela,
+            Quando = f => f.GetType().Name == janela && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == anterior),
+            Faz = faz
+        };
+
+        private static Passo Sair(System.Action<Form> antes = null) =>
+            Depois("MensagemPDV", "FormEntradaMercadoria", f => { antes?.Invoke(f); Tela.Clicar(f, "Sair"); });
+
         private static void SelecionarNota(Form f, string chave)
         {
             var grade = Loja.Campo<GridView>(f, "gridViewNotasSefaz");
@@ -36,22 +46,22 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Selecionar");
         }
 
-        // The invoice's products registered as the product register saves them from an invoice item: the supplier's
-        // code and description, the purchase price, a sale price and the default full-tax profile.
-        private static void CadastrarProdutos(NFe.Classes.nfeProc nota, params decimal[] precosVenda)
+        // Links the grid's row of the invoice item to the registered product, as a click on the row does; the product
+        // search's list (refreshed in the background since the program's start) holds the products made so far.
+        private static void Vincular(Form f, int linha)
         {
-            var fornecedor = new FornecedorSelecionado().Getcnpj(Loja.CnpjFornecedor);
-            for (int i = 0; i < nota.NFe.infNFe.det.Count; i++)
-            {
-                var produto = new ProdutoService().DetProdParaProdelecionado(nota.NFe.infNFe.det[i], fornecedor);
-                produto.Produto.idProdutoUnidade = "0000000001";
-                produto.Produto.idProdutoNCM = Loja.Ncm(nota.NFe.infNFe.det[i].prod.NCM);
-                produto.ProdutoPreco.PrecoVenda = precosVenda[i];
-                produto.produtoQtd.Qtd = 0;
-                produto.listaProdutoImpostoEmpresa = new List<ProdutoImpostoEmpresa> { new ProdutoImpostoEmpresa { idEmpresa = Loja.IdEmpresa, idImposto = "0000000002" } };
-                produto.Salvar();
-            }
+            _ = ConfiguracaoSistema.ProdutoPesquisaAuxiliar;
+            ConfiguracaoSistema.taskpesquisarProdutosAux.Wait();
+            Loja.Campo<GridView>(f, "gridViewProdutos").FocusedRowHandle = linha;
+            f.GetType().GetMethod("SelecionarVincularProduto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
         }
+
+        private static Passo Pesquisado(string descricao) => Tela.Em("FormPesquisarProduto", f =>
+        {
+            var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
+            grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((dynamic)grade.GetRow(i)).Descricao == descricao);
+            Tela.Clicar(f, "Selecionar");
+        });
 
         private static void Precos(Form f, params decimal[] precos)
         {
@@ -64,14 +74,82 @@ namespace NotasFiscais.Tests
             Tela.Clicar(f, "Salvar Alterações");
         }
 
-        [Fact(Skip = "Blocked: the price change screen saves but does not close after its await (FormAlteracaoPrecosNFe), so the entry never finishes here")]
+        [Fact]
+        public void NaEdicaoAlteracaoDePrecosListaOsProdutosComOEstoqueDaFilial()
+        {
+            // A branch store with its own price and stock of the two products.
+            var produtos = new[] { Loja.Produto("CAFE FILIAL 500G", "7891000100103", 9m, 14.90m, 6), Loja.Produto("LEITE FILIAL 1L", "7891000100110", 3m, 4.99m, 12) };
+            var pessoa = new OBTETIX.Model.Pessoa.Pessoa { CNPJ_CPF = "33.444.555/0001-72", RazaoSocial = "LOJA FILIAL LTDA", NomeFantasia = "LOJA FILIAL", DataCadastro = System.DateTime.Now, Email = "", InscricaoEstadual = "", Telefone = "" };
+            pessoa.Post(true);
+            var filial = new OBTETIX.Model.Pessoa.Empresa { IdPessoa = pessoa.IdPessoa, Filial = "002", CRT = "3", DataCadastro = System.DateTime.Now, Inativo = false }.Post(true);
+            try
+            {
+                foreach (var (p, i) in produtos.Select((p, i) => (p, i)))
+                {
+                    new ProdutoPreco { IdEmpresa = filial.IdEmpresa, IdProduto = p, PrecoCompra = 9m, PrecoCusto = 9m, PrecoVenda = 15.50m }.Post();
+                    new ProdutoQtd { DataMovimentacao = System.DateTime.Now, IdEmpresa = filial.IdEmpresa, IdProduto = p, Qtd = 4 + i, Descricao = "Estoque inicial" }.Post();
+                }
+                // As the entry in edit loads its items (ValidarProdutos): each by its id, for the entry's store.
+                var itens = produtos.Select((p, i) => new ProdutosNotas
+                {
+                    NItem = i + 1, Qtd = 10, ValorUnitario = 9m, ValorTotal = 90m,
+                    ProdutoSelecionado = new ProdutoSelecionado().GetIdProduto(p, Loja.IdEmpresa)
+                }).ToList();
+
+                List<ProdutosAlterarPreco> linhas = null;
+                Tela.Executar(() => new OBTETIX.Telas.AlteracaoDePreco.FormAlteracaoPrecosNFe(ConfiguracaoSistema.EmpresaSelecionada, itens).Abrir(),
+                    Tela.Em("TelaSolicitarAcesso", Senha),
+                    Tela.Em("FormAlteracaoPrecosNFe", f => { linhas = Loja.Campo<List<ProdutosAlterarPreco>>(f, "listaProdutosAlterarPreco"); f.Close(); }));
+
+                Assert.Equal(produtos, linhas.Select(l => l.idProduto).ToArray());
+                Assert.Equal(new decimal?[] { 4m, 5m }, linhas.Select(l => l.ListaProdutoAlterarPrecoFiliais.Single().Estoque).ToArray());
+            }
+            finally
+            {
+                Conexao.Execute("DELETE FROM ProdutoQtd WHERE IdEmpresa = @e; DELETE FROM ProdutoPreco WHERE IdEmpresa = @e; DELETE FROM Empresa WHERE IdEmpresa = @e", new { e = filial.IdEmpresa });
+            }
+        }
+
+        [Fact]
+        public void XmlDeOutraEmpresaLidoDoArquivoERecusado()
+        {
+            // The supplier's XML as another store (its recipient) received it.
+            var nota = Loja.NotaDoFornecedor(("7101", "ACUCAR OUTRA LOJA 1KG", 5, 4.10m), ("7102", "SAL OUTRA LOJA 1KG", 8, 2.30m));
+            nota.NFe.infNFe.dest.CNPJ = "33444555000172";
+            var arquivo = System.IO.Path.Combine(Loja.PastaXml, "outra-loja.xml");
+            System.IO.Directory.CreateDirectory(Loja.PastaXml);
+            NFe.Classes.ExtNfeProc.SalvarArquivoXml(nota, arquivo);
+
+            string recusa = null;
+            int itens = -1;
+            Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(),
+                Tela.Em("TelaSolicitarAcesso", Senha),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeXML").PerformClick()),
+                Tela.Em("DialogForm", f =>
+                {
+                    var dialogo = Loja.Campo<FileDialog>(f, "owner");
+                    Loja.Campo<ComboBox>(dialogo, "fileNameComboBox").Text = arquivo;
+                    Loja.Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                }),
+                Tela.Em("não pertence à esta empresa", f => { recusa = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Sair(f => itens = Loja.Campo<GridView>(f, "gridViewProdutos").RowCount),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            Assert.Contains("O XML importado não pertence à esta empresa!", recusa);
+            Assert.Equal(0, itens);
+            Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM EntradaNF WHERE id = @id", new { id = "NFe" + nota.protNFe.infProt.chNFe }).Single());
+        }
+
+        [Fact]
         public void NotaBaixadaDaSefazSoEntraComOsProdutosCadastradosEAtualizaEstoqueEPrecos()
         {
             var nota = Loja.NotaDoFornecedor(("7001", "ARROZ ENTRADA 5KG", 10, 18.50m), ("7002", "FEIJAO ENTRADA 1KG", 20, 6.20m));
             var chave = nota.protNFe.infProt.chNFe;
             Assert.Equal(100, nota.protNFe.infProt.cStat);
+            // The store's own products, which the invoice's items are linked to.
+            var produtos = new[] { Loja.Produto("ARROZ TIPO 1 LOJA 5KG", "7896000700101", 15m, 24.90m, 0), Loja.Produto("FEIJAO CARIOCA LOJA 1KG", "7896000700118", 5m, 8.99m, 0) };
 
-            string semCadastro = null, precoAbaixo = null;
+            string semCadastro = null, precoAbaixo = null, jaLiberada = null;
             Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(),
                 Tela.Em("TelaSolicitarAcesso", Senha),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
@@ -83,12 +161,16 @@ namespace NotasFiscais.Tests
                 Tela.Responder("cadastrado com sucesso", "OK"),
                 Tela.Em("FormProdutosCadastradoNFe", f => Tela.Clicar(f, "Sair")),
                 Tela.Em("Os itens precisam estar cadastrados", f => { semCadastro = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
-                Tela.Em("FormEntradaMercadoria", f =>
-                {
-                    CadastrarProdutos(nota, 24.90m, 8.99m);
-                    Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick();
-                }),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
                 Tela.Em("FormBuscarNFeSefaz", f => SelecionarNota(f, chave)),
+                Tela.Em("FormProdutosCadastradoNFe", f => Tela.Clicar(f, "Vincular produto")),
+                Tela.Em("FormVincularCadastros", f => Vincular(f, 0)),
+                Pesquisado("ARROZ TIPO 1 LOJA 5KG"),
+                Depois("FormPesquisarProduto", "FormVincularCadastros", f => Vincular(f, 1)),
+                Pesquisado("FEIJAO CARIOCA LOJA 1KG"),
+                Depois("FormPesquisarProduto", "FormVincularCadastros", f => Tela.Clicar(f, "Salvar")),
+                Tela.Responder("Deseja realmente vincular os cadastros?", "Sim"),
+                Tela.Responder("Cadastros vinculados com sucesso!", "OK"),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "BtnFinalizarEntrada").PerformClick()),
                 Tela.Responder("Deseja fazer a alteração de preços desta nota?", "Sim"),
                 Tela.Em("TelaSolicitarAcesso", Senha),
@@ -101,8 +183,39 @@ namespace NotasFiscais.Tests
                 Tela.Responder("Deseja realmente finalizar a nota?", "Sim"),
                 Tela.Responder("Imprimir Etiquetas?", "Não"),
                 Tela.Em("PrintPreviewForm", f => f.Close()),
-                Tela.Em("FormEntradaMercadoria", f => Tela.Clicar(f, "Sair")),
+                Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeSefaz").PerformClick()),
+                Tela.Em("FormBuscarNFeSefaz", f => SelecionarNota(f, chave)),
+                Tela.Em("Esta nota já foi liberada!", f => { jaLiberada = Tela.Texto(f); Tela.Clicar(f, "OK"); }),
+                Sair(),
                 Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            // The back office's list of entered invoices (its tile) opens listing the store's entries of the month.
+            List<OBTETIX.Model.EntradaDeNF.EntradaNF> listadas = null;
+            Tela.Executar(() => new FormListaNFeEntrada().ShowDialog(),
+                Tela.Em("FormListaNFeEntrada", f =>
+                {
+                    var grade = Loja.Campo<GridView>(f, "gridViewNFe");
+                    listadas = Enumerable.Range(0, grade.RowCount).Select(i => (OBTETIX.Model.EntradaDeNF.EntradaNF)grade.GetRow(i)).ToList();
+                    Tela.Clicar(f, "Sair");
+                }),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            // The search of entered invoices in its pick mode (as the transfer screen opens it), found by its access key.
+            OBTETIX.Model.EntradaDeNF.EntradaNF escolhida = null;
+            Tela.Executar(() =>
+            {
+                var pesquisa = new FormPesquisaNFeEntrada(true, true, false);
+                pesquisa.ShowDialog();
+                escolhida = pesquisa.EntradaNFSelecionada;
+            },
+                Tela.Em("FormPesquisaNFeEntrada", f =>
+                {
+                    Tela.Controle<TextBox>(f, "textBoxChave").Text = chave;
+                    var grade = Loja.Campo<GridView>(f, "gridViewNotas");
+                    grade.FocusedRowHandle = 0;
+                    grade.SelectRow(0);
+                    Tela.Clicar(f, "Selecionar");
+                }));
 
             Assert.Contains("Os itens precisam estar cadastrados no sistema.", semCadastro);
             Assert.Contains("Existe(m) produto(s) com preço de venda menor ou igual ao preço de compra!", precoAbaixo);
@@ -110,10 +223,12 @@ namespace NotasFiscais.Tests
                 "SELECT idEntradaNF, nNF, vNF FROM EntradaNF WHERE id = @id", new { id = "NFe" + chave }).Single();
             Assert.Equal(nota.NFe.infNFe.ide.nNF, entrada.nNF);
             Assert.Equal(309m, entrada.vNF);
-            var produtos = new[] { "ARROZ ENTRADA 5KG 7001", "FEIJAO ENTRADA 1KG 7002" }.Select(d => new Produto { Descricao = d }.GetDescricao().IdProduto).ToArray();
             Assert.Equal(new[] { 10m, 20m }, produtos.Select(p => Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(new[] { 25.90m, 9.49m }, produtos.Select(p => Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM HistoricoProdutoPreco WHERE idEntradaNF = @e", new { e = entrada.idEntradaNF }).Single());
+            Assert.Contains(listadas, e => e.idEntradaNF == entrada.idEntradaNF && e.nNF == nota.NFe.infNFe.ide.nNF);
+            Assert.Equal(entrada.idEntradaNF, escolhida?.idEntradaNF);
+            Assert.NotNull(jaLiberada);
             Assert.Equal(new[] { 154.50m, 154.50m }, Conexao.Query<decimal>(
                 "SELECT Valor FROM ContasAPagar WHERE IdEntradaNF = @e ORDER BY NumeroDocumento", new { e = entrada.idEntradaNF }).ToArray());
         }
