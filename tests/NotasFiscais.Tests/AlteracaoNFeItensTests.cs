@@ -20,9 +20,6 @@ namespace NotasFiscais.Tests
     {
         public AlteracaoNFeItensTests() => Loja.Preparar();
 
-        private static void Chamar(Form f, string metodo, params object[] argumentos) =>
-            f.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, argumentos);
-
         [Fact]
         public void ItemComEANErradoNaoSalvaEComTresUnidadesRecalculaANota()
         {
@@ -32,13 +29,13 @@ namespace NotasFiscais.Tests
             NFeAvulsaNFeProcItens item = null;
             NFeAvulsaTests.Cliente("ANA DESTINATARIA ITENS", "390.533.447-05");
             Tela.Executar(() => new FormNFeAvulsa().Abrir(),
-                Tela.Em("FormNFeAvulsa", f => Chamar(f, "labelSelecionarDestinatario_Click", null, EventArgs.Empty)),
+                Tela.Em("FormNFeAvulsa", f => Tela.Chamar(f, "labelSelecionarDestinatario_Click", null, EventArgs.Empty)),
                 Tela.Em("FormPesquisarPessoa", f =>
                 {
                     Tela.Controle<TextBox>(f, "TxtBoxDescricao").Text = "ANA DESTINATARIA ITENS";
                     Tela.Clicar(f, "Selecionar");
                 }),
-                Tela.Em("FormNFeAvulsa", f => Chamar(f, "labelAddProd_Click", null, EventArgs.Empty)),
+                Tela.Em("FormNFeAvulsa", f => Tela.Chamar(f, "labelAddProd_Click", null, EventArgs.Empty)),
                 Tela.Em("FormPesquisarProduto", f =>
                 {
                     var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
@@ -49,14 +46,14 @@ namespace NotasFiscais.Tests
                 Tela.Em("FormNFeAvulsa", f =>
                 {
                     Loja.Campo<GridView>(f, "gridViewProdutos").FocusedRowHandle = 0;
-                    Chamar(f, "EditarProduto");
+                    Tela.Chamar(f, "EditarProduto");
                 }),
                 Tela.Em("FormAlteracaoNFeItens", f =>
                 {
                     var campo = Tela.Controle<TextBox>(f, "textBoxEAN");
                     ean = campo.Text;
                     campo.Text = "7895550005018";
-                    Chamar(f, "textBoxEAN_Leave", null, EventArgs.Empty);
+                    Tela.Chamar(f, "textBoxEAN_Leave", null, EventArgs.Empty);
                     eanErrado = Tela.Erro(Tela.Controle<Label>(f, "labelEAN"));
                     Tela.Clicar(f, "Salvar");
                     abertaComEanErrado = !f.IsDisposed && f.Visible;

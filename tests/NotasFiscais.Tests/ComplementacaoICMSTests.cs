@@ -21,9 +21,6 @@ namespace NotasFiscais.Tests
     {
         public ComplementacaoICMSTests() => Loja.Preparar();
 
-        private static void Chamar(Form f, string metodo) =>
-            f.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
-
         [Fact]
         public void ComplementoDeICMSRecusadoVazioEDepoisAutorizadoSalvoEListado()
         {
@@ -54,7 +51,7 @@ namespace NotasFiscais.Tests
                 {
                     var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
                     grade.FocusedRowHandle = 0;
-                    Chamar(f, "gridViewVendas_RowClick");
+                    Tela.Chamar(f, "gridViewVendas_RowClick", null, null);
                     // The store is in the Simples Nacional: the ICMS is carried by CSOSN 900.
                     Tela.Controle<ComboBox>(f, "comboBoxCSOSN").SelectedItem = "Csosn900";
                     Tela.Controle<NumericUpDown>(f, "TextBoxBCIcms").Value = 15.90m;

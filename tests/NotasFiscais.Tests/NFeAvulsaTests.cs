@@ -38,12 +38,9 @@ namespace NotasFiscais.Tests
             return pessoa;
         }
 
-        private static void Chamar(Form f, string metodo) =>
-            f.GetType().GetMethod(metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-
         private static Passo[] AdicionarProduto(string descricao) => new[]
         {
-            Tela.Em("FormNFeAvulsa", f => Chamar(f, "labelAddProd_Click")),
+            Tela.Em("FormNFeAvulsa", f => Tela.Chamar(f, "labelAddProd_Click", null, EventArgs.Empty)),
             Tela.Em("FormPesquisarProduto", f =>
             {
                 var grade = Loja.Campo<GridView>(f, "gridViewProdutos");

@@ -95,6 +95,10 @@ namespace NotasFiscais.Tests
             Faz = faz
         };
 
+        /// <summary>Calls the form's own non-public method (a handler, as a click does).</summary>
+        public static void Chamar(Form f, string metodo, params object[] argumentos) =>
+            f.GetType().GetMethod(metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, argumentos);
+
         /// <summary>A step answering the message that holds this text with the button whose text starts with botao.</summary>
         public static Passo Responder(string mensagem, string botao) => Em(mensagem, f => Clicar(f, botao));
 

@@ -195,7 +195,7 @@ namespace OperacoesPdv.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     pendentes.FocusedRowHandle = 0;
-                    Chamar(form, "SelecionarVenda");
+                    PdvDaPreVenda.Chamar(form, "SelecionarVenda");
                 }
                 Assert.False(Controle<Control>(form, "gridControlVendasEntregas").Visible);
                 // Everything sold goes out in this delivery.
@@ -204,7 +204,7 @@ namespace OperacoesPdv.Tests
                 foreach (var nome in new[] { "dateTimerPickerPrevisaoSaida", "dateTimePickerPrevisaoVolta" })
                     Controle<DateTimePicker>(form, nome).CustomFormat = "dd/MM/yyyy HH:mm";
                 // The route on the map (Ctrl+R).
-                Chamar(form, "MarcarDesmarcarMapa");
+                PdvDaPreVenda.Chamar(form, "MarcarDesmarcarMapa");
                 var mapa = Controle<GMap.NET.WindowsForms.GMapControl>(form, "gMapControlEntregas");
                 Assert.Equal(2, mapa.Overlays.Single(o => o.Id == "RotaEntregas").Markers.Count);
                 return Clicar(Controle<Button>(form, "buttonSalvar"));
@@ -231,7 +231,7 @@ namespace OperacoesPdv.Tests
                 var entregas = (GridView)Controle<DevExpress.XtraGrid.GridControl>(lista, "gridControlEntregas").MainView;
                 Assert.Equal(1, entregas.RowCount);
                 entregas.FocusedRowHandle = 0;
-                lista.BeginInvoke(new Action(() => Chamar(lista, "gridViewEntregas_RowClick", entregas,
+                lista.BeginInvoke(new Action(() => PdvDaPreVenda.Chamar(lista, "gridViewEntregas_RowClick", entregas,
                     new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0))));
                 return true;
             }, () =>
@@ -270,9 +270,6 @@ namespace OperacoesPdv.Tests
             grid.FocusedRowHandle = 0;
             return Clicar(Controle<Button>(tela, "BtnSelecionar"));
         }
-
-        private static object Chamar(object alvo, string metodo, params object[] argumentos) =>
-            alvo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alvo, argumentos);
 
         // As 032 CadastroDeUsuario saves a user marked for deliveries.
         private static void Entregador(string nome, string login)
