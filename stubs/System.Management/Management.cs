@@ -16,16 +16,14 @@ namespace System.Management
 
     public class ManagementPath
     {
-        public static ManagementPath DefaultPath { get; set; } = new ManagementPath();
+        public static ManagementPath DefaultPath { get; } = new ManagementPath();
     }
 
     public class ManagementScope
     {
         public ManagementScope(ManagementPath path, ConnectionOptions options) { }
 
-        public bool IsConnected { get; private set; }
-
-        public void Connect() { IsConnected = true; }
+        public void Connect() { }
     }
 
     public class ManagementBaseObject : IDisposable
@@ -62,8 +60,6 @@ namespace System.Management
         private readonly List<ManagementObject> objetos;
 
         internal ManagementObjectCollection(List<ManagementObject> objetos) { this.objetos = objetos; }
-
-        public int Count => objetos.Count;
 
         public IEnumerator GetEnumerator() => objetos.GetEnumerator();
 
