@@ -337,7 +337,7 @@ namespace OBTETIX.Tef
 
                 while (true)
                 {
-                    var TipoTransacao = OBTETIX.Model.Venda.NoDB.TefNoDB.TEF_TipoTransacao.CreditoAVista;
+                    var TipoTransacao = OBTETIX.Model.Venda.NoDB.TefNoDB.TEF_TipoTransacao.TEF_CancelamentoCredito;
 
                     if (AuxiliarTEF.ObterTipoPeloIndice(objetoTef.IndiceTipoCartao) == TipoCartaoTef.Voucher)
                     {
@@ -345,7 +345,7 @@ namespace OBTETIX.Tef
                     }
                     else if (AuxiliarTEF.ObterTipoPeloIndice(objetoTef.IndiceTipoCartao) == TipoCartaoTef.Debito)
                     {
-                        TipoTransacao = OBTETIX.Model.Venda.NoDB.TefNoDB.TEF_TipoTransacao.Debito;
+                        TipoTransacao = OBTETIX.Model.Venda.NoDB.TefNoDB.TEF_TipoTransacao.TEF_CancelamentoDebito;
                     }
                     else if (AuxiliarTEF.ObterTipoPeloIndice(objetoTef.IndiceTipoCartao) == TipoCartaoTef.Gift)
                     {

@@ -133,7 +133,6 @@ namespace OBTETIX.Model.Venda.NoDB.TefNoDB
         // Names the card screens use for the functions above.
         CARTAO_CREDITO = Credito,
         CARTAO_DEBITO = Debito,
-        CreditoAVista = Credito,
         Voucher = CartaoBeneficio,
         Gift = VendaCartaoGift,
         ADMINISTRATIVO = MenuTransacoesGerenciais,
