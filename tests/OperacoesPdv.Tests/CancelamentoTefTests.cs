@@ -54,7 +54,7 @@ namespace OperacoesPdv.Tests
                 () =>
                 {
                     var form = Aberta<FormAdmTef>();
-                    if (form == null || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f != form)) return false;
+                    if (form == null || Application.OpenForms.Cast<Form>().Last(f => f.Visible) != form) return false;
                     // Searched again once the receipts are printed: the sale listed as cancelled.
                     var grid = (GridView)Controle<DevExpress.XtraGrid.GridControl>(form, "gridVendas").MainView;
                     if (!(((VendasTef)grid.GetRow(0)).Cancelado ?? false)) return false;
@@ -109,7 +109,7 @@ namespace OperacoesPdv.Tests
                 () =>
                 {
                     var form = Aberta<FormAdmTef>();
-                    if (form == null || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f != form)) return false;
+                    if (form == null || Application.OpenForms.Cast<Form>().Last(f => f.Visible) != form) return false;
                     form.Close();
                     return true;
                 });
