@@ -183,6 +183,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                             {
                                 foreach (var item in pagamentos)
                                 {
+                                    string idPagamentoOriginal = item.idFinanceiroPagamento;
                                     // Each payment row is copied onto the reversal movement.
                                     // Clearing its id lets Post store it as a new row tied to
                                     // movimentoEstorno, whose id Post must already have filled.
@@ -195,7 +196,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                                     item.Post();
 
                                     //Cheque
-                                    Cheque cheque = new Cheque().GetFinanceiroPagamento(item.idFinanceiroPagamento);
+                                    Cheque cheque = new Cheque().GetFinanceiroPagamento(idPagamentoOriginal);
 
                                     if (cheque != null)
                                     {
@@ -206,7 +207,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                                     }
 
                                     //Cartão
-                                    CartaoBandeiraPagamento pagamentoCartao = new CartaoBandeiraPagamento().GetFinanceiroPagamento(item.idFinanceiroPagamento);
+                                    CartaoBandeiraPagamento pagamentoCartao = new CartaoBandeiraPagamento().GetFinanceiroPagamento(idPagamentoOriginal);
 
                                     if (pagamentoCartao != null)
                                     {
