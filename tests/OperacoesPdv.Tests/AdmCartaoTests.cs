@@ -86,7 +86,8 @@ namespace OperacoesPdv.Tests
                 return true;
             });
 
-            var cartoes = Conexao.Query<dynamic>("SELECT idVendas, Baixado, DataBaixa FROM CartaoBandeiraPagamento").ToList();
+            // The cards of sales (a crediário receipt paid by card, EstornoChequeCartaoTests, has none).
+            var cartoes = Conexao.Query<dynamic>("SELECT idVendas, Baixado, DataBaixa FROM CartaoBandeiraPagamento WHERE idVendas IS NOT NULL").ToList();
             Assert.Equal(new[] { primeira, segunda }.OrderBy(v => v), cartoes.Select(c => (string)c.idVendas).OrderBy(v => v));
             Assert.All(cartoes, c => { Assert.True((bool)c.Baixado); Assert.NotNull(c.DataBaixa); });
             var movimentos = new ContaMovimentacao().Get(conta.IdConta).Select(m => $"{m.DC} {m.Valor:0.00} {m.Observacao}").OrderBy(m => m);
