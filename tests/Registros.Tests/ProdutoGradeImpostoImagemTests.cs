@@ -425,11 +425,15 @@ namespace Registros.Tests
             // The outside image catalogue (its replacement) holds a picture of the product.
             var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "catalogo" + Guid.NewGuid().ToString("N").Substring(0, 8));
             System.IO.Directory.CreateDirectory(pasta);
-            using (var bmp = new System.Drawing.Bitmap(900, 600))
+            // libgdiplus isn't safe from two threads at once: the test's own pictures are made and read on the window thread.
+            Tela.Ui(() =>
             {
-                using (var g = System.Drawing.Graphics.FromImage(bmp)) g.Clear(System.Drawing.Color.SteelBlue);
-                bmp.Save(System.IO.Path.Combine(pasta, "agua-mineral-com-gas-500ml.png"), System.Drawing.Imaging.ImageFormat.Png);
-            }
+                using (var bmp = new System.Drawing.Bitmap(900, 600))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(bmp)) g.Clear(System.Drawing.Color.SteelBlue);
+                    bmp.Save(System.IO.Path.Combine(pasta, "agua-mineral-com-gas-500ml.png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+            });
             using (new CatalogoImagens.ServidorCatalogoImagens(pasta, System.Configuration.ConfigurationManager.AppSettings["UrlCatalogoImagens"]))
             {
                 var produto = Produto("agua mineral com gas 500ml", grupo: "AGUAS", subgrupo: "MINERAIS", fabricante: "FONTE CLARA", ncm: "22011000");
@@ -472,8 +476,11 @@ namespace Registros.Tests
                 Assert.Equal(new[] { (string)salva.idImagens }, Conexao.Query<string>(
                     "SELECT g.idImagens FROM ProdutoGaleriaFoto g JOIN Produto p ON p.IdProduto = g.idProduto WHERE p.Descricao = 'AGUA MINERAL COM GAS 500ML' AND g.Inativo = 0"));
                 // Kept as PNG in base64, its longer side cut down to the PDV's size.
-                using (var imagem = System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String((string)salva.Imagen))))
-                    Assert.Equal((800, 533), (imagem.Width, imagem.Height));
+                Assert.Equal((800, 533), Tela.Ui(() =>
+                {
+                    using (var imagem = System.Drawing.Image.FromStream(new System.IO.MemoryStream(Convert.FromBase64String((string)salva.Imagen))))
+                        return (imagem.Width, imagem.Height);
+                }));
 
                 // Found through its search, the product shows it, and the picker now finds it among the saved images;
                 // the image is removed.
