@@ -59,8 +59,9 @@ namespace Relatorios.Tests
         public void DashboardImportadoNovoSalvoEAbertoDeNovoComSuasConsultas()
         {
             ConfiguracaoSistema._configuracoes.CfgServico.tpAmb = TipoAmbiente.Homologacao;
-            // The icon the new dashboard's button takes, among the images registered.
-            new Imagens { Descricao = "PRECOS", Imagen = OBTETIX.ImageUtil.ImageUtil.ToBase64(new Bitmap(8, 8), System.Drawing.Imaging.ImageFormat.Png) }.Post();
+            // The icon the new dashboard's button takes, among the images registered (made on the window thread: libgdiplus
+            // isn't safe from two threads at once).
+            new Imagens { Descricao = "PRECOS", Imagen = Tela.Ui(() => OBTETIX.ImageUtil.ImageUtil.ToBase64(new Bitmap(8, 8), System.Drawing.Imaging.ImageFormat.Png)) }.Post();
 
             var tela = Tela.Abrir(() => new FormDashBoard(TipoDashBoard.Venda));
             var painel = Painel(tela);
