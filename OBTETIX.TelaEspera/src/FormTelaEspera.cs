@@ -14,6 +14,8 @@ namespace OBTETIX.TelaEspera
         private readonly Label labelDescricao = new Label();
         private readonly ProgressBar progressBar = new ProgressBar();
         private readonly Button buttonCancelar = new Button();
+        // The thread that makes the screen runs its loop (TelaEspera.Exibir).
+        private readonly System.Threading.Thread _thread = System.Threading.Thread.CurrentThread;
 
         public event EventHandler CancelarClicado;
 
@@ -68,8 +70,12 @@ namespace OBTETIX.TelaEspera
             try
             {
                 if (IsDisposed || !IsHandleCreated) return;
-                if (InvokeRequired) Invoke(acao);
-                else acao();
+                if (!InvokeRequired) { acao(); return; }
+                // Once the screen's thread has ended nothing runs there any more: not waited for.
+                var feito = BeginInvoke(acao);
+                while (!feito.AsyncWaitHandle.WaitOne(100))
+                    if (!_thread.IsAlive) return;
+                EndInvoke(feito);
             }
             catch (ObjectDisposedException) { }
             catch (InvalidOperationException) { }

@@ -47,6 +47,9 @@ namespace OBTETIX.TelaEspera
                         Application.Run(tela);
                     }
                     catch (Exception) { pronta.Set(); }
+                    // A screen whose loop has ended (closed other than by Fechar, or its thread failed) is forgotten,
+                    // so the next Exibir shows a new one.
+                    finally { Interlocked.CompareExchange(ref _tela, null, tela); }
                 });
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);

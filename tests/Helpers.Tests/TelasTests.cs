@@ -158,5 +158,29 @@ namespace Helpers.Tests
             Assert.False(OBTETIX.TelaEspera.TelaEspera.Cancelado);
             OBTETIX.TelaEspera.TelaEspera.Fechar();
         }
+
+        [Fact]
+        public void TelaDeEsperaFechadaSemFecharDaLugarAUmaNova()
+        {
+            Func<Form> aberta = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FormTelaEspera" && !f.IsDisposed);
+            OBTETIX.TelaEspera.TelaEspera.Exibir("Carregando");
+            Form tela = null;
+            Assert.True(SpinWait.SpinUntil(() => (tela = aberta()) != null, 5000));
+            // Closed on its own thread (Alt+F4), not by Fechar: its loop ends.
+            tela.Invoke(new Action(tela.Close));
+            Assert.True(SpinWait.SpinUntil(() => aberta() == null, 5000));
+            try
+            {
+                OBTETIX.TelaEspera.TelaEspera.Exibir("Gravando", "Passo 1");
+                Form nova = null;
+                Assert.True(SpinWait.SpinUntil(() => (nova = aberta()) != null, 5000), "a nova tela de espera não abriu");
+                OBTETIX.TelaEspera.TelaEspera.DefinirMensagem(null, "Passo 2");
+                Assert.Equal(new[] { "Gravando", "Passo 2" }, (string[])nova.Invoke(new Func<string[]>(() => nova.Controls.OfType<Label>().Select(l => l.Text).ToArray())));
+            }
+            finally
+            {
+                OBTETIX.TelaEspera.TelaEspera.Fechar();
+            }
+        }
     }
 }
