@@ -28,6 +28,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             this.gridViewDevolucoes = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.panelBotoes = new System.Windows.Forms.Panel();
             this.BtnSair = new System.Windows.Forms.Button();
+            this.buttonNovo = new System.Windows.Forms.Button();
             this.panelFiltros.SuspendLayout();
             this.panelBotoes.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlDevolucoes)).BeginInit();
@@ -104,6 +105,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             // 
             // panelBotoes
             // 
+            this.panelBotoes.Controls.Add(this.buttonNovo);
             this.panelBotoes.Controls.Add(this.BtnSair);
             this.panelBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBotoes.Name = "panelBotoes";
@@ -120,6 +122,17 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             this.BtnSair.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.BtnSair.UseVisualStyleBackColor = true;
             this.BtnSair.Click += new System.EventHandler(this.BtnSair_Click);
+            // 
+            // buttonNovo
+            // 
+            this.buttonNovo.Dock = System.Windows.Forms.DockStyle.Right;
+            this.buttonNovo.Name = "buttonNovo";
+            this.buttonNovo.Size = new System.Drawing.Size(160, 40);
+            this.buttonNovo.TabIndex = 1;
+            this.buttonNovo.Text = "Nova devolução [F2]";
+            this.buttonNovo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonNovo.UseVisualStyleBackColor = true;
+            this.buttonNovo.Click += new System.EventHandler(this.buttonNovo_Click);
             // 
             // FormConsultaNFeDevolucao
             // 
@@ -156,5 +169,6 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewDevolucoes;
         private System.Windows.Forms.Panel panelBotoes;
         private System.Windows.Forms.Button BtnSair;
+        private System.Windows.Forms.Button buttonNovo;
     }
 }

@@ -19,6 +19,8 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             InitializeComponent();
             _devolucaoVenda = devolucaoVenda;
             Text = devolucaoVenda ? "Devoluções de venda" : "Devoluções ao fornecedor";
+            // A new return to the supplier starts from the entered purchase invoices (their search in return mode).
+            buttonNovo.Visible = !devolucaoVenda;
             dateTimePickerInicio.Value = DateTime.Today;
             dateTimePickerFim.Value = DateTime.Today;
         }
@@ -50,6 +52,15 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             Filtrar();
         }
 
+        private void buttonNovo_Click(object sender, EventArgs e)
+        {
+            using (var pesquisa = new EntradaDeNotas.FormPesquisaNFeEntrada())
+            {
+                pesquisa.ShowDialog();
+            }
+            Filtrar();
+        }
+
         private void BtnSair_Click(object sender, EventArgs e)
         {
             Close();
@@ -59,6 +70,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
         {
             if (e.KeyCode == Keys.Escape) Close();
             if (e.KeyCode == Keys.F5) Filtrar();
+            if (e.KeyCode == Keys.F2 && buttonNovo.Visible) buttonNovo_Click(sender, e);
         }
     }
 }
