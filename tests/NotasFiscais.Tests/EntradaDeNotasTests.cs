@@ -22,14 +22,14 @@ namespace NotasFiscais.Tests
     {
         public EntradaDeNotasTests() => Loja.Preparar();
 
-        private static void Senha(Form f)
+        internal static void Senha(Form f)
         {
             Tela.Controle<TextBox>(f, "textBoxSenha").Text = Testes.Comum.Sistema.Senha;
             Tela.Clicar(f, "Confirmar");
         }
 
         // A step on the window once the dialog before it is gone (its handler has returned), as a user's click comes.
-        private static Passo Depois(string anterior, string janela, System.Action<Form> faz) => new Passo
+        internal static Passo Depois(string anterior, string janela, System.Action<Form> faz) => new Passo
         {
             Janela = janela,
             Quando = f => f.GetType().Name == janela && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == anterior),
@@ -48,7 +48,7 @@ namespace NotasFiscais.Tests
 
         // Links the grid's row of the invoice item to the registered product, as a click on the row does; the product
         // search's list (refreshed in the background since the program's start) holds the products made so far.
-        private static void Vincular(Form f, int linha)
+        internal static void Vincular(Form f, int linha)
         {
             _ = ConfiguracaoSistema.ProdutoPesquisaAuxiliar;
             ConfiguracaoSistema.taskpesquisarProdutosAux.Wait();
@@ -56,7 +56,7 @@ namespace NotasFiscais.Tests
             f.GetType().GetMethod("SelecionarVincularProduto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
         }
 
-        private static Passo Pesquisado(string descricao) => Tela.Em("FormPesquisarProduto", f =>
+        internal static Passo Pesquisado(string descricao) => Tela.Em("FormPesquisarProduto", f =>
         {
             var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
             grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((dynamic)grade.GetRow(i)).Descricao == descricao);

@@ -11,10 +11,6 @@ namespace OBTETIX.Model.Enums
         [XmlEnum("1")]
         dvFornecedor,
         [XmlEnum("2")]
-        dvRemessaConserto,
-
-        // Names the return screen uses.
-        devolucao = dvFornecedor,
-        remessaDeConserto = dvRemessaConserto
+        dvRemessaConserto
     }
 }

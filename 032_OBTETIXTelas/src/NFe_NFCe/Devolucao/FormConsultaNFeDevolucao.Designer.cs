@@ -129,7 +129,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             this.buttonNovo.Name = "buttonNovo";
             this.buttonNovo.Size = new System.Drawing.Size(160, 40);
             this.buttonNovo.TabIndex = 1;
-            this.buttonNovo.Text = "Nova devolução [F2]";
+            this.buttonNovo.Text = "Nova devolução";
             this.buttonNovo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonNovo.UseVisualStyleBackColor = true;
             this.buttonNovo.Click += new System.EventHandler(this.buttonNovo_Click);

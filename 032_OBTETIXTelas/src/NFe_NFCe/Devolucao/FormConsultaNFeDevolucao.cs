@@ -57,8 +57,8 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             using (var pesquisa = new EntradaDeNotas.FormPesquisaNFeEntrada())
             {
                 pesquisa.ShowDialog();
+                if (pesquisa.DevolucaoIniciada) Filtrar();
             }
-            Filtrar();
         }
 
         private void BtnSair_Click(object sender, EventArgs e)
@@ -70,7 +70,6 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
         {
             if (e.KeyCode == Keys.Escape) Close();
             if (e.KeyCode == Keys.F5) Filtrar();
-            if (e.KeyCode == Keys.F2 && buttonNovo.Visible) buttonNovo_Click(sender, e);
         }
     }
 }

@@ -814,7 +814,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
 
             switch (devolucaoTp)
             {
-                case TipoDevolucao.devolucao:
+                case TipoDevolucao.dvFornecedor:
                     {
                         comboBoxTipoOperacao.SelectedValue = TipoNFe.tnSaida.ToString();
                         // A supplier return is an outbound note with the return purpose.
@@ -822,7 +822,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
                         break;
                     }
 
-                case TipoDevolucao.remessaDeConserto:
+                case TipoDevolucao.dvRemessaConserto:
                     {
                         comboBoxTipoOperacao.SelectedValue = TipoNFe.tnSaida.ToString();
                         // A repair shipment is an outbound note with the normal purpose.
@@ -1078,12 +1078,12 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
         private bool EhDevolucaoFornecedor()
         {
             // SelectedValue is compared with the enum name, matching how the combo was filled.
-            return comboBoxTipoDevolucao.SelectedValue.Equals(TipoDevolucao.devolucao.ToString());
+            return comboBoxTipoDevolucao.SelectedValue.Equals(TipoDevolucao.dvFornecedor.ToString());
         }
 
         private bool EhRemessaConserto()
         {
-            return comboBoxTipoDevolucao.SelectedValue.Equals(TipoDevolucao.remessaDeConserto.ToString());
+            return comboBoxTipoDevolucao.SelectedValue.Equals(TipoDevolucao.dvRemessaConserto.ToString());
         }
 
         /// <summary>
