@@ -22,21 +22,21 @@ namespace NotasFiscais.Tests
     {
         public EntradaDeNotasTests() => Loja.Preparar();
 
-        private static void Senha(Form f)
+        internal static void Senha(Form f)
         {
             Tela.Controle<TextBox>(f, "textBoxSenha").Text = Testes.Comum.Sistema.Senha;
             Tela.Clicar(f, "Confirmar");
         }
 
         // A step on the window once the dialog before it is gone (its handler has returned), as a user's click comes.
-        private static Passo Depois(string anterior, string janela, System.Action<Form> faz) => new Passo
+        internal static Passo Depois(string anterior, string janela, System.Action<Form> faz) => new Passo
         {
             Janela = janela,
             Quando = f => f.GetType().Name == janela && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == anterior),
             Faz = faz
         };
 
-        private static Passo Sair(System.Action<Form> antes = null) =>
+        internal static Passo Sair(System.Action<Form> antes = null) =>
             Depois("MensagemPDV", "FormEntradaMercadoria", f => { antes?.Invoke(f); Tela.Clicar(f, "Sair"); });
 
         private static void SelecionarNota(Form f, string chave)
