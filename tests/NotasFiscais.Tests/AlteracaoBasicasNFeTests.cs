@@ -82,7 +82,7 @@ namespace NotasFiscais.Tests
         {
             var arroz = Loja.Produto("ARROZ BASICAS 5KG", "7895550006014", 18m, 24.90m, 20);
             var oleo = Loja.Produto("OLEO BASICAS 900ML", "7895550006021", 5m, 7.99m, 20);
-            NFeAvulsaTests.Cliente("JOAO DESTINATARIO BASICAS", "111.444.777-35");
+            NFeAvulsaTests.Cliente("JOAO DESTINATARIO BASICAS", "123.456.789-09");
             var idVendas = VenderNFeManual("JOAO DESTINATARIO BASICAS", (arroz, 1m), (oleo, 3m));
             var pendente = new VendasNFeProc().GetIdVendas(idVendas);
             Assert.Equal("NFe", pendente.ModeloDocumento);
@@ -160,7 +160,7 @@ namespace NotasFiscais.Tests
             var proc = DFe.Utils.FuncoesXml.XmlStringParaClasse<NFe.Classes.nfeProc>(registro.XMLNFeProc);
             Assert.Equal(100, proc.protNFe.infProt.cStat);
             Assert.Equal(new[] { 1m, 3m }, proc.NFe.infNFe.det.Select(d => d.prod.qCom).ToArray());
-            Assert.Equal("11144477735", proc.NFe.infNFe.dest.CPF);
+            Assert.Equal("12345678909", proc.NFe.infNFe.dest.CPF);
             Assert.Contains("RETIRADA PELO CLIENTE;PEDIDO 4471", proc.NFe.infNFe.infAdic.infCpl);
         }
     }
