@@ -48,7 +48,7 @@ namespace NotasFiscais.Tests
 
         // Links the grid's row of the invoice item to the registered product, as a click on the row does; the product
         // search's list (refreshed in the background since the program's start) holds the products made so far.
-        private static void Vincular(Form f, int linha)
+        internal static void Vincular(Form f, int linha)
         {
             _ = ConfiguracaoSistema.ProdutoPesquisaAuxiliar;
             ConfiguracaoSistema.taskpesquisarProdutosAux.Wait();
@@ -56,7 +56,7 @@ namespace NotasFiscais.Tests
             f.GetType().GetMethod("SelecionarVincularProduto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
         }
 
-        private static Passo Pesquisado(string descricao) => Tela.Em("FormPesquisarProduto", f =>
+        internal static Passo Pesquisado(string descricao) => Tela.Em("FormPesquisarProduto", f =>
         {
             var grade = Loja.Campo<GridView>(f, "gridViewProdutos");
             grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((dynamic)grade.GetRow(i)).Descricao == descricao);

@@ -19,6 +19,8 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             InitializeComponent();
             _devolucaoVenda = devolucaoVenda;
             Text = devolucaoVenda ? "Devoluções de venda" : "Devoluções ao fornecedor";
+            // A new return to the supplier starts from the entered purchase invoices (their search in return mode).
+            buttonNovo.Visible = !devolucaoVenda;
             dateTimePickerInicio.Value = DateTime.Today;
             dateTimePickerFim.Value = DateTime.Today;
         }
@@ -48,6 +50,15 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
         private void buttonFiltrar_Click(object sender, EventArgs e)
         {
             Filtrar();
+        }
+
+        private void buttonNovo_Click(object sender, EventArgs e)
+        {
+            using (var pesquisa = new EntradaDeNotas.FormPesquisaNFeEntrada())
+            {
+                pesquisa.ShowDialog();
+                if (pesquisa.DevolucaoIniciada) Filtrar();
+            }
         }
 
         private void BtnSair_Click(object sender, EventArgs e)
