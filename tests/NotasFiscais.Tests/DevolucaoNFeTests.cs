@@ -30,7 +30,7 @@ namespace NotasFiscais.Tests
         }
 
         // The supplier that the invoice's first fetch registers, removed so that each fetch finds it unregistered.
-        private static void SemFornecedor() => Conexao.Execute(
+        internal static void SemFornecedor() => Conexao.Execute(
             @"DELETE FROM PessoaFornecedor WHERE IdPessoa IN (SELECT IdPessoa FROM Pessoa WHERE REPLACE(REPLACE(REPLACE(CNPJ_CPF, '.', ''), '/', ''), '-', '') = @c);
               DELETE FROM Pessoa WHERE REPLACE(REPLACE(REPLACE(CNPJ_CPF, '.', ''), '/', ''), '-', '') = @c", new { c = Loja.CnpjFornecedor });
 

@@ -67,9 +67,8 @@ namespace NotasFiscais.Tests
             System.IO.Directory.CreateDirectory(Loja.PastaXml);
             NFe.Classes.ExtNfeProc.SalvarArquivoXml(nota, arquivo);
 
-            // The first invoice read from this supplier registers it (EntradaDeNotasTests expects that message too).
-            var fornecedorNovo = new FornecedorSelecionado().Getcnpj(Loja.CnpjFornecedor) == null;
-            var passos = new System.Collections.Generic.List<Passo>
+            string semGrade = null;
+            var passos = new[]
             {
                 Tela.Em("TelaSolicitarAcesso", EntradaDeNotasTests.Senha),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "buttonBuscarNFeXML").PerformClick()),
@@ -78,12 +77,9 @@ namespace NotasFiscais.Tests
                     var dialogo = Loja.Campo<FileDialog>(f, "owner");
                     Loja.Campo<ComboBox>(dialogo, "fileNameComboBox").Text = arquivo;
                     Loja.Campo<Button>(dialogo, "openSaveButton").PerformClick();
-                })
-            };
-            if (fornecedorNovo) passos.Add(Tela.Responder("cadastrado com sucesso", "OK"));
-            string semGrade = null;
-            passos.AddRange(new[]
-            {
+                }),
+                // The invoice's first read registers its supplier.
+                Tela.Responder("cadastrado com sucesso", "OK"),
                 Tela.Em("FormEntradaMercadoria", f => Tela.Controle<Button>(f, "BtnFinalizarEntrada").PerformClick()),
                 Tela.Responder("Informe a grade dos produtos!", "OK"),
                 Vincular("CAMISETA AZUL FORNECEDOR"),
@@ -102,17 +98,10 @@ namespace NotasFiscais.Tests
                 Tela.Em("PrintPreviewForm", f => f.Close()),
                 EntradaDeNotasTests.Sair(),
                 Tela.Responder("Deseja realmente sair?", "Sim")
-            });
-            try
-            {
-                Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(), passos.ToArray());
-            }
-            finally
-            {
-                // Left unregistered again for the test that registers it.
-                if (fornecedorNovo)
-                    Conexao.Execute("DELETE FROM PessoaFornecedor WHERE IdPessoa = @p", new { p = new OBTETIX.Model.Pessoa.Pessoa().GetCnpj(Loja.CnpjFornecedor)?.IdPessoa });
-            }
+            };
+            DevolucaoNFeTests.SemFornecedor();
+            try { Tela.Executar(() => new FormEntradaMercadoria(ConfiguracaoSistema.EmpresaSelecionada).Abrir(), passos); }
+            finally { DevolucaoNFeTests.SemFornecedor(); }
 
             Assert.Contains("Você deve selecionar a grade de todos os produtos antes de continuar!", semGrade);
             var idEntrada = Conexao.Query<string>("SELECT idEntradaNF FROM EntradaNF WHERE id = @id", new { id = "NFe" + nota.protNFe.infProt.chNFe }).Single();
