@@ -36,7 +36,7 @@ namespace NotasFiscais.Tests
             Faz = faz
         };
 
-        private static Passo Sair(System.Action<Form> antes = null) =>
+        internal static Passo Sair(System.Action<Form> antes = null) =>
             Depois("MensagemPDV", "FormEntradaMercadoria", f => { antes?.Invoke(f); Tela.Clicar(f, "Sair"); });
 
         private static void SelecionarNota(Form f, string chave)
