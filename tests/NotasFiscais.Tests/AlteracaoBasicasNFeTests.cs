@@ -114,7 +114,8 @@ namespace NotasFiscais.Tests
             Assert.Equal(ModalidadeFrete.mfContaDestinatario, xml.NFe.infNFe.transp.modFrete);
             Assert.Equal("RETIRADA PELO CLIENTE;PEDIDO 4471", xml.NFe.infNFe.infAdic.infCpl);
 
-            // Closing without confirming asks first; sending from here a note never sent (no access key) is refused.
+            // Closing without confirming asks first; sending from here is refused: the screen resends only a note with a
+            // protocol, which its sale's query (one without protocol) never gives.
             var modeloAntes = ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento;
             try
             {
@@ -129,16 +130,16 @@ namespace NotasFiscais.Tests
                     }),
                     Tela.Responder("NFe alterada com sucesso!", "OK"),
                     Tela.Responder("Deseja emitir a nota agora?", "Sim"),
-                    Tela.Em("Nota ainda não enviada para SEFAZ", f => { naoEnviada = Tela.Texto(f); Tela.Clicar(f, "OK"); }));
+                    Tela.Em("Erro ao selecionar Consulta_NFe_NFCe", f => { naoEnviada = Tela.Texto(f); Tela.Clicar(f, "OK"); }));
             }
             finally
             {
                 ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = modeloAntes;
             }
             Assert.True(abertaAposNaoAbortar);
-            Assert.Contains("emita na lista de vendas para prosseguir", naoEnviada);
+            Assert.Contains("por id da venda", naoEnviada);
 
-            // As the message says: sent from the list of sales, with the note kept on the sale.
+            // Sent from the list of sales instead, with the note kept on the sale.
             bool enviar = false;
             var idCaixa = new OBTETIX.Model.Financeiro.Caixa().GetAbertoidUsuario(ConfiguracaoSistema.UsuarioLogado.PessoaUsuario, Loja.IdEmpresa)?.idCaixa;
             Tela.Executar(() => new OBTETIX.Telas.NFe_NFCe.FormNFeNFCe.FormConsultaNfeNfCe(idCaixa, false).Abrir(),

@@ -482,7 +482,7 @@ namespace OBTETIX.Model.ConsultaNFENFCe
  inner  join VendasNFeProc             as vnfeproc   on (vnfeproc.IdVendas = v.IdVendas and vnfeproc.idEmpresa = v.idEmpresa)
  inner  join Vendasnumero              as vnumero    on (vnumero.idvendas = v.IdVendas  and vnumero.idEmpresa = v.idEmpresa)
  left  join DevolucaoNF               as devolucao  on (devolucao.idvendas = v.IdVendas  and devolucao.idEmpresa = v.idEmpresa)
- WHERE v.IdEmpresa = @IdEmpresaSelecionada  and fmtp.Entrada = 1 AND fm.idFinanceiroMovimentoTipo = '0000000001' and isnull(vnfeproc.ProtocoloNFe,'') = '' AND isnull(v.Cancelado,0) = 0 and v.IdVendas = @idVendas ";
+ WHERE v.IdEmpresa = @IdEmpresaSelecionada  and fmtp.Entrada = 1 AND fm.idFinanceiroMovimentoTipo = '0000000001' and vnfeproc.ProtocoloNFe is null AND isnull(v.Cancelado,0) = 0 and v.IdVendas = @idVendas ";
                                                  Sql += @"
  GROUP BY v.DataEncerramento,fm.TotalDesconto,fm.TotalAcrescimo,fm.TotalBruto,TotalLiquido,vnfeproc.ChaveNFe,vnfeproc.CNF,vnfeproc.TpEmis,vnfeproc.DescricaoMotivo,vnfeproc.ProtocoloNFe,v.IdVendas,vnfeproc.ModeloDocumento,v.IdEmpresa,vnumero.SerieOnline,NumeroOnline,vnumero.SerieOfline,vnumero.NumeroOfline,v.Cancelado,devolucao.vNF ";
                 return Conexao.Conexao.Query<Consulta_NFe_NFCe>(Sql, new { idVendas, IdEmpresaSelecionada = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa }).ToList().FirstOrDefault();

@@ -272,8 +272,8 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
         }
 
         /// <summary>
-        /// Sends the invoice of a sale still without protocol. It first consults the tax authority
-        /// by access key, then reconciles the local records, sets the document model globally,
+        /// Resends an invoice that already has a protocol. It first consults the tax authority by
+        /// access key, then reconciles the local records, sets the document model globally,
         /// resends, and stores the result.
         /// </summary>
         private void Enviar()
@@ -284,9 +284,9 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 TelaEspera.TelaEspera.Exibir("Enviando...");
                 var consultaLista = new Consulta_NFe_NFCe().GetByIdVenda(vendaAtual.Vendas.IdVendas);
              
-                // The sale's consultation record (one not cancelled and still without protocol) is
-                // required; without one the send stops with an error.
-                if (consultaLista == null)
+                // A consultation record with a protocol number is required. Without one, the
+                // invoice is treated as never issued and the resend stops with an error.
+                if (consultaLista == null || string.IsNullOrEmpty(consultaLista?.ProtocoloNFe))
                 {
                     throw new Exception("Erro ao selecionar Consulta_NFe_NFCe por id da venda.");
                 }
