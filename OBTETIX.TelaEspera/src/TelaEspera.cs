@@ -25,7 +25,7 @@ namespace OBTETIX.TelaEspera
             lock (_trava)
             {
                 Cancelado = false;
-                if (_tela != null)
+                if (_tela != null && !_tela.IsDisposed)
                 {
                     DefinirMensagem(mensagem, descricao);
                     _tela.Invocar(() => _tela.MostrarCancelar(exibirBtnCancel));

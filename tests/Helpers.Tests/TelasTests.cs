@@ -168,7 +168,7 @@ namespace Helpers.Tests
             Assert.True(SpinWait.SpinUntil(() => (tela = aberta()) != null, 5000));
             // Closed on its own thread (Alt+F4), not by Fechar: its loop ends.
             tela.Invoke(new Action(tela.Close));
-            Assert.True(SpinWait.SpinUntil(() => aberta() == null, 5000));
+            Assert.True(SpinWait.SpinUntil(() => tela.IsDisposed, 5000));
             try
             {
                 OBTETIX.TelaEspera.TelaEspera.Exibir("Gravando", "Passo 1");
