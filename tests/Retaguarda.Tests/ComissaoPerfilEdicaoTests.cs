@@ -23,7 +23,7 @@ namespace Retaguarda.Tests
         public void PerfilEscolhidoNaPesquisaCarregaGanhaFaixaEFicaInativo()
         {
             // A profile as the register saves it: one product, the logged-in seller, one band.
-            var batom = Dados.Produto("COMISSAO BATOM", 30m, "2000000000206");
+            var batom = Dados.Produto("VITRINE BATOM", 30m, "2000000000206");
             var salvo = new ComissaoPerfil
             {
                 Nome = "PERFIL DA VITRINE", DataCadastro = DateTime.Now, PagarComissao = ComissaoTipoPagamento.NaVenda,
