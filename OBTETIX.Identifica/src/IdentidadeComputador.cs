@@ -9,7 +9,7 @@ namespace OBTETIX.Identifica
     /// <summary>
     /// The id of this computer: the same on every run of the same machine, different between machines.
     /// Built from the machine name and the address of its first physical network card; null when the
-    /// machine can't be identified.
+    /// machine can't be identified. A number, as its callers read it (the integration commands' IdComputador).
     /// </summary>
     public static class IdentidadeComputador
     {
@@ -28,7 +28,7 @@ namespace OBTETIX.Identifica
                     using (var md5 = MD5.Create())
                     {
                         byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName.ToUpperInvariant() + "|" + mac));
-                        return BitConverter.ToString(hash, 0, 8).Replace("-", "");
+                        return BitConverter.ToUInt32(hash, 0).ToString();
                     }
                 }
                 catch (Exception)

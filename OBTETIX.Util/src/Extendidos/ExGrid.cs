@@ -43,7 +43,6 @@ namespace OBTETIX.Util.Extendidos
 
         public static void BloquearEdicao(this ColumnView view)
         {
-            view.OptionsBehavior.Editable = false;
             foreach (GridColumn coluna in view.Columns) coluna.OptionsColumn.AllowEdit = false;
         }
 

@@ -337,14 +337,15 @@ namespace OBTETIX.Model.IntegracaoPDVModel
             }
         }
         /// <summary>
-        /// Keyed by Numero, so the object must hold the value the database assigned.
+        /// Keyed by Numero, so the object must hold the value the database assigned; Numero itself, an
+        /// identity, is not set.
         /// </summary>
         public IntegracaoComandosRecebidos Put()
         {
             try
             {
                 IntegracaoComandosRecebidos a = this;
-                Conexao.Conexao.Update(a, "IntegracaoComandosRecebidos", "Numero", null, "IntegracaoPDV", false);
+                Conexao.Conexao.Update(a, "IntegracaoComandosRecebidos", "Numero", new string[] { "Numero" }, "IntegracaoPDV", false);
                 return a;
             }
             catch (Exception ex)

@@ -1,0 +1,218 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using OBTETIX.Conexao;
+using OBTETIX.ConexoesSignalr;
+using OBTETIX.ConexoesSignalrCore;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.IntegracaoPDVModel;
+using OBTETIX.Model.Pessoa;
+using OBTETIX.Model.Produto;
+using OBTETIX.Telas.Cadastros.PessoaEmpresa;
+using OBTETIX.Telas.FormsMultLoja;
+using OBTETIX.ValidaProduto;
+using Xunit;
+
+namespace Registros.Tests
+{
+    /// <summary>
+    /// The company register (032 CadastroDeEmpresa, as the back-office menu opens it) making a branch, and the
+    /// multi-store administration (032 FormMultLojaADM) over the integration commands that the saves write once
+    /// there are two companies, on the replacement.
+    /// </summary>
+    public class EmpresaEFiliaisTests : IDisposable
+    {
+        private const string CnpjFilial = "12.345.678/0001-95";
+
+        // New and Search of the company register are offered with the multi-store licence product.
+        public EmpresaEFiliaisTests() => Tela.Iniciar(LicencaAtivacao.IdProdutoApiMultLoja);
+
+        public void Dispose()
+        {
+            Tela.FecharTudo();
+            // The branch and what was cloned to it go, so the other registers see one company, as they began.
+            var filial = new Pessoa().GetCnpj(CnpjFilial);
+            var empresa = filial == null ? null : new Empresa().GetEmpresaPessoa(filial.IdPessoa);
+            if (empresa != null)
+                foreach (var tabela in new[] { "ProdutoPreco", "ProdutoQtd", "ProdutoImpostoEmpresa", "Empresa" })
+                    Conexao.Execute($"DELETE FROM {tabela} WHERE idEmpresa = @IdEmpresa", new { empresa.IdEmpresa });
+            if (filial != null)
+            {
+                Conexao.Execute("DELETE FROM PessoaEndereco WHERE IdPessoa = @IdPessoa", new { filial.IdPessoa });
+                Conexao.Execute("DELETE FROM Pessoa WHERE IdPessoa = @IdPessoa", new { filial.IdPessoa });
+            }
+            Conexao.Execute("DELETE FROM IntegracaoPDV..IntegracaoComandos");
+            Conexao.Execute("DELETE FROM IntegracaoPDV..IntegracaoComandosRecebidos");
+            Conexao.qtdEmpresas = new Empresa().Count();
+        }
+
+        private static Form AbrirCadastro() => Tela.Abrir(() => new CadastroDeEmpresa(false));
+
+        private static void Preencher(Form cad, string cnpj)
+        {
+            Tela.Texto(cad, "maskedTextBoxCNPJ", cnpj);
+            Tela.Texto(cad, "textBoxRazaoSocial", "FILIAL NORTE COMERCIO LTDA");
+            Tela.Texto(cad, "textBoxNomeFantasia", "FILIAL NORTE");
+            Tela.Texto(cad, "maskedTextBoxTelefone", "21988887777");
+            Tela.Texto(cad, "textBoxLogradouro", "AVENIDA AMARAL PEIXOTO");
+            Tela.Texto(cad, "textBoxNumero", "250");
+            Tela.Texto(cad, "textBoxBairro", "CENTRO");
+            Tela.Texto(cad, "maskedTextBoxCEP", "24020071");
+        }
+
+        /// <summary>Makes the branch through the register as a person does; gives its company record.</summary>
+        private static Empresa CadastrarFilial(Form cad)
+        {
+            Tela.Clicar(cad, "ButtonNovo");
+            Tela.Esperar(() => Tela.Ui(() => Tela.Controle<Control>(cad, "maskedTextBoxCNPJ").Enabled), "novo");
+            Tela.Clicar(cad, "ButtonPesquisarMunicipio");
+            Tela.Pesquisar("NITER");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxMunicipios").Text == "Niterói", "cidade");
+
+            // A CNPJ whose check digits fail, then the head office's own, are refused.
+            Preencher(cad, "11.222.333/0001-82");
+            Tela.Clicar(cad, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelCNPJ") == "CNPJ Inválido", "CNPJ inválido");
+            Tela.Texto(cad, "maskedTextBoxCNPJ", Testes.Comum.Sistema.Cnpj);
+            Tela.Clicar(cad, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelCNPJ") == "CNPJ já cadastrado", "CNPJ da matriz");
+            Assert.Null(new Pessoa().GetCnpj(CnpjFilial));
+
+            Tela.Texto(cad, "maskedTextBoxCNPJ", CnpjFilial);
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Empresa salva com sucesso!", Tela.Responder());
+            return new Empresa().GetEmpresaPessoa(new Pessoa().GetCnpj(CnpjFilial).IdPessoa);
+        }
+
+        [Fact]
+        public void FilialCadastradaRecebePrecosEEstoqueDaMatrizEAlteradaEInativada()
+        {
+            var produtos = Dados.Produtos();
+            var matriz = ConfiguracaoSistema.EmpresaSelecionada.Empresa;
+            var cad = AbrirCadastro();
+            var filial = CadastrarFilial(cad);
+
+            Assert.False(filial.Inativo);
+            Assert.Equal("SimplesNacional", filial.CRT);
+            Assert.Equal((int.Parse(matriz.Filial) + 1).ToString("000"), filial.Filial);
+            var endereco = new PessoaEndereco().getidPessoa(filial.IdPessoa);
+            Assert.Equal(("Niterói", "RJ", "24020-071"), (endereco.Municipio, endereco.UF, endereco.CEP));
+            Assert.Equal(2, Conexao.qtdEmpresas);
+            // The head office's prices and a zero opening stock are cloned to the new branch.
+            foreach (var id in produtos)
+            {
+                var preco = Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @id AND idEmpresa = @e", new { id, e = matriz.IdEmpresa }).Single();
+                Assert.Equal(preco, Conexao.Query<decimal>("SELECT PrecoVenda FROM ProdutoPreco WHERE IdProduto = @id AND idEmpresa = @e", new { id, e = filial.IdEmpresa }).Single());
+                Assert.Equal("Estoque Inicial", Conexao.Query<string>("SELECT Descricao FROM ProdutoQtd WHERE IdProduto = @id AND idEmpresa = @e AND Qtd = 0", new { id, e = filial.IdEmpresa }).Single());
+            }
+            // Each active branch has its column in the received integration log.
+            Assert.Equal(1, Conexao.Query<int>("SELECT COUNT(*) FROM IntegracaoPDV.INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = 'IntegracaoComandosRecebidos' AND COLUMN_NAME = @c", new { c = "Filial_" + filial.Filial }).Single());
+
+            // Found again through its search, changed and inactivated.
+            Tela.Clicar(cad, "BtnPesquisar");
+            Tela.Pesquisar("FILIAL NORTE");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "maskedTextBoxCNPJ").Text == CnpjFilial, "pesquisada");
+            Assert.Equal("250", Tela.Controle<Control>(cad, "textBoxNumero").Text);
+            Tela.Texto(cad, "textBoxNomeFantasia", "FILIAL NORTE NITEROI");
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "checkBoxInativo").IsOn = false);
+            Tela.Chamar(cad, "checkBoxInativo_Validating", new System.ComponentModel.CancelEventArgs());
+            Tela.Autorizar();
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Empresa salva com sucesso!", Tela.Responder());
+            Assert.True(new Empresa().GetEmpresaPessoa(filial.IdPessoa).Inativo);
+            Assert.Equal("FILIAL NORTE NITEROI", new Pessoa().GetCnpj(CnpjFilial).NomeFantasia);
+            Assert.Equal(1, Conexao.qtdEmpresas);
+            Tela.Fechar(cad);
+        }
+
+        /// <summary>This computer as the configuration screen leaves it: the integration server (head office) or a branch's.</summary>
+        private static void ServidorIntegracao(bool servidor)
+        {
+            var configuracao = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            configuracao.ServidorIntegracao = servidor;
+            configuracao.Put();
+            ConfiguracaoSistema.ConfiguracaoGeralSistema = new ConfiguracaoGeralSistema().ValidarConfiguracao(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
+        }
+
+        [Fact]
+        public void MultLojaDaFilialListaOsComandosAEnviarEGravaOExecutadoDosRecebidos()
+        {
+            Dados.Produtos();
+            var cad = AbrirCadastro();
+            var filial = CadastrarFilial(cad);
+            Tela.Fechar(cad);
+            // On the head office (the first store's default) each save with two companies goes to the log that the
+            // branches fetch, already executed and marked as its own.
+            Assert.True(Conexao.ServidorIntegrcao);
+            ControlleIntegracaoPDV.RenviarTabelaIntegracao("ProdutoPreco");
+            var precos = new ProdutoPreco().GetLista().Count;
+            Assert.Equal(precos, new IntegracaoComandosRecebidos().Get().Count(c => c.Executado));
+            Assert.Equal(0, new IntegracaoComandos().GetCountComandosnaoEnviados());
+
+            // On a branch's computer each save goes to the commands to send: a table sent again, one a row.
+            try
+            {
+                ServidorIntegracao(false);
+                ControlleIntegracaoPDV.RenviarTabelaIntegracao("ProdutoPreco");
+                var comandos = new IntegracaoComandos().GetEnviado(false, 100);
+                Assert.Equal(precos, comandos.Count);
+                // The command in its compressed form translates back to the insert that the other stores run.
+                Assert.All(comandos, c => Assert.StartsWith("INSERT INTO Comercio..ProdutoPreco (", StringToBase64PDV.DecompressText(c.ComandoSQL)));
+                Assert.Contains(comandos, c => StringToBase64PDV.DecompressText(c.ObjSerializado).Contains(filial.IdEmpresa));
+                // One received from the head office is left not executed.
+                Conexao.Execute("UPDATE IntegracaoPDV..IntegracaoComandosRecebidos SET Executado = 0 WHERE Numero = (SELECT MIN(Numero) FROM IntegracaoPDV..IntegracaoComandosRecebidos)");
+
+                var adm = Tela.Abrir(() => new FormMultLojaADM());
+                Assert.Equal("0", Tela.Controle<Control>(adm, "labelQtdEnviar").Text);
+                Tela.Clicar(adm, "ButtonFiltrar");
+                Tela.Esperar(() => Tela.Controle<Control>(adm, "labelQtdEnviar").Text == precos.ToString(), "comandos a enviar");
+                Assert.Equal("1", Tela.Controle<Control>(adm, "labelQtdExecutar").Text);
+
+                // Revealing the commands asks for the maker's password: a wrong one is refused and the switch goes back.
+                Tela.Acao(() => Tela.Controle<ToggleSwitch>(adm, "toggleSwitchTraduzir").IsOn = true);
+                Digitar("1234");
+                Assert.Equal("Senha inválida!", Tela.Responder());
+                Tela.Esperar(() => !Tela.Ui(() => Tela.Controle<ToggleSwitch>(adm, "toggleSwitchTraduzir").IsOn), "desligado");
+                Assert.False(Tela.Ui(() => Tela.Controle<Control>(adm, "groupBoxRenviar").Visible));
+
+                // Executado ticked in the received list is saved at once.
+                var recebidos = Tela.Campo<GridView>(adm, "gridViewIntegracaoComandosRecebidos");
+                Tela.Ui(() =>
+                {
+                    recebidos.FocusedRowHandle = 0;
+                    recebidos.FocusedColumn = recebidos.Columns["Executado"];
+                    recebidos.ShowEditor();
+                    var editor = (BaseEdit)typeof(GridView).GetProperty("ActiveEditor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(recebidos);
+                    editor.EditValue = true;
+                });
+                Tela.Esperar(() => new IntegracaoComandosRecebidos().GetNaoExecutados() == 0, "executado gravado");
+
+                // The log position: a non-number changes nothing; a number clears the executed log and leaves its marker.
+                var log = new IntegracaoComandosRecebidos().Get().Count;
+                Tela.Texto(adm, "textBoxUltimoLog", "abc");
+                Tela.Clicar(adm, "buttonAlterarLog");
+                Tela.Ui(() => 0);
+                Assert.Equal(log, new IntegracaoComandosRecebidos().Get().Count);
+                Tela.Texto(adm, "textBoxUltimoLog", "500");
+                Tela.Clicar(adm, "buttonAlterarLog");
+                Tela.Esperar(() => new IntegracaoComandosRecebidos().Get().Select(c => c.ObjSerializado).SequenceEqual(new[] { Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Teste")) }), "marcador");
+                Tela.Fechar(adm);
+            }
+            finally
+            {
+                ServidorIntegracao(true);
+            }
+        }
+
+        private static void Digitar(string texto)
+        {
+            Form entrada = null;
+            Tela.Esperar(() => (entrada = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "senha pedida");
+            Tela.Ui(() => Tela.Campo<TextBox>(entrada, "textBoxInfo").Text = texto);
+            Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
+            Tela.Fechou(entrada);
+        }
+    }
+}
