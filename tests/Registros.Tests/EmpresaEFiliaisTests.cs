@@ -8,6 +8,7 @@ using OBTETIX.ConexoesSignalr;
 using OBTETIX.ConexoesSignalrCore;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.IntegracaoPDVModel;
+using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.PessoaEmpresa;
@@ -124,6 +125,8 @@ namespace Registros.Tests
             Assert.True(new Empresa().GetEmpresaPessoa(filial.IdPessoa).Inativo);
             Assert.Equal("FILIAL NORTE NITEROI", new Pessoa().GetCnpj(CnpjFilial).NomeFantasia);
             Assert.Equal(1, Conexao.qtdEmpresas);
+            // Inactive, it leaves the companies' lists, the register's search among them (the model's rule).
+            Assert.DoesNotContain(new EmpresaSelecionada().GetListaEmpresa(), e => e.IdEmpresa == filial.IdEmpresa);
             Tela.Fechar(cad);
         }
 
