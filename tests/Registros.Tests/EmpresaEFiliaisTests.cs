@@ -131,10 +131,12 @@ namespace Registros.Tests
         }
 
         /// <summary>This computer as the configuration screen leaves it: the integration server (head office) or a branch's.</summary>
-        private static void ServidorIntegracao(bool servidor)
+        private static void ServidorIntegracao(bool servidor, string hostMatriz = "", long portaMatriz = 8545)
         {
             var configuracao = ConfiguracaoSistema.ConfiguracaoGeralSistema;
             configuracao.ServidorIntegracao = servidor;
+            configuracao.HostServidorIntegracao = hostMatriz;
+            configuracao.PortaServidorIntegracao = portaMatriz;
             configuracao.Put();
             ConfiguracaoSistema.ConfiguracaoGeralSistema = new ConfiguracaoGeralSistema().ValidarConfiguracao(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
         }
@@ -202,12 +204,34 @@ namespace Registros.Tests
                 Tela.Clicar(adm, "buttonAlterarLog");
                 Tela.Esperar(() => new IntegracaoComandosRecebidos().Get().Select(c => c.ObjSerializado).SequenceEqual(new[] { Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Teste")) }), "marcador");
                 Tela.Fechar(adm);
+
+                // Pointed at a head office whose integration API doesn't answer, the branch refuses the registers' saves.
+                var livre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                livre.Start();
+                var porta = ((System.Net.IPEndPoint)livre.LocalEndpoint).Port;
+                livre.Stop();
+                ServidorIntegracao(false, "127.0.0.1", porta);
+                cad = AbrirCadastro();
+                Tela.Texto(cad, "textBoxNomeFantasia", "LOJA DE TESTE CENTRO");
+                Tela.Clicar(cad, "BtnSalvar");
+                Autorizado();
+                Assert.StartsWith("Status da conexão com a matriz, Status = FalhaConexao", Tela.Responder());
+                Assert.Equal("LOJA DE TESTE", new Pessoa().GetCnpj(Testes.Comum.Sistema.Cnpj).NomeFantasia);
+                Tela.Acao(cad.Close);
+                Autorizado();
+                Assert.Equal("Descartar alterações?", Tela.Responder("Sim"));
+                Tela.Esperar(() => { Tela.Autorizar(0); return Tela.Ui(() => cad.IsDisposed || !cad.Visible); }, "fechou");
             }
             finally
             {
                 ServidorIntegracao(true);
             }
         }
+
+        // Leaving the Ativo switch asks for the supervisor's password (the inactivation's access), once or more,
+        // before the screen's message.
+        private static void Autorizado() => Tela.Esperar(() => !Tela.Autorizar(0)
+            && Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "MensagemPDV")), "mensagem");
 
         private static void Digitar(string texto)
         {
