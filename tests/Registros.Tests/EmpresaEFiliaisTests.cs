@@ -92,15 +92,17 @@ namespace Registros.Tests
         {
             var produtos = Dados.Produtos();
             var matriz = ConfiguracaoSistema.EmpresaSelecionada.Empresa;
+            var empresas = new Empresa().Count();
+            var proxima = (Conexao.Query<int>("SELECT MAX(CAST(Filial AS int)) FROM Empresa").Single() + 1).ToString("000");
             var cad = AbrirCadastro();
             var filial = CadastrarFilial(cad);
 
             Assert.False(filial.Inativo);
             Assert.Equal("SimplesNacional", filial.CRT);
-            Assert.Equal((int.Parse(matriz.Filial) + 1).ToString("000"), filial.Filial);
+            Assert.Equal(proxima, filial.Filial);
             var endereco = new PessoaEndereco().getidPessoa(filial.IdPessoa);
             Assert.Equal(("Niterói", "RJ", "24020-071"), (endereco.Municipio, endereco.UF, endereco.CEP));
-            Assert.Equal(2, Conexao.qtdEmpresas);
+            Assert.Equal(empresas + 1, Conexao.qtdEmpresas);
             // The head office's prices and a zero opening stock are cloned to the new branch.
             foreach (var id in produtos)
             {
@@ -124,7 +126,7 @@ namespace Registros.Tests
             Assert.Equal("Empresa salva com sucesso!", Tela.Responder());
             Assert.True(new Empresa().GetEmpresaPessoa(filial.IdPessoa).Inativo);
             Assert.Equal("FILIAL NORTE NITEROI", new Pessoa().GetCnpj(CnpjFilial).NomeFantasia);
-            Assert.Equal(1, Conexao.qtdEmpresas);
+            Assert.Equal(empresas, Conexao.qtdEmpresas);
             // Inactive, it leaves the companies' lists, the register's search among them (the model's rule).
             Assert.DoesNotContain(new EmpresaSelecionada().GetListaEmpresa(), e => e.IdEmpresa == filial.IdEmpresa);
             Tela.Fechar(cad);
