@@ -291,6 +291,10 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
                 {
                     ImprimirCaixa();
                 }
+                else if (e.Control && e.KeyCode == Keys.L)
+                {
+                    ExibirLucro();
+                }
             }
             catch (Exception exception)
             {
@@ -300,6 +304,18 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
         private void buttonImprimir_Click(object sender, EventArgs e)
         {
             ImprimirCaixa();
+        }
+        private void buttonLucro_Click(object sender, EventArgs e)
+        {
+            ExibirLucro();
+        }
+        private void ExibirLucro()
+        {
+            // The profit of the till's sale items loaded with its sales (BuscarVendas).
+            if (_listaVendasItens != null)
+            {
+                new Informativas.Especiais.FormExibirLucro(_listaVendasItens).Abrir(this);
+            }
         }
         private void ImprimirCaixa()
         {

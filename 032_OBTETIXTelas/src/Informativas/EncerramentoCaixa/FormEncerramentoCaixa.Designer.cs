@@ -77,6 +77,7 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
             this.panel1 = new System.Windows.Forms.Panel();
             this.BtnEncerrarCaixa = new System.Windows.Forms.Button();
             this.buttonImprimir = new System.Windows.Forms.Button();
+            this.buttonLucro = new System.Windows.Forms.Button();
             this.BtnSair = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tableLayoutPanelPrincipal.SuspendLayout();
@@ -705,6 +706,7 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
             // 
             this.panel1.Controls.Add(this.BtnEncerrarCaixa);
             this.panel1.Controls.Add(this.buttonImprimir);
+            this.panel1.Controls.Add(this.buttonLucro);
             this.panel1.Controls.Add(this.BtnSair);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Name = "panel1";
@@ -731,6 +733,17 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
             this.buttonImprimir.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonImprimir.UseVisualStyleBackColor = true;
             this.buttonImprimir.Click += new System.EventHandler(this.buttonImprimir_Click);
+            // 
+            // buttonLucro
+            // 
+            this.buttonLucro.Dock = System.Windows.Forms.DockStyle.Right;
+            this.buttonLucro.Name = "buttonLucro";
+            this.buttonLucro.Size = new System.Drawing.Size(140, 40);
+            this.buttonLucro.TabIndex = 3;
+            this.buttonLucro.Text = "Lucro [Ctrl+L]";
+            this.buttonLucro.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonLucro.UseVisualStyleBackColor = true;
+            this.buttonLucro.Click += new System.EventHandler(this.buttonLucro_Click);
             // 
             // BtnSair
             // 

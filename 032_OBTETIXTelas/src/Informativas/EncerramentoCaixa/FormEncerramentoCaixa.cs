@@ -49,6 +49,7 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
         private Panel panel2;
         private Panel panel1;
         private Button buttonImprimir;
+        private Button buttonLucro;
         private Panel PanelCabCaixa;
         private Panel panelGraficoFormaPagamento;
         private Chart BarrasFinanceiroMovimento;
