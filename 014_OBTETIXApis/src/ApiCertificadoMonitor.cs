@@ -13,7 +13,8 @@ namespace OBTETIX.Apis
     public class ApiCertificadoMonitor
     {
         HttpClient client = new HttpClient();
-        private string _URL = "https://monitor.example";
+        // The maker's monitor: the appSetting UrlMonitor of the program's .config, its own address when absent.
+        private string _URL = System.Configuration.ConfigurationManager.AppSettings["UrlMonitor"] ?? "https://monitor.example";
         public ApiCertificadoMonitor()
         {
             //Iniciando variaveis
