@@ -1,6 +1,7 @@
 // Issue 22 job 6: a store order opened from the e-commerce screen (032 FormEcommerce → FormPedidoOnline) against the
 // store replacement (stubs/LojaWoo): its items matched to the local products and its buyer shown; a tracking code sent
-// to the store (the order's meta data and a note to the buyer), a code of the wrong length sent nowhere.
+// to the store (the order's meta data and a note to the buyer), a code of the wrong length sent nowhere; a note to the
+// buyer sent, the same note again refused.
 using System;
 using System.Collections;
 using System.IO;
@@ -90,6 +91,19 @@ namespace Integracoes.Retaguarda.Tests
                     var nota = JArray.Parse(File.ReadAllText(Path.Combine(pasta, "notes.json"))).Single();
                     Assert.Equal(910, (int)nota["order_id"]);
                     Assert.StartsWith("Códigos de rastreio: AA123456789BR", (string)nota["note"]);
+
+                    // A note to the buyer sent and listed with the order's notes; the same note again is refused.
+                    JArray Notas() => JArray.Parse(File.ReadAllText(Path.Combine(pasta, "notes.json")));
+                    var notificacoes = Tela.Campo<GridControl>(pedido, "gridControlNotificacoes");
+                    Tela.Texto(pedido, "textBoxNotificacao", "Pedido postado hoje");
+                    Tela.Clicar(pedido, "buttonEnviarNotificacoes");
+                    Tela.Esperar(() => Tela.Ui(() => (notificacoes.DataSource as IList)?.Count) == 2, "a notificação não foi listada");
+                    Assert.Equal("Pedido postado hoje", (string)Notas().Last()["note"]);
+                    Tela.Texto(pedido, "textBoxNotificacao", "Pedido postado hoje");
+                    Tela.Clicar(pedido, "buttonEnviarNotificacoes");
+                    Assert.Equal("Já existe uma notificação idêntica a esta inclusa neste pedido", Tela.Responder());
+                    System.Threading.Thread.Sleep(500);
+                    Assert.Equal(2, Notas().Count);
                 }
             }
             finally

@@ -804,17 +804,14 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                 {
                     if (Dispensada()) { return; }
 
-                    // This duplicate check runs later on the UI thread. Its return leaves only the
-                    // lambda, so the send below still happens even when a duplicate is found.
-                    labelValorFrete.BeginInvoke(new MethodInvoker(() =>
+                    // A note identical to one the order already has is not sent (the click and the
+                    // Enter key run here on the UI thread, before any await).
+                    if (Notificacoes?.Any(n => n.note == textBoxNotificacao.Text.Trim()) == true)
                     {
-                        if (Notificacoes?.Any(n => n.note == textBoxNotificacao.Text.Trim()) == true)
-                        {
-                            MessageBoxPDV.Atencao("Já existe uma notificação idêntica a esta inclusa neste pedido");
-                            textBoxNotificacao.SelectAll();
-                            return;
-                        }
-                    }));
+                        MessageBoxPDV.Atencao("Já existe uma notificação idêntica a esta inclusa neste pedido");
+                        textBoxNotificacao.SelectAll();
+                        return;
+                    }
 
                     TelaEspera.TelaEspera.Exibir("Aguarde...", "Enviando notificação...", false);
                     // The text is read again after the await; it is cleared only once the send has
