@@ -36,10 +36,10 @@ namespace Integracoes.Retaguarda.Tests
         {
             var pasta = Path.Combine(Path.GetTempPath(), "Testes.Monitor." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
-            // The PDV window (made as the start makes it, which loads the configuration).
+            // The PDV window, made as the start makes it: it loads the configuration again (the other tests' is put back).
+            var configuracao = ConfiguracaoSistema._configuracoes;
             var pdv = Tela.Ui(() => new FormPdv());
             var c = ConfiguracaoSistema._configuracoes;
-            var (serial, tipo, validade) = (c.CfgServico.Certificado.Serial, c.CfgServico.Certificado.TipoCertificado, c.ValidadeCertificado);
             try
             {
                 // The company's A1 certificate in the user's store.
@@ -71,7 +71,7 @@ namespace Integracoes.Retaguarda.Tests
             finally
             {
                 Tela.Ui(() => pdv.Dispose());
-                (c.CfgServico.Certificado.Serial, c.CfgServico.Certificado.TipoCertificado, c.ValidadeCertificado) = (serial, tipo, validade);
+                ConfiguracaoSistema._configuracoes = configuracao;
                 Tela.FecharTudo();
                 Directory.Delete(pasta, true);
             }
