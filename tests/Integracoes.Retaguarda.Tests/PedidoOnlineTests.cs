@@ -157,9 +157,17 @@ namespace Integracoes.Retaguarda.Tests
                     pessoa.InscricaoEstadual = "12345678";
                     pessoa.Put();
 
-                    // An order of the client (the CPF that the store keeps in the order's meta data) for the two products.
+                    // An order of the client (the CPF that the store keeps in the order's meta data) for two products of
+                    // its own (the other jobs change the shared products' taxes), saved as the product register saves them.
                     Dados.Pessoas();
-                    var ids = Dados.Produtos();
+                    var unidade = new OBTETIX.Model.Produto.ProdutoUnidade().Get(null).First();
+                    var ids = new[] { ("CAFE MOIDO 500G", 9.90m), ("ACUCAR CRISTAL 1KG", 2.49m) }.Select(p =>
+                    {
+                        var produto = new OBTETIX.Model.Produto.Produto { Descricao = p.Item1, DataCadastro = DateTime.Now, idProdutoUnidade = unidade.idProdutoUnidade };
+                        produto.Post();
+                        new OBTETIX.Model.Produto.ProdutoPreco { IdProduto = produto.IdProduto, IdEmpresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, PrecoVenda = p.Item2, PrecoCusto = 1m, PrecoCompra = 1m }.Post();
+                        return produto.IdProduto;
+                    }).ToArray();
                     File.WriteAllText(Path.Combine(pasta, "orders.json"), new JArray(new JObject
                     {
                         ["id"] = 920, ["number"] = "920", ["status"] = "processing", ["total"] = "27.27", ["date_created"] = "2026-12-13T10:00:00",
@@ -205,7 +213,7 @@ namespace Integracoes.Retaguarda.Tests
                         }
                         else Tela.Autorizar(0);
                         return Tela.Ui(() => botao.Text) == "Enviar nota fiscal";
-                    }, "a NF-e não foi emitida: " + string.Join(" / ", perguntas), 90);
+                    }, "a NF-e não foi emitida", 90);
                     Assert.Equal("Deseja realmente emitir uma NFe e baixar o estoque dos produtos deste pedido?", perguntas.First());
 
                     // The sale of the order's items, its pre-sale tied to the store's order, its NF-e authorised.
