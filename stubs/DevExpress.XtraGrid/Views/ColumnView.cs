@@ -454,7 +454,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public bool ActiveFilterEnabled { get => activeFilterEnabled; set { if (activeFilterEnabled == value) return; activeFilterEnabled = value; FilterChanged(); } }
-        public CriteriaOperator ActiveFilterCriteria { get => activeFilter; set { activeFilter = value; FilterChanged(); } }
+        /// Setting a filter enables it, as the library does (a view whose designer left the filter disabled).
+        public CriteriaOperator ActiveFilterCriteria { get => activeFilter; set { activeFilter = value; if (value != null) activeFilterEnabled = true; FilterChanged(); } }
         public string ActiveFilterString { get => activeFilter?.ToString() ?? ""; set => ActiveFilterCriteria = CriteriaOperator.Parse(value); }
 
         /// Shows only the rows where every word (or the whole "quoted" text) is found in a searched column.
