@@ -152,6 +152,19 @@ namespace Registros.Tests
             Tela.Clicar(cadCliente, "BtnSalvar");
             Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
             Tela.Fechar(cadCliente);
+            // His profile shows the table; a double click opens it in its register.
+            var joao = Conexao.Query<string>("SELECT c.IdCliente FROM PessoaCliente c JOIN Pessoa p ON p.IdPessoa = c.IdPessoa WHERE p.CNPJ_CPF = '390.533.447-05'").Single();
+            var perfil = Tela.Abrir(() => new FormPerfilCliente(new ClienteSelecionado().Get(joao)));
+            var obs = Tela.Campo<GridView>(perfil, "gridViewObs");
+            string Obs(int i) => (string)obs.GetRow(i).GetType().GetProperty("Obs").GetValue(obs.GetRow(i));
+            Tela.Esperar(() => Tela.Ui(() => Enumerable.Range(0, obs.RowCount).Any(i => Obs(i) == "Preço praticado: TABELA DA CLIENTE")), "tabela no perfil");
+            Tela.Ui(() => obs.FocusedRowHandle = Enumerable.Range(0, obs.RowCount).First(i => Obs(i) == "Preço praticado: TABELA DA CLIENTE"));
+            Tela.Chamar(perfil, "gridViewObs_RowClick", new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0));
+            var tabela = Tela.Janela<FormCadastroPrecoPraticado>();
+            Tela.Esperar(() => Tela.Controle<Control>(tabela, "textBoxNome").Text == "TABELA DA CLIENTE", "tabela aberta");
+            Assert.Equal(3m, Linha(Tela.Campo<GridView>(tabela, "gridViewGrupo"), "BEBIDAS DA TABELA").Percentual);
+            Tela.Fechar(tabela);
+            Tela.Fechar(perfil);
 
             // The agreement gets the other table in its register, with the client and a card.
             var cad = Tela.Abrir(() => new FormCadastroConvenio(false));
