@@ -179,5 +179,31 @@ namespace Registros.Tests
             Assert.Equal("SIND-200", cliente.Convenios.Single(c => c.IdPessoaConvenio == convenio.IdPessoaConvenio).Cartao);
             Tela.Fechar(cad);
         }
+            [Fact]
+        public void CnpjDoConvenioConferidoEPessoaExistenteAproveitada()
+        {
+            Dados.Pessoas();
+            var cad = Tela.Abrir(() => new FormCadastroConvenio(false));
+            void Conferir(string numero, string erro)
+            {
+                Tela.Ui(() => Tela.Controle<ComboBox>(cad, "comboBoxTipo").SelectedIndex = 1);
+                Tela.Texto(cad, "maskedTextBoxCNPJ", numero);
+                Tela.Chamar(cad, "maskedTextBoxCNPJ_Validating", new CancelEventArgs());
+                Tela.Esperar(() => Tela.Erro(cad, "labelCNPJCPF") == erro, numero);
+            }
+            // A supplier already registered becomes an agreement: its person and address are taken, not repeated.
+            Conferir("77888999000181", "");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxRazaoSocial").Text == "DISTRIBUIDORA FORNECE LTDA", "pessoa existente");
+            Assert.Equal("RUA A", Tela.Controle<Control>(cad, "textBoxLogradouro").Text);
+            Assert.Equal("Rio de Janeiro", Tela.Controle<Control>(cad, "textBoxMunicipios").Text);
+            Assert.False(Tela.Ui(() => Tela.Controle<Control>(cad, "maskedTextBoxCNPJ").Enabled));
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Convênio cadastrado com sucesso!", Tela.Responder());
+            Assert.Equal(1, Conexao.Query<int>("SELECT COUNT(*) FROM Pessoa WHERE CNPJ_CPF = '77.888.999/0001-81'").Single());
+            Assert.NotNull(Convenio("DISTRIBUIDORA FORNECE LTDA"));
+            // Now that it is an agreement, the same CNPJ is refused; a wrong one too.
+            Conferir("77888999000181", "CNPJ já cadastrado");
+            Conferir("11222333000100", "CNPJ Inválido");
+        }
     }
 }
