@@ -177,6 +177,19 @@ namespace Registros.Tests
             var ana = Conexao.Query<string>("SELECT c.IdCliente FROM PessoaCliente c JOIN Pessoa p ON p.IdPessoa = c.IdPessoa WHERE p.CNPJ_CPF = '222.333.444-05'").Single();
             var cliente = new OBTETIX.Model.ModelNoBD.ClienteSelecionado().Get(ana);
             Assert.Equal("SIND-200", cliente.Convenios.Single(c => c.IdPessoaConvenio == convenio.IdPessoaConvenio).Cartao);
+
+            // Found again, she leaves the agreement: her link is kept inactive, the other client's stays.
+            Tela.Clicar(cad, "BtnPesquisarProduto");
+            ClienteTests.PesquisarNoBanco("ANA CLIENTE");
+            Tela.Esperar(() => Tela.Ui(() => Enumerable.Range(0, convenios.RowCount).Any(i => ((OBTETIX.Model.ModelNoBD.ConvenioNoDB.ConvenioSelecionado)convenios.GetRow(i)).Cartao == "SIND-200")), "convênio relido");
+            Tela.Ui(() => convenios.FocusedRowHandle = Enumerable.Range(0, convenios.RowCount).First(i => ((OBTETIX.Model.ModelNoBD.ConvenioNoDB.ConvenioSelecionado)convenios.GetRow(i)).Cartao == "SIND-200"));
+            Tela.Chamar(cad, "RemoverConvenio");
+            Tela.Autorizar(2);
+            Tela.Esperar(() => Tela.Ui(() => !Tela.Controle<Control>(cad, "gridControlConvenios").Visible || convenios.RowCount == 0), "convênio removido");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
+            Assert.Equal(new[] { true, false }, Vinculos(convenio.IdPessoaConvenio).Select(v => (bool)v.Inativo));
+            Assert.DoesNotContain(new OBTETIX.Model.ModelNoBD.ClienteSelecionado().Get(ana).Convenios ?? new System.Collections.Generic.List<PessoaConvenioCliente>(), c => c.IdPessoaConvenio == convenio.IdPessoaConvenio);
             Tela.Fechar(cad);
         }
             [Fact]
