@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Configuracao;
-using OBTETIX.Conexao;
 using OBTETIX.Model.ConsultaNFENFCe;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.CadProdutoServico;
