@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Conexao;
+using OBTETIX.Model.ModelNoBD.ConvenioNoDB;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Telas.Cadastros.CadCliente;
 using OBTETIX.Telas.Cadastros.CadConvenio;
@@ -180,11 +181,13 @@ namespace Registros.Tests
             // Found again, she leaves the agreement: her link is kept inactive, the other client's stays.
             Tela.Clicar(cad, "BtnPesquisarProduto");
             ClienteTests.PesquisarNoBanco("ANA CLIENTE");
-            Tela.Esperar(() => Tela.Ui(() => Enumerable.Range(0, convenios.RowCount).Any(i => ((OBTETIX.Model.ModelNoBD.ConvenioNoDB.ConvenioSelecionado)convenios.GetRow(i)).Cartao == "SIND-200")), "convênio relido");
-            Tela.Ui(() => convenios.FocusedRowHandle = Enumerable.Range(0, convenios.RowCount).First(i => ((OBTETIX.Model.ModelNoBD.ConvenioNoDB.ConvenioSelecionado)convenios.GetRow(i)).Cartao == "SIND-200"));
+            // The register's list of her agreements (empty once the screen was reset by the save) read again.
+            System.Collections.Generic.List<ConvenioSelecionado> Lista() => Tela.Campo<System.Collections.Generic.List<ConvenioSelecionado>>(cad, "convenios");
+            Tela.Esperar(() => Lista()?.Any(c => c.Cartao == "SIND-200") == true, "convênio relido");
+            Tela.Ui(() => convenios.FocusedRowHandle = Enumerable.Range(0, convenios.RowCount).First(i => ((ConvenioSelecionado)convenios.GetRow(i)).Cartao == "SIND-200"));
             Tela.Chamar(cad, "RemoverConvenio");
             Tela.Autorizar(2);
-            Tela.Esperar(() => Tela.Ui(() => !Tela.Controle<Control>(cad, "gridControlConvenios").Visible || convenios.RowCount == 0), "convênio removido");
+            Tela.Esperar(() => Tela.Ui(() => Lista().Single(c => c.Cartao == "SIND-200").ConvenioCliente.Inativo), "convênio removido");
             Tela.Clicar(cad, "BtnSalvar");
             Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
             Assert.Equal(new[] { true, false }, Vinculos(convenio.IdPessoaConvenio).Select(v => (bool)v.Inativo));
