@@ -108,15 +108,17 @@ namespace OBTETIX.ConexoesSignalr
 
         /// <summary>
         /// Any drop to Disconnected starts a new connection attempt, so a failed start that ends
-        /// Disconnected retries again with no delay or limit. Listeners are told after the restart
-        /// is requested, and any exception from a listener is swallowed here.
+        /// Disconnected retries again with no delay or limit. The attempt runs apart from this
+        /// change: the client raises it inside its disconnect, which would cancel an attempt
+        /// started there. Listeners are told after the restart is requested, and any exception
+        /// from a listener is swallowed here.
         /// </summary>
         private void Connection_StateChanged(StateChange obj)
         {
             try
             {
                 if (obj.NewState == ConnectionState.Disconnected)
-                    ConectarServidorSignalR();
+                    System.Threading.Tasks.Task.Run(() => ConectarServidorSignalR());
 
                 EventoHandlerStatusConexão?.Invoke(obj, null);
             }

@@ -45,6 +45,29 @@ namespace Comercio.Telas.PDV.NewPDV
     public partial class FormPdv : Form
     {
         /// <summary>
+        /// Push notifications and the connection indicator are wired, and the connection to the store's API
+        /// server hub (ConexaoSignalR_PDV) started, only when the API product is licensed and a host and positive
+        /// port are configured.
+        /// </summary>
+        private void IniciarConexaoPDV()
+        {
+            if (LicencaAtivacao.ProdutoApi)
+            {
+                if (!string.IsNullOrEmpty(ConfiguracaoSistema.ConfiguracaoGeralSistema?.HostAPI))
+                {
+                    if (ConfiguracaoSistema.ConfiguracaoGeralSistema?.PortaServico > 0)
+                    {
+                        ConexaoSignalR_PDV.formPDVInicial = this;
+                        ConexaoSignalR_PDV.EventoHandlerNotificacao += EventoNotificacaoPDV;
+                        ImagemFalhaNaConexao.Visible = false;
+                        ConexaoSignalR_PDV.EventoHandlerStatusConexão += EventoConectouConexaoIntegracao;
+                        new ConexaoSignalR_PDV();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Método responsável por carregar todas as informações iniciais do PDV.
         /// </summary>
         private void FormPDV_Load(Object sender, EventArgs e)
@@ -256,66 +279,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 // normally.
                 _carregandoPDV = false;
 
-                // Push notifications and the connection indicator are wired only when the API
-                // product is licensed and a host and positive port are configured.
-                if (LicencaAtivacao.ProdutoApi)
-                {
-                    if (!string.IsNullOrEmpty(ConfiguracaoSistema.ConfiguracaoGeralSistema?.HostAPI))
-                    {
-                        if (ConfiguracaoSistema.ConfiguracaoGeralSistema?.PortaServico > 0)
-                        {
-                            ConexaoSignalR_PDV.formPDVInicial = this;
-                            ConexaoSignalR_PDV.EventoHandlerNotificacao += (o, sende) =>
-                            {
-                                if (ConfiguracaoSistema.ConfiguracaoGeralSistema.ExibirNotificacoes ?? true)
-                                {
-                                    NotificacaoPDV notificacaoApp = (NotificacaoPDV)o;
-                                    // Clicking a notification loads its pre-sale only on the sales
-                                    // screen, not in the back office.
-                                    if (!ConfiguracaoSistema.Retaguarda)
-                                    {
-                                        notificacaoApp.Click = (ee, ss) =>
-                                        {
-                                            var zz = (PreVendaViewModel)notificacaoApp.Tag;
-                                            CarregarPreVenda(new VendasPreVenda().Get(zz.idPreVenda), true);
-                                        };
-                                    }
-
-                                    notificacaoApp.Show(5);
-                                }
-                            };
-
-                            ImagemFalhaNaConexao.Visible = false;
-                            ControlleIntegracaoPDV.EventoHandlerStatusConexão += (o, sende) =>
-                            {
-                                // Status events arrive from the SignalR client thread; they are
-                                // dropped while the form is disposing or disposed, then marshalled
-                                // with BeginInvoke.
-                                if (ImagemFalhaNaConexao.IsAccessible == false)
-                                {
-                                    return;
-                                }
-                                if (Disposing)
-                                {
-                                    return;
-                                }
-
-                                if (IsDisposed)
-                                {
-                                    return;
-                                }
-
-                                ImagemFalhaNaConexao.BeginInvoke(new MethodInvoker(delegate
-                                {
-                                    // The failure icon is shown for any state other than
-                                    // Connected.
-                                    ImagemFalhaNaConexao.Visible = ((StateChange)o).NewState == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected ? false : true;
-                                    toolTipPDV.SetToolTip(ImagemFalhaNaConexao, "Cliente desconectado do Servidor Integração");
-                                }));
-                            };
-                        }
-                    }
-                }
+                IniciarConexaoPDV();
 
                 Task.Factory.StartNew(() =>
                 {

@@ -778,6 +778,7 @@ namespace Comercio.Telas.PDV.NewPDV
             // ImagemFalhaNaConexao
             // 
             this.ImagemFalhaNaConexao.Dock = System.Windows.Forms.DockStyle.Right;
+            this.ImagemFalhaNaConexao.IsAccessible = true;
             this.ImagemFalhaNaConexao.Name = "ImagemFalhaNaConexao";
             this.ImagemFalhaNaConexao.Size = new System.Drawing.Size(26, 26);
             this.ImagemFalhaNaConexao.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
