@@ -178,6 +178,9 @@ namespace OperacoesPdv.Tests
                             grid.FocusedRowHandle = h;
                             grid.FocusedColumn = grid.Columns["QtdContada"];
                             grid.SetRowCellValue(h, grid.Columns["QtdContada"], 7m);
+                            // The other terminal's screen closed once counted (one process: its own
+                            // notice would be built beside this one's, which Mono's drawing doesn't bear).
+                            la.Close();
                             return 0;
                         });
 
@@ -187,7 +190,7 @@ namespace OperacoesPdv.Tests
                         var grade = Campo<GridView>(aqui, "gridViewProdutos");
                         Assert.Equal(7m, Responder(() => (decimal)grade.GetRowCellValue(grade.LocateByValue("Descricao", "ARROZ BRANCO 5KG"), "QtdContada")));
                     }
-                    finally { Responder(() => { la.Close(); aqui.Close(); return 0; }); }
+                    finally { Responder(() => { if (!la.IsDisposed) la.Close(); aqui.Close(); return 0; }); }
                 });
         }
 
