@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Ionic.Zip;
 using OBTETIX.Configuracao;
 using OBTETIX.Model.Configuracao;
@@ -42,6 +43,12 @@ namespace DocumentosFiscais.Tests
                 {
                     var form = new FormEnvioXml();
                     form.Show();
+                    // A day with no XML: the message, and the wait screen gone.
+                    Campo<DevExpress.XtraEditors.DateEdit>(form, "dateEditDataInicio").DateTime = new DateTime(2000, 1, 1);
+                    Campo<DevExpress.XtraEditors.DateEdit>(form, "dateEditDataFim").DateTime = new DateTime(2000, 1, 1);
+                    Clicar(form, "ButtonPreparar_Click");
+                    Assert.False(Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible), "a tela de espera ficou aberta");
+                    Campo<DevExpress.XtraEditors.DateEdit>(form, "dateEditDataFim").DateTime = DateTime.Now;
                     Campo<DevExpress.XtraEditors.DateEdit>(form, "dateEditDataInicio").DateTime = DateTime.Now.AddDays(-1);
                     Clicar(form, "ButtonPreparar_Click");
                     Responder(Digitar("fiscal-sem-arroba"));
@@ -51,6 +58,7 @@ namespace DocumentosFiscais.Tests
                     Clicar(form, "buttonEnviar_Click");
                 });
 
+                Assert.Contains("Nenhum XML encontrado neste periodo!", Mensagens);
                 Assert.Contains("Email inválido!", Mensagens);
                 Assert.Contains("Enviado com sucesso!", Mensagens);
                 Assert.True(servidor.Mensagens.TryTake(out var email, TimeSpan.FromSeconds(10)));

@@ -51,6 +51,9 @@ namespace Integracoes.Retaguarda.Tests
                     Tela.Ui(() => { foreach (var id in ids) incluir.Invoke(tela, new object[] { new ProdutoSelecionado().Get(id), null }); });
                     Tela.Clicar(tela, "buttonPublicar");
                     Assert.Equal("Produtos publicados!", Tela.Responder());
+                    // Back on the e-commerce screen: the publish screen closed, its wait screen gone.
+                    Tela.Fechou(tela);
+                    Assert.False(Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible)), "a tela de espera ficou aberta");
 
                     var publicados = JArray.Parse(File.ReadAllText(Path.Combine(pasta, "products.json")));
                     Assert.Equal(ids.OrderBy(x => x), publicados.Select(p => (string)p["sku"]).OrderBy(x => x));

@@ -244,6 +244,10 @@ namespace OBTETIX.Telas.TelaEnvioXml
             {
                 ConexoesSignalrCore.LogPdv.Instance.Error(err);
             }
+            finally
+            {
+                TelaEspera.TelaEspera.Fechar();
+            }
         }
 
         private async void buttonEnviar_Click(object sender, EventArgs e)

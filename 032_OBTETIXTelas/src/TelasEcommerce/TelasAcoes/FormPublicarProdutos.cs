@@ -144,12 +144,14 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
 
                     TelaEspera.TelaEspera.DefinirMensagem("Publicando...", "Atualizando código local...");
 
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Sucesso("Produtos publicados!");
 
-                    // The form stays disabled on success because it is closed here; nothing turns
-                    // Enabled back on when publishing throws.
+                    // Mono ignores Close on a disabled form: it is enabled again to be closed. Nothing
+                    // turns Enabled back on when publishing throws.
                     this.BeginInvoke(new MethodInvoker(() =>
                     {
+                        this.Enabled = true;
                         this.Close();
                     }));
                 }
