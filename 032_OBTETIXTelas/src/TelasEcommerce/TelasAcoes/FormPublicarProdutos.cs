@@ -214,6 +214,7 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                     this.Enabled = true;
                 }));
 
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("Categorias publicadas com sucesso!");
 
             }
