@@ -145,7 +145,10 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked; }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
         public CheckedListBoxItem(object value, string description, System.Windows.Forms.CheckState state) : this(value, description) { CheckState = state; }
-        public System.Windows.Forms.CheckState CheckState { get; set; }
+        System.Windows.Forms.CheckState checkState;
+        internal CheckedListBoxItemCollection Owner;
+        // Checking or unchecking an item tells its collection, so that the editor's EditValue follows.
+        public System.Windows.Forms.CheckState CheckState { get => checkState; set { if (checkState == value) return; checkState = value; Owner?.OnItemCheckStateChanged(); } }
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
     }
@@ -158,7 +161,9 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) base.Add(i); }
         public CheckedListBoxItem this[object value] { get { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; } }
-        protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        internal event EventHandler ItemCheckStateChanged;
+        internal void OnItemCheckStateChanged() => ItemCheckStateChanged?.Invoke(this, EventArgs.Empty);
+        protected override void InsertItem(int index, CheckedListBoxItem item) { item.Owner = this; base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }

@@ -223,11 +223,15 @@ namespace DevExpress.XtraEditors
         protected override string GetEditText(object value) => Properties.GetDisplayText(value);
         protected override object ParseText(string text) => EditValue;
 
+        bool syncing;
         public override object EditValue
         {
             get => base.EditValue;
-            set { Properties.CheckValues(value); base.EditValue = value == null ? null : Properties.GetCheckedItems(); }
+            set { syncing = true; Properties.CheckValues(value); syncing = false; base.EditValue = value == null ? null : Properties.GetCheckedItems(); }
         }
+
+        // An item checked or unchecked in code changes the EditValue, as DevExpress does.
+        internal void OnItemCheckStateChanged() { if (!syncing) base.EditValue = Properties.GetCheckedItems(); }
 
         public void SetEditValue(object value) => EditValue = value;
 
@@ -263,8 +267,10 @@ namespace DevExpress.XtraEditors
         protected override object GetPopupValue()
         {
             var list = (CheckedListBox)PopupControl;
+            syncing = true;
             for (int k = 0; k < list.Items.Count; k++)
                 if (list.Items[k] is CheckedListBoxItem item) item.CheckState = list.GetItemChecked(k) ? CheckState.Checked : CheckState.Unchecked;
+            syncing = false;
             return Properties.GetCheckedItems();
         }
     }

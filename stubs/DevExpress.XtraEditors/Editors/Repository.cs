@@ -301,7 +301,11 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         object dataSource; string displayMember = "", valueMember = "";
-        public RepositoryItemCheckedComboBoxEdit() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+        public RepositoryItemCheckedComboBoxEdit()
+        {
+            Items.CollectionChanged += (s, e) => OnPropertiesChanged();
+            Items.ItemCheckStateChanged += (s, e) => (OwnerEdit as CheckedComboBoxEdit)?.OnItemCheckStateChanged();
+        }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public object DataSource { get => dataSource; set { dataSource = value; FillItems(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; FillItems(); } }

@@ -432,7 +432,7 @@ namespace Comercio.Telas.PDV.NewPDV
             this.buttonSelecionarCliente.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonSelecionarCliente.Name = "buttonSelecionarCliente";
             this.buttonSelecionarCliente.Size = new System.Drawing.Size(300, 30);
-            this.buttonSelecionarCliente.Text = "Selecionar cliente (F4)";
+            this.buttonSelecionarCliente.Text = "Selecionar cliente (F12)";
             this.buttonSelecionarCliente.Click += new System.EventHandler(this.buttonSelecionarCliente_Click);
             // 
             // BtnRemoverClienteVenda
@@ -571,7 +571,7 @@ namespace Comercio.Telas.PDV.NewPDV
             // 
             this.BtnConcluirVenda.Dock = System.Windows.Forms.DockStyle.Fill;
             this.BtnConcluirVenda.Name = "BtnConcluirVenda";
-            this.BtnConcluirVenda.Text = "Finalizar (F10)";
+            this.BtnConcluirVenda.Text = "Finalizar (F5)";
             this.BtnConcluirVenda.Click += new System.EventHandler(this.BtnFinalizarVenda_Click);
             // 
             // buttonPagamentoParcial

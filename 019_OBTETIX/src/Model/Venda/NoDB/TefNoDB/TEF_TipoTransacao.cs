@@ -136,14 +136,15 @@ namespace OBTETIX.Model.Venda.NoDB.TefNoDB
         Voucher = CartaoBeneficio,
         Gift = VendaCartaoGift,
         ADMINISTRATIVO = MenuTransacoesGerenciais,
-        TEF_CreditoAVista = Credito,
+        // The TEF screen's sales, as its title names them (FormTransacaoTEF_Shown): "Cartão de débito" and "Cartão de crédito".
+        TEF_CreditoAVista = Debito,
+        TEF_CreditoParcelado = Credito,
         TEF_CancelamentoNormal = CancelamentoNormal,
         TEF_CancelamentoCredito = CancelamentoVendaCartaoCredito,
         TEF_CancelamentoDebito = CancelamentoVendaCartaoDebito,
         TEF_IniciaAdmCartoes = MenuTransacoesGerenciais,
         TEF_ReImpressaoOperacao = MenuReImpressao,
         // Operations of the TEF screen that have no function code of their own above.
-        TEF_CreditoParcelado = 2001,
         TEF_CreditoParceladoADM = 2002,
         TEF_CreditoEmParcelas = 2003,
         TEF_ConfiguraParcelasCredito = 2004,
