@@ -26,6 +26,10 @@ namespace OBTETIX.Configuracao.Telas
             this.BtnSair = new System.Windows.Forms.Button();
             this.BtnSalvar = new System.Windows.Forms.Button();
             this.textBoxInstanciaSQL = new System.Windows.Forms.TextBox();
+            this.labelInstanciaSQL = new System.Windows.Forms.Label();
+            this.labelServidorSQL = new System.Windows.Forms.Label();
+            this.labelSenhaSQL = new System.Windows.Forms.Label();
+            this.labelUsuarioSQL = new System.Windows.Forms.Label();
             this.textBoxServidorSQL = new System.Windows.Forms.TextBox();
             this.textBoxSenhaSQL = new System.Windows.Forms.TextBox();
             this.textBoxUsusarioSQL = new System.Windows.Forms.TextBox();
@@ -559,28 +563,49 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // GroupBoxInstanciaLocal
             // 
-            this.textBoxInstanciaSQL.Location = new System.Drawing.Point(8, 20);
+            this.labelInstanciaSQL.Text = "Instância";
+            this.labelInstanciaSQL.Location = new System.Drawing.Point(8, 23);
+            this.labelInstanciaSQL.Name = "labelInstanciaSQL";
+            this.labelInstanciaSQL.Size = new System.Drawing.Size(80, 20);
+            this.textBoxInstanciaSQL.Location = new System.Drawing.Point(92, 20);
             this.textBoxInstanciaSQL.Name = "textBoxInstanciaSQL";
-            this.textBoxInstanciaSQL.Size = new System.Drawing.Size(544, 24);
-            this.textBoxServidorSQL.Location = new System.Drawing.Point(8, 48);
+            this.textBoxInstanciaSQL.Size = new System.Drawing.Size(460, 24);
+            this.labelServidorSQL.Text = "Servidor";
+            this.labelServidorSQL.Location = new System.Drawing.Point(8, 51);
+            this.labelServidorSQL.Name = "labelServidorSQL";
+            this.labelServidorSQL.Size = new System.Drawing.Size(80, 20);
+            this.textBoxServidorSQL.Location = new System.Drawing.Point(92, 48);
             this.textBoxServidorSQL.Name = "textBoxServidorSQL";
-            this.textBoxServidorSQL.Size = new System.Drawing.Size(544, 24);
-            this.textBoxSenhaSQL.Location = new System.Drawing.Point(8, 76);
+            this.textBoxServidorSQL.Size = new System.Drawing.Size(460, 24);
+            this.labelSenhaSQL.Text = "Senha";
+            this.labelSenhaSQL.Location = new System.Drawing.Point(8, 79);
+            this.labelSenhaSQL.Name = "labelSenhaSQL";
+            this.labelSenhaSQL.Size = new System.Drawing.Size(80, 20);
+            this.textBoxSenhaSQL.UseSystemPasswordChar = true;
+            this.textBoxSenhaSQL.Location = new System.Drawing.Point(92, 76);
             this.textBoxSenhaSQL.Name = "textBoxSenhaSQL";
-            this.textBoxSenhaSQL.Size = new System.Drawing.Size(544, 24);
-            this.textBoxUsusarioSQL.Location = new System.Drawing.Point(8, 104);
+            this.textBoxSenhaSQL.Size = new System.Drawing.Size(460, 24);
+            this.labelUsuarioSQL.Text = "Usuário";
+            this.labelUsuarioSQL.Location = new System.Drawing.Point(8, 107);
+            this.labelUsuarioSQL.Name = "labelUsuarioSQL";
+            this.labelUsuarioSQL.Size = new System.Drawing.Size(80, 20);
+            this.textBoxUsusarioSQL.Location = new System.Drawing.Point(92, 104);
             this.textBoxUsusarioSQL.Name = "textBoxUsusarioSQL";
-            this.textBoxUsusarioSQL.Size = new System.Drawing.Size(544, 24);
+            this.textBoxUsusarioSQL.Size = new System.Drawing.Size(460, 24);
             this.buttonInstalarSQL.Text = "Instalar SQL";
             this.buttonInstalarSQL.Location = new System.Drawing.Point(8, 132);
             this.buttonInstalarSQL.Name = "buttonInstalarSQL";
             this.buttonInstalarSQL.Size = new System.Drawing.Size(544, 24);
+            this.GroupBoxInstanciaLocal.Controls.Add(this.labelInstanciaSQL);
             this.GroupBoxInstanciaLocal.Controls.Add(this.textBoxInstanciaSQL);
+            this.GroupBoxInstanciaLocal.Controls.Add(this.labelServidorSQL);
             this.GroupBoxInstanciaLocal.Controls.Add(this.textBoxServidorSQL);
+            this.GroupBoxInstanciaLocal.Controls.Add(this.labelSenhaSQL);
             this.GroupBoxInstanciaLocal.Controls.Add(this.textBoxSenhaSQL);
+            this.GroupBoxInstanciaLocal.Controls.Add(this.labelUsuarioSQL);
             this.GroupBoxInstanciaLocal.Controls.Add(this.textBoxUsusarioSQL);
             this.GroupBoxInstanciaLocal.Controls.Add(this.buttonInstalarSQL);
-            this.GroupBoxInstanciaLocal.Text = "Instancia Local";
+            this.GroupBoxInstanciaLocal.Text = "Servidor SQL Server";
             this.GroupBoxInstanciaLocal.Location = new System.Drawing.Point(8, 38);
             this.GroupBoxInstanciaLocal.Name = "GroupBoxInstanciaLocal";
             this.GroupBoxInstanciaLocal.Size = new System.Drawing.Size(560, 166);
@@ -595,11 +620,11 @@ namespace OBTETIX.Configuracao.Telas
             this.buttonBuscarBancoAPI.Location = new System.Drawing.Point(8, 48);
             this.buttonBuscarBancoAPI.Name = "buttonBuscarBancoAPI";
             this.buttonBuscarBancoAPI.Size = new System.Drawing.Size(544, 24);
-            this.textBoxTokenAPIBuscarBD.Location = new System.Drawing.Point(8, 76);
+            this.textBoxTokenAPIBuscarBD.Location = new System.Drawing.Point(8, 104);
             this.textBoxTokenAPIBuscarBD.Name = "textBoxTokenAPIBuscarBD";
             this.textBoxTokenAPIBuscarBD.Size = new System.Drawing.Size(544, 24);
-            this.labelInfoTokenEmpresa.Text = "Info Token Empresa";
-            this.labelInfoTokenEmpresa.Location = new System.Drawing.Point(8, 104);
+            this.labelInfoTokenEmpresa.Text = "Token da empresa";
+            this.labelInfoTokenEmpresa.Location = new System.Drawing.Point(8, 76);
             this.labelInfoTokenEmpresa.Name = "labelInfoTokenEmpresa";
             this.labelInfoTokenEmpresa.Size = new System.Drawing.Size(544, 24);
             this.numericUpDownQtdDeComandos.Location = new System.Drawing.Point(8, 132);
@@ -610,7 +635,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBoxAPIConfiguracao.Controls.Add(this.textBoxTokenAPIBuscarBD);
             this.groupBoxAPIConfiguracao.Controls.Add(this.labelInfoTokenEmpresa);
             this.groupBoxAPIConfiguracao.Controls.Add(this.numericUpDownQtdDeComandos);
-            this.groupBoxAPIConfiguracao.Text = "APIConfiguracao";
+            this.groupBoxAPIConfiguracao.Text = "Configuração pela API";
             this.groupBoxAPIConfiguracao.Location = new System.Drawing.Point(8, 210);
             this.groupBoxAPIConfiguracao.Name = "groupBoxAPIConfiguracao";
             this.groupBoxAPIConfiguracao.Size = new System.Drawing.Size(560, 166);
@@ -690,32 +715,32 @@ namespace OBTETIX.Configuracao.Telas
             this.numericUpDownTimeOutSefaz.Size = new System.Drawing.Size(544, 24);
             this.groupBox4.Controls.Add(this.comboBoxSeguracaoHTTP);
             this.groupBox4.Controls.Add(this.numericUpDownTimeOutSefaz);
-            this.groupBox4.Text = "combo Box Seguracao HTTP";
+            this.groupBox4.Text = "Protocolo de segurança HTTP e tempo limite (segundos)";
             this.groupBox4.Location = new System.Drawing.Point(8, 8);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(560, 82);
             // 
             // groupBox11
             // 
-            this.groupBox11.Text = "";
+            this.groupBox11.Text = "Tipo de emissão";
             this.groupBox11.Location = new System.Drawing.Point(8, 96);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(560, 40);
+            this.groupBox11.Size = new System.Drawing.Size(560, 54);
             // 
             // groupBox1
             // 
             this.comboBoxTpAmbiente.Location = new System.Drawing.Point(8, 20);
             this.comboBoxTpAmbiente.Name = "comboBoxTpAmbiente";
             this.comboBoxTpAmbiente.Size = new System.Drawing.Size(544, 24);
-            this.comboBoxTipoEmissao.Location = new System.Drawing.Point(8, 48);
+            this.comboBoxTipoEmissao.Location = new System.Drawing.Point(8, 20);
             this.comboBoxTipoEmissao.Name = "comboBoxTipoEmissao";
             this.comboBoxTipoEmissao.Size = new System.Drawing.Size(544, 24);
             this.groupBox1.Controls.Add(this.comboBoxTpAmbiente);
-            this.groupBox1.Controls.Add(this.comboBoxTipoEmissao);
-            this.groupBox1.Text = "combo Box Tp Ambiente";
-            this.groupBox1.Location = new System.Drawing.Point(8, 142);
+            this.groupBox11.Controls.Add(this.comboBoxTipoEmissao);
+            this.groupBox1.Text = "Ambiente";
+            this.groupBox1.Location = new System.Drawing.Point(8, 156);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(560, 82);
+            this.groupBox1.Size = new System.Drawing.Size(560, 54);
             // 
             // groupBox2
             // 
@@ -725,13 +750,14 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxToken.Location = new System.Drawing.Point(8, 48);
             this.textBoxToken.Name = "textBoxToken";
             this.textBoxToken.Size = new System.Drawing.Size(544, 24);
+            this.linkLabel1.Text = "Gerar o CSC no site da Sefaz";
             this.linkLabel1.Location = new System.Drawing.Point(8, 76);
             this.linkLabel1.Name = "linkLabel1";
             this.linkLabel1.Size = new System.Drawing.Size(544, 24);
             this.groupBox2.Controls.Add(this.textBoxCSC);
             this.groupBox2.Controls.Add(this.textBoxToken);
             this.groupBox2.Controls.Add(this.linkLabel1);
-            this.groupBox2.Text = "text Box CSC";
+            this.groupBox2.Text = "CSC e identificador do CSC (token)";
             this.groupBox2.Location = new System.Drawing.Point(8, 230);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(560, 110);
@@ -767,7 +793,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBox9.Controls.Add(this.TextBoxSerieNFE);
             this.groupBox9.Controls.Add(this.TextBoxSerieMDFE);
             this.groupBox9.Controls.Add(this.TextBoxSerieCTE);
-            this.groupBox9.Text = "text Box Certificado";
+            this.groupBox9.Text = "Certificado digital e séries da NFC-e, NF-e, MDF-e e CT-e";
             this.groupBox9.Location = new System.Drawing.Point(8, 346);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(560, 194);
@@ -781,37 +807,38 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // groupBoxSenhaCertificado
             // 
+            this.textBoxSenhaCertificado.UseSystemPasswordChar = true;
             this.textBoxSenhaCertificado.Location = new System.Drawing.Point(8, 20);
             this.textBoxSenhaCertificado.Name = "textBoxSenhaCertificado";
             this.textBoxSenhaCertificado.Size = new System.Drawing.Size(544, 24);
-            this.labelValidadeCertificado.Text = "Validade Certificado";
+            this.labelValidadeCertificado.Text = "Validade do certificado";
             this.labelValidadeCertificado.Location = new System.Drawing.Point(8, 48);
             this.labelValidadeCertificado.Name = "labelValidadeCertificado";
             this.labelValidadeCertificado.Size = new System.Drawing.Size(544, 24);
             this.groupBoxSenhaCertificado.Controls.Add(this.textBoxSenhaCertificado);
             this.groupBoxSenhaCertificado.Controls.Add(this.labelValidadeCertificado);
-            this.groupBoxSenhaCertificado.Text = "Senha Certificado";
+            this.groupBoxSenhaCertificado.Text = "Senha do certificado";
             this.groupBoxSenhaCertificado.Location = new System.Drawing.Point(8, 592);
             this.groupBoxSenhaCertificado.Name = "groupBoxSenhaCertificado";
             this.groupBoxSenhaCertificado.Size = new System.Drawing.Size(560, 82);
             // 
             // groupBox14
             // 
-            this.LabelRemoverImagem.Text = "Remover Imagem";
+            this.LabelRemoverImagem.Text = "Remover imagem";
             this.LabelRemoverImagem.Location = new System.Drawing.Point(8, 20);
             this.LabelRemoverImagem.Name = "LabelRemoverImagem";
             this.LabelRemoverImagem.Size = new System.Drawing.Size(544, 24);
             this.PictureLogoNfeNfce.Location = new System.Drawing.Point(8, 48);
             this.PictureLogoNfeNfce.Name = "PictureLogoNfeNfce";
             this.PictureLogoNfeNfce.Size = new System.Drawing.Size(544, 64);
-            this.labelInfoImage.Text = "Info Image";
+            this.labelInfoImage.Text = "Informações da imagem";
             this.labelInfoImage.Location = new System.Drawing.Point(8, 116);
             this.labelInfoImage.Name = "labelInfoImage";
             this.labelInfoImage.Size = new System.Drawing.Size(544, 24);
             this.groupBox14.Controls.Add(this.LabelRemoverImagem);
             this.groupBox14.Controls.Add(this.PictureLogoNfeNfce);
             this.groupBox14.Controls.Add(this.labelInfoImage);
-            this.groupBox14.Text = "Remover Imagem";
+            this.groupBox14.Text = "Logotipo da NF-e e NFC-e";
             this.groupBox14.Location = new System.Drawing.Point(8, 680);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Size = new System.Drawing.Size(560, 150);
@@ -895,7 +922,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBox7.Controls.Add(this.comboBoxStopBitsBalanca);
             this.groupBox7.Controls.Add(this.numericUpDownBaud);
             this.groupBox7.Controls.Add(this.numericUpDownDataBits);
-            this.groupBox7.Text = "combo Box Modelo Balanca";
+            this.groupBox7.Text = "Balança: modelo, porta, paridade, stop bits, velocidade e data bits";
             this.groupBox7.Location = new System.Drawing.Point(8, 8);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(560, 194);
@@ -1012,7 +1039,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // groupBox17
             // 
-            this.buttonCaminhoXMLMOduloMDFe.Text = "Caminho XMLMOdulo MDFe";
+            this.buttonCaminhoXMLMOduloMDFe.Text = "Buscar caminho dos XML do MDF-e";
             this.buttonCaminhoXMLMOduloMDFe.Location = new System.Drawing.Point(8, 20);
             this.buttonCaminhoXMLMOduloMDFe.Name = "buttonCaminhoXMLMOduloMDFe";
             this.buttonCaminhoXMLMOduloMDFe.Size = new System.Drawing.Size(544, 24);
@@ -1021,18 +1048,19 @@ namespace OBTETIX.Configuracao.Telas
             this.textBoxCaminhoXMLModuloMDFe.Size = new System.Drawing.Size(544, 24);
             this.groupBox17.Controls.Add(this.buttonCaminhoXMLMOduloMDFe);
             this.groupBox17.Controls.Add(this.textBoxCaminhoXMLModuloMDFe);
-            this.groupBox17.Text = "Caminho XMLMOdulo MDFe";
+            this.groupBox17.Text = "Caminho dos XML do módulo MDF-e";
             this.groupBox17.Location = new System.Drawing.Point(8, 508);
             this.groupBox17.Name = "groupBox17";
             this.groupBox17.Size = new System.Drawing.Size(560, 82);
             // 
             // groupBoxMegaUpload
             // 
-            this.textBoxSenhaMega.Location = new System.Drawing.Point(8, 20);
+            this.textBoxSenhaMega.UseSystemPasswordChar = true;
+            this.textBoxSenhaMega.Location = new System.Drawing.Point(8, 48);
             this.textBoxSenhaMega.Name = "textBoxSenhaMega";
             this.textBoxSenhaMega.Size = new System.Drawing.Size(544, 24);
-            this.labelSenhaMega.Text = "Senha Mega";
-            this.labelSenhaMega.Location = new System.Drawing.Point(8, 48);
+            this.labelSenhaMega.Text = "Senha";
+            this.labelSenhaMega.Location = new System.Drawing.Point(8, 20);
             this.labelSenhaMega.Name = "labelSenhaMega";
             this.labelSenhaMega.Size = new System.Drawing.Size(544, 24);
             this.linkLabelOndeConsigoMega.Text = "Onde Consigo Mega";
@@ -1043,11 +1071,11 @@ namespace OBTETIX.Configuracao.Telas
             this.linkLabelMega.Location = new System.Drawing.Point(8, 104);
             this.linkLabelMega.Name = "linkLabelMega";
             this.linkLabelMega.Size = new System.Drawing.Size(544, 24);
-            this.textBoxEmailMega.Location = new System.Drawing.Point(8, 132);
+            this.textBoxEmailMega.Location = new System.Drawing.Point(8, 160);
             this.textBoxEmailMega.Name = "textBoxEmailMega";
             this.textBoxEmailMega.Size = new System.Drawing.Size(544, 24);
-            this.labelEmailMega.Text = "Email Mega";
-            this.labelEmailMega.Location = new System.Drawing.Point(8, 160);
+            this.labelEmailMega.Text = "E-mail";
+            this.labelEmailMega.Location = new System.Drawing.Point(8, 132);
             this.labelEmailMega.Name = "labelEmailMega";
             this.labelEmailMega.Size = new System.Drawing.Size(544, 24);
             this.buttonTestarMega.Text = "Testar Mega";
@@ -1197,6 +1225,8 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // xtraTabPageCaixa
             // 
+            this.SwitchCaixaUnico.Properties.OnText = "Caixa único";
+            this.SwitchCaixaUnico.Properties.OffText = "Caixa único";
             this.SwitchCaixaUnico.Location = new System.Drawing.Point(8, 8);
             this.SwitchCaixaUnico.Name = "SwitchCaixaUnico";
             this.SwitchCaixaUnico.Size = new System.Drawing.Size(560, 24);
@@ -1240,7 +1270,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxContaCorrente.Name = "comboBoxContaCorrente";
             this.comboBoxContaCorrente.Size = new System.Drawing.Size(544, 24);
             this.groupBox12.Controls.Add(this.comboBoxContaCorrente);
-            this.groupBox12.Text = "combo Box Conta Corrente";
+            this.groupBox12.Text = "Conta corrente";
             this.groupBox12.Location = new System.Drawing.Point(8, 218);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(560, 54);
@@ -1482,6 +1512,7 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // groupBoxDNS
             // 
+            this.textBoxDominioSenha.UseSystemPasswordChar = true;
             this.textBoxDominioSenha.Location = new System.Drawing.Point(8, 20);
             this.textBoxDominioSenha.Name = "textBoxDominioSenha";
             this.textBoxDominioSenha.Size = new System.Drawing.Size(544, 24);
@@ -1734,22 +1765,23 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // groupBoxRecargaAut
             // 
-            this.labelLojaRecarga.Text = "Loja Recarga";
+            this.labelLojaRecarga.Text = "Loja";
             this.labelLojaRecarga.Location = new System.Drawing.Point(8, 20);
             this.labelLojaRecarga.Name = "labelLojaRecarga";
             this.labelLojaRecarga.Size = new System.Drawing.Size(544, 24);
-            this.labelSenhaRecarga.Text = "Senha Recarga";
-            this.labelSenhaRecarga.Location = new System.Drawing.Point(8, 48);
+            this.labelSenhaRecarga.Text = "Senha";
+            this.labelSenhaRecarga.Location = new System.Drawing.Point(8, 76);
             this.labelSenhaRecarga.Name = "labelSenhaRecarga";
             this.labelSenhaRecarga.Size = new System.Drawing.Size(544, 24);
-            this.labelUsuarioRecarga.Text = "Usuario Recarga";
-            this.labelUsuarioRecarga.Location = new System.Drawing.Point(8, 76);
+            this.labelUsuarioRecarga.Text = "Usuário";
+            this.labelUsuarioRecarga.Location = new System.Drawing.Point(8, 132);
             this.labelUsuarioRecarga.Name = "labelUsuarioRecarga";
             this.labelUsuarioRecarga.Size = new System.Drawing.Size(544, 24);
-            this.textBoxRecargaLoja.Location = new System.Drawing.Point(8, 104);
+            this.textBoxRecargaLoja.Location = new System.Drawing.Point(8, 48);
             this.textBoxRecargaLoja.Name = "textBoxRecargaLoja";
             this.textBoxRecargaLoja.Size = new System.Drawing.Size(544, 24);
-            this.textBoxSenhaRecarga.Location = new System.Drawing.Point(8, 132);
+            this.textBoxSenhaRecarga.UseSystemPasswordChar = true;
+            this.textBoxSenhaRecarga.Location = new System.Drawing.Point(8, 104);
             this.textBoxSenhaRecarga.Name = "textBoxSenhaRecarga";
             this.textBoxSenhaRecarga.Size = new System.Drawing.Size(544, 24);
             this.textBoxUsuarioRecarga.Location = new System.Drawing.Point(8, 160);
@@ -1843,7 +1875,7 @@ namespace OBTETIX.Configuracao.Telas
             this.numericUpDownDepartamentoPadrao.Name = "numericUpDownDepartamentoPadrao";
             this.numericUpDownDepartamentoPadrao.Size = new System.Drawing.Size(544, 24);
             this.groupBox43.Controls.Add(this.numericUpDownDepartamentoPadrao);
-            this.groupBox43.Text = "numeric Up Down Departamento Padrao";
+            this.groupBox43.Text = "Departamento padrão (Toledo)";
             this.groupBox43.Location = new System.Drawing.Point(8, 68);
             this.groupBox43.Name = "groupBox43";
             this.groupBox43.Size = new System.Drawing.Size(560, 54);
@@ -1862,7 +1894,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBox58.Controls.Add(this.numericUpDownToleranciaPeso);
             this.groupBox58.Controls.Add(this.toggleSwitchValidarDivergenciaPeso);
             this.groupBox58.Controls.Add(this.pictureBox7);
-            this.groupBox58.Text = "numeric Up Down Tolerancia Peso";
+            this.groupBox58.Text = "Tolerância de divergência de peso e validar a divergência";
             this.groupBox58.Location = new System.Drawing.Point(8, 128);
             this.groupBox58.Name = "groupBox58";
             this.groupBox58.Size = new System.Drawing.Size(560, 150);
@@ -2011,6 +2043,7 @@ namespace OBTETIX.Configuracao.Telas
             this.linkLabelAbcFarma.Location = new System.Drawing.Point(8, 20);
             this.linkLabelAbcFarma.Name = "linkLabelAbcFarma";
             this.linkLabelAbcFarma.Size = new System.Drawing.Size(544, 24);
+            this.textBoxSenhaAbcFarma.UseSystemPasswordChar = true;
             this.textBoxSenhaAbcFarma.Location = new System.Drawing.Point(8, 48);
             this.textBoxSenhaAbcFarma.Name = "textBoxSenhaAbcFarma";
             this.textBoxSenhaAbcFarma.Size = new System.Drawing.Size(544, 24);
@@ -2104,7 +2137,7 @@ namespace OBTETIX.Configuracao.Telas
             this.numericUpDownDescontoMaximoFinalVenda.Name = "numericUpDownDescontoMaximoFinalVenda";
             this.numericUpDownDescontoMaximoFinalVenda.Size = new System.Drawing.Size(544, 24);
             this.groupBox21.Controls.Add(this.numericUpDownDescontoMaximoFinalVenda);
-            this.groupBox21.Text = "numeric Up Down Desconto Maximo Final Venda";
+            this.groupBox21.Text = "Desconto máximo no final da venda";
             this.groupBox21.Location = new System.Drawing.Point(8, 8);
             this.groupBox21.Name = "groupBox21";
             this.groupBox21.Size = new System.Drawing.Size(560, 54);
@@ -2234,7 +2267,7 @@ namespace OBTETIX.Configuracao.Telas
             this.numericUpDownAcrescimoMaximoFinalVenda.Name = "numericUpDownAcrescimoMaximoFinalVenda";
             this.numericUpDownAcrescimoMaximoFinalVenda.Size = new System.Drawing.Size(544, 24);
             this.groupBox59.Controls.Add(this.numericUpDownAcrescimoMaximoFinalVenda);
-            this.groupBox59.Text = "numeric Up Down Acrescimo Maximo Final Venda";
+            this.groupBox59.Text = "Acréscimo máximo no final da venda";
             this.groupBox59.Location = new System.Drawing.Point(8, 724);
             this.groupBox59.Name = "groupBox59";
             this.groupBox59.Size = new System.Drawing.Size(560, 54);
@@ -2322,7 +2355,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxTalaoCrediario.Name = "comboBoxTalaoCrediario";
             this.comboBoxTalaoCrediario.Size = new System.Drawing.Size(544, 24);
             this.groupBox51.Controls.Add(this.comboBoxTalaoCrediario);
-            this.groupBox51.Text = "combo Box Talao Crediario";
+            this.groupBox51.Text = "Imprimir talão do crediário";
             this.groupBox51.Location = new System.Drawing.Point(8, 8);
             this.groupBox51.Name = "groupBox51";
             this.groupBox51.Size = new System.Drawing.Size(560, 54);
@@ -2333,7 +2366,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxDuplicataCrediario.Name = "comboBoxDuplicataCrediario";
             this.comboBoxDuplicataCrediario.Size = new System.Drawing.Size(544, 24);
             this.groupBox50.Controls.Add(this.comboBoxDuplicataCrediario);
-            this.groupBox50.Text = "combo Box Duplicata Crediario";
+            this.groupBox50.Text = "Imprimir duplicata do crediário";
             this.groupBox50.Location = new System.Drawing.Point(8, 68);
             this.groupBox50.Name = "groupBox50";
             this.groupBox50.Size = new System.Drawing.Size(560, 54);
@@ -2367,7 +2400,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBox45.Controls.Add(this.numericUpDownToleranciaCrediario);
             this.groupBox45.Controls.Add(this.numericUpDownParcelasCrediario);
             this.groupBox45.Controls.Add(this.numericUpDownDiasVencimentoCrediario);
-            this.groupBox45.Text = "numeric Up Down Tolerancia Crediario";
+            this.groupBox45.Text = "Dias de tolerância, parcelas máximas e dias para o vencimento do crediário";
             this.groupBox45.Location = new System.Drawing.Point(8, 272);
             this.groupBox45.Name = "groupBox45";
             this.groupBox45.Size = new System.Drawing.Size(560, 110);
@@ -2378,7 +2411,7 @@ namespace OBTETIX.Configuracao.Telas
             this.numericUpDownDescontoRecebimento.Name = "numericUpDownDescontoRecebimento";
             this.numericUpDownDescontoRecebimento.Size = new System.Drawing.Size(544, 24);
             this.groupBox28.Controls.Add(this.numericUpDownDescontoRecebimento);
-            this.groupBox28.Text = "numeric Up Down Desconto Recebimento";
+            this.groupBox28.Text = "Desconto máximo no recebimento";
             this.groupBox28.Location = new System.Drawing.Point(8, 388);
             this.groupBox28.Name = "groupBox28";
             this.groupBox28.Size = new System.Drawing.Size(560, 54);
@@ -2418,7 +2451,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxGerencialCrediario.Name = "comboBoxGerencialCrediario";
             this.comboBoxGerencialCrediario.Size = new System.Drawing.Size(544, 24);
             this.groupBox49.Controls.Add(this.comboBoxGerencialCrediario);
-            this.groupBox49.Text = "combo Box Gerencial Crediario";
+            this.groupBox49.Text = "Imprimir gerencial do crediário";
             this.groupBox49.Location = new System.Drawing.Point(8, 620);
             this.groupBox49.Name = "groupBox49";
             this.groupBox49.Size = new System.Drawing.Size(560, 54);
@@ -2482,11 +2515,12 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // groupBoxEmail
             // 
-            this.richTextBoxConfigEmailMensagem.Location = new System.Drawing.Point(8, 20);
+            this.richTextBoxConfigEmailMensagem.Location = new System.Drawing.Point(8, 44);
             this.richTextBoxConfigEmailMensagem.Name = "richTextBoxConfigEmailMensagem";
-            this.richTextBoxConfigEmailMensagem.Size = new System.Drawing.Size(544, 80);
+            this.richTextBoxConfigEmailMensagem.Size = new System.Drawing.Size(544, 58);
+            this.groupBoxEmail.Controls.Add(this.labelMensagemEmail);
             this.groupBoxEmail.Controls.Add(this.richTextBoxConfigEmailMensagem);
-            this.groupBoxEmail.Text = "Email";
+            this.groupBoxEmail.Text = "E-mail";
             this.groupBoxEmail.Location = new System.Drawing.Point(8, 8);
             this.groupBoxEmail.Name = "groupBoxEmail";
             this.groupBoxEmail.Size = new System.Drawing.Size(560, 110);
@@ -2497,7 +2531,7 @@ namespace OBTETIX.Configuracao.Telas
             this.toggleSwitchConfigEmailHTML.Name = "toggleSwitchConfigEmailHTML";
             this.toggleSwitchConfigEmailHTML.Size = new System.Drawing.Size(544, 24);
             this.groupBox25.Controls.Add(this.toggleSwitchConfigEmailHTML);
-            this.groupBox25.Text = "Config Email HTML";
+            this.groupBox25.Text = "Mensagem em HTML";
             this.groupBox25.Location = new System.Drawing.Point(8, 124);
             this.groupBox25.Name = "groupBox25";
             this.groupBox25.Size = new System.Drawing.Size(560, 54);
@@ -2508,68 +2542,70 @@ namespace OBTETIX.Configuracao.Telas
             this.toggleSwitchConfigEmailSSL.Name = "toggleSwitchConfigEmailSSL";
             this.toggleSwitchConfigEmailSSL.Size = new System.Drawing.Size(544, 24);
             this.groupBox24.Controls.Add(this.toggleSwitchConfigEmailSSL);
-            this.groupBox24.Text = "Config Email SSL";
+            this.groupBox24.Text = "SSL";
             this.groupBox24.Location = new System.Drawing.Point(8, 184);
             this.groupBox24.Name = "groupBox24";
             this.groupBox24.Size = new System.Drawing.Size(560, 54);
             // 
             // groupBox23
             // 
+            this.toggleSwitchConfigEmailAssincrono.Properties.OnText = "Envio assíncrono";
+            this.toggleSwitchConfigEmailAssincrono.Properties.OffText = "Envio assíncrono";
             this.toggleSwitchConfigEmailAssincrono.Location = new System.Drawing.Point(8, 20);
             this.toggleSwitchConfigEmailAssincrono.Name = "toggleSwitchConfigEmailAssincrono";
             this.toggleSwitchConfigEmailAssincrono.Size = new System.Drawing.Size(544, 24);
-            this.numericUpDownConfigEmailTimeOut.Location = new System.Drawing.Point(8, 48);
+            this.numericUpDownConfigEmailTimeOut.Location = new System.Drawing.Point(8, 76);
             this.numericUpDownConfigEmailTimeOut.Name = "numericUpDownConfigEmailTimeOut";
             this.numericUpDownConfigEmailTimeOut.Maximum = new decimal(new int[] { 3600, 0, 0, 0 });
             this.numericUpDownConfigEmailTimeOut.Size = new System.Drawing.Size(544, 24);
-            this.labelTimeoutSMTP.Text = "Timeout SMTP";
-            this.labelTimeoutSMTP.Location = new System.Drawing.Point(8, 76);
+            this.labelTimeoutSMTP.Text = "Tempo limite (segundos)";
+            this.labelTimeoutSMTP.Location = new System.Drawing.Point(8, 48);
             this.labelTimeoutSMTP.Name = "labelTimeoutSMTP";
             this.labelTimeoutSMTP.Size = new System.Drawing.Size(544, 24);
-            this.labelMensagemEmail.Text = "Mensagem Email";
-            this.labelMensagemEmail.Location = new System.Drawing.Point(8, 104);
+            this.labelMensagemEmail.Text = "Mensagem";
+            this.labelMensagemEmail.Location = new System.Drawing.Point(8, 20);
             this.labelMensagemEmail.Name = "labelMensagemEmail";
-            this.labelMensagemEmail.Size = new System.Drawing.Size(544, 24);
+            this.labelMensagemEmail.Size = new System.Drawing.Size(544, 20);
             this.textBoxConfigEmailServidorSMTP.Location = new System.Drawing.Point(8, 132);
             this.textBoxConfigEmailServidorSMTP.Name = "textBoxConfigEmailServidorSMTP";
             this.textBoxConfigEmailServidorSMTP.Size = new System.Drawing.Size(544, 24);
-            this.labelSMTPServidorConfig.Text = "SMTPServidor Config";
-            this.labelSMTPServidorConfig.Location = new System.Drawing.Point(8, 160);
+            this.labelSMTPServidorConfig.Text = "Servidor SMTP";
+            this.labelSMTPServidorConfig.Location = new System.Drawing.Point(8, 104);
             this.labelSMTPServidorConfig.Name = "labelSMTPServidorConfig";
             this.labelSMTPServidorConfig.Size = new System.Drawing.Size(544, 24);
-            this.textBoxConfigEmailAssunto.Location = new System.Drawing.Point(8, 188);
+            this.textBoxConfigEmailAssunto.Location = new System.Drawing.Point(8, 356);
             this.textBoxConfigEmailAssunto.Name = "textBoxConfigEmailAssunto";
             this.textBoxConfigEmailAssunto.Size = new System.Drawing.Size(544, 24);
-            this.labelAssuntoEmail.Text = "Assunto Email";
-            this.labelAssuntoEmail.Location = new System.Drawing.Point(8, 216);
+            this.labelAssuntoEmail.Text = "Assunto";
+            this.labelAssuntoEmail.Location = new System.Drawing.Point(8, 328);
             this.labelAssuntoEmail.Name = "labelAssuntoEmail";
             this.labelAssuntoEmail.Size = new System.Drawing.Size(544, 24);
-            this.textBoxConfigEmailSenha.Location = new System.Drawing.Point(8, 244);
+            this.textBoxConfigEmailSenha.UseSystemPasswordChar = true;
+            this.textBoxConfigEmailSenha.Location = new System.Drawing.Point(8, 300);
             this.textBoxConfigEmailSenha.Name = "textBoxConfigEmailSenha";
             this.textBoxConfigEmailSenha.Size = new System.Drawing.Size(544, 24);
-            this.labelSenhaEmailConfig.Text = "Senha Email Config";
+            this.labelSenhaEmailConfig.Text = "Senha";
             this.labelSenhaEmailConfig.Location = new System.Drawing.Point(8, 272);
             this.labelSenhaEmailConfig.Name = "labelSenhaEmailConfig";
             this.labelSenhaEmailConfig.Size = new System.Drawing.Size(544, 24);
-            this.textBoxConfigEmailEmail.Location = new System.Drawing.Point(8, 300);
+            this.textBoxConfigEmailEmail.Location = new System.Drawing.Point(8, 244);
             this.textBoxConfigEmailEmail.Name = "textBoxConfigEmailEmail";
             this.textBoxConfigEmailEmail.Size = new System.Drawing.Size(544, 24);
-            this.numericUpDownConfigEmailPorta.Location = new System.Drawing.Point(8, 328);
+            this.numericUpDownConfigEmailPorta.Location = new System.Drawing.Point(8, 188);
             this.numericUpDownConfigEmailPorta.Name = "numericUpDownConfigEmailPorta";
             this.numericUpDownConfigEmailPorta.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             this.numericUpDownConfigEmailPorta.Size = new System.Drawing.Size(544, 24);
-            this.labelPortaSMTP.Text = "Porta SMTP";
-            this.labelPortaSMTP.Location = new System.Drawing.Point(8, 356);
+            this.labelPortaSMTP.Text = "Porta";
+            this.labelPortaSMTP.Location = new System.Drawing.Point(8, 160);
             this.labelPortaSMTP.Name = "labelPortaSMTP";
             this.labelPortaSMTP.Size = new System.Drawing.Size(544, 24);
-            this.labelEmailConfig.Text = "Email Config";
-            this.labelEmailConfig.Location = new System.Drawing.Point(8, 384);
+            this.labelEmailConfig.Text = "E-mail";
+            this.labelEmailConfig.Location = new System.Drawing.Point(8, 216);
             this.labelEmailConfig.Name = "labelEmailConfig";
             this.labelEmailConfig.Size = new System.Drawing.Size(544, 24);
             this.groupBox23.Controls.Add(this.toggleSwitchConfigEmailAssincrono);
             this.groupBox23.Controls.Add(this.numericUpDownConfigEmailTimeOut);
             this.groupBox23.Controls.Add(this.labelTimeoutSMTP);
-            this.groupBox23.Controls.Add(this.labelMensagemEmail);
             this.groupBox23.Controls.Add(this.textBoxConfigEmailServidorSMTP);
             this.groupBox23.Controls.Add(this.labelSMTPServidorConfig);
             this.groupBox23.Controls.Add(this.textBoxConfigEmailAssunto);
@@ -2580,10 +2616,10 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBox23.Controls.Add(this.numericUpDownConfigEmailPorta);
             this.groupBox23.Controls.Add(this.labelPortaSMTP);
             this.groupBox23.Controls.Add(this.labelEmailConfig);
-            this.groupBox23.Text = "Config Email Assincrono";
+            this.groupBox23.Text = "Servidor de e-mail (SMTP)";
             this.groupBox23.Location = new System.Drawing.Point(8, 244);
             this.groupBox23.Name = "groupBox23";
-            this.groupBox23.Size = new System.Drawing.Size(560, 418);
+            this.groupBox23.Size = new System.Drawing.Size(560, 390);
             // 
             // groupBox26
             // 
@@ -2604,11 +2640,11 @@ namespace OBTETIX.Configuracao.Telas
             this.gridControlEmails.Location = new System.Drawing.Point(8, 20);
             this.gridControlEmails.Name = "gridControlEmails";
             this.gridControlEmails.Size = new System.Drawing.Size(544, 120);
-            this.buttonAddEmail.Text = "Add Email";
+            this.buttonAddEmail.Text = "Adicionar e-mail";
             this.buttonAddEmail.Location = new System.Drawing.Point(8, 144);
             this.buttonAddEmail.Name = "buttonAddEmail";
             this.buttonAddEmail.Size = new System.Drawing.Size(544, 24);
-            this.labelNenhumEmail.Text = "Nenhum Email";
+            this.labelNenhumEmail.Text = "Nenhum e-mail informado";
             this.labelNenhumEmail.Location = new System.Drawing.Point(8, 172);
             this.labelNenhumEmail.Name = "labelNenhumEmail";
             this.labelNenhumEmail.Size = new System.Drawing.Size(544, 24);
@@ -2624,7 +2660,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBox46.Controls.Add(this.labelNenhumEmail);
             this.groupBox46.Controls.Add(this.labelVerHtml);
             this.groupBox46.Controls.Add(this.webBrowserEmail);
-            this.groupBox46.Text = "grid Control Emails";
+            this.groupBox46.Text = "Destinatários";
             this.groupBox46.Location = new System.Drawing.Point(8, 728);
             this.groupBox46.Name = "groupBox46";
             this.groupBox46.Size = new System.Drawing.Size(560, 318);
@@ -2680,7 +2716,7 @@ namespace OBTETIX.Configuracao.Telas
             this.comboBoxImprimirUnidQtdeValor.Name = "comboBoxImprimirUnidQtdeValor";
             this.comboBoxImprimirUnidQtdeValor.Size = new System.Drawing.Size(544, 24);
             this.groupBox41.Controls.Add(this.comboBoxImprimirUnidQtdeValor);
-            this.groupBox41.Text = "combo Box Imprimir Unid Qtde Valor";
+            this.groupBox41.Text = "Imprimir unidade, quantidade e valor";
             this.groupBox41.Location = new System.Drawing.Point(8, 188);
             this.groupBox41.Name = "groupBox41";
             this.groupBox41.Size = new System.Drawing.Size(560, 54);
@@ -2907,21 +2943,22 @@ namespace OBTETIX.Configuracao.Telas
             // 
             // groupBoxDadosTef
             // 
-            this.textEditIpServidorTef.Location = new System.Drawing.Point(8, 20);
+            this.textEditIpServidorTef.Location = new System.Drawing.Point(8, 48);
             this.textEditIpServidorTef.Name = "textEditIpServidorTef";
             this.textEditIpServidorTef.Size = new System.Drawing.Size(544, 24);
-            this.labelIpServidorTef.Text = "Ip Servidor Tef";
-            this.labelIpServidorTef.Location = new System.Drawing.Point(8, 48);
+            this.labelIpServidorTef.Text = "IP do servidor TEF";
+            this.labelIpServidorTef.Location = new System.Drawing.Point(8, 20);
             this.labelIpServidorTef.Name = "labelIpServidorTef";
             this.labelIpServidorTef.Size = new System.Drawing.Size(544, 24);
-            this.labelSenhaSupervisorTef.Text = "Senha Supervisor Tef";
+            this.labelSenhaSupervisorTef.Text = "Senha do supervisor";
             this.labelSenhaSupervisorTef.Location = new System.Drawing.Point(8, 76);
             this.labelSenhaSupervisorTef.Name = "labelSenhaSupervisorTef";
             this.labelSenhaSupervisorTef.Size = new System.Drawing.Size(544, 24);
+            this.textEditSenhaSupervisorTef.Properties.UseSystemPasswordChar = true;
             this.textEditSenhaSupervisorTef.Location = new System.Drawing.Point(8, 104);
             this.textEditSenhaSupervisorTef.Name = "textEditSenhaSupervisorTef";
             this.textEditSenhaSupervisorTef.Size = new System.Drawing.Size(544, 24);
-            this.labelIdLojaTef.Text = "Id Loja Tef";
+            this.labelIdLojaTef.Text = "ID da loja";
             this.labelIdLojaTef.Location = new System.Drawing.Point(8, 132);
             this.labelIdLojaTef.Name = "labelIdLojaTef";
             this.labelIdLojaTef.Size = new System.Drawing.Size(544, 24);
@@ -3175,5 +3212,10 @@ namespace OBTETIX.Configuracao.Telas
         }
 
         #endregion
+
+        private System.Windows.Forms.Label labelInstanciaSQL;
+        private System.Windows.Forms.Label labelServidorSQL;
+        private System.Windows.Forms.Label labelSenhaSQL;
+        private System.Windows.Forms.Label labelUsuarioSQL;
     }
 }

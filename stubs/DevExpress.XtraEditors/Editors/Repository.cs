@@ -77,8 +77,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTextEdit() { Mask.Changed += (s, e) => OnPropertiesChanged(); }
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
-        public char PasswordChar { get; set; }
+        bool useSystemPasswordChar; char passwordChar;
+        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
         public CharacterCasing CharacterCasing { get; set; }
         public override string EditorTypeName => "TextEdit";
         protected override BaseEdit NewEditor() => new TextEdit();

@@ -98,6 +98,10 @@ namespace DevExpress.XtraTab
         XtraTabPage selected, hot, pending;
         readonly ToolTip tip = new ToolTip();
         Rectangle[] headers = new Rectangle[0];
+        // Headers that don't fit in one row scroll: they start at page index `first`, and the two buttons at the row's end move it.
+        Rectangle prevButton, nextButton;
+        int first, headerEnd;
+        bool moreRight;
         TabHeaderLocation headerLocation = TabHeaderLocation.Top;
         DefaultBoolean showTabHeader = DefaultBoolean.Default, headerAutoFill = DefaultBoolean.Default;
 
@@ -146,7 +150,7 @@ namespace DevExpress.XtraTab
             if (changing.Cancel) return;
             if (prev != null) prev.Visible = false;
             selected = page;
-            if (page != null) { page.Bounds = PageBounds; page.Visible = true; page.BringToFront(); }
+            if (page != null) { page.Bounds = PageBounds; page.Visible = true; page.BringToFront(); ScrollTo(TabPages.IndexOf(page)); }
             Invalidate();
             if (page != null) Selected?.Invoke(this, new TabPageEventArgs(page));
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, page));
@@ -237,15 +241,30 @@ namespace DevExpress.XtraTab
             }
         }
 
+        void ScrollTo(int i)
+        {
+            if (i < first) first = i;
+            RelayoutTabs();
+            while (first < i && i < headers.Length && (headers[i].IsEmpty || headers[i].Right > headerEnd)) { first++; RelayoutTabs(); }
+        }
+
         internal void RelayoutTabs()
         {
             headers = new Rectangle[TabPages.Count];
-            int t = HeaderThickness, pos = 0, count = 0;
-            foreach (var p in TabPages) if (p.PageVisible) count++;
+            int t = HeaderThickness, pos = 0, count = 0, total = 0;
+            foreach (var p in TabPages) if (p.PageVisible) { count++; total += HeaderSize(p).Width; }
+            bool scroll = HeadersShown && !Vertical && headerAutoFill != DefaultBoolean.True && total > Width;
+            if (!scroll) first = 0;
+            first = Math.Max(0, Math.Min(first, TabPages.Count - 1));
+            headerEnd = scroll ? Width - 2 * t : Width;
+            int y = headerLocation == TabHeaderLocation.Bottom ? Height - t : 0;
+            prevButton = scroll ? new Rectangle(headerEnd, y, t, t) : Rectangle.Empty;
+            nextButton = scroll ? new Rectangle(headerEnd + t, y, t, t) : Rectangle.Empty;
+            moreRight = false;
             for (int i = 0; i < TabPages.Count; i++)
             {
                 var p = TabPages[i];
-                if (!p.PageVisible || !HeadersShown) continue;
+                if (!p.PageVisible || !HeadersShown || i < first) continue;
                 var s = HeaderSize(p);
                 if (Vertical)
                 {
@@ -255,7 +274,8 @@ namespace DevExpress.XtraTab
                 else
                 {
                     int w = headerAutoFill == DefaultBoolean.True && count > 0 ? Width / count : s.Width;
-                    headers[i] = new Rectangle(pos, headerLocation == TabHeaderLocation.Bottom ? Height - t : 0, w, t);
+                    if (pos + w > headerEnd) moreRight = true;
+                    if (pos < headerEnd) headers[i] = new Rectangle(pos, y, Math.Min(w, headerEnd - pos), t);
                     pos += w;
                 }
             }
@@ -275,6 +295,12 @@ namespace DevExpress.XtraTab
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Left && (prevButton.Contains(e.Location) && first > 0 || nextButton.Contains(e.Location) && moreRight))
+            {
+                do first += prevButton.Contains(e.Location) ? -1 : 1; while (first > 0 && first < TabPages.Count - 1 && !TabPages[first].PageVisible);
+                RelayoutTabs();
+                return;
+            }
             var p = PageAt(e.Location);
             if (p != null && p.PageEnabled && e.Button == MouseButtons.Left) Select(p);
         }
@@ -342,6 +368,11 @@ namespace DevExpress.XtraTab
                 var fore = !p.PageEnabled ? SystemColors.GrayText : a.Options.UseForeColor && !a.ForeColor.IsEmpty ? a.ForeColor : ForeColor;
                 var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (img == null ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
                 TextRenderer.DrawText(g, p.Text, a.Options.UseFont ? a.GetFont() : Font, tr, fore, flags);
+            }
+            if (!prevButton.IsEmpty)
+            {
+                ControlPaint.DrawScrollButton(g, prevButton, ScrollButton.Left, first > 0 ? ButtonState.Normal : ButtonState.Inactive);
+                ControlPaint.DrawScrollButton(g, nextButton, ScrollButton.Right, moreRight ? ButtonState.Normal : ButtonState.Inactive);
             }
         }
 
