@@ -1424,7 +1424,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBoxReservaDeProduto.Location = new System.Drawing.Point(8, 710);
             this.groupBoxReservaDeProduto.Name = "groupBoxReservaDeProduto";
             this.groupBoxReservaDeProduto.Size = new System.Drawing.Size(560, 54);
-            this.labelProdutoEspecial.Text = "Produto Especial";
+            this.labelProdutoEspecial.Text = "Requer o produto PRO (clique para saber mais)";
             this.labelProdutoEspecial.Location = new System.Drawing.Point(8, 770);
             this.labelProdutoEspecial.Name = "labelProdutoEspecial";
             this.labelProdutoEspecial.Size = new System.Drawing.Size(560, 24);
@@ -1534,7 +1534,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBoxDNS.Location = new System.Drawing.Point(8, 374);
             this.groupBoxDNS.Name = "groupBoxDNS";
             this.groupBoxDNS.Size = new System.Drawing.Size(560, 138);
-            this.labelProdutoApi.Text = "Produto Api";
+            this.labelProdutoApi.Text = "Requer o produto Mobile, API ou um dos aplicativos";
             this.labelProdutoApi.Location = new System.Drawing.Point(8, 518);
             this.labelProdutoApi.Name = "labelProdutoApi";
             this.labelProdutoApi.Size = new System.Drawing.Size(560, 24);
@@ -1623,7 +1623,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBoxPerguntarImprimiPreVenda.Location = new System.Drawing.Point(8, 354);
             this.groupBoxPerguntarImprimiPreVenda.Name = "groupBoxPerguntarImprimiPreVenda";
             this.groupBoxPerguntarImprimiPreVenda.Size = new System.Drawing.Size(560, 54);
-            this.labelProdutoPreVenda.Text = "Produto Pre Venda";
+            this.labelProdutoPreVenda.Text = "Requer o produto PRO (clique para saber mais)";
             this.labelProdutoPreVenda.Location = new System.Drawing.Point(8, 414);
             this.labelProdutoPreVenda.Name = "labelProdutoPreVenda";
             this.labelProdutoPreVenda.Size = new System.Drawing.Size(560, 24);
@@ -1841,7 +1841,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBoxAmbienteRecarga.Location = new System.Drawing.Point(8, 430);
             this.groupBoxAmbienteRecarga.Name = "groupBoxAmbienteRecarga";
             this.groupBoxAmbienteRecarga.Size = new System.Drawing.Size(560, 110);
-            this.labelProdutoRecarga.Text = "Produto Recarga";
+            this.labelProdutoRecarga.Text = "Requer o produto Recarga (clique para saber mais)";
             this.labelProdutoRecarga.Location = new System.Drawing.Point(8, 546);
             this.labelProdutoRecarga.Name = "labelProdutoRecarga";
             this.labelProdutoRecarga.Size = new System.Drawing.Size(560, 24);
@@ -2994,7 +2994,7 @@ namespace OBTETIX.Configuracao.Telas
             this.groupBoxImpressaoTef.Location = new System.Drawing.Point(8, 268);
             this.groupBoxImpressaoTef.Name = "groupBoxImpressaoTef";
             this.groupBoxImpressaoTef.Size = new System.Drawing.Size(560, 150);
-            this.labelProdutoTef.Text = "Produto Tef";
+            this.labelProdutoTef.Text = "Requer o produto TEF (clique para saber mais)";
             this.labelProdutoTef.Location = new System.Drawing.Point(8, 424);
             this.labelProdutoTef.Name = "labelProdutoTef";
             this.labelProdutoTef.Size = new System.Drawing.Size(560, 24);

@@ -100,7 +100,7 @@ namespace DevExpress.XtraTab
         Rectangle[] headers = new Rectangle[0];
         // Headers that don't fit in one row scroll: they start at page index `first`, and the two buttons at the row's end move it.
         Rectangle prevButton, nextButton;
-        int first, headerEnd;
+        int first, headerEnd, lastWhole;
         bool moreRight;
         TabHeaderLocation headerLocation = TabHeaderLocation.Top;
         DefaultBoolean showTabHeader = DefaultBoolean.Default, headerAutoFill = DefaultBoolean.Default;
@@ -245,7 +245,7 @@ namespace DevExpress.XtraTab
         {
             if (i < first) first = i;
             RelayoutTabs();
-            while (first < i && i < headers.Length && (headers[i].IsEmpty || headers[i].Right > headerEnd)) { first++; RelayoutTabs(); }
+            while (!nextButton.IsEmpty && first < i && i > lastWhole) { first++; RelayoutTabs(); }
         }
 
         internal void RelayoutTabs()
@@ -260,7 +260,7 @@ namespace DevExpress.XtraTab
             int y = headerLocation == TabHeaderLocation.Bottom ? Height - t : 0;
             prevButton = scroll ? new Rectangle(headerEnd, y, t, t) : Rectangle.Empty;
             nextButton = scroll ? new Rectangle(headerEnd + t, y, t, t) : Rectangle.Empty;
-            moreRight = false;
+            moreRight = false; lastWhole = -1;
             for (int i = 0; i < TabPages.Count; i++)
             {
                 var p = TabPages[i];
@@ -274,7 +274,7 @@ namespace DevExpress.XtraTab
                 else
                 {
                     int w = headerAutoFill == DefaultBoolean.True && count > 0 ? Width / count : s.Width;
-                    if (pos + w > headerEnd) moreRight = true;
+                    if (pos + w > headerEnd) moreRight = true; else lastWhole = i;
                     if (pos < headerEnd) headers[i] = new Rectangle(pos, y, Math.Min(w, headerEnd - pos), t);
                     pos += w;
                 }
