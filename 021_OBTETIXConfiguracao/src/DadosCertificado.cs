@@ -6,6 +6,7 @@ using OBTETIX.Util.Extendidos;
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace OBTETIX.Configuracao
@@ -90,7 +91,10 @@ namespace OBTETIX.Configuracao
 
             while (enume.MoveNext())
             {
-                string[] arrLinhas = enume.Current.Format(true).Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                // Mono formats the otherName as "Unknown (160)=<hex>" (OID 2.16.76.1.3.3, then [0] and its length):
+                // written as Windows does, "2.16.76.1.3.3=04 0e 31 ...".
+                string formatado = Regex.Replace(enume.Current.Format(true), "Unknown \\(160\\)=0605604C010303A0[0-9A-F]{2}([0-9A-F]*)", m => "2.16.76.1.3.3=" + Regex.Replace(m.Groups[1].Value, "..", "$0 "));
+                string[] arrLinhas = formatado.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (var linha in arrLinhas)
                 {

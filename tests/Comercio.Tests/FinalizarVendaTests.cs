@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Comercio.Telas.PDV.NewPDV;
 using DFe.Classes.Flags;
 using OBTETIX.Configuracao;
+using OBTETIX.Configuracao.Telas;
 using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Financeiro;
@@ -27,7 +28,8 @@ namespace Comercio.Tests
     /// A sale finished at the PDV (issue 18's job 3, FormFinalizarVenda) on the replacement: paid in cash with change,
     /// by card through TEF (the CliSiTef stand-in) and PicPay (its replacement, stubs/PicPay), by crediário and cheque;
     /// the NFC-e authorised by the local tax authority of the NFe stand-in with the test certificate that this code
-    /// makes, the sale, its payments and its stock saved.
+    /// makes and chooses on the configuration screen (one of another company is refused there), the sale, its
+    /// payments and its stock saved.
     /// </summary>
     public class FinalizarVendaTests
     {
@@ -36,8 +38,9 @@ namespace Comercio.Tests
         private static PicPayServidor.ServidorPicPay _picPay;
 
         /// <summary>
-        /// The store's fiscal settings as the configuration screen saves them: a self-signed certificate of the
-        /// company in the tests' certificate store, NFC-e series 1, homologation, CSC and the XML folder.
+        /// The store's fiscal settings as the configuration screen saves them: a self-signed certificate with the
+        /// company's CNPJ in otherName 2.16.76.1.3.3 (as ICP-Brasil's) in the tests' certificate store, chosen on the
+        /// screen (Sefaz tab, Selecionar Certificado); NFC-e series 1, homologation, CSC and the XML folder.
         /// </summary>
         private static FormPdv AbrirComFiscal()
         {
@@ -47,21 +50,26 @@ namespace Comercio.Tests
                 {
                     Assert.NotNull(PdvDeTeste.Config); // the certificate store of the tests, before certmgr fills it
                     Directory.CreateDirectory(Pasta);
-                    var pfx = Path.Combine(Pasta, "certificado.pfx");
-                    Executar("makecert", $"-r -# 7340033 -n \"CN=LOJA DE TESTE LTDA:11222333000181\" -sky exchange -p12 \"{pfx}\" 1234");
-                    Executar("certmgr", $"-add -c -p 1234 My \"{pfx}\"");
-                    var certificado = new X509Certificate2(pfx, "1234");
+                    var certificado = Certificado("11222333000181");
                     Sistema.Iniciar();
                     var cfg = ConfiguracaoSistema._configuracoes;
-                    cfg.CfgServico.Certificado.Serial = certificado.SerialNumber;
-                    cfg.CfgServico.Certificado.TipoCertificado = DFe.Utils.TipoCertificado.A1Repositorio;
-                    cfg.ValidadeCertificado = certificado.NotAfter;
                     cfg.SerieNFCe = 1;
                     cfg.CfgServico.tpAmb = TipoAmbiente.Homologacao;
                     cfg.ConfiguracaoCsc.CIdToken = "000001";
                     cfg.ConfiguracaoCsc.Csc = "CSC0123456789";
                     cfg.CfgServico.DiretorioSalvarXml = Path.Combine(Pasta, "xml");
-                    cfg.SalvarParaArquivo(DiretoriosConfiguracao.ArquivoConfiguracao);
+                    PdvDeTeste.Executar(() => new FormConfiguracao(null).ShowDialog(), Passos(SelecionarCertificado(), () =>
+                    {
+                        Assert.Null(Mensagem()); // the certificate's CNPJ is the company's
+                        var tela = Aberta<FormConfiguracao>();
+                        if (Controle<TextBox>(tela, "textBoxCertificado").Text != certificado.SerialNumber) return false;
+                        Assert.Equal("Válido até:" + certificado.NotAfter, Controle<Label>(tela, "labelValidadeCertificado").Text);
+                        Clicar(Controle<Button>(tela, "BtnSalvar"));
+                        return true;
+                    }, () => Mensagem()?.Contains("Salva com sucesso!") == true && Responder("OK"), () => Aberta<FormConfiguracao>() == null));
+                    var salva = CarregarConfiguracaoSistema.CarregarConfiguracaoArquivo();
+                    Assert.Equal((certificado.SerialNumber, DFe.Utils.TipoCertificado.A1Repositorio, certificado.NotAfter),
+                        (salva.CfgServico.Certificado.Serial, salva.CfgServico.Certificado.TipoCertificado, salva.ValidadeCertificado));
                     _picPay = new PicPayServidor.ServidorPicPay(Path.Combine(Pasta, "picpay"), System.Configuration.ConfigurationManager.AppSettings["UrlPicPay"]);
                 }
             }
@@ -71,6 +79,36 @@ namespace Comercio.Tests
             PdvDeTeste.Executar(() => Chamar(pdv, "ValidarCertificado", false));
             return pdv;
         }
+
+        // A self-signed certificate with this CNPJ in otherName 2.16.76.1.3.3, made by openssl and added with its key to
+        // the user's store (certmgr).
+        private static X509Certificate2 Certificado(string cnpj)
+        {
+            var pem = Path.Combine(Pasta, cnpj);
+            Executar("openssl", $"req -x509 -newkey rsa:2048 -nodes -days 365 -keyout \"{pem}.key\" -out \"{pem}.crt\" -subj \"/CN=LOJA {cnpj}\" -addext \"subjectAltName=otherName:2.16.76.1.3.3;OCT:{cnpj}\"");
+            Executar("openssl", $"pkcs12 -export -in \"{pem}.crt\" -inkey \"{pem}.key\" -out \"{pem}.pfx\" -passout pass:1234 -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+            Executar("certmgr", $"-add -c -p 1234 My \"{pem}.pfx\"");
+            return new X509Certificate2(pem + ".pfx", "1234");
+        }
+
+        private static void Remover(X509Certificate2 certificado)
+        {
+            using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                store.Remove(certificado);
+            }
+        }
+
+        // Selecionar Certificado on the configuration screen's Sefaz tab.
+        private static Func<bool> SelecionarCertificado() => () =>
+        {
+            var tela = Aberta<FormConfiguracao>();
+            if (tela == null) return false;
+            Campo<DevExpress.XtraTab.XtraTabControl>(tela, "xtraTabControlLocal").SelectedTabPage = Campo<DevExpress.XtraTab.XtraTabPage>(tela, "xtraTabPageSefaz");
+            Clicar(Controle<Button>(tela, "BtnSelecionarCertificado"));
+            return true;
+        };
 
         private static void Executar(string programa, string argumentos)
         {
@@ -171,6 +209,29 @@ namespace Comercio.Tests
             Assert.Equal("52998224725", Valor("CPF"));
             Assert.Equal("7.10", Valor("vTroco"));
             Assert.Equal(estoque - 2, Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @id", new { id = CadastrosDaVenda.Feijao.IdProduto }).Single());
+        }
+
+        [Fact]
+        public void CertificadoDeOutroCnpjRecusado()
+        {
+            AbrirComFiscal();
+            // The store holds only a certificate of another company; the company's is put back after.
+            var empresa = new X509Certificate2(Path.Combine(Pasta, "11222333000181.pfx"), "1234");
+            Remover(empresa);
+            var outro = Certificado("99888777000144");
+            try
+            {
+                PdvDeTeste.Executar(() => new FormConfiguracao(null).ShowDialog(), Passos(SelecionarCertificado(),
+                    () => Mensagem()?.Contains("O CNPJ do certificado selecionado é diferente do CNPJ da empresa selecionada!") == true && Responder("Não"),
+                    () => { Clicar(Controle<Button>(Aberta<FormConfiguracao>(), "BtnSair")); return true; },
+                    () => (Mensagem()?.Contains("Descartar alterações?") == true && Responder("Sim")) || Aberta<FormConfiguracao>() == null));
+            }
+            finally
+            {
+                Remover(outro);
+                Executar("certmgr", $"-add -c -p 1234 My \"{Path.Combine(Pasta, "11222333000181.pfx")}\"");
+            }
+            Assert.Equal(empresa.SerialNumber, ConfiguracaoSistema._configuracoes.CfgServico.Certificado.Serial);
         }
 
         // Passes run alone (-method); after the other tests in this process the TEF screen's wait is never
