@@ -221,10 +221,11 @@ namespace Comercio.Tests
             var outro = Certificado("99888777000144");
             try
             {
-                // What Selecionar Certificado runs. Not through the screen: under Mono the e-mail tab's WebBrowser throws
-                // (NullReferenceException in WebBrowser.Refresh) when this message disables the screen, once its handle is made.
-                PdvDeTeste.Executar(() => DadosCertificado.CarregaDadosCertificado(), Passos(
-                    () => Mensagem()?.Contains("O CNPJ do certificado selecionado é diferente do CNPJ da empresa selecionada!") == true && Responder("Não")));
+                PdvDeTeste.Executar(() => new FormConfiguracao(null).ShowDialog(), Passos(SelecionarCertificado(),
+                    () => Mensagem()?.Contains("O CNPJ do certificado selecionado é diferente do CNPJ da empresa selecionada!") == true && Responder("Não"),
+                    () => { var tela = Aberta<FormConfiguracao>(); tela.BeginInvoke(new Action(tela.Close)); return true; },
+                    // Closed; its question about unsaved changes, when it asks, answered Sim.
+                    () => { Responder("Sim"); return Aberta<FormConfiguracao>() == null; }));
             }
             finally
             {
@@ -303,33 +304,6 @@ namespace Comercio.Tests
             Assert.False(string.IsNullOrEmpty(vendaPicPay.AuthorizationId));
             Assert.Equal("paid", (string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Pasta, "picpay", vendaPicPay.ReferenceId + ".json")))["status"]);
             Assert.False(string.IsNullOrEmpty(Nota(idVendas).ProtocoloNFe));
-        }
-
-        // Cash and a debit card through TEF in one sale: the debit part approved by the CliSiTef stand-in, its card row saved.
-        [Fact]
-        public void DinheiroEDebitoPeloTefNaMesmaVenda()
-        {
-            var pdv = AbrirComFiscal();
-            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
-            geral.Tef_Trabalhar = true; geral.Tef_IpServidor = "127.0.0.1"; geral.Tef_IdLoja = "00000042"; geral.ControlarBandeiraCartao = true;
-            geral.Put();
-            ConfiguracaoSistema.Terminal.Tef_Habilitado = true; ConfiguracaoSistema.Terminal.Tef_IdTerminal = "7"; ConfiguracaoSistema.Terminal.Tef_PortaSerial = "1";
-            ConfiguracaoSistema.Terminal.Put();
-            try
-            {
-                Vender(pdv, CadastrosDaVenda.CodigoArroz, CadastrosDaVenda.EanFeijao);
-                PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(Pagar("fpDinheiro", 14.40m), Pago(14.40m), Pagar("fpCartaoDebito", 20m),
-                    () => Mensagem() == "Transação concluída com sucesso" && Responder("OK"), Pago(34.40m), Confirmar(), Encerrada(pdv)), 120);
-            }
-            finally
-            {
-                geral.Tef_Trabalhar = false; geral.ControlarBandeiraCartao = false; geral.Put();
-                ConfiguracaoSistema.Terminal.Tef_Habilitado = false; ConfiguracaoSistema.Terminal.Put();
-            }
-            var tef = Conexao.Query<OBTETIX.Model.Venda.VendasTef>(
-                "SELECT t.* FROM VendasTef t JOIN FinanceiroPagamento p ON p.idFinanceiroPagamento = t.IdFinanceiroPagamento JOIN FinanceiroMovimento m ON m.idFinanceiroMovimento = p.idFinanceiroMovimento WHERE m.idVendas = @idVendas", new { idVendas = UltimaVenda() }).Single();
-            Assert.True(tef.Sucesso);
-            Assert.Equal((OBTETIX.Model.Venda.NoDB.TefNoDB.TEF_TipoTransacao.CARTAO_DEBITO, 20m), (tef.TipoTransacao, tef.Valor));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 // Cancelling a TEF sale at the terminal (FormAdmTef's Cancelar transação, then the TEF screen through the CliSiTef
 // stand-in, which finds the sale by the value, date and NSU that the screen gives and cancels it), and the TEF
-// administrative menu (FormAdmTef's F2 button), whose cancellation refuses a sale the terminal never made.
+// administrative menu (FormAdmTef's F2 button), whose cancellation refuses a sale the terminal never made; and a
+// debit sale through the TEF screen.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -138,7 +139,12 @@ namespace OperacoesPdv.Tests
         /// payment of 20,00 approved by the terminal (ControleTef.Pagamento, as the sale's finishing asks it); the
         /// TEF transactions the test made are taken out afterwards, as the other TEF tests of this process count them.
         /// </summary>
-        private static void ComTef(Action<VendasTef> teste)
+        // A debit card, as the payment screen hands it to ControleTef: the TEF screen's debit sale (SiTef function 2),
+        // approved by the CliSiTef stand-in and kept as a debit.
+        [Fact]
+        public void DebitoAprovadoPeloTef() => ComTef(pago => Assert.Equal(TEF_TipoTransacao.CARTAO_DEBITO, pago.TipoTransacao), "fpCartaoDebito");
+
+        private static void ComTef(Action<VendasTef> teste, string forma = "fpCartaoCredito")
         {
             Preparar();
             var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
@@ -150,10 +156,10 @@ namespace OperacoesPdv.Tests
             var antes = Conexao.Query<string>("SELECT IdVendasTef FROM VendasTef");
             try
             {
-                var credito = new FrmPagamento().Get().First(f => f.FormaPagamentoNFe == "fpCartaoCredito");
+                var cartao = new FrmPagamento().Get().First(f => f.FormaPagamentoNFe == forma);
                 var pago = Responder(() => ControleTef.Pagamento(new FinanceiroPagamentoCompleto
                 {
-                    PagamentoNfe = "fpCartaoCredito", idFormaPagamento = credito.idFormaPagamento, Valor = 20m
+                    PagamentoNfe = forma, idFormaPagamento = cartao.idFormaPagamento, Valor = 20m
                 }, TipoMovimentoPDV.Venda),
                 () => Clicar(Mensagem("Transação concluída com sucesso"), "OK"));
                 Assert.True(pago.Tef.Sucesso);

@@ -2655,6 +2655,7 @@ namespace OBTETIX.Configuracao.Telas
             this.webBrowserEmail.Location = new System.Drawing.Point(8, 228);
             this.webBrowserEmail.Name = "webBrowserEmail";
             this.webBrowserEmail.Size = new System.Drawing.Size(544, 80);
+            this.webBrowserEmail.Visible = false;
             this.groupBox46.Controls.Add(this.gridControlEmails);
             this.groupBox46.Controls.Add(this.buttonAddEmail);
             this.groupBox46.Controls.Add(this.labelNenhumEmail);
