@@ -9,6 +9,7 @@ using NFe.Classes.Informacoes.Detalhe.Tributacao;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Federal;
 using NFe.Classes.Informacoes.Detalhe.Tributacao.Federal.Tipos;
 using OBTETIX.Conexao;
+using OBTETIX.Dialogos.Model;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Produto;
@@ -134,6 +135,8 @@ namespace Comercio.Tests
             var arroz = EstoqueDeTeste.Produto("NOTA ARROZ", 10m, 12m, 18m, 5m, ean: "7890000000017");
             var feijao = EstoqueDeTeste.Produto("NOTA FEIJAO", 5m, 6m, 9m, 5m, ean: "7890000000024");
             var linhas = new List<ProdutosNotas> { Linha(1, "7890000000017", arroz, 10m, 11m, 5m), Linha(2, "7890000000024", feijao, 20m, 5.5m, 5m) };
+            // The global setting "ask, default yes" (another test's save of the configuration screen may have set it).
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.AplicarAlteracaoPrecoFilial = TipoDecisaoPDV.PerguntarPadraoSim;
             // As FormEntradaMercadoria opens it once the user asks to change the invoice's prices.
             var tela = PdvDeTeste.Executar(() => new FormAlteracaoPrecosNFe(ConfiguracaoSistema.EmpresaSelecionada, linhas));
 

@@ -106,7 +106,10 @@ namespace Comercio.Tests
             var tela = Aberta<FormConfiguracao>();
             if (tela == null) return false;
             Campo<DevExpress.XtraTab.XtraTabControl>(tela, "xtraTabControlLocal").SelectedTabPage = Campo<DevExpress.XtraTab.XtraTabPage>(tela, "xtraTabPageSefaz");
-            Clicar(Controle<Button>(tela, "BtnSelecionarCertificado"));
+            // A click counts once the tab shows the button (PerformClick does nothing before).
+            var botao = Controle<Button>(tela, "BtnSelecionarCertificado");
+            if (!botao.CanSelect) return false;
+            Clicar(botao);
             return true;
         };
 
@@ -145,7 +148,7 @@ namespace Comercio.Tests
         private static Func<bool> Pago(decimal total) => () =>
         {
             var tela = Aberta<FormFinalizarVenda>();
-            return tela != null && Application.OpenForms.Cast<Form>().Last(f => f.Visible) == tela
+            return tela != null && Abertas().Last(f => f.Visible) == tela
                 && ((System.Collections.Generic.List<OBTETIX.Model.ModelNoBD.FinanceiroNoDB.FinanceiroPagamentoCompleto>)Campo<object>(tela, "_pagamentosSelecionados")).Sum(p => p.Valor) == total;
         };
 
@@ -429,7 +432,7 @@ namespace Comercio.Tests
                     },
                     () =>
                     {
-                        var codigo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv");
+                        var codigo = Abertas().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv");
                         if (codigo == null) return false;
                         Campo<TextBox>(codigo, "textBoxInfo").Text = "000000000";
                         Clicar(Campo<Button>(codigo, "buttonOk"));

@@ -61,20 +61,31 @@ namespace Comercio.Tests
 
         public static T Controle<T>(Control form, string nome) where T : Control => (T)Todos(form).First(c => c.Name == nome);
 
+        /// <summary>
+        /// The open forms. The wait screen (TelaEspera) opens and closes on a thread of its own: a read that meets
+        /// its change is read again.
+        /// </summary>
+        public static List<Form> Abertas()
+        {
+            while (true)
+                try { return Application.OpenForms.Cast<Form>().ToList(); }
+                catch (InvalidOperationException) { }
+        }
+
         /// <summary>The last visible window of this type, or null.</summary>
-        public static T Aberta<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+        public static T Aberta<T>() where T : Form => Abertas().OfType<T>().LastOrDefault(f => f.Visible);
 
         /// <summary>The text of the message box (MessageBoxPDV) open, or null.</summary>
         public static string Mensagem()
         {
-            var caixa = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV");
+            var caixa = Abertas().LastOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV");
             return caixa == null ? null : string.Join("\n", Todos(caixa).OfType<Label>().Select(l => l.Text).Where(t => !string.IsNullOrEmpty(t)));
         }
 
         /// <summary>Clicks the button of this text on the message box open; false when none is open.</summary>
         public static bool Responder(string botao)
         {
-            var caixa = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV");
+            var caixa = Abertas().LastOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV");
             if (caixa == null)
                 return false;
             var botoes = Todos(caixa).OfType<Button>().Where(b => b.Visible).ToList();
@@ -85,7 +96,7 @@ namespace Comercio.Tests
         /// <summary>Answers the access check (TelaSolicitarAcesso) with the logged-in user's password.</summary>
         public static bool Autorizar()
         {
-            var tela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "TelaSolicitarAcesso");
+            var tela = Abertas().LastOrDefault(f => f.Visible && f.GetType().Name == "TelaSolicitarAcesso");
             if (tela == null)
                 return false;
             Controle<TextBox>(tela, "textBoxSenha").Text = Sistema.Senha;
@@ -169,7 +180,7 @@ namespace Comercio.Tests
                             {
                                 erro = ex;
                                 timer.Stop();
-                                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !(f is FormPdv)).ToList()) f.Close();
+                                foreach (var f in Abertas().Where(f => !(f is FormPdv)).ToList()) f.Close();
                             }
                         };
                         timer.Start();
@@ -179,7 +190,8 @@ namespace Comercio.Tests
                 catch (Exception ex) { erro = erro ?? ex; }
                 fim.Set();
             }));
-            Assert.True(fim.Wait(TimeSpan.FromSeconds(segundos)), "a janela não foi respondida" + (erro == null ? "" : ": " + erro));
+            Assert.True(fim.Wait(TimeSpan.FromSeconds(segundos)), "a janela não foi respondida" + (erro == null ? "" : ": " + erro) + "; abertas: "
+                + string.Join(", ", Abertas().Select(f => $"{f.GetType().Name} '{f.Text}' {f.Visible}/{f.Enabled}")) + "; mensagem: " + Mensagem());
             if (erro != null) throw erro;
             return resultado;
         }
@@ -236,7 +248,7 @@ namespace Comercio.Tests
                 return false;
             var tela = Aberta<OBTETIX.Telas.AbrirEncerrarCaixa.FormAbrirCaixa>();
             if (tela == null)
-                return Application.OpenForms.OfType<FormPdv>().Any(f => f.Visible);
+                return Abertas().OfType<FormPdv>().Any(f => f.Visible);
             Controle<TextBox>(tela, "TxtBoxNumeroCaixa").Text = (++_numeroCaixa).ToString();
             Controle<NumericUpDown>(tela, "textBoxValorAbertura").Value = 100m;
             Clicar(Controle<Button>(tela, "BtnConfirmar"));

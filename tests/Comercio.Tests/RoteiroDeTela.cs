@@ -92,7 +92,7 @@ namespace Comercio.Tests
                                 }
                                 return;
                             }
-                            var ativa = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.IsHandleCreated);
+                            var ativa = PdvDeTeste.Abertas().LastOrDefault(f => f.Visible && f.IsHandleCreated);
                             if (ativa == null || atual >= _passos.Count || erro != null)
                                 return;
                             var passo = _passos[atual];
@@ -118,7 +118,7 @@ namespace Comercio.Tests
             if (!feito.Wait(TimeSpan.FromSeconds(segundos)))
             {
                 var pendente = atual < _passos.Count ? _passos[atual].nome : "(todos feitos)";
-                var abertas = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"));
+                var abertas = string.Join(", ", PdvDeTeste.Abertas().Select(f => f.GetType().Name + " '" + f.Text + "'"));
                 _alvo.BeginInvoke((Action)FecharTudo);
                 throw new TimeoutException($"A tela não chegou ao passo \"{pendente}\"; abertas: {abertas}");
             }
@@ -129,7 +129,7 @@ namespace Comercio.Tests
 
         private static void FecharTudo()
         {
-            foreach (var f in Application.OpenForms.Cast<Form>().Reverse().Where(f => f.Modal).ToList())
+            foreach (var f in Enumerable.Reverse(PdvDeTeste.Abertas()).Where(f => f.Modal).ToList())
                 f.Close();
         }
 
@@ -139,10 +139,10 @@ namespace Comercio.Tests
         public static T Controle<T>(Control pai, string nome) where T : Control => (T)Todos(pai).First(c => c.Name == nome);
 
         public static Form Aberta(string tipo) =>
-            Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == tipo);
+            PdvDeTeste.Abertas().LastOrDefault(f => f.Visible && f.GetType().Name == tipo);
 
         public static Form Mensagem(string trecho) =>
-            Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV"
+            PdvDeTeste.Abertas().FirstOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV"
                 && Todos(f).Any(c => c.Text != null && c.Text.Contains(trecho)));
 
         /// <summary>Calls the screen's own handler or method, as its button, key or the program does.</summary>

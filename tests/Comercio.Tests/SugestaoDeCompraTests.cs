@@ -64,7 +64,13 @@ namespace Comercio.Tests
                 })
                 .Responder("Sugestão salva com sucesso", "OK")
                 .Fazer("exportar", () => Chamar(tela, "barButtonItemExportar_ItemClick", null, null))
-                .Quando("exportacao", () => (exportar = Aberta("FormExportarSugestaoCompra")) != null, () => Chamar(exportar, "buttonExportarTXT_Click", null, null))
+                .Quando("exportacao", () => (exportar = Aberta("FormExportarSugestaoCompra")) != null, () =>
+                {
+                    // The export writes the selected row: the test's product (other tests' may be below minimum too).
+                    var grade = Campo<GridView>(exportar, "gridViewSugestao");
+                    grade.FocusedRowHandle = grade.LocateByValue("DescricaoProduto", "SUGERIDO ARROZ");
+                    Chamar(exportar, "buttonExportarTXT_Click", null, null);
+                })
                 .Quando("arquivo", () => Aberta("DialogForm") != null, () =>
                 {
                     // Mono's save dialog: the file name box is the topmost combo box.

@@ -21,7 +21,7 @@ namespace Comercio.Tests
     {
         private static bool Dialogo(string titulo, out Form form)
         {
-            form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == titulo);
+            form = Abertas().LastOrDefault(f => f.Visible && f.Text == titulo);
             return form != null;
         }
 
