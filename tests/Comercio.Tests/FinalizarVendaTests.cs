@@ -226,7 +226,8 @@ namespace Comercio.Tests
             {
                 PdvDeTeste.Executar(() => new FormConfiguracao(null).ShowDialog(), Passos(SelecionarCertificado(),
                     () => Mensagem()?.Contains("O CNPJ do certificado selecionado é diferente do CNPJ da empresa selecionada!") == true && Responder("Não"),
-                    () => { var tela = Aberta<FormConfiguracao>(); tela.BeginInvoke(new Action(tela.Close)); return true; },
+                    // Once the message has closed: Mono ignores Close on a form that a message still disables.
+                    () => { var tela = Aberta<FormConfiguracao>(); if (Mensagem() != null || !tela.Enabled) return false; tela.BeginInvoke(new Action(tela.Close)); return true; },
                     // Closed; its question about unsaved changes, when it asks, answered Sim.
                     () => { Responder("Sim"); return Aberta<FormConfiguracao>() == null; }));
             }
