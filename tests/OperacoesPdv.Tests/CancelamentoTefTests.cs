@@ -134,16 +134,17 @@ namespace OperacoesPdv.Tests
             return true;
         }
 
-        /// <summary>
-        /// With TEF on for the system and this terminal (as the configuration screen saves it), a sale's credit card
-        /// payment of 20,00 approved by the terminal (ControleTef.Pagamento, as the sale's finishing asks it); the
-        /// TEF transactions the test made are taken out afterwards, as the other TEF tests of this process count them.
-        /// </summary>
         // A debit card, as the payment screen hands it to ControleTef: the TEF screen's debit sale (SiTef function 2),
         // approved by the CliSiTef stand-in and kept as a debit.
         [Fact]
         public void DebitoAprovadoPeloTef() => ComTef(pago => Assert.Equal(TEF_TipoTransacao.CARTAO_DEBITO, pago.TipoTransacao), "fpCartaoDebito");
 
+        /// <summary>
+        /// With TEF on for the system and this terminal (as the configuration screen saves it), a sale's card payment
+        /// of 20,00 in the form given (credit unless said) approved by the terminal (ControleTef.Pagamento, as the
+        /// sale's finishing asks it); the TEF transactions the test made are taken out afterwards, as the other TEF
+        /// tests of this process count them.
+        /// </summary>
         private static void ComTef(Action<VendasTef> teste, string forma = "fpCartaoCredito")
         {
             Preparar();
