@@ -44,11 +44,12 @@ namespace Integracoes.Retaguarda.Tests
                     geral.WooCommerceSegredo = "cs_loja";
                     geral.Put();
 
-                    // The two products that the product search hands the screen.
+                    // The two products that the product search hands the screen, chosen twice: one row each.
                     var ids = Dados.Produtos();
                     var tela = Tela.Abrir(() => new FormPublicarProdutos());
                     var incluir = typeof(FormPublicarProdutos).GetMethod("IncluirProduto", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Tela.Ui(() => { foreach (var id in ids) incluir.Invoke(tela, new object[] { new ProdutoSelecionado().Get(id), null }); });
+                    Tela.Ui(() => { foreach (var id in ids.Concat(ids)) incluir.Invoke(tela, new object[] { new ProdutoSelecionado().Get(id), null }); });
+                    Assert.Equal(ids.Length, tela.Produtos.Count);
                     Tela.Clicar(tela, "buttonPublicar");
                     Assert.Equal("Produtos publicados!", Tela.Responder());
                     // Back on the e-commerce screen: the publish screen closed, its wait screen gone.

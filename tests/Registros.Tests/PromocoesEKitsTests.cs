@@ -63,6 +63,7 @@ namespace Registros.Tests
             Tela.Fechou(formas);
             Tela.Clicar(cad, "BtnSalvar");
             Assert.Equal("Promoção salva com sucesso!", Tela.Responder());
+            Assert.False(Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible)), "a tela de espera ficou aberta");
 
             var id_ = Conexao.Query<string>("SELECT idPromocao FROM Promocao WHERE Descricao = 'SEMANA DA LIMPEZA'").Single();
             var itens = Conexao.Query<decimal>("SELECT PrecoPromocao FROM PromocaoItens WHERE idPromocao = @id_ ORDER BY PrecoPromocao DESC", new { id_ }).ToList();

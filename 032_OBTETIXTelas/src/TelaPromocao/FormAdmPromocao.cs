@@ -185,6 +185,7 @@ namespace OBTETIX.Telas.TelaPromocao
                     return;
                 }
                 SalvarCadastro();
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("Promoção salva com sucesso!");
                 // The export starts after the save succeeds, and before the form is reset.
                 IntegracaoBuscaPreco.ExportarBuscaPreco.ExportarLayoutAsync();

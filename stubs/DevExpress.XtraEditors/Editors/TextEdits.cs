@@ -129,7 +129,8 @@ namespace DevExpress.XtraEditors
         void InnerTextChanged(object sender, EventArgs e)
         {
             if (updating) return;
-            if (!CommitOnLeave) SetEditValueCore(ParseText(MaskBox.Text), false);
+            // Text that can't be typed changes from outside only (a form that empties its text boxes): the box shows the value again.
+            if (!CommitOnLeave) SetEditValueCore(ParseText(MaskBox.Text), TextReadOnly);
             OnTextChanged(EventArgs.Empty);
         }
 

@@ -107,7 +107,7 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
 
                 // The SKU is the key for a duplicate check. Choosing a product that is already in
                 // the list adds nothing, so running the search again never doubles a row.
-                var consultaExiste = Produtos?.FirstOrDefault(n => n.sku == $@"{prod.ChamadaProduto}");
+                var consultaExiste = Produtos?.FirstOrDefault(n => n.sku == $@"{prod.Produto.IdProduto}");
 
                 if (consultaExiste != null)
                 {
