@@ -106,6 +106,10 @@ namespace NotasFiscais.Tests
                 listaProdutoImpostoEmpresa = new List<ProdutoImpostoEmpresa> { new ProdutoImpostoEmpresa { idEmpresa = IdEmpresa, idImposto = "0000000002" } },
                 ProdutoEan = new List<ProdutoEan> { new ProdutoEan { EAN = ean, Inativo = false } }
             }.Salvar();
+            // The product search lists what the program's background refresh has read: one started after the save.
+            ConfiguracaoSistema.taskpesquisarProdutosAux?.Wait();
+            _ = ConfiguracaoSistema.ProdutoPesquisaAuxiliar;
+            ConfiguracaoSistema.taskpesquisarProdutosAux.Wait();
             return produto.Produto.IdProduto;
         }
 

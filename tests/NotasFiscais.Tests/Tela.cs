@@ -87,6 +87,25 @@ namespace NotasFiscais.Tests
             catch (InvalidOperationException) { return null; }
         }
 
+        // Mono's modal loop may still run timers once its dialog is closed, before ShowDialog returns to the screen that
+        // opened it: a step then would come before the screen has taken the dialog's answer, which a user's next click
+        // never does. True while a dialog on this thread's stack has been shown and is no longer (one still loading, not
+        // yet shown, counts as open).
+        private static readonly HashSet<Form> Mostradas = new HashSet<Form>();
+
+        private static bool DialogoFechando()
+        {
+            try
+            {
+                var formularios = Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Modal).ToList();
+                Mostradas.UnionWith(formularios.Where(f => f.Visible));
+                return new System.Diagnostics.StackTrace().GetFrames().Count(q => q.GetMethod() is System.Reflection.MethodBase m
+                    && m.DeclaringType == typeof(Form) && m.Name == "ShowDialog" && m.GetParameters().Length == 1)
+                    > formularios.Count(f => f.Visible || !Mostradas.Contains(f));
+            }
+            catch (InvalidOperationException) { return true; }
+        }
+
         /// <summary>A step for the window of this type, or the message (MensagemPDV) holding this text.</summary>
         public static Passo Em(string janela, Action<Form> faz) => new Passo
         {
@@ -123,7 +142,7 @@ namespace NotasFiscais.Tests
                 timer = new System.Windows.Forms.Timer { Interval = 150 };
                 timer.Tick += (s, e) =>
                 {
-                    if (fila.Count == 0) return;
+                    if (fila.Count == 0 || DialogoFechando()) return;
                     var topo = Topo();
                     if (topo == null || !fila.Peek().Quando(topo)) return;
                     var passo = fila.Dequeue();
