@@ -47,11 +47,9 @@ namespace NotasFiscais.Tests
         }
 
         // Links the grid's row of the invoice item to the registered product, as a click on the row does; the product
-        // search's list (refreshed in the background since the program's start) holds the products made so far.
+        // search's list holds the products made so far (Loja.Produto waits for its refresh).
         internal static void Vincular(Form f, int linha)
         {
-            _ = ConfiguracaoSistema.ProdutoPesquisaAuxiliar;
-            ConfiguracaoSistema.taskpesquisarProdutosAux.Wait();
             Loja.Campo<GridView>(f, "gridViewProdutos").FocusedRowHandle = linha;
             f.GetType().GetMethod("SelecionarVincularProduto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
         }
