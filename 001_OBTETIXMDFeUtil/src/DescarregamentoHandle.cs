@@ -31,6 +31,10 @@ namespace OBTETIX.MDFeUtil
             // Names match regardless of case and surrounding spaces, so " Sao Paulo " matches "SAO
             // PAULO".
             var municipio = Municipios.FirstOrDefault(x => x.NomeMunicipio.Trim().ToUpper() == nomeMunicipio.Trim().ToUpper());
+            if (municipio == null)
+            {
+                throw new KeyNotFoundException("Município não encontrado: " + nomeMunicipio);
+            }
             // The group must exist before the next line looks it up by code and adds the key to
             // it.
             CriarMunicipioDescargaSeNaoExistir(municipio);
@@ -56,7 +60,12 @@ namespace OBTETIX.MDFeUtil
         {
             ValidarChaveExistente(infNFe.ChNFe);
             var nomeMunicipio = nfeProc.NFe.infNFe.dest.enderDest.xMun;
-            var municipio = Municipios.FirstOrDefault(x => x.NomeMunicipio.Trim().ToUpper() == nomeMunicipio.Trim().ToUpper()); CriarMunicipioDescargaSeNaoExistir(municipio);
+            var municipio = Municipios.FirstOrDefault(x => x.NomeMunicipio.Trim().ToUpper() == nomeMunicipio.Trim().ToUpper());
+            if (municipio == null)
+            {
+                throw new KeyNotFoundException("Município não encontrado: " + nomeMunicipio);
+            }
+            CriarMunicipioDescargaSeNaoExistir(municipio);
             Cargas.FirstOrDefault(x => x.CMunDescarga == municipio.idMunicipio.ToString()).InfNFe.Add(infNFe);
         }
 
