@@ -381,7 +381,7 @@ namespace OBTETIX.MDFeUtil
                             ?.FirstOrDefault()?.XMunCarrega;
                         vendasMdfeProc.xMunEnv = xMunEnv;
 
-                        // Up to four receipt queries (cont runs 1 to 4) with no pause between
+                        // Up to four receipt queries (cont runs 1 to 4) with a pause between
                         // them; once they run out, ret may still lack a protocol.
                         int cont = 1;
                         while (true)
@@ -389,6 +389,7 @@ namespace OBTETIX.MDFeUtil
                             ret = ConsultarRecibo(retEnvioMdfe?.InfRec?.NRec);
                             if (ret?.ProtMdFe != null || cont > 3)
                                 break;
+                            Thread.Sleep(1500);
                             cont++;
                         }
 
