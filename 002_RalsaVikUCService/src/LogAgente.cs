@@ -49,6 +49,8 @@ namespace RalsaVik.UCService
 
         public virtual void SaveFile()
         {
+            if (Registros == null)
+                Registros = new List<string>();
 
             Registros.Add("----------------------------------------------------------------------------------------------------------------------------------------------------------");
             Registros.Add("");

@@ -64,8 +64,9 @@ namespace ZenveRa.Svc
         /// </summary>
         public virtual void SaveFile()
         {
-            // Throws NullReferenceException if called before any AddRegistro, since Registros is
-            // still null then.
+            if (Registros == null)
+                Registros = new List<string>();
+
             Registros.Add("----------------------------------------------------------------------------------------------------------------------------------------------------------");
             Registros.Add("");
         }
