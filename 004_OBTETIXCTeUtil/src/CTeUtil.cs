@@ -208,9 +208,14 @@ namespace OBTETIX.CTeUtil
                     Thread.Sleep(1000);
 
                     cteproc.CTe = cte;
-                    cteproc.protCTe = retorno?.protCTe.FirstOrDefault();
-                    cteproc.versao = retorno.versao;
+                    cteproc.protCTe = retorno?.protCTe?.FirstOrDefault();
+                    cteproc.versao = retorno?.versao ?? cteproc.versao;
                     vendasCTeProc.XMLCTeProc = FuncoesXml.ClasseParaXmlString(cteproc);
+                    if (cteproc.protCTe == null)
+                    {
+                        vendasCTeProc.Salvar();
+                        return retornoEnviarCte;
+                    }
                     // Status 100 means authorised. Any other status saves the rejection reason.
                     // Only the listed statuses commit the number reservation, tied to this sale.
                     if (cteproc.protCTe.infProt.cStat != 100)
