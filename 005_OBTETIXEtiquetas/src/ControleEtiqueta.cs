@@ -125,9 +125,8 @@ namespace OBTETIX.Etiquetas
                                     // longer than the limit is never split and simply goes out on
                                     // a line of its own.
                                     string[] words = texto.Split(' ');
-                                    // Line pitch is Fonte * 17 units. A null Fonte makes .Value
-                                    // throw, and the outer catch then stops the whole job.
-                                    int alturalinha = (layoutlinha.Fonte * 17).Value;
+                                    // Line pitch is Fonte * 17 units. A null Fonte counts as 0.
+                                    int alturalinha = (layoutlinha.Fonte ?? 0) * 17;
                                     int proximaLinha = alturalinha;
                                     if (layoutlinha.TamanhoLimiteCampo.GetValueOrDefault() > 0 &&
                                         texto.Length > layoutlinha.TamanhoLimiteCampo)
