@@ -58,18 +58,31 @@ namespace OBTETIX.WebCam
         {
             try
             {
-                if (pbWebcam?.Image != null)
+                if (pbWebcam == null || !pbWebcam.IsHandleCreated)
                 {
-                    // Each frame replaces the previous bitmap, which is disposed first so one
-                    // image handle is not lost per frame.
-                    pbWebcam.Image.Dispose();
+                    return;
                 }
 
-                if (pbWebcam != null)
+                // A copy is kept because the frame belongs to the video source.
+                var frame = (Bitmap)eventArgs.Frame.Clone();
+
+                pbWebcam.BeginInvoke(new Action(() =>
                 {
-                    // A copy is kept because the frame belongs to the video source.
-                    pbWebcam.Image = (Bitmap)eventArgs.Frame.Clone();
-                }
+                    if (pbWebcam.IsDisposed)
+                    {
+                        frame.Dispose();
+                        return;
+                    }
+
+                    if (pbWebcam.Image != null)
+                    {
+                        // Each frame replaces the previous bitmap, which is disposed first so one
+                        // image handle is not lost per frame.
+                        pbWebcam.Image.Dispose();
+                    }
+
+                    pbWebcam.Image = frame;
+                }));
             }
             catch (Exception Ex)
             {
@@ -137,16 +150,22 @@ namespace OBTETIX.WebCam
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            bool estavaRodando = false;
             if (videoSource != null)
             {
                 if (videoSource.IsRunning)
                 {
+                    estavaRodando = true;
                     // This runs before base raises FormClosing, so the camera is stopped before
                     // the discard question.
                     videoSource.Stop();
                 }
             }
             base.OnFormClosing(e);
+            if (e.Cancel && estavaRodando)
+            {
+                videoSource.Start();
+            }
         }
 
         private void buttonCapturar_Click(object sender, EventArgs e)
