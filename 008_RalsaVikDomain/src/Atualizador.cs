@@ -263,7 +263,7 @@ namespace RalsaVik.Domain
                                     var fileMemo = con2.Modelo == "List" || con2.CustomizacaoBase != null ? "file" : "memo";
 
                                     var t1 = DateTime.Now;
-                                    var vals = RalsaVik.Domain.Dominio.DbToolsHelper.RunQuery(s, d, Usuario, Senha, con2.Sql.Trim(), fileMemo, c.Dbms);
+                                    var vals = RalsaVik.Domain.Dominio.DbToolsHelper.RunQuery(s, d, u, pw, con2.Sql.Trim(), fileMemo, c.Dbms);
                                     con2.TempoExecucao = DateTime.Now - t1;
                                     if (fileMemo == "file")
                                     {
@@ -332,11 +332,11 @@ namespace RalsaVik.Domain
                                             atual.Nome = con2.Nome + "_" + (r[0] ?? "").ToString(); // nome do fornecedor
                                             if (r.FieldCount > 2)
                                             {
-                                                atual.Valores = new object[] { Convert.ToDecimal(r[1] ?? decimal.Zero), Convert.ToInt32(r[2]) };
+                                                atual.Valores = new object[] { r.IsDBNull(1) ? decimal.Zero : Convert.ToDecimal(r[1]), Convert.ToInt32(r[2]) };
                                             }
                                             else
                                             {
-                                                atual.Valor = Convert.ToDecimal(r[1] ?? decimal.Zero);
+                                                atual.Valor = r.IsDBNull(1) ? decimal.Zero : Convert.ToDecimal(r[1]);
                                             }
                                             conList.Add(atual);
                                         }

@@ -75,5 +75,54 @@ namespace Agente.Tests
                 Assert.Equal(TimeSpan.FromMinutes(45), intervalo);
             }
         }
+
+        [Fact]
+        public void FornecedorSemCompraVaiComValorZero()
+        {
+            string servidor = Env("AGENTE_PG_SERVIDOR", "127.0.0.1:5432"), usuario = Env("AGENTE_PG_USUARIO", "agente"),
+                   senha = Env("AGENTE_PG_SENHA", "agente"), db = Env("AGENTE_PG_DB", "agente");
+            var hostPorta = servidor.Split(':');
+            using (var conn = new NpgsqlConnection($"Server={hostPorta[0]};Port={hostPorta[1]};User Id={usuario};Password={senha};Database={db}"))
+            {
+                conn.Open();
+                new NpgsqlCommand(@"drop table if exists compra_agente_teste, fornecedor_agente_teste;
+                    create table fornecedor_agente_teste (id int, nome varchar(40));
+                    create table compra_agente_teste (fornecedor_id int, valor numeric(12,2));
+                    insert into fornecedor_agente_teste values (1, 'Distribuidora Sul'), (2, 'Laticinios Norte');
+                    insert into compra_agente_teste values (1, 100.00), (1, 50.25);", conn).ExecuteNonQuery();
+            }
+
+            string pastaAgente = Pastas.Nova();
+            ConfiguracaoHelper.Save(new DadosConfiguracao { Chave = "chave-compras-teste", Servidor = servidor, Usuario = usuario, Senha = senha, Db = db, Alias = "estacao-compras" }, pastaAgente);
+
+            using (var ws = new ServidorWsVeldaLio(Pastas.Nova(), Pastas.Url("UrlWsIntegracao"), Pastas.Url("UrlApiDados")))
+            {
+                ws.GravarLayout("chave-compras-teste", new Layout
+                {
+                    Intervalo = TimeSpan.FromMinutes(45),
+                    Consultas = new[]
+                    {
+                        new ConsultaModel
+                        {
+                            Dbms = "Postgre",
+                            Consultas = new[]
+                            {
+                                new ConsultaDadosModel { Nome = "Custom_ComprasByFor", Sql = @"select f.nome, sum(c.valor) from fornecedor_agente_teste f
+                                    left join compra_agente_teste c on c.fornecedor_id = f.id group by f.nome order by f.nome" },
+                            }
+                        }
+                    }
+                });
+
+                var atualizador = (Atualizador)Activator.CreateInstance(typeof(Atualizador), new object[] { pastaAgente, null, null });
+                atualizador.Start();
+
+                Assert.True(ws.Recebidos.TryTake(out var recebido, 5000), "o web service não recebeu nada");
+                Assert.True(recebido.Operacao == "SendConsultas", recebido.Operacao + ": " + recebido.Dados);
+                var consultas = recebido.Dados["models"].ToObject<ConsultaModel[]>().Single().Consultas;
+                Assert.Equal(150.25m, Convert.ToDecimal(consultas.Single(x => x.Nome == "Custom_ComprasByFor_Distribuidora Sul").Valor));
+                Assert.Equal(0m, Convert.ToDecimal(consultas.Single(x => x.Nome == "Custom_ComprasByFor_Laticinios Norte").Valor));
+            }
+        }
     }
 }
