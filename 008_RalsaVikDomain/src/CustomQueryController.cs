@@ -585,11 +585,12 @@ namespace RalsaVik.Domain
                         }
 
                         item.Id = "CX_" + item.Id + "_" + request.idEmpresa.ToString();
-                        var queryDespesas = @"select sr_recno, data, CONCAT('(', COALESCE(codigo, ''), ') ', COALESCE(obs, '')), -valor from movcaixa where cx = @caixanum and data >= '@dtIni' and codigo IN (3, 4, 5, 6, 8, 9, 10) and COALESCE(sr_deleted, 0) = 0 AND sr_deleted <> 'T'";
+                        var queryDespesas = @"select sr_recno, data, CONCAT('(', COALESCE(codigo, ''), ') ', COALESCE(obs, '')), -valor from movcaixa where cx = @caixanum and data >= '@dtIni' and data <= '@dtFim' and codigo IN (3, 4, 5, 6, 8, 9, 10) and COALESCE(sr_deleted, 0) = 0 AND sr_deleted <> 'T'";
 
                         List<MovSysDb> despesas = new List<MovSysDb>();
                         using (var cmd = GetCommand(queryDespesas
-                                            .Replace("@dtIni", dtIni)
+                                            .Replace("@dtIni", item.Data.ToString(formatoData) + " 00:00:00")
+                                            .Replace("@dtFim", item.DtFim.Value.ToString(formatoData) + " 23:59:59")
                                             .Replace("@caixanum", item.IdUsuario.ToString()), conn, 30))
                         {
                             using (IDataReader read = cmd.ExecuteReader())
@@ -608,6 +609,8 @@ namespace RalsaVik.Domain
                         if (despesas.Count > 0)
                             movs.AddRange(despesas);
                     }
+
+                    movs.AddRange(quebras);
 
                     var queryDevolucoes = @"select MIN(e.sr_recno), e.diacancel, CONCAT('Devolucao ', COALESCE(c.coo, e.cupom)), -MIN(c.liquido)
                                 from estat e left join cupom c on e.cupom  = c.cupom and e.diavenda = c.data and e.hora  = c.hora
