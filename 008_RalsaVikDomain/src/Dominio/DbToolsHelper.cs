@@ -55,7 +55,7 @@ namespace RalsaVik.Domain.Dominio
                 }
                 else if (classesBanco == "Firebird")
                 {
-                    strConn = "User=SYSDBA;Password=masterkey;Database=" + baseDados + ";DataSource=" + servidor +
+                    strConn = "User=" + usuario + ";Password=" + senha + ";Database=" + baseDados + ";DataSource=" + servidor +
                         ";Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;" +
                         "MaxPoolSize=50;Packet Size=8192;ServerType=0";
                 }
