@@ -35,13 +35,17 @@ namespace RalsaVik.Domain.Dominio
         }
 
         /// <summary>
-        /// Reads without taking the lock. An unknown or already evicted id gets a new "notfound"
+        /// Reads under the lock. An unknown or already evicted id gets a new "notfound"
         /// state that is not stored.
         /// </summary>
         public OperacaoState GetState(string operacaoId)
         {
             // If an id was started more than once, the first (oldest) entry is the one found.
-            var state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            OperacaoState state;
+            lock (_connections)
+            {
+                state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            }
 
             if (state == null)
             {
@@ -58,7 +62,11 @@ namespace RalsaVik.Domain.Dominio
         {
             if (String.IsNullOrWhiteSpace(operacaoId)) return;
 
-            var state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            OperacaoState state;
+            lock (_connections)
+            {
+                state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            }
 
             if (state != null)
             {
@@ -70,7 +78,11 @@ namespace RalsaVik.Domain.Dominio
         {
             if (String.IsNullOrWhiteSpace(operacaoId)) return;
 
-            var state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            OperacaoState state;
+            lock (_connections)
+            {
+                state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            }
 
             if (state != null)
             {
