@@ -125,7 +125,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(0).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -143,7 +143,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(0).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -159,7 +159,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(0).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -178,7 +178,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(2).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -198,7 +198,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(2).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -235,8 +235,8 @@ namespace RalsaVik.Domain
 
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(0).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
-                // Indexes 0 and 1 are the dates, and everything from index 2 on is a manufacturer
-                // name, in any number.
+                // Indexes 0 and 1 are the dates, and everything from index 2 on, apart from
+                // somenteConferidas, is a manufacturer name, in any number.
                 sql = sql.Replace("@fabricantes", GetParametroFabricante(request.Parametros, 2));
 
                 sql += GetSomenteConferidasComp(request.Parametros);
@@ -256,7 +256,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@fabricantes", GetParametroFabricante(request.Parametros, 2));
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -273,7 +273,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@fabricantes", GetParametroFabricante(request.Parametros, 2));
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -294,8 +294,8 @@ namespace RalsaVik.Domain
                 if (request.Parametros.ElementAt(3).Valor == null || request.Parametros.ElementAt(3).Valor.All(Char.IsDigit))
                     sql = sql.Replace("@numNota", request.Parametros.ElementAt(3).Valor);
                 // Manufacturers start at index 4 here because CNPJ, start date, end date and note
-                // number take indexes 0 to 3. Every parameter after them is read as a
-                // manufacturer.
+                // number take indexes 0 to 3. Every parameter after them, apart from
+                // somenteConferidas, is read as a manufacturer.
                 sql = sql.Replace("@fabricantes", GetParametroFabricante(request.Parametros, 4));
 
                 sql += GetSomenteConferidasComp(request.Parametros);
@@ -349,7 +349,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(2).Valor).ToString("yyyy-MM-dd HH:mm:ss") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("group by", GetSomenteConferidasComp(request.Parametros) + " group by");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -470,7 +470,7 @@ namespace RalsaVik.Domain
                 sql = sql.Replace("@dtIni", "'" + GetData(request.Parametros.ElementAt(1).Valor).ToString("yyyy/MM/dd") + "'");
                 sql = sql.Replace("@dtFim", "'" + GetData(request.Parametros.ElementAt(2).Valor).ToString("yyyy/MM/dd") + "'");
 
-                sql += GetSomenteConferidasComp(request.Parametros);
+                sql = sql.Replace("GROUP BY", GetSomenteConferidasComp(request.Parametros) + " GROUP BY");
 
                 //Remover os parametros de consulta, que viraram literais
                 request.Parametros = new List<QueryLocalRequestPar>();
@@ -525,7 +525,7 @@ namespace RalsaVik.Domain
         }
 
         /// <summary>
-        /// Builds "(fabric = 'A' OR fabric = 'B')" from every parameter at index inxIni and after.
+        /// Builds "(fabric = 'A' OR fabric = 'B')" from every parameter at index inxIni and after, except somenteConferidas.
         /// Each name must pass CustomConceito.IsFabricante before it is embedded in quotes. When no
         /// parameters follow inxIni the result is "()".
         /// </summary>
@@ -534,6 +534,8 @@ namespace RalsaVik.Domain
             List<string> lista = new List<string>();
             for(int i = inxIni; i<parametros.Count; i++)
             {
+                if (parametros.ElementAt(i).Nome == "somenteConferidas")
+                    continue;
                 string fabric = null;
                 string valor = parametros.ElementAt(i).Valor;
                 // The first unregistered name aborts the whole query with an exception. Nothing is
