@@ -93,11 +93,11 @@ namespace OBTETIX.Conexao
                             if (string.IsNullOrEmpty(cmd.Trim()))
                                 continue;
 
-                            // Index creation is started without awaiting, so a long index build
-                            // does not hold the loop; its outcome is never observed here.
+                            // Index creation runs to completion before the next batch, because
+                            // the connection is shared by all batches.
                             if(cmd.Trim()?.ToLower()?.Contains("create nonclustered index") == true)
                             {
-                                conexao.ExecuteAsync(cmd.Trim(),null, null, timeOut);
+                                conexao.Execute(cmd.Trim(),null, null, timeOut);
                             }
                             else
                             {
@@ -272,9 +272,9 @@ namespace OBTETIX.Conexao
                 // also matches USE inside any other word, such as USER.
                 if (!stringExecutar.ToString().ToUpper().Contains("USE"))
                     stringExecutar.Insert(0, "USE Comercio \rGO\r ");
-                // The separator list covers GO with CR, LF or CRLF line endings and stray spaces;
-                // empty pieces are dropped and blank ones are skipped by the callers.
-                return stringExecutar.ToString().Split(new string[] { "\r\nGO\r\n", "\nGO\n", "\rGO\r", "\r\nGO", "GO\r\n", "\rGO", "GO\r", "\n GO\n", "\r GO\r", "\n GO", "\r GO", "\nGO \n", "\rGO\r ", "GO\n ", "GO \n ", "GO\r " }, StringSplitOptions.RemoveEmptyEntries);
+                // GO separates batches only on a line of its own, with CR, LF or CRLF line endings
+                // and stray spaces; empty pieces are dropped and blank ones are skipped by the callers.
+                return Regex.Split(stringExecutar.ToString(), @"(?<=^|[\r\n])[ \t]*GO[ \t]*(?=[\r\n]|$)").Where(s => s.Length > 0).ToArray();
             }
             catch(Exception exc)
             {

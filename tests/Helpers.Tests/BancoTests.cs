@@ -87,5 +87,18 @@ namespace Helpers.Tests
             Conexao.Execute("INSERT INTO ChamadaTeste (Codigo) VALUES ('7'), ('12'), ('9')");
             Assert.Equal(13, GeradorCodigo.GerarCodigoChamada("ChamadaTeste", "Codigo"));
         }
+
+        [Fact]
+        public void ColunaEmGoNoFimDaLinhaNaoParteOLote()
+        {
+            using (var master = new SqlConnection(Conexao.TratarStringConexaoMaster()))
+            {
+                ExecutarComandos.ExecutarStringBuildBanco(master, new StringBuilder(
+                    "USE Comercio\r\nGO\r\n" +
+                    "CREATE TABLE [dbo].[ProdutoCodigoTeste] ([idProdutoTeste] VARCHAR(50) NOT NULL, [CODIGO] VARCHAR(20) NULL)\r\nGO\r\n" +
+                    "INSERT INTO [dbo].[ProdutoCodigoTeste] (\r\n    idProdutoTeste,\r\n    CODIGO\r\n) VALUES (N'0000000001', N'7891000100103')\r\nGO\r\n"));
+            }
+            Assert.Equal("7891000100103", Conexao.QueryFirstOrDefault<string>("SELECT CODIGO FROM ProdutoCodigoTeste WHERE idProdutoTeste = @id", new { id = "0000000001" }));
+        }
     }
 }
