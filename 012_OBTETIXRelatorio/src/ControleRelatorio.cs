@@ -259,8 +259,10 @@ namespace OBTETIX.Relatorio
 
                     // Removing the images keeps the logos out of the serialized layout; the header
                     // builder sets them again whenever a report is printed.
-                    imgLogoEmpresa.Image = null;
-                    imgLogoIXBETIA.Image = null;
+                    if (imgLogoEmpresa != null)
+                        imgLogoEmpresa.Image = null;
+                    if (imgLogoIXBETIA != null)
+                        imgLogoIXBETIA.Image = null;
 
                     var stream = new MemoryStream();
                    
@@ -416,9 +418,8 @@ namespace OBTETIX.Relatorio
                                                                                                  ConfiguracaoSistema.Programa,
                                                                                                  ConfiguracaoSistema.EmpresaSelecionada.Producao);
 
-                // A null list makes this comparison false, so a null result goes on and fails at
-                // the first GroupBy; the exception is logged in the catch block.
-                if (listaRelatorios?.Count <= 0)
+                // A null or empty list stops the import before any local table is cleared.
+                if (listaRelatorios == null || listaRelatorios.Count <= 0)
                 {
                     MessageBoxPDV.Atencao("Ocorreu um problema ao importar os relatórios.\nPor favor, confira sua conexão com a internet ou tente novamente mais tarde!");
                     return;

@@ -115,5 +115,18 @@ namespace Relatorios.Tests
             Tela.Esperar(() => Tela.Ui(() => dados.DataSource is DataTable), "sem linhas");
             Assert.Contains("ANA CLIENTE SILVA", Tela.Ui(() => ((DataTable)dados.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["RazaoSocial"]).ToList()));
         }
+
+        [Fact]
+        public void CentralForaDoArNaoApagaOsRelatoriosImportados()
+        {
+            Tela.Ui(() => OBTETIX.Relatorio.ControleRelatorio.ImportarRelatorios(false));
+            Assert.Contains("PRODUTOS E PRECOS", new OBTETIX.Model.RelatorioModel.Relatorio().Get().Select(r => r.Nome));
+
+            // The central server fails (it answers an error), and the search screen's import is asked again.
+            System.IO.File.WriteAllText(System.IO.Path.Combine(CentralLocal.Pasta, "relatorios", "Relatorios.json"), "fora do ar");
+            Tela.Acao(() => OBTETIX.Relatorio.ControleRelatorio.ImportarRelatorios(false));
+            Assert.StartsWith("Ocorreu um problema ao importar os relatórios.", Tela.Responder());
+            Assert.Contains("PRODUTOS E PRECOS", new OBTETIX.Model.RelatorioModel.Relatorio().Get().Select(r => r.Nome));
+        }
     }
 }
