@@ -70,6 +70,7 @@ namespace OBTETIX.Relatorio
                 this.checkBoxCheckApenasSimOuNao.Checked = parametro.RegraCheck_ApenasSimOuNao ?? false;
 
                 this.checkBoxDataObrigatoria.Checked = parametro.RegraDate_Obrigatorio ?? false;
+                this.checkBoxDefaultCheckDate.Checked = parametro.RegraDate_CheckInicial == true;
 
 
                 this.numericUpDownDiasIniciais.Value = (decimal)(parametro.RegraDate_DiasInicias ?? 0);
