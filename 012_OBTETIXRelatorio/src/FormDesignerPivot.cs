@@ -101,7 +101,7 @@ namespace OBTETIX.Relatorio
             }
         }
 
-        private void PivotGridControlRelatorio_Layout(object sender, LayoutEventArgs e)
+        private void PivotGridControlRelatorio_Layout(object sender, EventArgs e)
         {
             _descartarAlteracoes = true;
         }
@@ -172,18 +172,18 @@ namespace OBTETIX.Relatorio
 
                 foreach (Model.RelatorioModel.TipoColunaPivot item in Colunas)
                 {
-                    // Nome is "col" plus the column name, so removing "col" gives the FieldName
-                    // used as the key, e.g. "colTotal" -> "Total". Replace removes every "col", so
-                    // a column name that itself contains "col" yields a different key.
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].UnboundType = item.Tipo;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].Caption = item.NomeVisivel;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].Area = item.Area;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].Visible = item.Mostrar;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].CellFormat.FormatType = item.TipoFormat;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].CellFormat.FormatString = item.StringFormat;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].SummaryType = item.TipoSummary;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].SummaryDisplayType = item.SummaryDisplayType;
-                    pivotGridControlRelatorio.Fields[item.Nome.Replace("col", "")].TopValueType = item.TopValueType;
+                    // Nome is "col" plus the column name, so removing the leading "col" gives the
+                    // FieldName used as the key, e.g. "colTotal" -> "Total".
+                    string nomeCampo = item.Nome.StartsWith("col", StringComparison.Ordinal) ? item.Nome.Substring(3) : item.Nome;
+                    pivotGridControlRelatorio.Fields[nomeCampo].UnboundType = item.Tipo;
+                    pivotGridControlRelatorio.Fields[nomeCampo].Caption = item.NomeVisivel;
+                    pivotGridControlRelatorio.Fields[nomeCampo].Area = item.Area;
+                    pivotGridControlRelatorio.Fields[nomeCampo].Visible = item.Mostrar;
+                    pivotGridControlRelatorio.Fields[nomeCampo].CellFormat.FormatType = item.TipoFormat;
+                    pivotGridControlRelatorio.Fields[nomeCampo].CellFormat.FormatString = item.StringFormat;
+                    pivotGridControlRelatorio.Fields[nomeCampo].SummaryType = item.TipoSummary;
+                    pivotGridControlRelatorio.Fields[nomeCampo].SummaryDisplayType = item.SummaryDisplayType;
+                    pivotGridControlRelatorio.Fields[nomeCampo].TopValueType = item.TopValueType;
                 }
                 // RefreshData makes the new summary and format settings recalculate the displayed
                 // cells.
@@ -264,6 +264,7 @@ namespace OBTETIX.Relatorio
             this.pivotGridControlRelatorio.OptionsView.ShowGrandTotalsForSingleValues = true;
             this.pivotGridControlRelatorio.Size = new Size(1017, 515);
             this.pivotGridControlRelatorio.TabIndex = 0;
+            this.pivotGridControlRelatorio.GridLayout += new EventHandler(this.PivotGridControlRelatorio_Layout);
             // 
             // panelBotoes
             // 
