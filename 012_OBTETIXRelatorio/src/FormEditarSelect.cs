@@ -27,7 +27,7 @@ namespace OBTETIX.Relatorio
                 GridViewLista.OptionsSelection.MultiSelect = false;
             }
 
-            if (!string.IsNullOrEmpty(Parametro.SQL))
+            if (!string.IsNullOrEmpty(Parametro?.SQL))
             {
                 richTextBoxSql.Text = Parametro.SQL;
                 // A saved query is run at once so the grid is filled when the dialog opens.
