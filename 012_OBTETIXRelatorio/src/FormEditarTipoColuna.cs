@@ -108,7 +108,7 @@ namespace OBTETIX.Relatorio
                 }
 
                 // A new calculated row has no pivot field yet; it is created in the filter area as
-                // a String unbound field under its FieldName.
+                // a Decimal unbound field under its FieldName.
                 if (PivotGrid.Fields[tipo.FieldName] == null)
                 {
                     PivotGrid.Fields.Add(new PivotGridField()
@@ -118,7 +118,7 @@ namespace OBTETIX.Relatorio
                         Caption = tipo.Nome,
                         Name = tipo.Nome,
                         FieldName = tipo.FieldName,
-                        UnboundType = DevExpress.Data.UnboundColumnType.String
+                        UnboundType = DevExpress.Data.UnboundColumnType.Decimal
                     });
                 }
                 var rornar = PivotGrid.Fields[tipo.FieldName];
@@ -142,9 +142,11 @@ namespace OBTETIX.Relatorio
 
         private void addCampoCalculado_Click(object sender, EventArgs e)
         {
-            // Numbering is the calculated-field count plus one; after a deletion this can repeat
-            // an existing name, e.g. fields 1 and 2, delete 1, add -> "CampoCalculado2" again.
+            // Numbering is the calculated-field count plus one, skipping any number whose
+            // FieldName is already in use.
             var addCount = Columns.Where(x => x.Calculado == true).Count() + 1;
+            while (Columns.Any(x => x.FieldName == $"CampoCalculado{addCount}"))
+                addCount++;
             Columns.Add(new TipoColunaGrid
             {
                 Nome = $"fieldCampoCalculado{addCount}",
@@ -156,6 +158,7 @@ namespace OBTETIX.Relatorio
             });
             // The new row is appended last, so focusing the final row makes editarExpressao act on
             // it.
+            gridViewResultado.RefreshData();
             gridViewResultado.FocusedRowHandle = gridViewResultado.RowCount - 1;
             editarExpressao(null, null);
             gridViewResultado.RefreshData();
