@@ -163,7 +163,7 @@ namespace OBTETIX.Relatorio
 
                     // Only the "Valor" column is returned, so every parameter query must expose a
                     // column with that name.
-                    ListaRetorno[n] = row["Valor"];
+                    ListaRetorno[n] = Convert.ToString(row["Valor"]);
                     n++;
                 }
 
