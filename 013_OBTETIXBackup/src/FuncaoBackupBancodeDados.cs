@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace OBTETIX.Backup
@@ -98,7 +99,7 @@ namespace OBTETIX.Backup
                     // The zip name comes from replacing ".sql" with ".zip" in the path, so a
                     // ".sql" elsewhere in a folder name is also replaced. For
                     // "backups.sql\loja.sql" the zip goes to "backups.zip\loja.zip".
-                    ZipLow.Save(NomeArquivo.Replace(".sql", ".zip"));
+                    ZipLow.Save(Regex.Replace(NomeArquivo, Regex.Escape(".sql"), ".zip", RegexOptions.IgnoreCase));
                 }
                 //Deletando o arquivo.
                 File.Delete(NomeArquivo.Replace(".zip", ".sql"));
@@ -270,6 +271,7 @@ namespace OBTETIX.Backup
                     scr.Options.DriIndexes = true;
                     scr.Options.DriUniqueKeys = true;
                     scr.Options.DriPrimaryKey = true;
+                    scr.Options.DriForeignKeys = false;
 
                     // Each statement from EnumScript is followed by its own GO so the output can
                     // be run as separate batches; the same pattern repeats in the constraint and
@@ -284,7 +286,7 @@ namespace OBTETIX.Backup
                     scrConstraints.Options.AllowSystemObjects = false;
                     scrConstraints.Options.IncludeIfNotExists = true;
                     scrConstraints.Options.DriAllConstraints = true;
-                    scrConstraints.Options.DriForeignKeys = true;
+                    scrConstraints.Options.DriForeignKeys = false;
 
                     foreach (string command in scrConstraints.EnumScript(new[] { oTable.Urn }))
                     {
