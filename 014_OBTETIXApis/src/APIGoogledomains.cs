@@ -17,16 +17,16 @@ namespace OBTETIX.Apis
             // If IpServer returns null or empty and IP is still null or empty, no update is sent.
             if (MyIP != IP)
             {
-                // IP is stored before the request; if DownloadString throws, the same IP is not
-                // retried on the next call.
-                IP = MyIP;
+                // IP is stored only after the request succeeds; if DownloadString throws, the same IP
+                // is retried on the next call.
                 //Setando variavel senha e usuario
-                url = "https://domains.google.com/nic/update?hostname=" + hostname + "&myip=" + IP;
+                url = "https://domains.google.com/nic/update?hostname=" + hostname + "&myip=" + MyIP;
                 WebClient client = new WebClient();
                 client.Credentials = new NetworkCredential(usuario, senha);
 
                 // Download string from the URL
                 client.DownloadString(url);
+                IP = MyIP;
             }
         }
     }
