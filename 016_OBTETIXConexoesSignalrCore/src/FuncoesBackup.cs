@@ -138,7 +138,7 @@ namespace OBTETIX.ConexoesSignalrCore
                 // With no connection it returns silently and sends no reply.
                 if (con == null)
                     return ;
-                var retorno = con.Query<string>(@"DBCC CHECKDB ('Comercio') WITH ALL_ERRORMSGS, NO_INFOMSGS", commandTimeout: 600);
+                var retorno = con.Query(@"DBCC CHECKDB ('Comercio') WITH ALL_ERRORMSGS, NO_INFOMSGS, TABLERESULTS", commandTimeout: 600).Select(r => (string)r.MessageText).ToList();
                 if (Connection != null)                
                     Connection?.InvokeAsync("RespostaStatusBancodeDados", retorno, connectionidSolicitado);                
             }
