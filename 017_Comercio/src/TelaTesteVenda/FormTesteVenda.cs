@@ -23,7 +23,6 @@ namespace Comercio.TelaTesteVenda
         {
             // Raising a Minimum above a control's current Value pushes that Value up, which fires
             // its own ValueChanged and moves the linked limits in turn.
-            numericUpDownQtdCancelFim.Minimum = numericUpDownIniProd.Value;
             // Each start/end pair limits the other both ways, so start never exceeds end. For
             // example, start 4 makes the end's minimum 4, and end 7 makes the start's maximum 7.
             numericUpDownFimProd.Minimum = numericUpDownIniProd.Value;
