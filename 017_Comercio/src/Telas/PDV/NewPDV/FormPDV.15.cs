@@ -281,6 +281,7 @@ namespace Comercio.Telas.PDV.NewPDV
                         }
                         //deletar arquivo não compactado
                         File.Delete(backup.FullName);
+                        TelaEspera.Fechar();
                         //pergunta ao usuario se deseja abrir o backup .zip
                         if (abrir)
                         {
@@ -302,6 +303,7 @@ namespace Comercio.Telas.PDV.NewPDV
                     //caso o servidor não seja na mesma máquina o backup .bak vai ser feito na máquina do servidor... ou seja o .bak
                     //vai ficar dentro da pasta backup na máquina do server
                     status = true;
+                    TelaEspera.Fechar();
                     MessageBoxPDV.Show($"Backup finalizado com sucesso! \n\n{name}.zip", "Backup");
                 }
 
@@ -309,6 +311,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 // path.
                 if (!status)
                 {
+                    TelaEspera.Fechar();
                     LogPdv.Instance.Error($"[BACKUP] Ocorreu um problema ao efetuar o backup! Caminho: {caminhoBackup} Caminhos Configurados: {dir.Length}");
                     MessageBoxPDV.Atencao("Ocorreu um problema ao efetuar o backup!", "Backup");
                 }
