@@ -171,18 +171,20 @@ namespace Comercio.Telas.PDV.NewPDV {
                 return;
             }
 
-            // Ctrl+F1 to Ctrl+F12 are payment shortcuts. The key is always consumed here, even
-            // when no payment is mapped to it, so none of the F-key checks below ever see it with
-            // Ctrl held.
+            // Ctrl+F1 to Ctrl+F12 are payment shortcuts. A key with no payment mapped to it is
+            // still consumed here, so none of the F-key checks below see it with Ctrl held, except
+            // Ctrl+F5, which goes on to partial finalisation.
             if (e.Control && !e.Shift) {
                 if (e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F12) {
                     string teclaTecnica = $"{e.KeyCode}";
                     FrmPagamento fp = new FrmPagamento();
                     if (fp.GetAtalho(teclaTecnica) != null) {
                         FinalizarVenda(false, teclaTecnica);
+                        return;
                     }
 
-                    return;
+                    if (e.KeyCode != Keys.F5)
+                        return;
                 }
             }
 
