@@ -107,8 +107,11 @@ namespace Comercio.Telas.PDV.NewPDV
                 // from use, and a new sale is started.
                 if (VendasCompleta?.ListaProdutoSelecionados?.Where(b => !b.Cancelado)?.Count() <= 0)
                 {
-                    VendasCompleta.VendasPreVenda.Cancelada = true;
-                    VendasCompleta.VendasPreVenda.MarcarUso(false);
+                    if (VendasCompleta.VendasPreVenda != null)
+                    {
+                        VendasCompleta.VendasPreVenda.Cancelada = true;
+                        VendasCompleta.VendasPreVenda.MarcarUso(false);
+                    }
                     IniciarVenda();
                 }
             }
