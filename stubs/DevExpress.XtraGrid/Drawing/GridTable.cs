@@ -370,8 +370,16 @@ namespace DevExpress.XtraGrid.Drawing
             var a = view.GetCellAppearance(h, c, h == view.FocusedRowHandle && c == view.FocusedColumn && Focused);
             var cell = new GridCellInfo(view, c, h, e.CellBounds);
             var args = new Views.Base.RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, a, h, c, view.GetRowCellValue(h, c), view.GetRowCellDisplayText(h, c), cell);
+            void Pintar() => PintarCelula(e, c, item, buttonCell, a, cell, args);
+            args.PintarPadrao = Pintar;
             view.RaiseCustomDrawCell(args);
             if (args.Handled) { e.Handled = true; return; }
+            Pintar();
+        }
+
+        /// <summary>The cell as the grid draws it when no CustomDrawCell handler has drawn it.</summary>
+        void PintarCelula(DataGridViewCellPaintingEventArgs e, GridColumn c, RepositoryItem item, bool buttonCell, AppearanceObject a, GridCellInfo cell, Views.Base.RowCellCustomDrawEventArgs args)
+        {
             if (!(Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
             using (var b = new SolidBrush(a.Options.UseBackColor && !a.BackColor.IsEmpty ? a.BackColor : e.CellStyle.BackColor)) e.Graphics.FillRectangle(b, e.CellBounds);
             e.Paint(e.ClipBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.Focus);

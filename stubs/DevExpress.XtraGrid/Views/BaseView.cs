@@ -131,6 +131,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public new object CellValue { get => base.CellValue; set => base.CellValue = value; }
         public object Cell { get; }
         public bool Handled { get; set; }
+        /// <summary>Draws the cell now as the grid would, with what the handler has set so far.</summary>
+        public void DefaultDraw() => PintarPadrao?.Invoke();
+        internal Action PintarPadrao;
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 

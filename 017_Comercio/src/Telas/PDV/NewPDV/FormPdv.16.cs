@@ -340,9 +340,17 @@ namespace Comercio.Telas.PDV.NewPDV
                     // image. CalcViewInfo must run afterwards so the cell layout makes room for
                     // it.
                     Image image = "kit".ToImage(fonte, Color.White, r);
+                    fonte.Dispose();
 
-                    info.ContextImage = image.Redimensionar(12);
+                    Image kit = image.Redimensionar(12);
+                    if (!ReferenceEquals(kit, image)) image.Dispose();
+
+                    info.ContextImage = kit;
                     info.CalcViewInfo(e.Graphics);
+                    e.DefaultDraw();
+                    e.Handled = true;
+                    info.ContextImage = null;
+                    kit.Dispose();
                 }
             }
             catch (Exception x)
