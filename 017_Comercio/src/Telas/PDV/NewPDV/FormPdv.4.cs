@@ -147,8 +147,14 @@ namespace Comercio.Telas.PDV.NewPDV
                                 // The call recurses with the user's answer. With "Yes", a new
                                 // certificate is loaded and saved before anything is checked
                                 // again. With "No", the cleared serial shows the no-certificate
-                                // message.
-                                ValidarCertificado(selecionar);
+                                // message; with no certificate at all it is shown directly.
+                                if (selecionar || ConfiguracaoSistema._configuracoes.CfgServico.Certificado != null)
+                                    ValidarCertificado(selecionar);
+                                else
+                                {
+                                    Estilo.BtnFechar(panelRodape);
+                                    LabelValidadeCertificado.Text = "Nenhum certificado selecionado!";
+                                }
                             }
                             else
                             {
