@@ -132,6 +132,7 @@ namespace Comercio.Telas.PDV.NewPDV
                         }
                         else
                         {
+                            vendaFinalizar.MarcarUso(false);
                             MessageBoxPDV.Atencao("Orçamento inválido!");
                             return;
                         }
@@ -468,8 +469,8 @@ namespace Comercio.Telas.PDV.NewPDV
                                     PercentualDesconto = prodselecionado.pDesconto,
                                     PrecoCusto = prodselecionado.PrecoDeCusto,
                                     PrecoVenda = prodselecionado.PrecoDeVenda,
-                                    ValorAcrescimo = prodselecionado.Acrescimo,
-                                    ValorDesconto = prodselecionado.Desconto
+                                    ValorAcrescimo = prodselecionado.ValorAcrescimo,
+                                    ValorDesconto = prodselecionado.ValorDesconto
                                 };
 
                                 ServicoCompleto.Produtos.Add(novo);
