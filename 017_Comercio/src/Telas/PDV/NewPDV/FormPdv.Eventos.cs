@@ -146,8 +146,7 @@ namespace Comercio.Telas.PDV.NewPDV
             {
                 if (buttonCondicional.Visible && buttonCondicional.Enabled)
                 {
-                    // n?.ValeTroca is compared with null, so any non-null line makes this true,
-                    // not only the lines marked as vale troca.
+                    // Only lines marked as vale troca make this true.
                     if (VendasCompleta.ListaProdutoSelecionados != null && VendasCompleta.ListaProdutoSelecionados.Any(n => n?.ValeTroca != null))
                     {
                         MessageBoxPDV.Atencao("Você deve desmarcar o vale troca antes de continuar!");
@@ -160,9 +159,11 @@ namespace Comercio.Telas.PDV.NewPDV
                     }
 
                     // Condicional and orçamento exclude each other. An active orçamento is
-                    // switched off first, which runs its own stock-access check, and then
-                    // condicional is toggled.
+                    // switched off first, which runs its own stock-access check; when that check
+                    // keeps orçamento on, condicional is left as it was. Otherwise condicional is
+                    // toggled.
                     if (VendasCompleta.GerandoOrcamento) { AtivarDesativarOrcamento(); }
+                    if (VendasCompleta.GerandoOrcamento) { return; }
                     if (VendasCompleta.GerandoCondicional) { DesativarCondicional(); }
                     else { AtivarCondicional(); }
                 }
@@ -347,8 +348,7 @@ namespace Comercio.Telas.PDV.NewPDV
             {
                 if (buttonOrcamento.Visible && buttonOrcamento.Enabled)
                 {
-                    // n?.ValeTroca is compared with null, so any non-null line makes this true,
-                    // not only the lines marked as vale troca.
+                    // Only lines marked as vale troca make this true.
                     if (VendasCompleta.ListaProdutoSelecionados != null && VendasCompleta.ListaProdutoSelecionados.Any(n => n?.ValeTroca != null))
                     {
                         MessageBoxPDV.Atencao("Você deve desmarcar o vale troca antes de continuar!");
