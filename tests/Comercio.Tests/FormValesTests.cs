@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,6 +39,24 @@ namespace Comercio.Tests
                     Assert.Equal($"2 Vales troca: {abatido:C}", totais.Text);
                 }
             });
+        }
+
+        [Fact]
+        public void RemoverEsteTiraOValeDaVenda()
+        {
+            var vales = new List<ValeTrocaSelecionado> { Vale("0000000001", 10m, 1m, 0m, 0m), Vale("0000000002", 5m, 1m, 0m, 0m) };
+
+            // "Remover este" on the focused (first) row asks, and "Sim" takes that voucher out of the sale's list.
+            PdvDeTeste.Executar(() =>
+            {
+                using (var form = new FormVales(vales, null))
+                {
+                    form.Show();
+                    PdvDeTeste.Chamar(form, "RemoverDaVenda", form, EventArgs.Empty);
+                }
+            }, PdvDeTeste.Passos(() => PdvDeTeste.Mensagem()?.Contains("VTRO0000000001") == true && PdvDeTeste.Responder("Sim")));
+
+            Assert.Equal(new[] { "0000000002" }, vales.Select(v => v.VendasValeTroca.IdVendasValeTroca));
         }
     }
 }

@@ -78,7 +78,7 @@ namespace Comercio.Telas.PDV.NewPDV
             {
                 if (_valeTroca != null)
                 {
-                    var idRemover = gridViewValeTroca.GetFocusedRowCellValue("IdVendasValeTroca");
+                    var idRemover = gridViewValeTroca.GetFocusedRowCellValue("Codigo");
                     // With no focused row there is nothing to remove, so no question is asked.
                     if (idRemover == null)
                         return;
@@ -99,7 +99,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 }
                 else if (_valePresente != null)
                 {
-                    var idRemover = gridViewValeTroca.GetFocusedRowCellValue("IdVendasValePresente");
+                    var idRemover = gridViewValeTroca.GetFocusedRowCellValue("Codigo");
                     if (idRemover == null)
                         return;
                     if (MessageBoxPDV.Pergunta(
