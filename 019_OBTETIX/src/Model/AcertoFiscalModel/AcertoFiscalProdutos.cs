@@ -61,14 +61,14 @@ namespace OBTETIX.Model.AcertoFiscalModel
         }
 
         /// <summary>
-        /// Not filtered by company, so with several companies the first matching product row from
-        /// any of them is returned.
+        /// Filtered by this instance's idEmpresa when it is set; otherwise the first matching product
+        /// row from any company is returned.
         /// </summary>
         public AcertoFiscalProdutos GetidProduto(string CODIGOPRODUTO)
         {
             try
             {
-                return Conexao.Conexao.Query<AcertoFiscalProdutos>("SELECT * FROM AcertoFiscalProdutos WHERE CODIGOPRODUTO = @CODIGOPRODUTO", new { CODIGOPRODUTO }).FirstOrDefault();
+                return Conexao.Conexao.Query<AcertoFiscalProdutos>("SELECT * FROM AcertoFiscalProdutos WHERE CODIGOPRODUTO = @CODIGOPRODUTO AND (@idEmpresa IS NULL OR idEmpresa = @idEmpresa)", new { CODIGOPRODUTO, idEmpresa }).FirstOrDefault();
             }
             catch (Exception ex)
             {
