@@ -11,19 +11,19 @@ namespace OBTETIX.Model.Comissao
     public class ComissaoPaga : ComissaoPagaModel
     {
         /// <summary>
-        /// idEmpresa is passed as a parameter, but the query has no company filter, so every
+        /// When idEmpresa is given, only that company's rows are returned; otherwise every
         /// company is returned.
         /// </summary>
         public List<ComissaoPaga> Get(bool filtrarEstornado = false, string idEmpresa = null)
         {
             try
             {
-                string query = @"SELECT * FROM ComissaoPaga";
+                string query = @"SELECT * FROM ComissaoPaga WHERE (@idEmpresa IS NULL OR idEmpresa = @idEmpresa)";
 
                 // When true, only rows with Estornado = 0 are returned; NULL Estornado rows are
                 // excluded as well.
                 if (filtrarEstornado)
-                    query += "\n WHERE Estornado = 0 ";
+                    query += "\n AND Estornado = 0 ";
 
                 return OBTETIX.Conexao.Conexao.Query<ComissaoPaga>(query, new { idEmpresa = idEmpresa }).ToList();
             }
