@@ -159,7 +159,7 @@ namespace OBTETIX.Model.Comissao.NoDB
                 // already settled returns do not shrink QtdTotal again.
                 var ll = Conexao.Conexao.Query<ComissaoVendasItens>(
 					@"
-                    SELECT 
+                    SELECT DISTINCT 
                         vi.idVendasItens,
                         vi.idVendas,
                         vi.idProduto,
@@ -219,7 +219,7 @@ namespace OBTETIX.Model.Comissao.NoDB
 					@"
                     SELECT * FROM 
                     ( 
-                    SELECT
+                    SELECT DISTINCT
                         vi.idVendasItens,
                         vi.idVendas,
                         vi.idProduto,
@@ -239,7 +239,7 @@ namespace OBTETIX.Model.Comissao.NoDB
                         pc.Chamada,
                         iif(vnum.NumeroOnline = 0,vnum.NumeroOfline,vnum.NumeroOnline) as NumeroVenda,
                         cpd.idComissaoProduto,
-                        cpd.idComissaoPerfil,
+                        cp.idComissaoPerfil,
                         (select isnull(sum(dev.qCom),0) from DevolucaoNFItem as dev where dev.idVendasItens = vi.idVendasItens and dev.idComissaoPaga is null) as QtdDevolvido,
                         pu.CasasDecimais as CasasDecimais,
                         v.DataEncerramento as DataVenda,
