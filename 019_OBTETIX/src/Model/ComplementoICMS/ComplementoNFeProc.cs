@@ -204,9 +204,9 @@ namespace OBTETIX.Model.ComplementoICMS
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-                // A failed update is logged and returns null. Salvar ignores the result, so the
-                // failure does not reach its caller.
-                return null;
+                // A failed update is logged and rethrown, so the failure reaches the caller of
+                // Salvar.
+                throw;
             }
         }
         #endregion
