@@ -108,9 +108,9 @@ namespace OBTETIX.Model.ComplementoICMS
             }
             catch (Exception ex)
             {
-                // A failed update is logged and returns null; Salvar does not report it.
+                // A failed update is logged and rethrown to the caller.
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
-                return null;
+                throw new Exception(ex.Message);
             }
         }
         public void Salvar()
