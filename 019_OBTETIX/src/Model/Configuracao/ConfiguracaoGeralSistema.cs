@@ -420,7 +420,7 @@ namespace OBTETIX.Model.Configuracao
                         Danfe_NFCeComprimida = false,
                         ConfigEmail_timeout = 10,
                         ControlarCheque = false,
-                        ConfigEmail_porta = 578,
+                        ConfigEmail_porta = 587,
                         PosicaoLogReplicacao = 0,
                     };
                     // Saving here means later calls find this row instead of building defaults
