@@ -206,9 +206,7 @@ namespace OBTETIX.Model.ControleDeAcessos
                         // Only the description is synchronized. The flags and Sistema of an
                         // existing row stay as stored.
                         acesso.DescricaoAcesso = iten.DescricaoAcesso;
-                        // The standard positional id replaces the stored one before Put, and Put
-                        // selects the row by that id.
-                        acesso.idAcessos = iten.idAcessos;
+                        // Put selects the row by its stored id.
                         acesso.Put();
                         continue;
                     }
