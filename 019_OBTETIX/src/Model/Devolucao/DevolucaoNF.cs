@@ -65,8 +65,8 @@ namespace OBTETIX.Model.Devolucao
                 }
 
                 // A default DateTimeOffset read from an unset exit date is stored as NULL rather
-                // than as year one; the comparison parses the text with the current culture.
-                if (var.dhSaiEnt == DateTime.Parse("01/01/0001 00:00:00"))
+                // than as year one; the comparison is against the default DateTimeOffset itself.
+                if (var.dhSaiEnt == default(DateTimeOffset))
                 {
                     var.dhSaiEnt = null;
                 }
