@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.Devolucao;
+using OBTETIX.Model.EntradaDeNF;
+using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Model.Produto;
 using OBTETIX.Telas.EntradaDeNotas;
 using OBTETIX.Telas.NFe_NFCe.Devolucao;
 using OBTETIX.Util.Extendidos;
@@ -127,6 +131,28 @@ namespace NotasFiscais.Tests
             // The returned goods leave the stock that the entry brought in.
             Assert.Equal(new[] { 6m, 7m }, produtos.Select(p => Conexao.Query<decimal>("SELECT SUM(Qtd) FROM ProdutoQtd WHERE IdProduto = @p", new { p }).Single()).ToArray());
             Assert.Equal(1, listadas);
+        }
+
+        [Fact]
+        public void DevolucaoSalvaDuasVezesDevolveAQuantidadeDoItemDaEntradaUmaVez()
+        {
+            var idProduto = Loja.Produto("AZEITE DEVOLVIDO 500ML", "7896000730125", 20m, 29.90m, 0);
+            var entrada = new EntradaNFItem { idProduto = idProduto, qCom = 10 }.Salvar();
+            var devolucao = new DevolucaoNFCompleta
+            {
+                DevolucaoNf = new DevolucaoNF { idEmpresa = Loja.IdEmpresa, Inativo = false, EmEdicao = true },
+                ListaDevolucaoNfItem = new List<DevolucaoNFItem> { new DevolucaoNFItem { NItem = 1, CProd = idProduto, QCom = 4 } },
+                ListaDeProdutos = new List<ProdutosNotas>
+                {
+                    new ProdutosNotas { NItem = 1, idEntradaNFItem = entrada.idEntradaNFItem, ProdutoSelecionado = new ProdutoSelecionado { Produto = new Produto { IdProduto = idProduto } } },
+                },
+            };
+
+            // Saved as a draft, then again when it is sent (FormAlteracaoNFe).
+            devolucao.Salvar();
+            devolucao.Salvar();
+
+            Assert.Equal(4m, new EntradaNFItem().Get(entrada.idEntradaNFItem).qDevolvido);
         }
     }
 }

@@ -40,9 +40,11 @@ namespace OBTETIX.Model.Devolucao
         public void Salvar()
         {
             DevolucaoNf.Salvar();
+            var itensSalvos = new DevolucaoNFItem().GetIDdevolucaonf(DevolucaoNf);
             foreach (var item in ListaDevolucaoNfItem)
             {
                 item.IdDevolucaoNF = DevolucaoNf.idDevolucaoNF;
+                var anterior = string.IsNullOrEmpty(item.IdDevolucaoNFItem) ? null : itensSalvos?.FirstOrDefault(a => a.IdDevolucaoNFItem == item.IdDevolucaoNFItem);
                 // Matches by item number and product code; ListaDeProdutos may be null, in which
                 // case no incoming item is linked.
                 var entradaItem = ListaDeProdutos?.FirstOrDefault(a => a.NItem.Equals(item.NItem) && a.ProdutoSelecionado.Produto.IdProduto.Equals(item.CProd))?.idEntradaNFItem;
@@ -64,9 +66,8 @@ namespace OBTETIX.Model.Devolucao
                     var entradaNFItem = new EntradaDeNF.EntradaNFItem().Get(entradaItem);
                     if (entradaNFItem != null)
                     {
-                        // Adds the returned quantity on every save, so saving the same item twice
-                        // counts it twice against the incoming item.
-                        entradaNFItem.qDevolvido += item.QCom;
+                        // Adds only the change in returned quantity since the item was last saved.
+                        entradaNFItem.qDevolvido += item.QCom - (anterior?.QCom ?? 0);
                         entradaNFItem.Salvar();
                     }
                 }
