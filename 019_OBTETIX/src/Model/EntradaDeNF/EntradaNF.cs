@@ -126,7 +126,7 @@ namespace OBTETIX.Model.EntradaDeNF
                     l.idEntradaNF = Conexao.GeradorCodigo.GerarCodigoID("EntradaNF", "idEntradaNF");
                 }
                 // Treats the default DateTime value as no exit/entry date and stores it as null.
-                if (l.dhSaiEnt == DateTime.Parse("01/01/0001 00:00:00"))
+                if (l.dhSaiEnt?.DateTime == DateTime.MinValue)
                 {
                     l.dhSaiEnt = null;
                 }
