@@ -92,10 +92,12 @@ namespace OBTETIX.Model.Etiquetas
                 sql += $"\n left join ProdutoGrupo as grupo on (grupo.idGrupo = prod.idGrupo) ";
                 sql += $"\n left join ProdutoSubGrupo as subGrupo on (subGrupo.idSubGrupo = prod.idSubGrupo) ";
                 sql += $"\n left join ProdutoFabricante as fabricante on (fabricante.idFabricante = prod.idFabricante) ";
-                // Without an idEntradaNF filter this join can repeat a product once per invoice
-                // item that contains it.
-                sql += $"\n left join EntradaNFItem as entradaItem on (entradaItem.idProduto = prod.idProduto) ";
-                sql += $"\n left join EntradaNF as entrada on (entrada.idEntradaNF = entradaItem.idEntradaNF) ";
+                // The invoice tables are joined only when filtering by idEntradaNF.
+                if (param.ParameterNames.Contains("idEntradaNF"))
+                {
+                    sql += $"\n left join EntradaNFItem as entradaItem on (entradaItem.idProduto = prod.idProduto) ";
+                    sql += $"\n left join EntradaNF as entrada on (entrada.idEntradaNF = entradaItem.idEntradaNF) ";
+                }
                 // A product with several active EANs gets only the greatest one.
                 sql += $"\n left join (select ean.idproduto, max(ean.ean) as EAN from produtoean as ean where ean.inativo <> 1 group by ean.idproduto) as codEan on (codEan.idproduto = prod.idproduto) ";
 
