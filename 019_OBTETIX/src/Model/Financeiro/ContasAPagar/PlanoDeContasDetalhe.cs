@@ -133,11 +133,11 @@ namespace OBTETIX.Model.Financeiro.ContasAPagar
             {
                 PlanoDeContasDetalhe planoDetalhes = this;
 
-                // Checks and fills IdPlanoDeContas, not IdPlanoDeContasDetalhe, while the update
-                // is keyed on idPlanoDeContasDetalhe.
-                if (string.IsNullOrEmpty(planoDetalhes.IdPlanoDeContas))
+                // Checks and fills IdPlanoDeContasDetalhe, the column the update
+                // is keyed on.
+                if (string.IsNullOrEmpty(planoDetalhes.IdPlanoDeContasDetalhe))
                 {
-                    planoDetalhes.IdPlanoDeContas = GeradorCodigo.GerarCodigoID("PlanoDeContasDetalhe", "idPlanoDeContasDetalhe", false);
+                    planoDetalhes.IdPlanoDeContasDetalhe = GeradorCodigo.GerarCodigoID("PlanoDeContasDetalhe", "idPlanoDeContasDetalhe", false);
                 }
                 Conexao.Conexao.Update(planoDetalhes, "PlanoDeContasDetalhe", "idPlanoDeContasDetalhe");
                 return planoDetalhes;
