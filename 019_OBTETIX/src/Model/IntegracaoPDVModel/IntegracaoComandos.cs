@@ -150,8 +150,8 @@ namespace OBTETIX.Model.IntegracaoPDVModel
             }
         }
         /// <summary>
-        /// Retries the insert as long as the error message mentions "PK"; nothing on this object
-        /// changes between attempts, so the same values are sent again each time.
+        /// Any error, a primary-key clash on uId included, is thrown: nothing on this object would
+        /// change between attempts, so sending the same values again could not succeed.
         /// </summary>
         public IntegracaoComandos Post()
         {
@@ -165,10 +165,6 @@ namespace OBTETIX.Model.IntegracaoPDVModel
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Message != null && ex.Message.Contains("PK"))
-                    {
-                        continue;
-                    }
                     throw new Exception(ex.Message);
                 }
             }
