@@ -365,6 +365,7 @@ namespace OBTETIX.Model.IntegracaoPDVModel
             catch (Exception ex)
             {
                 OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                throw new Exception(ex.Message);
             }
         }
         /// <summary>
