@@ -118,6 +118,7 @@ namespace OBTETIX.Model.ModelAudittar.NoDB
         ProdutoImposto.ICMS_Csticms as n_cst_icms_saida,
         ProdutoImposto.PIS_pPIS as aliq_pis_saida,
         ProdutoImposto.PIS_CSTPIS as cst_pis_saida,
+        ProdutoImposto.COFINS_CSTCOFINS as cst_cofins_saida,
         0 as cod_receita,
         ProdutoImposto.IPI_CSTIPI as cst_ipi_saida ,
         ProdutoImposto.IPI_pIPI as aliq_ipi_saida ,
