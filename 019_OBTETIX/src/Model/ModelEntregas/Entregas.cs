@@ -170,7 +170,8 @@ namespace OBTETIX.Model.ModelEntregas
 
         /// <summary>
         /// Lists the open, non-cancelled deliveries of a driver where the requested departure or
-        /// return time falls inside their planned window, DataPrevisaoSaida to DataPrevisaoEntrega.
+        /// return time falls inside their planned window, DataPrevisaoSaida to DataPrevisaoEntrega,
+        /// or where their planned departure falls inside the requested window.
         /// </summary>
         public List<Entregas> GetEntregadorOcupado(string idEntregador, DateTime dataSaida, DateTime dataVolta)
         {
@@ -178,7 +179,7 @@ namespace OBTETIX.Model.ModelEntregas
             {
                 // BETWEEN includes both ends, so a departure exactly at another delivery's planned
                 // arrival counts as busy. Rows with a NULL planned date never match.
-                string sql = @$"SELECT * FROM Entregas WHERE ((@dataSaida between DataPrevisaoSaida and DataPrevisaoEntrega) or (@dataVolta between DataPrevisaoSaida and DataPrevisaoEntrega)) and idUsuarioEntrega = @idEntregador and Finalizada = 0 and Cancelada = 0";
+                string sql = @$"SELECT * FROM Entregas WHERE ((@dataSaida between DataPrevisaoSaida and DataPrevisaoEntrega) or (@dataVolta between DataPrevisaoSaida and DataPrevisaoEntrega) or (DataPrevisaoSaida between @dataSaida and @dataVolta)) and idUsuarioEntrega = @idEntregador and Finalizada = 0 and Cancelada = 0";
 
                 try
                 {
@@ -206,7 +207,7 @@ namespace OBTETIX.Model.ModelEntregas
         {
             try
             {
-                string sql = @$"SELECT * FROM Entregas WHERE ((@dataSaida between DataPrevisaoSaida and DataPrevisaoEntrega) or (@dataVolta between DataPrevisaoSaida and DataPrevisaoEntrega)) and idVeiculoEmpresa = @idVeiculo and Finalizada = 0 and Cancelada = 0";
+                string sql = @$"SELECT * FROM Entregas WHERE ((@dataSaida between DataPrevisaoSaida and DataPrevisaoEntrega) or (@dataVolta between DataPrevisaoSaida and DataPrevisaoEntrega) or (DataPrevisaoSaida between @dataSaida and @dataVolta)) and idVeiculoEmpresa = @idVeiculo and Finalizada = 0 and Cancelada = 0";
 
                 try
                 {
