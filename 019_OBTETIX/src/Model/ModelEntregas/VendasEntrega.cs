@@ -65,7 +65,7 @@ namespace OBTETIX.Model.ModelEntregas
             try
             {
                 return Conexao.Conexao.Query<VendasEntrega>("SELECT * FROM VendasEntrega " +
-                " WHERE idVendasEntrega = @idVendasEntrega AND Inativo = 0", new { idVendasEntrega }).FirstOrDefault();
+                " WHERE idVendasEntrega = @idVendasEntrega AND Inativo = 0", new { idVendasEntrega = idEntrega }).FirstOrDefault();
             }
             catch (System.Exception ex)
             {
@@ -88,7 +88,7 @@ namespace OBTETIX.Model.ModelEntregas
                 sql += "\n INNER JOIN Vendas as ven on (ven.idVendas  = vent.idVendas) ";
                 sql += "\n LEFT JOIN VendasOrcamento as orca on (orca.IdVendasOrcamento = ven.IdVendasOrcamento) ";
                 sql += "\n LEFT JOIN VendasPreVenda as prev on (prev.IdPreVenda  = ven.IdPreVenda) ";
-                sql += "\n LEFT JOIN FinanceiroMovimento as fMov on (fMov.idVendas  = ven.idVendas) ";
+                sql += "\n LEFT JOIN (SELECT idVendas, MIN(idFinanceiroMovimento) as idFinanceiroMovimento FROM FinanceiroMovimento GROUP BY idVendas) as fMov on (fMov.idVendas  = ven.idVendas) ";
 
                 sql += "\n WHERE vent.Pendente = 1 ";
                 sql += "\n AND vent.Finalizada = 0 ";
@@ -244,7 +244,7 @@ namespace OBTETIX.Model.ModelEntregas
                             break;
                         case "Numero":
 
-                            sql += $"\n AND en.Numero = @Numero";
+                            sql += $"\n AND vend.IdVendas IN (SELECT vnum.IdVendas FROM VendasNumero as vnum WHERE vnum.NumeroOnline = @Numero OR vnum.NumeroOfline = @Numero)";
 
                             break;
                         case "IdCliente":
