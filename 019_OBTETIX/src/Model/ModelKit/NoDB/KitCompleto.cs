@@ -115,8 +115,8 @@ namespace OBTETIX.Model.ModelKit.NoDB
 
         /// <summary>
         /// The kit is saved first so that its IdKit exists before the child rows are stamped with
-        /// it. There is no surrounding transaction, and errors are only logged, so a failure part
-        /// way through leaves the earlier rows saved.
+        /// it. There is no surrounding transaction, and errors are logged and rethrown, so a failure
+        /// part way through leaves the earlier rows saved.
         /// </summary>
         public void Salvar()
         {
@@ -167,6 +167,7 @@ namespace OBTETIX.Model.ModelKit.NoDB
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                throw;
             }
         }
 
