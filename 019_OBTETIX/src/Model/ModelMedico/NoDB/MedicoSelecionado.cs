@@ -50,8 +50,8 @@ namespace OBTETIX.Model.ModelMedico.NoDB
                     return null;
                 pessoa = new Pessoa.Pessoa().GetId(pessoaMedico.IdPessoa);
                 pessoaEndereco = new PessoaEndereco().getidPessoa(pessoaMedico.IdPessoa);
-                // A doctor with no address throws here.
-                Municipios = new Municipios().GetIdMunicipio(pessoaEndereco.CodigoMunicipio);
+                // A doctor with no address is loaded with no city.
+                Municipios = pessoaEndereco == null ? null : new Municipios().GetIdMunicipio(pessoaEndereco.CodigoMunicipio);
                 return this;
             }
             catch (Exception ex)
@@ -111,7 +111,7 @@ namespace OBTETIX.Model.ModelMedico.NoDB
                     return null;
                 pessoa = new Pessoa.Pessoa().GetId(pessoaMedico.IdPessoa);
                 pessoaEndereco = new PessoaEndereco().getidPessoa(pessoaMedico.IdPessoa);
-                Municipios = new Municipios().GetIdMunicipio(pessoaEndereco.CodigoMunicipio);
+                Municipios = pessoaEndereco == null ? null : new Municipios().GetIdMunicipio(pessoaEndereco.CodigoMunicipio);
                 return this;
             }
             catch (Exception ex)
