@@ -107,7 +107,7 @@ namespace OBTETIX.Model.ModelNoBD
 				var idPessoa = (new PessoaCliente().Get(idCliente)).FirstOrDefault();
 
 				var pessoa = new Pessoa.Pessoa().GetId(idPessoa.IdPessoa);
-				var pessoaEndereco = new PessoaEndereco().get(pessoa.IdPessoa).FirstOrDefault();
+				var pessoaEndereco = new PessoaEndereco().get(pessoa.IdPessoa).FirstOrDefault() ?? new PessoaEndereco();
 				var municipio = new Municipios().GetIdMunicipio(pessoaEndereco.CodigoMunicipio);
 				var dataUltimoPagamento = new VendasCrediario().GetUltmoPagamento(idPessoa.IdCliente);
 				// Price, agreements and benefits come from the customer row. Agreements are
