@@ -157,5 +157,33 @@ namespace Retaguarda.Tests
                 "JOIN FinanceiroMovimentoTipo t ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo JOIN FrmPagamento f ON f.idFormaPagamento = p.idFormaPagamento WHERE t.Descricao = 'RECEBIMENTO'").Single();
             Assert.Equal((19m, hoje.idCaixa, "fpDinheiro"), ((decimal)pago.Valor, (string)pago.idCaixa, (string)pago.FormaPagamentoNFe));
         }
+
+        [Fact]
+        public void JurosDeAtrasoSomadosAoTituloSemJurosGravado()
+        {
+            var cliente = Cliente("ANA CREDIARIO JUROS", "111.444.777-35");
+            var arroz = Dados.Produto("ARROZ CREDIARIO 5KG", 20.00m, "7891000300121");
+            var caixa = new Caixa
+            {
+                NumeroCaixa = 8, idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario, idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
+                DataAbertura = DateTime.Today.AddDays(-40).AddHours(8), DataFechamento = DateTime.Today.AddDays(-40).AddHours(18), ValorAbertura = 100, ValorEncerramento = 100,
+            }.Post();
+            var venda = VendaCrediario(caixa, cliente, new[] { 200.00m }, (arroz, 10, 0));
+            // Sold 40 days ago, due in 30: 10 days late, its stored interest NULL.
+            Conexao.Execute("UPDATE VendasCrediario SET DataVenda = @d, ValorJuros = NULL WHERE IdVendas = @id", new { d = DateTime.Today.AddDays(-40), id = venda.IdVendas });
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            var antes = (geral.PercentualJurosCrediario, geral.DiasToleranciaCrediarioJuros, geral.DiasVencimentoCrediario);
+            (geral.PercentualJurosCrediario, geral.DiasToleranciaCrediarioJuros, geral.DiasVencimentoCrediario) = (3m, 0, 30);
+            try
+            {
+                var titulo = new VendasCrediarioSelecionado().Get(cliente.PessoaCliente.IdCliente, true, cliente.PessoaCliente).Single();
+                // 3% a month is 0.1% a day: 10 days on 200.00 give 2.00.
+                Assert.Equal(2.00m, titulo.VendasCrediario.ValorJuros);
+            }
+            finally
+            {
+                (geral.PercentualJurosCrediario, geral.DiasToleranciaCrediarioJuros, geral.DiasVencimentoCrediario) = antes;
+            }
+        }
     }
 }

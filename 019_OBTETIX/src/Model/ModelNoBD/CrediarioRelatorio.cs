@@ -52,6 +52,7 @@ namespace OBTETIX.Model.ModelNoBD
     sum(ValorRestante) as ValorRestante,
     sum(ValorJuros) as ValorJuros,
     sum(ValorDesconto) as ValorDesconto,
+    max(idVendasCrediario) as idVendasCrediario,
     idVendas,
     Parcelas,
     idEmpresa
@@ -374,9 +375,8 @@ namespace OBTETIX.Model.ModelNoBD
                                     item.JurosRecebimento = valorJuros;
                                     item.DiasJurosRecebimento = DiasPendentes;
                                     // The new interest is added to what the instalment already
-                                    // carried. If the stored interest is null, the sum is null
-                                    // too.
-                                    item.VendasCrediario.ValorJuros = valorJuros + jurosAtuais;
+                                    // carried. If the stored interest is null, it counts as 0.
+                                    item.VendasCrediario.ValorJuros = valorJuros + (jurosAtuais ?? 0);
                                     // The remaining value is worked out again here, after the
                                     // interest is updated, because it depends on it.
                                     item.VendasCrediario.ValorRestante = item.VendasCrediario.CalcularRestante();
