@@ -40,5 +40,20 @@ namespace Model.Tests
             Assert.Equal(24m, venda.ValorVenda);
             Assert.Equal(0m, venda.Troco);
         }
+
+        [Fact]
+        public void ItemSemFreteGravadoNaoZeraOFreteDaVenda()
+        {
+            var venda = new VendaCompletaEntrega
+            {
+                ProdutosDaVenda = new List<VendasItensEntrega>
+                {
+                    new VendasItensEntrega { PrecoVenda = 10m, Quantidade = 1, ValorFrete = 5m },
+                    new VendasItensEntrega { PrecoVenda = 4m, Quantidade = 1 },
+                }
+            };
+
+            Assert.Equal(5m, venda.TotalFrete);
+        }
     }
 }

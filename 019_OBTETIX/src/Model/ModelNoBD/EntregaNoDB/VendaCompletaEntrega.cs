@@ -65,8 +65,8 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
         }
 
         /// <summary>
-        /// Freight of all non-cancelled items, unrounded. A null ValorFrete makes .Value throw, and
-        /// the whole total falls back to 0.
+        /// Freight of all non-cancelled items, unrounded. A null ValorFrete counts as 0 for that
+        /// item.
         /// </summary>
         public decimal TotalFrete
         {
@@ -74,7 +74,7 @@ namespace OBTETIX.Model.ModelNoBD.EntregaNoDB
             {
                 try
                 {
-                    return ProdutosDaVenda.Where(x => !x.Cancelado).Sum(s => s.ValorFrete.Value);
+                    return ProdutosDaVenda.Where(x => !x.Cancelado).Sum(s => s.ValorFrete ?? 0);
                 }
                 catch (Exception e)
                 {
