@@ -191,8 +191,10 @@ namespace OBTETIX.Model.ModelNoBD
                         {
                             lisibpt.Add(prdibpt);
 
-                            if (listNCM.Any(a => a.codigo == prdibpt.codigo && a.Estado == prdibpt.Estado))
+                            var existente = listNCM.FirstOrDefault(a => a.codigo == prdibpt.codigo && a.Estado == prdibpt.Estado);
+                            if (existente != null)
                             {
+                                prdibpt.idImpostosIBPT = existente.idImpostosIBPT;
                                 prdibpt.Put();
                             }
                             else
