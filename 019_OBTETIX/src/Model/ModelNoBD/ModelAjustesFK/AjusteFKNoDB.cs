@@ -10,7 +10,7 @@ namespace OBTETIX.Model.ModelNoBD.ModelAjustesFK
 {
     /// <summary>
     /// Removes repeated foreign keys, meaning several constraints from the same table to the same
-    /// referenced table.
+    /// referenced table on the same columns.
     /// </summary>
     public class AjusteFKNoDB
     {
@@ -94,7 +94,7 @@ namespace OBTETIX.Model.ModelNoBD.ModelAjustesFK
         {
             try
             {
-                // Groups keys by child table and referenced table and keeps groups with count > 1.
+                // Groups keys by child table, referenced table and column pairs and keeps groups with count > 1.
                 // max(fk.name) picks the constraint to drop. The temp table is recreated on every
                 // run.
                 return "IF OBJECT_ID('tempdb..#tblReparar') IS NOT NULL DROP TABLE #tblReparar\n" +
@@ -106,8 +106,11 @@ namespace OBTETIX.Model.ModelNoBD.ModelAjustesFK
                     "max(fk.create_date) as data,\n" +
                     "count(0) as cont\n" +
                     "from sys.tables as tbl\n" +
-                    "inner join sys.foreign_keys as fk on (fk.parent_object_id = tbl.object_id)\n" +
-                    "group by tbl.name, fk.parent_object_id, fk.referenced_object_id ) as q\n" +
+                    "inner join (select f.*, cast((select ',' + cast(fc.parent_column_id as varchar(10)) + '-' + cast(fc.referenced_column_id as varchar(10))\n" +
+                    "from sys.foreign_key_columns as fc where fc.constraint_object_id = f.object_id\n" +
+                    "order by fc.constraint_column_id for xml path('')) as nvarchar(4000)) as colunas\n" +
+                    "from sys.foreign_keys as f) as fk on (fk.parent_object_id = tbl.object_id)\n" +
+                    "group by tbl.name, fk.parent_object_id, fk.referenced_object_id, fk.colunas ) as q\n" +
                     "where cont > 1\n" +
                     "select * from #tblReparar\n";
             }
