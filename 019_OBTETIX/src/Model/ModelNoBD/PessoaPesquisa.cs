@@ -72,26 +72,21 @@ namespace OBTETIX.Model.ModelNoBD
                 if (cliente != null)
                 {
                     parameters.Add("idcliente", cliente.IdCliente);
-                    sql += "\n AND c.idCliente = @idcliente";
+                    sql += "\n AND (c.idCliente = @idcliente";
                 }
                 else
                 {
-                    sql += "\n AND p.RazaoSocial LIKE @likefull ";
+                    sql += "\n AND (p.RazaoSocial LIKE @likefull ";
                 }
 
-                if (filtrarInativo)
-                {
-                    // Appended before the OR clauses, so it only binds to the first group of
-                    // conditions, not to the matches added afterwards.
-                    sql += " AND c.Inativo = 0 ";
-                }
-                // The OR clauses are not in parentheses, so SQL precedence makes any of them match
-                // on its own, bypassing the IdCliente and Inativo conditions above.
-                if (ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComOrdemDeServico == true)
+                // The OR clauses stay inside the parentheses opened above, so the Inativo
+                // condition applies to every match; like the phone branch below, they are left
+                // out when a client was resolved, because its id already pins the result.
+                if (cliente == null && ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComOrdemDeServico == true)
                 {
                     // Strips punctuation so "123.456.789-00" is compared as "12345678900%".
                     parameters.Add("cpf", v.Replace(".", "").Replace("/", "").Replace("-", "") + "%");
-                    sql += "\n OR REPLACE(REPLACE(REPLACE(pc.CNPJ_CPF,'-',''),'/',''),'.','') = @cpf ";
+                    sql += "\n OR REPLACE(REPLACE(REPLACE(pc.CNPJ_CPF,'-',''),'/',''),'.','') LIKE @cpf ";
                     sql += "\n OR pc.Imei = @like ";
                     sql += "\n OR pc.Placa = @like ";
                     sql += "\n OR pc.NumeroDeSerie = @like ";
@@ -111,6 +106,12 @@ namespace OBTETIX.Model.ModelNoBD
                     parameters.Add("telefonecpf", telefone + "%");
                     sql += "\n OR REPLACE(REPLACE(REPLACE(p.Telefone,'(',''),')',''),'-','') LIKE @telefonecpf ";
                     sql += "\n OR REPLACE(REPLACE(REPLACE(p.CNPJ_CPF,'-',''),'/',''),'.','') LIKE @telefonecpf ";
+                }
+
+                sql += ")";
+                if (filtrarInativo)
+                {
+                    sql += " AND c.Inativo = 0 ";
                 }
 
                 // ORDER BY must come last, after every optional clause has been appended.
@@ -250,12 +251,12 @@ namespace OBTETIX.Model.ModelNoBD
                                     FROM Pessoa AS p 
                                     INNER JOIN PessoaCliente AS c ON (c.IdPessoa = p.IdPessoa)";
 
-                // On failed parse cpf is 0, whose text length is 1, so the name branch is used.
-                long.TryParse(pesquisar, out long cpf);
-                if (cpf.ToString().Length >= 11)
+                // On failed parse the name branch is used.
+                bool numerico = long.TryParse(pesquisar, out long cpf);
+                if (numerico && pesquisar.Trim().Length >= 11)
                 {
                     // The clause is appended with AND to the join's ON condition, not as a WHERE.
-                    sq += "\n AND  REPLACE(REPLACE(CNPJ_CPF,'.',''),'-','') = @pesquisar";
+                    sq += "\n AND  REPLACE(REPLACE(REPLACE(CNPJ_CPF,'.',''),'-',''),'/','') = @pesquisar";
                 }
                 else
                 {
