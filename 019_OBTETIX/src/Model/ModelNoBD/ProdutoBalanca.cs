@@ -24,9 +24,9 @@ namespace OBTETIX.Model.ModelNoBD
             {
                 // Only products flagged SolicitarPesoBalanca and not inactive, priced for the
                 // selected company. Chamada takes CodigoBalanca when that is null or zero and
-                // falls back to the product's call code otherwise. The promotion joins are left
-                // joins, so a product with no promotion row still comes back, with PrecoPromocao
-                // null.
+                // falls back to the product's call code otherwise. The promotion lookup is an outer
+                // apply, so a product with no valid promotion for the company still comes back, with
+                // PrecoPromocao null.
                 return Conexao.Conexao.Query<ProdutoBalanca>(
                         $@"
                              select iif(isnull(CodigoBalanca,0) = 0,prodchamada.Chamada,
@@ -40,9 +40,11 @@ namespace OBTETIX.Model.ModelNoBD
                              inner join ProdutoUnidade as produn on (produn.idProdutoUnidade = prod.idProdutoUnidade)
                              inner join ProdutoPreco as prodpreco on (prodpreco.IdProduto = prod.IdProduto)
                              inner join ProdutoSubGrupo as sub on (sub.idSubGrupo = prod.idSubGrupo)
-                             left join PromocaoItens as promoi on (promoi.idProduto = prod.idProduto and promoi.PrecoPromocao > 0 and promoi.Inativo <> 1)
-                             left join Promocao as promo on (promo.idPromocao = promoi.idPromocao and isnull(promo.DataFim,dateadd(day,30, GETDATE())) > getdate())
-                             left join PromocaoEmpresa as promoemp on (promoemp.idPromocao = promo.idPromocao and promoemp.idEmpresa = prodpreco.idEmpresa and promoemp.Inativo <> 1)
+                             outer apply (select top 1 promoi.PrecoPromocao
+                                 from PromocaoItens as promoi
+                                 inner join Promocao as promo on (promo.idPromocao = promoi.idPromocao and isnull(promo.DataFim,dateadd(day,30, GETDATE())) > getdate())
+                                 inner join PromocaoEmpresa as promoemp on (promoemp.idPromocao = promo.idPromocao and promoemp.idEmpresa = prodpreco.idEmpresa and promoemp.Inativo <> 1)
+                                 where promoi.idProduto = prod.idProduto and promoi.PrecoPromocao > 0 and promoi.Inativo <> 1) as promoi
                              WHERE prod.SolicitarPesoBalanca = 1
                              AND prodpreco.idEmpresa = @idEmpresa
                             and prod.Inativo = 0", new
