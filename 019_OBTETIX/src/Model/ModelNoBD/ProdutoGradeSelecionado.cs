@@ -28,7 +28,7 @@ namespace OBTETIX.Model.ModelNoBD
 
                 foreach (PropertyInfo item in propertiesObject)
                 {
-                    if(item == null)
+                    if(item.GetValue(this, null) == null)
                     {
                         valido = false;
                     }
