@@ -34,17 +34,17 @@ namespace OBTETIX.Model.ModelNoBD
 
         /// <summary>
         /// Tries the plain mobile search first, and falls back to the search with grade variants
-        /// only when nothing is found. The pagina argument is not passed, so the search always
-        /// reads page 0.
+        /// only when nothing is found. The pagina argument selects the page that the search
+        /// reads.
         /// </summary>
         public List<ProdutoNoDB.ProdutoPesquisa> GetMobile(string pesquisar, int limit, int pagina)
         {
             try
             {
-                List<ProdutoNoDB.ProdutoPesquisa> res = new Produto.Produto().GetListaPesquisaMobile(pesquisar, limit, "*", false, 0);
+                List<ProdutoNoDB.ProdutoPesquisa> res = new Produto.Produto().GetListaPesquisaMobile(pesquisar, limit, "*", false, pagina);
 
                 if (res == null || (res != null && res.Count() == 0))
-                    res = new Produto.Produto().GetListaPesquisaMobileComGrade(pesquisar, limit, "*", false, 0);
+                    res = new Produto.Produto().GetListaPesquisaMobileComGrade(pesquisar, limit, "*", false, pagina);
 
                 return res;
             }
