@@ -243,5 +243,27 @@ namespace Registros.Tests
             Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
             Tela.Fechou(entrada);
         }
+
+        [Fact]
+        public void ProdutoNovoComOImpostoDaMatrizGravaUmImpostoEmCadaEmpresa()
+        {
+            // The branch as its register stores it: its person and its company.
+            var pessoa = new Pessoa { CNPJ_CPF = CnpjFilial, RazaoSocial = "FILIAL NORTE COMERCIO LTDA", NomeFantasia = "FILIAL NORTE", DataCadastro = DateTime.Now, Email = "", InscricaoEstadual = "", Telefone = "(21) 98888-7777" };
+            pessoa.Post(true);
+            var filial = new Empresa { IdPessoa = pessoa.IdPessoa, CRT = "SimplesNacional", Filial = "099", Inativo = false, DataCadastro = DateTime.Now }.Post();
+            var matriz = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+            var produto = new ProdutoSelecionado
+            {
+                Produto = new Produto { Descricao = "SABONETE DUAS LOJAS 90G", DataCadastro = DateTime.Now, idProdutoUnidade = new ProdutoUnidade().Get(null).First().idProdutoUnidade },
+                ProdutoPreco = new ProdutoPreco { IdEmpresa = matriz, PrecoVenda = 2.99m, PrecoCusto = 1.50m, PrecoCompra = 1.50m, PrecoDesconto = 0, PrecoMargem = 99 },
+                produtoQtd = new ProdutoQtd { IdEmpresa = matriz, Qtd = 0, Descricao = "Estoque Inicial", DataMovimentacao = DateTime.Now, idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario },
+                listaProdutoImpostoEmpresa = new System.Collections.Generic.List<ProdutoImpostoEmpresa> { new ProdutoImpostoEmpresa { idEmpresa = matriz, idImposto = new ProdutoImposto().GetPadrao().idImposto } },
+            };
+
+            produto.Salvar();
+
+            Assert.Equal(new[] { matriz, filial.IdEmpresa }.OrderBy(e => e),
+                Conexao.Query<string>("SELECT idEmpresa FROM ProdutoImpostoEmpresa WHERE idProduto = @id", new { id = produto.Produto.IdProduto }).OrderBy(e => e));
+        }
     }
 }

@@ -873,6 +873,7 @@ namespace OBTETIX.Model.ModelNoBD
                             ProdutoPreco = new ProdutoPreco().Get(produto, idEmpresa);
                             ProdutoGrade = new ProdutoGrade().Get(produto.IdProduto, false);
                             ExisteGrade = (ProdutoGrade?.Count > 0);
+                            GradeSelecionada = null;
                             if (ProdutoGrade?.Count>0)
                             {
                                 if(Parametro.ParameterNames.Contains("EAN"))
@@ -1214,15 +1215,15 @@ namespace OBTETIX.Model.ModelNoBD
                     // price.
                     foreach (Empresa emp in lstEmpresa)
                     {
-                        // A company without its own tax row reuses the first row, moved to that
-                        // company. The same object can be posted again for the next company.
+                        // A company without its own tax row gets a new row for that company, with
+                        // the tax of the first row.
                         ProdutoImpostoEmpresa impostoEmpresa = prodAtual.listaProdutoImpostoEmpresa.FirstOrDefault(n => n.idEmpresa == emp.IdEmpresa);
                         if (impostoEmpresa == null)
                         {
-                            impostoEmpresa = prodAtual.listaProdutoImpostoEmpresa.FirstOrDefault();
-                            if (impostoEmpresa != null)
+                            ProdutoImpostoEmpresa impostoBase = prodAtual.listaProdutoImpostoEmpresa.FirstOrDefault();
+                            if (impostoBase != null)
                             {
-                                impostoEmpresa.idEmpresa = emp.IdEmpresa;
+                                impostoEmpresa = new ProdutoImpostoEmpresa { idProdutoImpostoEmpresa = null, idEmpresa = emp.IdEmpresa, idProduto = impostoBase.idProduto, idImposto = impostoBase.idImposto };
                             }
                         }
                         if (impostoEmpresa != null)
