@@ -170,8 +170,11 @@ namespace OBTETIX.Model.ModelNoBD.PromocaoNoDB
                     {
                         Promocao objProm = pprom.FirstOrDefault(a => a.idPromocao == item.idPromocao);
                         // A promotion missing from pprom, which was loaded with Get(false, false),
-                        // adds null. The lookup below would then throw on n.idPromocao.
-                        promocoes.Add(objProm);
+                        // is not cached, so the item is skipped below.
+                        if (objProm != null)
+                        {
+                            promocoes.Add(objProm);
+                        }
                     }
 
                     var promo = promocoes.FirstOrDefault(n => n.idPromocao.Equals(item.idPromocao));
