@@ -26,11 +26,10 @@ namespace OBTETIX.Model.ModelNoBD
                 var grupos = new RelatorioGrupo().Get();
                 var subGrupos = new RelatorioSubGrupo().Get();
 
-                // A report with no matching subgroup makes subGrupo null and the group lookup
-                // throws; the catch then returns null for the whole catalogue.
+                // A report with no matching subgroup keeps a null subgroup and a null group.
                 var rel = (from n in relatorios
                            let subGrupo = subGrupos.Where(g => g.idRelatorioSubGrupo == n.idRelatorioSubGrupo).FirstOrDefault()
-                           let grupo = grupos.Where(g => g.idRelatorioGrupo == subGrupo.idRelatorioGrupo).FirstOrDefault()
+                           let grupo = subGrupo == null ? null : grupos.Where(g => g.idRelatorioGrupo == subGrupo.idRelatorioGrupo).FirstOrDefault()
                            select new RelatorioCompleto()
                            {
                                Relatorio = n,
