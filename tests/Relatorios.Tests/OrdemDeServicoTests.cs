@@ -117,5 +117,21 @@ namespace Relatorios.Tests
             Assert.Equal(50m, OBTETIX.Conexao.Conexao.Query<decimal>("SELECT m.TotalLiquido FROM FinanceiroMovimento m JOIN FinanceiroMovimentoTipo t " +
                 "ON t.idFinanceiroMovimentoTipo = m.idFinanceiroMovimentoTipo WHERE t.Descricao = 'ESTORNO DE SINAL O.S.'").Single());
         }
+
+        [Fact]
+        public void ServicoCobradoForaDoPrecoDoCatalogoExibeOTotalCobrado()
+        {
+            var troca = new ProdutoServico().Get(true).First(s => s.Descricao == "TROCA DE TELA");
+            // As FormAdicionarServico keeps two of the 120.00 service typed at 100.00: the difference as its discount.
+            var linha = new OrdemDeServicoProdutoServico
+            {
+                IdProdutoServico = troca.IdProdutoServico, IdUsuario = OBTETIX.Model.Configuracao.ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                Valor = 100m, PrecoVenda = 120m, ValorDesconto = 20m, PercentualDesconto = 16.667m, Quantidade = 2,
+            };
+
+            var exibido = new ServicoExibicao().ListaExibicao(new System.Collections.Generic.List<OrdemDeServicoProdutoServico> { linha }).Single();
+
+            Assert.Equal(200.00m, exibido.Total);
+        }
     }
 }

@@ -60,7 +60,7 @@ namespace OBTETIX.Model.ModelNoBD.ServicoNoDB
                             Finalizado = item.Finalizado,
                             IdOrdemDeServicoProdutoServico = item.IdOrdemDeServicoProdutoServico,
                             Quantidade = item.Quantidade,
-                            Total = ((produtoServico.Valor * item.Quantidade) + (item?.ValorAcrescimo ?? 0)) - (item?.ValorDesconto ?? 0),
+                            Total = item.ValorTotal(),
                             Observacao = item.Observacao,
                         });
                     }
