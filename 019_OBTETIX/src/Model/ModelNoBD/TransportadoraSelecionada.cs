@@ -70,9 +70,8 @@ namespace OBTETIX.Model.ModelNoBD
                 }
                 this.Pessoa = new Pessoa.Pessoa().GetId(Transportadora.IdPessoa);
                 PessoaEndereco = new Pessoa.PessoaEndereco().getidPessoa(Transportadora.IdPessoa);
-                // This reads CodigoMunicipio from the loaded address without a null check, so a
-                // carrier with no address record throws here.
-                this.Municipios = new Municipios().GetIdMunicipio(PessoaEndereco.CodigoMunicipio);
+                // A carrier with no address record leaves Municipios null.
+                this.Municipios = PessoaEndereco == null ? null : new Municipios().GetIdMunicipio(PessoaEndereco.CodigoMunicipio);
                 Veiculos = new PessoaTransportadoraVeiculo().GetTransportadora(Transportadora.IdTransportadora);
                 Condutores = new TransportadoraCondutor().GetTransportadora(Transportadora.IdTransportadora);
                 return this;
@@ -99,7 +98,7 @@ namespace OBTETIX.Model.ModelNoBD
                 }
                 this.Pessoa = new Pessoa.Pessoa().GetId(Transportadora.IdPessoa);
                 PessoaEndereco = new Pessoa.PessoaEndereco().getidPessoa(Transportadora.IdPessoa);
-                this.Municipios = new Municipios().GetIdMunicipio(PessoaEndereco.CodigoMunicipio);
+                this.Municipios = PessoaEndereco == null ? null : new Municipios().GetIdMunicipio(PessoaEndereco.CodigoMunicipio);
                 Veiculos = new PessoaTransportadoraVeiculo().GetTransportadora(Transportadora.IdTransportadora);
                 Condutores = new TransportadoraCondutor().GetTransportadora(Transportadora.IdTransportadora);
                 // Volumes, the chosen vehicle and the freight mode come from the sale, not from
