@@ -99,8 +99,7 @@ namespace OBTETIX.Model.ModelNoBD
         }
 
         /// <summary>
-        /// usuario.IdUsuario at the access-profile lookup is not null-guarded, so a person without
-        /// a user throws there.
+        /// For a person without a user, PessoaUsuario and PerfisDeAcesso are left null.
         /// </summary>
         public UsuarioSelecionado GetPessoa(string idPessoa)
         {
@@ -110,7 +109,7 @@ namespace OBTETIX.Model.ModelNoBD
                 PessoaUsuario usuario = new PessoaUsuario().GetPessoa(pessoa.IdPessoa).FirstOrDefault();
                 PessoaEndereco endereco = new PessoaEndereco().get(pessoa.IdPessoa).FirstOrDefault();
                 Municipios municipio = new Municipios().GetIdMunicipio(endereco?.CodigoMunicipio);
-                List<AcessosUsuarios> perfisDeAcesso = new AcessosUsuarios().Get(usuario.IdUsuario);
+                List<AcessosUsuarios> perfisDeAcesso = usuario == null ? null : new AcessosUsuarios().Get(usuario.IdUsuario);
                 List<PessoaUsuarioEmpresa> empresas = new PessoaUsuarioEmpresa().Get(usuario?.IdUsuario, false);
 
                 return new UsuarioSelecionado
