@@ -275,6 +275,7 @@ namespace OBTETIX.Model.ModelNoBD
             {
                 // Properties marked JsonIgnore are skipped, so changes to them never alter the
                 // hash.
+                _MD5 = null;
                 string json = JsonConvert.SerializeObject(this);
 
 
