@@ -65,6 +65,10 @@ namespace OBTETIX.Model.ModelPBM
                 {
                     _resultado += "Tamanho do cartão é inválido ( máximo 19 caracteres )\r\n";
                 }
+                else if (Autenticadora == AutenticadoraPBM.Vidalink && AutenticadoraGeral == AutenticadoraPBM.Vidalink && (convenio?.QtdDigitosCartao ?? 0) < CartaoConvenio.Length)
+                {
+                    _resultado += $"Tamanho do cartão é inválido ( máximo {convenio?.QtdDigitosCartao ?? 0} caracteres )\r\n";
+                }
             }
             else if (_popular)
             {
