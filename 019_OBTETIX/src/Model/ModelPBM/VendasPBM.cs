@@ -278,7 +278,7 @@ namespace OBTETIX.Model.ModelPBM
                 sql += "\n LEFT JOIN ReceitaPBM AS rec on(rec.IdReceitaPBM = vrec.IdReceitaPBM)";
                 sql += "\n WHERE v.Autenticadora = 0";
                 sql += "\n AND ISNULL(rec.Tipo,0) = 1";
-                sql += "\n AND rec.IdReceitaPBM is null";
+                sql += "\n AND ISNULL(vrec.Enviada,0) = 0";
 
                 var retorno = Conexao.Conexao.Query<long?>(sql).FirstOrDefault();
                 // Returns 0 when the query yields no row.
