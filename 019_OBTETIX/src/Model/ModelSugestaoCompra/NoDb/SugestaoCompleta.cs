@@ -72,10 +72,9 @@ namespace OBTETIX.Model.ModelSugestaoCompra.NoDb
                     DataFinal = Sugestao.FiltroDataFim,
                     Tipo = Sugestao.TipoSugestao
                 };
-                // Only the first branch's rows feed the display list, since every branch carries
-                // the same products under the same nItem. If the branch lookup returns no
-                // branches, FirstOrDefault is null and this throws into the catch.
-                foreach (SugestaoCompraItens item in SugestaoItens.Where(n => n.idEmpresa == this.Filtro.Empresas.FirstOrDefault().IdEmpresa).OrderBy(n => n.nItem))
+                // Rows of every branch feed the display list; every branch carries the same
+                // products under the same nItem, so quantities accumulate per nItem.
+                foreach (SugestaoCompraItens item in SugestaoItens.OrderBy(n => n.nItem))
                 {
                     SugestaoProdutos prodExist = this.Produtos.FirstOrDefault(n => n.nItem == item.nItem);
                     if(prodExist != null)
@@ -160,11 +159,11 @@ namespace OBTETIX.Model.ModelSugestaoCompra.NoDb
                             {
                                 // Splits the quantity into whole packages and a leftover fraction.
                                 // Example: Quantidade 30, Fracionado 12 gives n 2.5 and total 0.5;
-                                // the result is 2 plus 1 if 0.5 >= 6/100.
+                                // the result is 2 plus 1 if 0.5 * 12 >= 6.
                                 decimal n = item.Quantidade / item.Fracionado;
                                 decimal total = n % 1;
                                 item.Quantidade = Valor.Arredondar(n - total, item.CasasDecimais);
-                                if (total >= nMinimo / 100)
+                                if (total * item.Fracionado >= nMinimo)
                                 {
                                     item.Quantidade += 1;
                                 }
@@ -196,9 +195,9 @@ namespace OBTETIX.Model.ModelSugestaoCompra.NoDb
                     if (tEspera)
                         TelaEspera.TelaEspera.DefinirMensagem("Aguarde... | 0%", $"Preenchendo informações de preço e estoque...");
                     List<SugestaoCompraItens> novoItens = new List<SugestaoCompraItens>();
-                    // Walks every existing row, so the padded list holds one row per branch for
-                    // each row, not per product; duplicates are collapsed later by Chave.
-                    foreach (SugestaoCompraItens item in this.SugestaoItens)
+                    // Walks one row per product, so the padded list holds one row per branch for
+                    // each product; display entries are grouped later by Chave.
+                    foreach (SugestaoCompraItens item in this.SugestaoItens.GroupBy(n => new { n.idProduto, n.idProdutoGrade }).Select(g => g.First()).ToList())
                     {
                         int p = (count * 100) / (this.SugestaoItens?.Count ?? 1);
                         if (p > percent && tEspera)
