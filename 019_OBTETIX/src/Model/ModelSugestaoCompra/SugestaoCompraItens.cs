@@ -325,10 +325,10 @@ namespace OBTETIX.Model.ModelSugestaoCompra
                 sql += "\n LEFT JOIN ProdutoGrade as pg ON (pg.idProduto = vi.idProduto AND isnull(vi.idProdutoGrade,0) = isnull(pg.idProdutoGrade,0))";
                 sql += "\n LEFT JOIN ProdutoGradeLinha as pgl on (pgl.idProdutoGradeLinha = pg.idProdutoGradeLinha)";
                 sql += "\n LEFT JOIN ProdutoGradeColuna as pgc on (pgc.idProdutoGradeColuna = pg.idProdutoGradeColuna)";
-                // Each return line is joined to the item it returns, and its qCom is subtracted
-                // from the sold quantity.
-                sql += "\n LEFT JOIN DevolucaoNFItem as devi on (devi.idVendasItens = vi.idVendasItens)";
-                sql += "\n LEFT JOIN DevolucaoNF as dev on (dev.idDevolucaoNF = devi.idDevolucaoNF and dev.Cancelado = 0)";
+                // Each return line of a non-cancelled return is joined to the item it returns, and
+                // its qCom is subtracted from the sold quantity.
+                sql += "\n LEFT JOIN (DevolucaoNFItem as devi";
+                sql += "\n INNER JOIN DevolucaoNF as dev on (dev.idDevolucaoNF = devi.idDevolucaoNF and dev.Cancelado = 0)) on (devi.idVendasItens = vi.idVendasItens)";
                 sql += "\n WHERE vi.Cancelado = 0";
                 sql += "\n AND v.Cancelado = 0";
                 sql += "\n AND isnull(p.Inativo,0) = 0";
