@@ -160,7 +160,8 @@ namespace OBTETIX.Model.NFeAvulsa
                 this.Post();
                 return;
             }
-            this.Put();
+            if (this.Put() == null)
+                throw new Exception("Não foi possível atualizar a NFe avulsa.");
         }
 
         /// <summary>
