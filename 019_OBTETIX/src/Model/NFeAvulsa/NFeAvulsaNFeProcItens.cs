@@ -340,8 +340,8 @@ namespace OBTETIX.Model.NFeAvulsa
         /// </returns>
         private NFeAvulsaNFeProcItens Put()
         {
-            // Failures are logged and return null instead of throwing, so Salvar cannot tell
-            // whether the update succeeded.
+            // Failures are logged and return null instead of throwing; Salvar treats null as a
+            // failed update.
             try
             {
                 var item = this;
@@ -361,11 +361,11 @@ namespace OBTETIX.Model.NFeAvulsa
         public void Salvar()
         {
             // An empty id means a new item and is inserted; otherwise the row is updated. Post
-            // throws on failure, while Put only logs and returns null.
+            // throws on failure; Put only logs and returns null, which is raised here as an error.
             if (string.IsNullOrEmpty(IdNFeAvulsaNFeProcItens))
                 Post();
-            else
-                Put();
+            else if (Put() == null)
+                throw new Exception("Falha ao atualizar o item da nota livre.");
         }
 
         /// <summary>
