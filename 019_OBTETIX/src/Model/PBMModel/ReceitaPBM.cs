@@ -142,6 +142,7 @@ namespace OBTETIX.Model.PBMModel
         {
             while (true)
             {
+                var _imagemOriginal = ImagemBase64;
                 try
                 {
                     var _entidade = this;
@@ -151,8 +152,8 @@ namespace OBTETIX.Model.PBMModel
                     // the returned object still holds readable text.
                     _entidade.ImagemBase64 = ConexoesSignalrCore.StringToBase64PDV.CompressText(_entidade.ImagemBase64);
                     Conexao.Conexao.Insert(_entidade, "ReceitaPBM");
-                    // If Insert fails after compression, the retry compresses the already
-                    // compressed text again, since ImagemBase64 is not restored before continuing.
+                    // If Insert fails after compression, ImagemBase64 is restored to the original
+                    // text before retrying, so each pass compresses it only once.
                     _entidade.ImagemBase64 = ConexoesSignalrCore.StringToBase64PDV.DecompressText(_entidade.ImagemBase64);
                     return _entidade;
                 }
@@ -163,6 +164,7 @@ namespace OBTETIX.Model.PBMModel
                         // Clearing the id makes the next pass generate a fresh one; any other
                         // error leaves the loop by rethrowing.
                         IdReceitaPBM = null;
+                        ImagemBase64 = _imagemOriginal;
                         continue;
                     }
                     else throw new Exception(ex.Message);
