@@ -268,7 +268,7 @@ namespace OBTETIX.Model.Pessoa
 
                 if (!string.IsNullOrEmpty(idPessoa))
                 {
-                    sSql += " Where IdPessoa = @IdPessoa";
+                    sSql += " Where IdCliente in (SELECT IdCliente FROM PessoaCliente WHERE IdPessoa = @idPessoa)";
                 }
 
                 return Conexao.Conexao.Query<PessoaConvenioCliente>(sSql, new
