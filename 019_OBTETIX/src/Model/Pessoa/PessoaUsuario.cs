@@ -320,9 +320,9 @@ namespace OBTETIX.Model.Pessoa
                 {
                     item.IdUsuario = GeradorCodigo.GerarCodigoID("PessoaUsuario", "IdUsuario", false);
                 }
-                OBTETIX.Conexao.Conexao.Insert(item, "PessoaUsuario", integracao: integracao);
                 if (string.IsNullOrEmpty(TokenIdentificacao))
                     TokenIdentificacao = GerarToken(IdUsuario);
+                OBTETIX.Conexao.Conexao.Insert(item, "PessoaUsuario", integracao: integracao);
                 return item;
             }
             catch (Exception ex)
