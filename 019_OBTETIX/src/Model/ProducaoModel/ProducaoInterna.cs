@@ -57,7 +57,7 @@ namespace OBTETIX.Model.ProducaoModel
         {
             try
             {
-                return Conexao.Conexao.Query<ProducaoInterna>("SELECT * FROM ProducaoInterna").ToList();
+                return Conexao.Conexao.Query<ProducaoInterna>("SELECT * FROM ProducaoInterna where Finalizado = 0 and Cancelado = 0 ").ToList();
             }
             catch (Exception ex)
             {
