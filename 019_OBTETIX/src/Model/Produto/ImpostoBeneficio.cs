@@ -290,8 +290,8 @@ namespace OBTETIX.Model.Produto
                         cst60 = col[parameter++],
                         cst70 = col[parameter++],
                         cst90 = col[parameter++],
-                        datainicio = System.DateTime.Parse(col[parameter++]),
-                        datafim = System.DateTime.Parse(col[parameter++]),
+                        datainicio = ParseData(col[parameter++]),
+                        datafim = ParseData(col[parameter++]),
                         descricao = col[parameter++],
                         observacao = col[parameter++],
                         Estado = UF
@@ -301,8 +301,12 @@ namespace OBTETIX.Model.Produto
                     if (prdibpt.codigo.Length.Equals(8))
                     {
                         beneficiosList.Add(prdibpt);
-                        if (beneficiosDb.Any(_ => _.codigo == prdibpt.codigo && _.Estado == prdibpt.Estado))
+                        var existente = beneficiosDb.FirstOrDefault(_ => _.codigo == prdibpt.codigo && _.Estado == prdibpt.Estado);
+                        if (existente != null)
+                        {
+                            prdibpt.idImpostoBeneficio = existente.idImpostoBeneficio;
                             prdibpt.Put();
+                        }
                         else
                             prdibpt.Post();
                     }
@@ -314,6 +318,13 @@ namespace OBTETIX.Model.Produto
             {
                 LogPdv.Instance.Error(e);
             }
+        }
+
+        private static DateTime? ParseData(string valor)
+        {
+            if (string.IsNullOrWhiteSpace(valor))
+                return null;
+            return DateTime.Parse(valor.Trim(), System.Globalization.CultureInfo.GetCultureInfo("pt-BR"));
         }
     }
 }
