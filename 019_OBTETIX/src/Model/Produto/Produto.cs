@@ -232,7 +232,7 @@ namespace OBTETIX.Model.Produto
                 // as text with the unit's decimal places. For a product with no grid,
                 // ISNULL(...,1) on both sides pairs the product with quantity rows that have no
                 // grid.
-                sql += "\n  FORMAT(CAST(ISNULL(SUM(ProdutoQtd.Qtd),0) AS decimal),CONCAT('F',ProdutoUnidade.CasasDecimais)) as Estoque    ";
+                sql += "\n  FORMAT(CAST(ISNULL((SELECT SUM(q.Qtd) FROM ProdutoQtd as q WHERE q.idEmpresa = @idEmpresa AND q.idProduto = Produto.idProduto and isnull(ProdutoGrade.idProdutoGrade,1) = ISNULL(q.idProdutoGrade,1)),0) AS decimal),CONCAT('F',ProdutoUnidade.CasasDecimais)) as Estoque    ";
                 sql += "\n  FROM Produto      ";
                 sql += "\n  INNER JOIN ProdutoChamada on (ProdutoChamada.IdProduto = Produto.IdProduto)      ";
                 sql += "\n  INNER JOIN ProdutoPreco on (Produto.IdProduto = ProdutoPreco.IdProduto and ProdutoPreco.idEmpresa = @idEmpresa)      ";
@@ -1211,9 +1211,9 @@ namespace OBTETIX.Model.Produto
                 return Conexao.Query<decimal>(
                  "\n select prodpreco.precovenda as preco" +
                  "\n from produto as prod" +
-                 "\n inner join ProdutoPreco as prodpreco on (prodpreco.IdProduto = @idProduto)" +
-                 "\n WHERE prod.Inativo = 0",
-                 new { idProduto = idProduto }
+                 "\n inner join ProdutoPreco as prodpreco on (prodpreco.IdProduto = prod.IdProduto and prodpreco.idEmpresa = @idEmpresa)" +
+                 "\n WHERE prod.IdProduto = @idProduto and prod.Inativo = 0",
+                 new { idProduto = idProduto, idEmpresa = EmpresaSelecionada.Empresa.IdEmpresa }
                  ).First();
             }
             catch (Exception e)
@@ -1337,12 +1337,9 @@ namespace OBTETIX.Model.Produto
                 }
                 sql += " WHERE prod.idProduto is not null";
 
-                // If "Chamada" is among the parameters, the "Descricao" group is left open here
-                // and is closed by the ")" that the Chamada branch appends. Otherwise the
-                // Descricao branch closes it itself. This only works when Descricao comes before
-                // EAN and Chamada in ParameterNames, and when Chamada never appears without
-                // Descricao; otherwise the parentheses do not balance.
-                string paranteseche = parametro.ParameterNames.Any(a => a.Equals("Chamada")) ? string.Empty : ")";
+                // The Descricao, EAN and Chamada conditions are collected and joined with OR into
+                // one group, which is appended after the loop in any parameter order.
+                var grupoOu = new List<string>();
                 foreach (var item in parametro.ParameterNames)
                 {
                     switch (item)
@@ -1366,27 +1363,24 @@ namespace OBTETIX.Model.Produto
                             sql += "\n AND prod.idProdutoLocalizacao in @idProdutoLocalizacao ";
                             break;
                         case "Descricao":
-                            sql += "\n AND ( prod.Descricao like @Descricao ";
+                            grupoOu.Add("prod.Descricao like @Descricao OR prod.IdProduto in (SELECT IdProduto from ProdutoReferencia WHERE Referencia like @Descricao)");
                             // This value is read but never used; the SQL binds @Descricao
                             // directly.
                             var descricao = parametro.Get<string>("Descricao");
-                            sql += "OR prod.IdProduto in (SELECT IdProduto from ProdutoReferencia WHERE Referencia like @Descricao) " + paranteseche;
+
                             break;
                         case "idPromocao":
                             sql += "\n AND promo.idPromocao in @idPromocao ";
                             break;
                         case "EAN":
-                            // EAN and Chamada are added with OR, not AND, so they widen the "(
-                            // Descricao ..." group that is still open rather than narrowing the
-                            // whole filter. Sending them without Descricao makes the OR apply to
-                            // the whole WHERE clause.
-                            sql += "\n or ean.EAN = @EAN ";
-                            sql += "\n or grade.EAN = @EAN ";
+                            // EAN and Chamada are added with OR, not AND, so they widen the
+                            // Descricao group rather than narrowing the whole filter.
+                            grupoOu.Add("ean.EAN = @EAN or grade.EAN = @EAN");
                             break;
                         case "Chamada":
                             // The parameter is named @chamada while the key checked is "Chamada".
                             // SQL Server parameter names are case-insensitive, so both forms bind.
-                            sql += "\n OR chamada.Chamada = @chamada )";
+                            grupoOu.Add("chamada.Chamada = @chamada");
                             break;
                         case "inativo":
                             sql += "\n AND prod.Inativo = @inativo ";
@@ -1395,6 +1389,8 @@ namespace OBTETIX.Model.Produto
                             break;
                     }
                 }
+                if (grupoOu.Count > 0)
+                    sql += "\n AND ( " + string.Join(" OR ", grupoOu) + " ) ";
                 return Conexao.Query<Produto>(sql, parametro).ToList();
             }
             catch (Exception e)
