@@ -551,11 +551,14 @@ namespace OBTETIX.Model.Produto
                     }
                 }
 
-                    // These assignments run unconditionally. Whatever the Simples Nacional and CST
-                    // 04/06 rules set above, the stored rates are AliqPis and AliqCofins, or zero
-                    // when either is null.
+                // Outside Simples Nacional and CST 04/06, the stored rates are AliqPis and
+                // AliqCofins, or zero when either is null.
+                if (!(enquadramento != null && enquadramento.CrtAbrangente == Informacoes.Emitente.CRT.SimplesNacional) &&
+                    (imendesProduto.CstSai ?? "00") != "06" && (imendesProduto.CstSai ?? "00") != "04")
+                {
                     PPis = imendesProduto.AliqPis ?? 0M;
                     PCOFINS = imendesProduto.AliqCofins ?? 0M;
+                }
 
                 // insere na tabela principal caso não exista um IMPOSTO cadastrado ou for nulo
                 var prodImposto = new ProdutoImposto()
@@ -786,8 +789,8 @@ namespace OBTETIX.Model.Produto
                     PCOFINS = 0M;
                 }
 
-                // The exemption reason stays null when the source is blank, and that null excludes
-                // any match in the lookup below.
+                // The exemption reason stays null when the source is blank, and then only a
+                // profile with a null reason matches in the lookup below.
                 Informacoes.Detalhe.Tributacao.Estadual.Tipos.MotivoDesoneracaoIcms? motivoDesoneracaoIcms = null;
 
                 if (!string.IsNullOrEmpty(acertoFiscalProduto?.MOTIVODESONERACAO?.Trim()))
@@ -848,8 +851,8 @@ namespace OBTETIX.Model.Produto
                                                                             + "\n and ICMS_pICMSST = @ICMS_pICMSST"
                                                                             + "\n and ICMS_pMVAST = @ICMS_pMVAST"
                                                                             + "\n and IPI_pIPI = @IPI_pIPI"
-                                                                            + "\n and MotivoDesoneracao = @MotivoDesoneracao"
-                                                                            + "\n and MotivoDesoneracao = @MotivoDesoneracao"
+                                                                            + "\n and (MotivoDesoneracao = @MotivoDesoneracao or (MotivoDesoneracao is null and @MotivoDesoneracao is null))"
+                                                                            + "\n and (MotivoDesoneracao = @MotivoDesoneracao or (MotivoDesoneracao is null and @MotivoDesoneracao is null))"
                                                                             + "\n and AliquotaDesoneracao = @AliquotaDesoneracao"
                                                                             , prodImposto).FirstOrDefault();
 
@@ -925,8 +928,8 @@ namespace OBTETIX.Model.Produto
                     return null;
                 }
            
-                // The lookup object omits the ST reduction, ST mode and ST rate, so those fields
-                // are not compared. A clone still copies them below.
+                // The lookup object includes the ST reduction, ST mode and ST rate, so those
+                // fields are compared. A clone also copies them below.
                 var prodImposto = new ProdutoImposto()
                 {
                     PIS_CSTPIS = audittarProduto.PIS_CSTPIS,
@@ -936,6 +939,9 @@ namespace OBTETIX.Model.Produto
                     ICMS_modICMS = audittarProduto.ICMS_modICMS,
                     ICMS_pICMS = audittarProduto.ICMS_pICMS,
                     ICMS_redBCICMS = audittarProduto.ICMS_redBCICMS,
+                    ICMS_pRedBCST = audittarProduto.ICMS_pRedBCST,
+                    ICMS_modBCST = audittarProduto.ICMS_modBCST,
+                    ICMS_pICMSST = audittarProduto.ICMS_pICMSST,
                     ICMS_pMVAST = audittarProduto.ICMS_pMVAST,
                     IPI_pIPI = audittarProduto.IPI_pIPI,
                     ICMS_Csticms = audittarProduto.ICMS_Csticms,
@@ -967,10 +973,13 @@ namespace OBTETIX.Model.Produto
                                                                             + "\n and MotivoDesoneracao = @MotivoDesoneracao"
                                                                             + "\n and AliquotaDesoneracao = @AliquotaDesoneracao"
                                                                             + "\n and ICMS_pDif = @ICMS_pDif"
+                                                                            + "\n and ICMS_pRedBCST = @ICMS_pRedBCST"
+                                                                            + "\n and ICMS_modBCST = @ICMS_modBCST"
+                                                                            + "\n and ICMS_pICMSST = @ICMS_pICMSST"
                                                                             , prodImposto).FirstOrDefault();
 
                 // On a miss, the default profile is cloned with every Audittar value, including
-                // the ST fields left out of the match.
+                // the ST fields.
                 var Date = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
                 
                 // Caso não exista no banco, irá inserir um novo Imposto
@@ -1011,8 +1020,7 @@ namespace OBTETIX.Model.Produto
                         impostoProduto.AliquotaDesoneracao = audittarProduto.AliquotaDesoneracao;
                         impostoProduto.MotivoDesoneracao = audittarProduto.MotivoDesoneracao;
                         impostoProduto.ICMS_pDif = audittarProduto.ICMS_pDif;
-                        // This inserts a new row. Because ST fields are not compared, two calls
-                        // differing only in them reuse the first row.
+                        // This inserts a new row.
                         impostoProduto.Post();
                     }
                     else
@@ -1044,7 +1052,7 @@ namespace OBTETIX.Model.Produto
                     return null;
                 }
 
-                // The ST reduction, ST mode and ST rate are not part of the match but are copied
+                // The ST reduction, ST mode and ST rate are part of the match and are copied
                 // when cloning.
                 var prodImposto = new ProdutoImposto()
                 {
@@ -1055,6 +1063,9 @@ namespace OBTETIX.Model.Produto
                     ICMS_modICMS = prodAlertaFiscal.ICMS_modICMS,
                     ICMS_pICMS = prodAlertaFiscal.ICMS_pICMS,
                     ICMS_redBCICMS = prodAlertaFiscal.ICMS_redBCICMS,
+                    ICMS_pRedBCST = prodAlertaFiscal.ICMS_pRedBCST,
+                    ICMS_modBCST = prodAlertaFiscal.ICMS_modBCST,
+                    ICMS_pICMSST = prodAlertaFiscal.ICMS_pICMSST,
                     ICMS_pMVAST = prodAlertaFiscal.ICMS_pMVAST,
                     IPI_pIPI = prodAlertaFiscal.IPI_pIPI,
                     ICMS_Csticms = prodAlertaFiscal.ICMS_Csticms,
@@ -1086,6 +1097,9 @@ namespace OBTETIX.Model.Produto
                                                                             + "\n and MotivoDesoneracao = @MotivoDesoneracao"
                                                                             + "\n and AliquotaDesoneracao = @AliquotaDesoneracao"
                                                                             + "\n and ICMS_pDif = @ICMS_pDif"
+                                                                            + "\n and ICMS_pRedBCST = @ICMS_pRedBCST"
+                                                                            + "\n and ICMS_modBCST = @ICMS_modBCST"
+                                                                            + "\n and ICMS_pICMSST = @ICMS_pICMSST"
                                                                             , prodImposto).FirstOrDefault();
 
                 var Date = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
