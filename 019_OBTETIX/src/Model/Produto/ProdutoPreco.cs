@@ -137,8 +137,8 @@ namespace OBTETIX.Model.Produto
                                 "FROM ProdutoPreco p " +
                                 "inner join Empresa e on e.IdEmpresa = p.IdEmpresa and ISNULL(e.Inativo,0) = 0 " +
                                 "Where p.IdProduto = @IdProduto";
-                // This extra filter also drops companies whose Inativo is null.
-                if (somenteAtivo) sql = sql + " and e.Inativo = 0";
+                // This extra filter treats a null Inativo as active, like the join.
+                if (somenteAtivo) sql = sql + " and ISNULL(e.Inativo,0) = 0";
 
                 return Conexao.Conexao.Query<ProdutoPreco>(sql, new { idProduto }).ToList();
             }
