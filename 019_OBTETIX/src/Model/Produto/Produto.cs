@@ -232,7 +232,7 @@ namespace OBTETIX.Model.Produto
                 // as text with the unit's decimal places. For a product with no grid,
                 // ISNULL(...,1) on both sides pairs the product with quantity rows that have no
                 // grid.
-                sql += "\n  FORMAT(CAST(ISNULL((SELECT SUM(q.Qtd) FROM ProdutoQtd as q WHERE q.idEmpresa = @idEmpresa AND q.idProduto = Produto.idProduto and isnull(ProdutoGrade.idProdutoGrade,1) = ISNULL(q.idProdutoGrade,1)),0) AS decimal),CONCAT('F',ProdutoUnidade.CasasDecimais)) as Estoque    ";
+                sql += "\n  FORMAT(ISNULL((SELECT SUM(q.Qtd) FROM ProdutoQtd as q WHERE q.idEmpresa = @idEmpresa AND q.idProduto = Produto.idProduto and isnull(ProdutoGrade.idProdutoGrade,1) = ISNULL(q.idProdutoGrade,1)),CAST(0 AS decimal)),CONCAT('F',ProdutoUnidade.CasasDecimais)) as Estoque    ";
                 sql += "\n  FROM Produto      ";
                 sql += "\n  INNER JOIN ProdutoChamada on (ProdutoChamada.IdProduto = Produto.IdProduto)      ";
                 sql += "\n  INNER JOIN ProdutoPreco on (Produto.IdProduto = ProdutoPreco.IdProduto and ProdutoPreco.idEmpresa = @idEmpresa)      ";

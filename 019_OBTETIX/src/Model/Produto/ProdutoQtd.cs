@@ -60,9 +60,9 @@ namespace OBTETIX.Model.Produto
 			{
 				string cSql = "";
 				cSql += "\n select ProdutoQtd.idProduto,";
-				// ISNULL turns an all-NULL group into 0; the CAST to decimal keeps the column type
-				// the typed mapping expects.
-				cSql += "\n CAST(ISNULL(SUM(ProdutoQtd.Qtd), 0) AS decimal) as Qtd";
+				// ISNULL turns an all-NULL group into 0 and keeps the summed column's decimal type
+				// and scale, which the typed mapping expects.
+				cSql += "\n ISNULL(SUM(ProdutoQtd.Qtd), CAST(0 AS decimal)) as Qtd";
 				cSql += "\n from ProdutoQtd";
 				cSql += "\n WHERE ProdutoQtd.idEmpresa = @idEmpresa";
 				// Grouping by product alone folds all variants of a product into one balance per
@@ -83,7 +83,7 @@ namespace OBTETIX.Model.Produto
 			{
 				string cSql = "";
 				cSql += "\n select ProdutoQtd.idProduto,";
-				cSql += "\n CAST(ISNULL(SUM(ProdutoQtd.Qtd), 0) AS decimal) as Qtd";
+				cSql += "\n ISNULL(SUM(ProdutoQtd.Qtd), CAST(0 AS decimal)) as Qtd";
 				cSql += "\n from ProdutoQtd";
 				cSql += "\n WHERE ProdutoQtd.idEmpresa = @idEmpresa";
 				cSql += "\n group by ProdutoQtd.idProduto";
@@ -415,7 +415,7 @@ namespace OBTETIX.Model.Produto
 			{
 				ProdutoQtd produtoQtd = this;
 
-				Conexao.Conexao.Update(produtoQtd, "ProdutoQtd", "idCaixa");
+				Conexao.Conexao.Update(produtoQtd, "ProdutoQtd", "IdProdutoQtd");
 
 				return produtoQtd;
 			}
