@@ -162,7 +162,7 @@ namespace OBTETIX.Model.Configuracao
                     Promocao = linhasPromo?.Any(p => p?.idProduto?.Equals(prod?.idProduto) == true) == true,
                     Kit = linhasKit?.Any(p => p?.IdProduto?.Equals(prod?.idProduto) == true) == true,
                     Estoque = 0,
-                    Referencias = referencias.ContainsKey(prod.idProduto) ? referencias[prod.idProduto] : null
+                    Referencias = referencias.ContainsKey(prod.idProduto + "|") ? referencias[prod.idProduto + "|"] : null
                 }).ToList();
                 linhasGrade?.ForEach(f =>
                 {
@@ -198,7 +198,7 @@ namespace OBTETIX.Model.Configuracao
                         Promocao = linhasPromo?.Any(x => x?.idProduto?.Equals(prodPai?.idProduto) == true && x?.idProdutoGrade?.Equals(f.idProdutoGrade) == true) == true,
                         Unidade = prodPai.Unidade,
                         PrecoPromocao = string.Join("\n", promo?.GroupBy(b => b.PrecoPromocao).ToList().Select(x => x.Key.ToString("N2")).ToArray()),
-                        Referencias = referencias.ContainsKey(f.idProduto + f.idProdutoGrade) ? referencias[f.idProduto + f.idProdutoGrade] : null
+                        Referencias = referencias.ContainsKey(f.idProduto + "|" + f.idProdutoGrade) ? referencias[f.idProduto + "|" + f.idProdutoGrade] : null
                     });
                 });
                 // Runs after every variant row has been added, because the variant loop looks up

@@ -62,9 +62,8 @@ namespace OBTETIX.Model.Produto
         }
 
         /// <summary>
-        /// The key is IdProduto concatenated with IdProdutoGrade, with no separator. Example: "12"
-        /// + "3" and "1" + "23" both give "123". That collision makes Add throw, which surfaces as
-        /// an exception.
+        /// The key is IdProduto, "|" and IdProdutoGrade, so "12" + "3" and "1" + "23" stay apart;
+        /// a product without a grade has the key IdProduto + "|".
         /// </summary>
         public Dictionary<string, string[]> GetDictionary(bool filtrarInativo = false)
         {
@@ -81,10 +80,9 @@ namespace OBTETIX.Model.Produto
 
                 var dict = new Dictionary<string, string[]>();
 
-                foreach (var item in retorno.GroupBy(n => n.IdProduto+n.IdProdutoGrade))
+                foreach (var item in retorno.GroupBy(n => n.IdProduto + "|" + n.IdProdutoGrade))
                 {
-                    // Each group is non-empty, so the first element always exists.
-                    dict.Add(item.FirstOrDefault().IdProduto + item.FirstOrDefault().IdProdutoGrade,
+                    dict.Add(item.Key,
                         item.Select(b => b.Referencia).ToArray());
                 }
 
