@@ -94,12 +94,12 @@ namespace OBTETIX.Model
             }
         }
         /// <summary>
-        /// A null id means a new record and goes to Post; any other id, even an empty string, goes
+        /// A null or empty id means a new record and goes to Post; any other id goes
         /// to Put.
         /// </summary>
         public ProprietarioVeiculo Salvar()
         {
-            if (this.IdProprietarioVeiculo == null)
+            if (string.IsNullOrEmpty(this.IdProprietarioVeiculo))
             {
                 Post();
             }
