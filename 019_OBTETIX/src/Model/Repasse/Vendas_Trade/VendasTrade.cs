@@ -317,9 +317,9 @@ namespace OBTETIX.Model.Repasse.Vendas_Trade
                     {
                         var parcelaTotal = a.VENDAS.Count();
                         var parcelaAtual = 1;
-                        // Instalment numbers are ordered as strings, so "10" sorts before "2";
+                        // Instalment numbers are ordered by numeric value, ignoring leading zeros;
                         // NumeroParcela follows that order, not the file value.
-                        foreach (var d in a.VENDAS.OrderBy(p => p.NRPARCELA).ToList())
+                        foreach (var d in a.VENDAS.OrderBy(p => p.NRPARCELA.TrimStart('0').Length).ThenBy(p => p.NRPARCELA.TrimStart('0')).ToList())
                         {
                             // If the card does not match a customer, this return leaves the whole
                             // order, not just this instalment, so orders skipped in MontarVendas
