@@ -45,9 +45,9 @@ namespace OBTETIX.Model.Venda
         {
             try
             {
-                // Commas, slashes and hyphens are removed from the stored value before comparing,
-                // but dots are not; the argument is compared exactly as given.
-                return Conexao.Conexao.Query<ClienteNFceVenda>("SELECT * FROM ClienteNFceVenda WHERE REPLACE(REPLACE(REPLACE(CNPJ_CPF,',',''),'/',''),'-','') = @CpfCnpj", new { CpfCnpj = CpfCnpj }).FirstOrDefault();
+                // Dots, commas, slashes and hyphens are removed from the stored value before comparing;
+                // the argument is compared exactly as given.
+                return Conexao.Conexao.Query<ClienteNFceVenda>("SELECT * FROM ClienteNFceVenda WHERE REPLACE(REPLACE(REPLACE(REPLACE(CNPJ_CPF,'.',''),',',''),'/',''),'-','') = @CpfCnpj", new { CpfCnpj = CpfCnpj }).FirstOrDefault();
             }
             catch (Exception ex)
             {
