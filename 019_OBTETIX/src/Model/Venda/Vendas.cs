@@ -326,7 +326,7 @@ namespace OBTETIX.Model.Venda
                 {
                     sql += " AND isnull(Vendas.Cancelado,0) = 0 ";
                 }
-                sql += " AND CAST(Vendas.DataVenda as Date) BETWEEN @dataInicio and @dataFim ";
+                sql += " AND CAST(Vendas.DataVenda as Date) BETWEEN CAST(@dataInicio AS date) and @dataFim ";
                 sql += " AND Vendas.idEmpresa = @idEmpresa ";
                 // Scoped to the currently selected company, which must be set.
                 var idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
