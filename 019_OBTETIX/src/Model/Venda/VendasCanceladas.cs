@@ -80,7 +80,7 @@ namespace OBTETIX.Model.Venda
             try
             {
                 return OBTETIX.Conexao.Conexao.Query<VendasCanceladas>("" +
-                    "SELECT * FROM VendasCanceladas WHERE idVendas = @ChNFe", new { ChNFe = chNFe })
+                    "SELECT * FROM VendasCanceladas WHERE ChNFe = @ChNFe", new { ChNFe = chNFe })
                     .ToList();
             }
             catch (Exception ex)
