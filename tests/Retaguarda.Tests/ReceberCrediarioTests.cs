@@ -76,6 +76,21 @@ namespace Retaguarda.Tests
         }
 
         [Fact]
+        public void DebitoEmAbertoSomaTituloSemDiasDeVencimento()
+        {
+            // A manual title saved without its due days sits beside a sale's title: the open debt holds both.
+            var cliente = Cliente("MARTA CREDIARIO LIMA", "111.444.777-35");
+            foreach (var (valor, dias) in new[] { (25.00m, (int?)null), (10.00m, (int?)30) })
+                new VendasCrediario
+                {
+                    IdEmpresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, IdCliente = cliente.PessoaCliente.IdCliente, IdUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
+                    DataVenda = DateTime.Now, ValorPagar = valor, ValorRestante = valor, ValorPago = 0, ValorDesconto = 0, ValorDevolvido = 0, ValorJuros = 0,
+                    DiasVencimento = dias, Parcelas = 1, NumeroParcela = 1, RetiradoPor = cliente.RazaoSocial,
+                }.Post(true);
+            Assert.Equal(35.00m, new VendasCrediario().GetTotalCreadiarioAberto(cliente.PessoaCliente.IdCliente, false));
+        }
+
+        [Fact]
         public void TitulosDoCrediarioListadosComSeusTotaisEUmRecebido()
         {
             var cliente = Cliente("PAULO CREDIARIO SOUZA", "529.982.247-25");

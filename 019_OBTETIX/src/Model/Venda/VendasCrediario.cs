@@ -195,9 +195,9 @@ namespace OBTETIX.Model.Venda
                         "\n \tISNULL(sum(ROUND(( "+
                         "\n \t\tq.ValorRestante / 100 *  "+
                         "\n \t "+
-                        "\n \tiif(  "+
+                        "\n \tisnull(iif(  "+
                         "\n \t\t\t(q.DiasVencido - q.DiasJurosPagos  - @DiasTolerancia) <= 0, 0 , "+
-                        "\n \t\t\t(q.DiasVencido - q.DiasJurosPagos) * @PercentualDia) ) + q.ValorRestante,2)),0) as JurosNovos "+
+                        "\n \t\t\t(q.DiasVencido - q.DiasJurosPagos) * @PercentualDia),0) ) + q.ValorRestante,2)),0) as JurosNovos "+
                         "\n  "+
                         "\n \tfrom ( "+
                         "\n  "+
@@ -501,12 +501,12 @@ namespace OBTETIX.Model.Venda
                     //Busca titulo relacionado a venda fiado de credito restante paga
                     var cp = new VendasCrediario().GetId(this.IdVendasCrediarioRestante);
                     // Removes the original entry's amounts from each follow-up entry in the chain.
-                    // The nullable fields use lifted arithmetic: if either side is null the result
-                    // is null, and CalcularRestante then treats it as 0. Only the original's
-                    // discount is coalesced to 0 first.
+                    // The nullable fields use lifted arithmetic: if the follow-up's value is null
+                    // the result is null, and CalcularRestante then treats it as 0. The original's
+                    // nullable amounts are coalesced to 0 first.
                     cp.ValorPagar = cp.ValorPagar - tituloOriginal.ValorPagar;
-                    cp.ValorPago = cp.ValorPago - tituloOriginal.ValorPago;
-                    cp.ValorJuros = cp.ValorJuros - tituloOriginal.ValorJuros;
+                    cp.ValorPago = cp.ValorPago - (tituloOriginal.ValorPago ?? 0m);
+                    cp.ValorJuros = cp.ValorJuros - (tituloOriginal.ValorJuros ?? 0m);
                     cp.ValorDevolvido = cp.ValorDevolvido - tituloOriginal.ValorDevolvido;
                     cp.ValorDesconto = cp.ValorDesconto - (tituloOriginal.ValorDesconto ?? 0m);
                     cp.ValorRestante = cp.CalcularRestante();
