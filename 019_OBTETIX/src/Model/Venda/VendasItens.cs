@@ -271,9 +271,9 @@ namespace OBTETIX.Model.Venda
                     //Loga a Exceção: Isso nem deveria acontecer... Mas se acontecer, é bom ver o que acontece para prevenir futuros Bugs
                     LogPdv.Instance.Error(ex.Message);
 
-                    // The insert is retried with a fresh id only when the stored row differs in
-                    // id, sale and item number all at once; otherwise null is returned.
-                    if (VendaItem != null && VendaItem.idVendasItens != this.idVendasItens && VendaItem.idVendas != this.idVendas && VendaItem.nIten != this.nIten)
+                    // The insert is retried with a fresh id only when the stored row belongs to
+                    // another sale or item number; otherwise null is returned.
+                    if (VendaItem != null && (VendaItem.idVendas != this.idVendas || VendaItem.nIten != this.nIten))
                     {
                         // Clearing the id makes the recursive Post generate a new one.
                         this.idVendasItens = null;
@@ -351,8 +351,8 @@ namespace OBTETIX.Model.Venda
                 var comando = "SELECT * FROM VendasItens ";
 
                 comando += " INNER JOIN Vendas ON Vendas.IdVendas =  VendasItens.IdVendas ";
-                comando += " INNER JOIN FinanceiroMovimento as FM ON Vendas.IdVendas = FM.IdVendas ";
                 comando += " WHERE idVendasItens is not null ";
+                comando += " AND EXISTS (SELECT 1 FROM FinanceiroMovimento as FM WHERE FM.IdVendas = Vendas.IdVendas) ";
 
                 // Because this uses <> 1, rows where Cancelado is NULL are dropped as well, unlike
                 // the ISNULL filters elsewhere.
