@@ -178,8 +178,8 @@ namespace OBTETIX.Model.Venda
                     xml = StringToBase64PDV.DecompressText(xml);
                 }
 
-                // Encoding.ASCII troca os caracteres acentuados por '?'.
-                var ascii = Encoding.ASCII;
+                // Encoding.UTF8 preserva os caracteres acentuados.
+                var ascii = Encoding.UTF8;
                 // A null XML becomes an empty string.
                 var encodedBytes = ascii.GetBytes(xml ?? "");
                 return ascii.GetString(encodedBytes, 0, encodedBytes.Length);
