@@ -149,9 +149,13 @@ namespace OBTETIX.Model.Venda
         {
             try
             {
+                // Returns null for a null or empty id, so the query below always runs with the
+                // filter.
+                if (string.IsNullOrEmpty(IdDevolucaoNF))
+                {
+                    return null;
+                }
                 var sql = "SELECT * FROM VendasNumero ";
-                // With an empty id the WHERE is dropped and the first row of the whole table is
-                // returned, from any company.
                 if (!string.IsNullOrEmpty(IdDevolucaoNF))
                 {
                     sql += " Where IdDevolucaoNF = @IdDevolucaoNF and IdEmpresa = @IdEmpresa";
