@@ -374,8 +374,8 @@ namespace OBTETIX.Model.Venda
         }
 
         /// <summary>
-        /// Returns one row per uncancelled item. The inner join on ProdutoChamada repeats an item
-        /// once for each code its product has, and drops items whose product has none.
+        /// Returns one row per uncancelled item, showing one code of its product, or no code when
+        /// the product has none.
         /// </summary>
         public List<ProdutoViewModel> GetProdutosOrcamento(string idVendasOrcamento)
         {
@@ -400,7 +400,7 @@ namespace OBTETIX.Model.Venda
                                     from VendasOrcamento as vo
                                     inner join Vendas as v on(v.idVendasOrcamento = vo.idVendasOrcamento)
                                     inner join VendasItens as vi on(vi.idVendas = v.idVendas)
-                                    inner join ProdutoChamada as pc on(pc.idProduto = vi.idProduto)
+                                    outer apply (select top 1 pcx.Chamada from ProdutoChamada as pcx where pcx.idProduto = vi.idProduto order by pcx.Chamada) as pc
                                     inner join Produto as pd on (vi.idProduto = pd.idProduto)
                                     left join ProdutoUnidade as pu on (pd.idProdutoUnidade = pu.idProdutoUnidade)
                                     where vo.idVendasOrcamento = @idVendasOrcamento
