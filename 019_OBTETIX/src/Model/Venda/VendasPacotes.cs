@@ -100,13 +100,13 @@ SELECT * FROM VendasPacotes Where idVendasPacotes IS NOT NULL
             catch (Exception e)
             {
                 // On a key clash the insert is retried only when the stored row belongs to another
-                // package and another item. Otherwise null means the package already exists.
+                // item. Otherwise null means the package already exists.
                 if (e.Message != null && e.Message.Contains("PK_VendasPacotes"))
                 {
                     var c = GetId(idVendasPacotes);
                     LogPdv.Instance.Error(e.Message);
 
-                    if (c != null && c.idVendasPacotes != idVendasPacotes && c.idVendasItens != idVendasItens)
+                    if (c != null && c.idVendasItens != idVendasItens)
                     {
                         idVendasPacotes = null;
                         return Post();
