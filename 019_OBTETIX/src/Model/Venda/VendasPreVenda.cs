@@ -361,7 +361,10 @@ namespace OBTETIX.Model.Venda
 
                 var vendaManager = new Vendas().GetVendasIdPreVenda(obj?.idPreVenda);
 
-                // Assumes a sale linked to this pre-sale exists; a null result throws here.
+                // Without a sale linked to this pre-sale there is nothing more to reverse.
+                if (vendaManager == null)
+                    return obj;
+
                 vendaManager.Cancelado = true;
                 vendaManager.Put();
 
