@@ -81,6 +81,8 @@ namespace OBTETIX.Model.Venda
         {
             try
             {
+                if (string.IsNullOrEmpty(CodigoImpressao))
+                    return null;
                 string sql = "SELECT * FROM VendasValePresente ";
                 if (!string.IsNullOrEmpty(CodigoImpressao))
                     sql += " Where CodigoImpressao = @CodigoImpressao";
@@ -98,8 +100,8 @@ namespace OBTETIX.Model.Venda
             }
         }
         /// <summary>
-        /// With an empty id, every voucher in the table is returned. Cancelling a pre-sale with no
-        /// sale id would reverse them all.
+        /// With an empty id, an empty list is returned. Cancelling a pre-sale with no
+        /// sale id reverses none.
         /// </summary>
         public List<VendasValePresente> GetidVendas(string idVendas)
         {
@@ -107,6 +109,8 @@ namespace OBTETIX.Model.Venda
             {
                 // Builds the query unfiltered and adds the sale filter only when an id is
                 // supplied.
+                if (string.IsNullOrEmpty(idVendas))
+                    return new List<VendasValePresente>();
                 string sql = "SELECT * FROM VendasValePresente ";
                 if (!string.IsNullOrEmpty(idVendas))
                     sql += " Where idVendas = @idVendas";
