@@ -54,7 +54,7 @@ namespace OBTETIX.Model.Woocommerce.Models
 						       --LEFT JOIN ProdutoGradeColuna as ProdGradeColuna on (ProdGradeColuna.idProdutoGradeColuna = ProdGrade.idProdutoGradeColuna)
 						       
 						       LEFT JOIN Imagens as Img on(Img.idImagens = Prod.idImagens)
-						       LEFT JOIN PromocaoItens as PromoItens on (Prod.idProduto = PromoItens.idProduto)
+						       LEFT JOIN (select idProduto, max(idPromocaoItens) as idPromocaoItens from PromocaoItens group by idProduto) as PromoItens on (Prod.idProduto = PromoItens.idProduto)
 						       --LEFT JOIN VendasItens as VItens on (VItens.idProduto = Prod.idProduto)
 						       LEFT JOIN ProdutoUnidade as ProdUnidade on (ProdUnidade.idProdutoUnidade = Prod.idProdutoUnidade)
                                WHERE prod.idProduto is not null";
