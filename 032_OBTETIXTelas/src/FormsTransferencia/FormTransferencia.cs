@@ -435,18 +435,18 @@ namespace OBTETIX.Telas.FormsTransferencia
                         decimal valorProd = 0;
                         // The five digits from index 7 are a weight when EtiquetaBalancaPeso is
                         // true and a price otherwise. Weight uses two integer digits and three
-                        // decimals: "015000" becomes "01,500", which is 1.5. Price uses three
-                        // integer digits and two decimals: "01500" becomes "015,00", which is
-                        // 15.00. The comma is the decimal separator, so the parse relies on a
-                        // culture that reads it that way. If the parse fails, valorProd stays 0
-                        // and the label is ignored.
+                        // decimals: "015000" becomes "01.500", which is 1.5. Price uses three
+                        // integer digits and two decimals: "01500" becomes "015.00", which is
+                        // 15.00. The dot is read as the decimal separator under the invariant
+                        // culture, whatever the host's culture. If the parse fails, valorProd
+                        // stays 0 and the label is ignored.
                         if (ConfiguracaoSistema.ConfiguracaoGeralSistema?.EtiquetaBalancaPeso == true)
                         {
-                            decimal.TryParse(codigo.Substring(7, 2) + "," + codigo.Substring(9, 3), out valorProd);
+                            decimal.TryParse(codigo.Substring(7, 2) + "." + codigo.Substring(9, 3), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valorProd);
                         }
                         else
                         {
-                            decimal.TryParse(codigo.Substring(7, 3) + "," + codigo.Substring(10, 2), out valorProd);
+                            decimal.TryParse(codigo.Substring(7, 3) + "." + codigo.Substring(10, 2), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valorProd);
                         }
 
                         // If no product has this scale code, the same number is tried as a call

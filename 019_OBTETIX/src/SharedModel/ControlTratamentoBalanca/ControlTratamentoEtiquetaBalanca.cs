@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace OBTETIX.SharedModel.ControlTratamentoBalanca
 {
@@ -30,11 +31,11 @@ namespace OBTETIX.SharedModel.ControlTratamentoBalanca
                 {
                     if (EtiquetaBalancaPeso != true)
                     {
-                        // Price label: characters 7-9 and 10-11 joined by a comma. Example:
-                        // "2001234001500" gives "001,50", which is 1.50 under a comma-decimal
+                        // Price label: characters 7-9 and 10-11 joined by a dot. Example:
+                        // "2001234001500" gives "001.50", which is 1.50 under the invariant
                         // culture. With a price of 0.75 that is 2 units, truncated. A price of
                         // zero throws DivideByZeroException.
-                        valor = decimal.TryParse(codigoEtiqueta.Substring(7, 3) + "," + codigoEtiqueta.Substring(10, 2), out valor) ? valor : 0;
+                        valor = decimal.TryParse(codigoEtiqueta.Substring(7, 3) + "." + codigoEtiqueta.Substring(10, 2), NumberStyles.Number, CultureInfo.InvariantCulture, out valor) ? valor : 0;
                         quantidade = decimal.Truncate(valor / precoVenda);
                     }
                     else
@@ -49,7 +50,7 @@ namespace OBTETIX.SharedModel.ControlTratamentoBalanca
                 {
                     if (EtiquetaBalancaPeso != true)
                     {
-                        valor = decimal.TryParse(codigoEtiqueta.Substring(7, 3) + "," + codigoEtiqueta.Substring(10, 2), out valor) ? valor : 0;
+                        valor = decimal.TryParse(codigoEtiqueta.Substring(7, 3) + "." + codigoEtiqueta.Substring(10, 2), NumberStyles.Number, CultureInfo.InvariantCulture, out valor) ? valor : 0;
                         // Both the amount and the price are rounded to the product's places before
                         // dividing. 1.50 / 0.75 with 3 places gives 2.000.
                         quantidade = decimal.Round(decimal.Round(valor, decimais) / decimal.Round(precoVenda, decimais), decimais);
@@ -57,7 +58,7 @@ namespace OBTETIX.SharedModel.ControlTratamentoBalanca
                     else
                     {
                         //Etiqueta balança com peso
-                        valor = decimal.TryParse(codigoEtiqueta.Substring(7, 2) + "," + codigoEtiqueta.Substring(9, 3), out valor) ? valor : 0;
+                        valor = decimal.TryParse(codigoEtiqueta.Substring(7, 2) + "." + codigoEtiqueta.Substring(9, 3), NumberStyles.Number, CultureInfo.InvariantCulture, out valor) ? valor : 0;
                         quantidade = decimal.Round(valor, decimais);
                     }
                 }
