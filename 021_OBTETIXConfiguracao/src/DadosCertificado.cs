@@ -47,10 +47,11 @@ namespace OBTETIX.Configuracao
                         return;
                 }
 
-                // The cast assumes a CSP-backed RSA key. Any other key type throws and is logged
-                // below.
-                var removable = ((System.Security.Cryptography.RSACryptoServiceProvider)cert.PrivateKey).CspKeyContainerInfo.Removable;
-                var hardwareDevice = ((System.Security.Cryptography.RSACryptoServiceProvider)cert.PrivateKey).CspKeyContainerInfo.HardwareDevice;
+                // Only a CSP-backed RSA key reports its container. Any other key type, or a missing
+                // key, is treated as neither removable nor hardware.
+                var chaveCsp = cert.PrivateKey as System.Security.Cryptography.RSACryptoServiceProvider;
+                var removable = chaveCsp != null && chaveCsp.CspKeyContainerInfo.Removable;
+                var hardwareDevice = chaveCsp != null && chaveCsp.CspKeyContainerInfo.HardwareDevice;
                 if (ConfiguracaoSistema._configuracoes.CfgServico.Certificado == null)
                     return;
 
