@@ -132,7 +132,7 @@ namespace OBTETIX.Configuracao
 
         private void gridViewInformacoesAdicionais_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
-            if (e.Clicks != 2)
+            if (e.Clicks == 2)
             {
                 SelecionarSair();
             }
