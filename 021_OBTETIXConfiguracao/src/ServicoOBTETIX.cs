@@ -96,6 +96,8 @@ namespace OBTETIX.Configuracao
                     if (servicoOBTETIX?.Status != ServiceControllerStatus.Running)
                         servicoOBTETIX.Start();
 
+                servicoOBTETIX?.Refresh();
+
                 // When the service is not installed, this returns "Stopped" rather than null.
                 return (servicoOBTETIX?.Status ?? ServiceControllerStatus.Stopped).ToString();
             }
@@ -149,6 +151,8 @@ namespace OBTETIX.Configuracao
                     if (servicoOBTETIX?.Status == ServiceControllerStatus.Running)
                         servicoOBTETIX.Pause();
 
+                servicoOBTETIX?.Refresh();
+
                 return (servicoOBTETIX?.Status ?? ServiceControllerStatus.Stopped).ToString();
             }
             catch (Exception ex)
@@ -174,6 +178,8 @@ namespace OBTETIX.Configuracao
                 if (servicoOBTETIX != null)
                     if (servicoOBTETIX?.Status != ServiceControllerStatus.Stopped)
                         servicoOBTETIX.Stop();
+
+                servicoOBTETIX?.Refresh();
 
                 return (servicoOBTETIX?.Status ?? ServiceControllerStatus.Stopped).ToString();
             }
