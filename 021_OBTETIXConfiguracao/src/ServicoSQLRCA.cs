@@ -95,6 +95,8 @@ namespace OBTETIX.Configuracao
                     if (servicoOBTETIX?.Status != ServiceControllerStatus.Running)
                         servicoOBTETIX.Start();
 
+                servicoOBTETIX?.Refresh();
+
                 // When the service is not installed, this returns "Stopped" rather than null, so
                 // the result alone does not tell the two cases apart.
                 return (servicoOBTETIX?.Status ?? ServiceControllerStatus.Stopped).ToString();
