@@ -75,10 +75,9 @@ namespace OBTETIX.Configuracao.Telas
                 if (configuracaogeralsistema?.IdConta != null)
                 {
                     Conta conta = new Conta().GetId(configuracaogeralsistema?.IdConta);
-                    // SelectedItem is given the raw account id, not a ContaLookup item from the
-                    // bound list, so it only selects something if the list items compare equal to
-                    // that id.
-                    comboBoxContaCorrente.SelectedItem = configuracaogeralsistema?.IdConta ?? "";
+                    // SelectedValue is given the stored account id, which is matched against the
+                    // IdConta value member of the bound ContaLookup items.
+                    comboBoxContaCorrente.SelectedValue = configuracaogeralsistema?.IdConta;
                 }
                 else
                     comboBoxContaCorrente.SelectedIndex = -1;
@@ -133,7 +132,7 @@ namespace OBTETIX.Configuracao.Telas
                 if (!string.IsNullOrEmpty(configuracaogeralsistema.WooCommerceFormaPagamento))
                 {
                     PagamentoWooCommerce = new FrmPagamento().GetById(configuracaogeralsistema.WooCommerceFormaPagamento);
-                    textBoxFormaPagamentoWooCommerce.Text = PagamentoWooCommerce.DescricaoFormaPagamento;
+                    textBoxFormaPagamentoWooCommerce.Text = PagamentoWooCommerce?.DescricaoFormaPagamento;
                 }
                 textBoxTokenAlertaFiscal.Text = configuracaogeralsistema.AlertaFiscal_Token ?? "";
                 numericUpDownIdClienteAlertaFiscal.Value = configuracaogeralsistema?.AlertaFiscal_IdCliente ?? 0;
@@ -159,10 +158,9 @@ namespace OBTETIX.Configuracao.Telas
 
                 // When the machine is not the integration server, the host comes from
                 // HostServidorIntegracao, falling back to HostAPI; when it is, or the flag is
-                // null, HostAPI is used. The fallback calls Trim on HostAPI directly, so a null
-                // HostAPI there throws.
+                // null, HostAPI is used. The fallback treats a null HostAPI as empty.
                 string c = ((configuracaogeralsistema.ServidorIntegracao ?? true) == false) ?
-                    (string.IsNullOrEmpty(configuracaogeralsistema.HostServidorIntegracao ?? "") ? configuracaogeralsistema.HostAPI.Trim() : configuracaogeralsistema?.HostServidorIntegracao?.Trim()) :
+                    (string.IsNullOrEmpty(configuracaogeralsistema.HostServidorIntegracao ?? "") ? (configuracaogeralsistema.HostAPI ?? "").Trim() : configuracaogeralsistema?.HostServidorIntegracao?.Trim()) :
                     configuracaogeralsistema.HostAPI ?? "";
 
                 textBoxHostServico.Text = c;
