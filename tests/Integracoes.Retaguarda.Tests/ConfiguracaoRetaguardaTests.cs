@@ -1,7 +1,9 @@
 // Issue 22, job 8: the back office's configuration screen (021 FormConfiguracao, opened by the back office's
 // configuration button) saved and read back: the general settings in the database, the local ones in the file.
+using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using OBTETIX.Configuracao;
 using OBTETIX.Configuracao.Telas;
 using OBTETIX.Model.Configuracao;
@@ -50,6 +52,34 @@ namespace Integracoes.Retaguarda.Tests
                 Assert.Equal("CONDICIONAL LOJA 2", Tela.Ui(() => Tela.Controle<TextBox>(tela, "textBoxTituloCondicional").Text));
                 Assert.Equal(37, Tela.Ui(() => Tela.Controle<NumericUpDown>(tela, "numericUpDownQtdMaxItemVenda").Value));
                 Assert.Equal("7", Tela.Ui(() => Tela.Controle<NumericUpDown>(tela, "TextBoxSerieNFE").Text));
+            }
+            finally
+            {
+                Tela.FecharTudo();
+            }
+        }
+
+        [Fact]
+        public void EmailsEmLoteRemovidosSaoApagados()
+        {
+            try
+            {
+                var idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+                var geral = new ConfiguracaoGeralSistema().ValidarConfiguracao(idEmpresa);
+                geral.ConfigEmail_EmailEnvioLote = "contador@loja.com.br";
+                geral.Put();
+                ConfiguracaoSistema.ConfiguracaoGeralSistema = geral;
+
+                // The one address is removed with its delete button, and the settings are saved.
+                var tela = Tela.Abrir(() => new FormConfiguracao());
+                var emails = Tela.Ui(() => (List<string>)Tela.Controle<GridControl>(tela, "gridControlEmails").DataSource);
+                Tela.Chamar(tela, "removerEmail");
+                Tela.Esperar(() => Tela.Ui(() => emails.Count == 0), "o e-mail ficou na lista");
+                Tela.Clicar(tela, "BtnSalvar");
+                Assert.Equal("Salva com sucesso!", Tela.Responder());
+                Tela.Fechou(tela);
+
+                Assert.True(string.IsNullOrEmpty(new ConfiguracaoGeralSistema().ValidarConfiguracao(idEmpresa).ConfigEmail_EmailEnvioLote));
             }
             finally
             {

@@ -401,11 +401,14 @@ namespace OBTETIX.Configuracao.Telas
                         // The grid source must be a List<string>. Any other type throws here, and
                         // the save returns false through the catch block.
                         var lstEmails = (List<string>)gridControlEmails.DataSource;
-                        // An empty list leaves the previous batch e-mail string unchanged instead
-                        // of clearing it.
+                        // An empty list clears the previous batch e-mail string.
                         if (lstEmails?.Count > 0)
                         {
                             ConfigGeral.ConfigEmail_EmailEnvioLote = string.Join(",", lstEmails);
+                        }
+                        else
+                        {
+                            ConfigGeral.ConfigEmail_EmailEnvioLote = string.Empty;
                         }
                     }
 
