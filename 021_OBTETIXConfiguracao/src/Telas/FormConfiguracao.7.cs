@@ -539,9 +539,9 @@ namespace OBTETIX.Configuracao.Telas
                     p.StartInfo = startInfo2;
                     p.Start();
 
-                    p.WaitForExit();
-
                     string s = p.StandardOutput.ReadToEnd();
+
+                    p.WaitForExit();
 
                     LogPdv.Instance.Warn("Final instalação SQL express");
 
@@ -721,7 +721,9 @@ namespace OBTETIX.Configuracao.Telas
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
     }
