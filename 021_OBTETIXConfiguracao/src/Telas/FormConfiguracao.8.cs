@@ -89,11 +89,10 @@ namespace OBTETIX.Configuracao.Telas
 
                     process.StartInfo = startinfo;
                     process.Start();
-                    // Output is read only after the process exits. If the installer writes more
-                    // than the pipe buffer holds, it can block on the write while this thread
-                    // waits for it to exit.
-                    process.WaitForExit();
+                    // Output is read to the end before waiting for exit, so the installer never
+                    // blocks on a full pipe buffer while this thread waits for it to exit.
                     process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
 
                     LogPdv.Instance.Warn("Final instalação IXBETIA MAIS");
                     MessageBoxPDV.Sucesso("IXBETIA MAIS instalado com sucesso");
@@ -523,6 +522,7 @@ namespace OBTETIX.Configuracao.Telas
             {
                 TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(exception);
+                MessageBoxPDV.Erro("Falha ao restaurar o banco de dados!\n\n" + exception.Message);
             }
         }
 
