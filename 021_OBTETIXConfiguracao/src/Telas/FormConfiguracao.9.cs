@@ -263,8 +263,8 @@ namespace OBTETIX.Configuracao.Telas
 
                             var start = new ProcessStartInfo(finfo?.Directory?.FullName + "\\OBTETIX.ExportarXML");
                             var proc = new Process();
-                            start.RedirectStandardOutput = true;
-                            start.UseShellExecute = false;
+                            start.RedirectStandardOutput = false;
+                            start.UseShellExecute = true;
                             start.CreateNoWindow = true;
                             if (Environment.OSVersion.Version.Major >= 6)
                             {
@@ -302,7 +302,8 @@ namespace OBTETIX.Configuracao.Telas
 
         private void textEditIdLojaTef_EditValueChanged(object sender, EventArgs e)
         {
-            textEditIdLojaTef.Text = textEditIdLojaTef.Text.PadLeft(8, '0');
+            textEditIdLojaTef.Text = textEditIdLojaTef.Text.TrimStart('0').PadLeft(8, '0');
+            textEditIdLojaTef.SelectionStart = textEditIdLojaTef.Text.Length;
         }
 
         private void pictureBoxTef_Click(object sender, EventArgs e)
@@ -713,6 +714,7 @@ namespace OBTETIX.Configuracao.Telas
                 var cliente = new MegaApiClient();
                 cliente.Login(textBoxEmailMega.Text.Trim(), textBoxSenhaMega.Text.Trim());
                 Thread.Sleep(2000);
+                TelaEspera.TelaEspera.Fechar();
                 if (cliente.IsLoggedIn)
                 {
                     MessageBoxPDV.Sucesso("Configuração OK", "Mega");
@@ -725,6 +727,7 @@ namespace OBTETIX.Configuracao.Telas
             }
             catch (Exception)
             {
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Atencao("Falha no login", "Mega");
             }
         }
