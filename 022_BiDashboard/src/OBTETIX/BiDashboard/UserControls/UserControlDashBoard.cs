@@ -124,13 +124,13 @@ namespace OBTETIX.BiDashboard.UserControls
             // builds, for the viewer and for a new designer dashboard, uses the result.
             _connectionString = ConfiguracaoSistema._configuracoes.StringConexaoBancodeDados;
 
-            // If the string has no timeout key, one is appended with no separator. This assumes
-            // the configured string already ends in ';'.
+            // If the string has no timeout key, one is appended, with a ';' separator added when
+            // the configured string does not already end in one.
             if (!_connectionString.Contains("Connection Timeout"))
 
             {
 
-                _connectionString = ConfiguracaoSistema._configuracoes.StringConexaoBancodeDados + "Connection Timeout=600000";
+                _connectionString = ConfiguracaoSistema._configuracoes.StringConexaoBancodeDados + (_connectionString.TrimEnd().EndsWith(";") ? "" : ";") + "Connection Timeout=600000";
 
             }
 
@@ -500,7 +500,9 @@ namespace OBTETIX.BiDashboard.UserControls
 
             {
 
-                throw ex;
+                TelaEspera.TelaEspera.Fechar();
+
+                ConexoesSignalrCore.LogPdv.Instance.Error(ex);
 
             }
 
