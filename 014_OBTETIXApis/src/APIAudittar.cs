@@ -106,9 +106,8 @@ namespace OBTETIX.Apis
         {
             try
             {
-                // Values are concatenated without URL encoding, so a description containing "&" or
-                // spaces changes the query sent.
-                string parametros = "idClient=" + idCliente + "&token=" + token + "&CodBarras=" + ean + "&descricaoproduto=" + descricao;
+                // The barcode and description are URL-encoded, so a "&", "#" or space in them is sent as text.
+                string parametros = "idClient=" + idCliente + "&token=" + token + "&CodBarras=" + Uri.EscapeDataString(ean ?? "") + "&descricaoproduto=" + Uri.EscapeDataString(descricao ?? "");
                 return Get("ProductSearch", parametros);
             }
             catch (Exception ex)

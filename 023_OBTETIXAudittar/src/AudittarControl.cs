@@ -135,9 +135,9 @@ namespace OBTETIX.Audittar
                         // with the same code is skipped without being queued again.
                         if (dadosAudittar.Any(n => n.ChamadaProduto == item.cod_interno))
                             continue;
-                        // Any answer containing the text "erro" anywhere is treated as an error
+                        // Any answer containing the quoted key "erro" is treated as an error
                         // and recorded through ArmazenarRetorno instead of being deserialized.
-                        if (!retorno.Contains("erro"))
+                        if (!retorno.Contains("\"erro\""))
                         {
                             var produtoArmazenar = JsonConvert.DeserializeObject<AudittarRetorno>(retorno);
                             produtoArmazenar.ChamadaProduto = item.cod_interno;
@@ -259,9 +259,9 @@ namespace OBTETIX.Audittar
                 var _idCliente = ConfiguracaoSistema.ConfiguracaoGeralSistema.AudittarIdCliente;
                 var retorno = new APIAudittar().Revisao($"idClient={ _idCliente}&token={_token}");
                 
-                // An answer containing "erro" is ignored without a message. Only an empty but
-                // valid list shows "Nenhuma informação encontrada!".
-                if (!string.IsNullOrEmpty(retorno) && !retorno.Contains("erro"))
+                // An answer containing the quoted key "erro" is ignored without a message. Only an
+                // empty but valid list shows "Nenhuma informação encontrada!".
+                if (!string.IsNullOrEmpty(retorno) && !retorno.Contains("\"erro\""))
                 {
                     List<AudittarRetorno> produtosArmazenar = JsonConvert.DeserializeObject<List<AudittarRetorno>>(retorno);
                     if (produtosArmazenar?.Count > 0)
@@ -273,6 +273,7 @@ namespace OBTETIX.Audittar
                 if (dadosAudittar?.Count > 0)
                     return AnalisarProdutos(dadosAudittar);
 
+                TelaEspera.TelaEspera.Fechar();
                 return null;
             }
             catch (Exception ex)
@@ -295,11 +296,11 @@ namespace OBTETIX.Audittar
                 string UrlParametros = string.Empty;
                 UrlParametros += $"idClient={_idCliente}&";
                 UrlParametros += $"token={_token}&";
-                UrlParametros += $"codInterno={p.cod_interno}&";
+                UrlParametros += $"codInterno={Uri.EscapeDataString(p.cod_interno ?? string.Empty)}&";
                 // The check is on the digits only, but the raw EAN is what gets sent.
                 if (!string.IsNullOrEmpty(p?.ean?.ApenasNumero()))
-                    UrlParametros += $"ean={p.ean}&";
-                UrlParametros += $"descricaoproduto={p.descricao}&";
+                    UrlParametros += $"ean={Uri.EscapeDataString(p.ean)}&";
+                UrlParametros += $"descricaoproduto={Uri.EscapeDataString(p.descricao ?? string.Empty)}&";
                 UrlParametros += $"ncm={p?.ncm?.ApenasNumero()}&";
                 if (!string.IsNullOrEmpty(p?.cest?.ApenasNumero()))
                     UrlParametros += $"cest={p?.cest?.ApenasNumero()}&";
@@ -383,10 +384,11 @@ namespace OBTETIX.Audittar
                     impostoNCMAudittar = new ProdutoNCM().GetNCM(p?.ncm?.ApenasNumero());
                 if (impostoNCMAudittar == null)
                 {
-                    // The NCM is stored exactly as received, while the lookup compared digits
-                    // only. So a formatted value such as "1234.56.78" is stored with its dots.
-                    impostoNCMAudittar = new ProdutoNCM() { idProdutoNCM = null, DataVigenciaInicio = DateTime.Now, Descricao = $"NCM Audittar {DateTime.Now:dd/MM/yyyy HH:mm}", NCM = p.ncm };
+                    // The NCM is stored as digits only, like the lookup compares, and is added to
+                    // the cache so later items find it.
+                    impostoNCMAudittar = new ProdutoNCM() { idProdutoNCM = null, DataVigenciaInicio = DateTime.Now, Descricao = $"NCM Audittar {DateTime.Now:dd/MM/yyyy HH:mm}", NCM = p?.ncm?.ApenasNumero() };
                     impostoNCMAudittar.Post(true);
+                    produtoNCMCadastro?.Add(impostoNCMAudittar);
                 }
 
                 if (!string.IsNullOrEmpty(p?.cest))
@@ -1108,7 +1110,7 @@ namespace OBTETIX.Audittar
                     AudittarFiscalAnalise.Produto.idProdutoCEST = AudittarFiscalAnalise?.Impostos?.ProdutoCEST[1]?.IdProdutoCEST;
                     shouldSync = true;
                 }
-                if (AudittarFiscalAnalise.Produto.idImpostoBeneficio != AudittarFiscalAnalise?.Impostos?.ImpostoBeneficio[1]?.idImpostoBeneficio)
+                if (AudittarFiscalAnalise?.Impostos?.ImpostoBeneficio[0]?.idImpostoBeneficio != AudittarFiscalAnalise?.Impostos?.ImpostoBeneficio[1]?.idImpostoBeneficio)
                 {
                     AudittarFiscalAnalise.Produto.idImpostoBeneficio = AudittarFiscalAnalise?.Impostos?.ImpostoBeneficio[1]?.idImpostoBeneficio;
                     shouldSync = true;
@@ -1239,7 +1241,7 @@ namespace OBTETIX.Audittar
                 if (dados != null)
                 {
                     var retorno = new APIAudittar().Consultar(PrepararParametros(dados));
-                    if (!retorno.Contains("erro"))
+                    if (!retorno.Contains("\"erro\""))
                     {
                         var produtoArmazenar = JsonConvert.DeserializeObject<AudittarRetorno>(retorno);
                         produtoArmazenar.ChamadaProduto = $"{chamada}";

@@ -8,6 +8,8 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using Newtonsoft.Json;
+using OBTETIX.Audittar;
 using OBTETIX.Audittar.Model;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelAudittar;
@@ -100,6 +102,24 @@ namespace Integracoes.Retaguarda.Tests
                 OBTETIX.Conexao.Conexao.Execute("DELETE FROM ProdutoEan WHERE EAN = @ean", new { ean = "7891000000014" });
                 if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
             }
+        }
+
+        [Fact]
+        public void NcmNovoDeDoisProdutosCadastradoUmaVez()
+        {
+            // Two products whose answers share an NCM that isn't registered yet, written with dots.
+            var digitos = "97" + (DateTime.Now.Ticks % 1000000).ToString("D6");
+            var retornos = AcertoFiscalTests.ProdutosComImposto().Take(2).Select(id =>
+            {
+                var retorno = JsonConvert.DeserializeObject<AudittarRetorno>(Classificacao);
+                retorno.ChamadaProduto = new ProdutoChamada().GetIdProduto(id).Chamada.ToString();
+                retorno.ncm = $"{digitos.Substring(0, 4)}.{digitos.Substring(4, 2)}.{digitos.Substring(6)}";
+                return retorno;
+            }).ToList();
+
+            Assert.Equal(2, Tela.Ui(() => new AudittarControl().AnalisarProdutos(retornos)).Count);
+
+            Assert.Equal(digitos, Assert.Single(new ProdutoNCM().Get(), n => n.NCM.Replace(".", "") == digitos).NCM);
         }
     }
 }
