@@ -317,6 +317,8 @@ namespace OBTETIX.Audittar.Model
 		public string icmsIndustriaPI { get; set; }
 		public string icmsAtacadoPR { get; set; }
 		public string icmsIndustriaPR { get; set; }
+		public string icmsAtacadoRJ { get; set; }
+		public string icmsIndustriaRJ { get; set; }
 		public string icmsAtacadoRN { get; set; }
 		public string icmsIndustriaRN { get; set; }
 		public string icmsAtacadoRO { get; set; }
