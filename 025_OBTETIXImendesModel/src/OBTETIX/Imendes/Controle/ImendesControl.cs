@@ -277,7 +277,7 @@ namespace OBTETIX.Imendes.Controle
                                 idProdutoNCM = null,
                                 DataVigenciaInicio = DateTime.Now,
                                 Descricao = $"NCM Criado pela Imendes dia {DateTime.Now.Date} as {DateTime.Now.Hour}",
-                                NCM = imendes.Ncm
+                                NCM = imendes.Ncm.Replace(".", "").Replace(",", "").Trim()
                             };
                             NCMSimulado.Post(true);
                             listaNCMAtuais.Add(NCMSimulado);
@@ -392,7 +392,7 @@ namespace OBTETIX.Imendes.Controle
 
                         ImendesComparar compararImendes = new ImendesComparar
                         {
-                            idImposto = new ProdutoImpostoEmpresa().Get(produto.IdProduto).idImposto,
+                            idImposto = produtoImpostEmpresaSelecionada?.idImposto,
                             idImpostoBeneficio = produto.idImpostoBeneficio,
                             idProdutoCEST = produto.idProdutoCEST,
                             idProdutoNCM = produto.idProdutoNCM,
@@ -416,6 +416,7 @@ namespace OBTETIX.Imendes.Controle
             }
             catch (Exception ex)
             {
+                TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
                 return null;
             }
