@@ -83,6 +83,7 @@ namespace OBTETIX.ControleDeAcesso.Controls
             try
             {
                 var retorno = true;
+                _usuario = "";
 
                 // Before the access tables are loaded, or for a form without an AccessibleName,
                 // nothing is checked and the form is allowed (true).
@@ -126,8 +127,7 @@ namespace OBTETIX.ControleDeAcesso.Controls
                             {
                                 // Remembers who authorised the password prompt so the ValidarForm
                                 // overload taking a user can report that user instead of the
-                                // logged-in one; it is never cleared, so later calls still return
-                                // it.
+                                // logged-in one; it is cleared at the start of each check.
                                 _usuario = telaacesso.codusuario;
                                 tela.Show();
                             }
