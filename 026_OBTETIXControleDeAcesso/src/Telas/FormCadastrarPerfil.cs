@@ -210,11 +210,9 @@ namespace OBTETIX.ControleDeAcesso.Telas
                 // profile to null.
                 _perfilSelecionado = frmpesquisa.PerfilSelecionado;
 
-                ValidarSePodeInativar();
-
                 // The administrator profile is shown read-only: its name and active switch cannot
-                // be changed here. This check comes after ValidarSePodeInativar so it overrides
-                // the switch state set there.
+                // be changed here. For any other profile ValidarSePodeInativar then locks the
+                // switch when it is the last active profile.
                 if (_perfilSelecionado.Descricao.Equals("ADM"))
                 {
                     TxtBoxDescricao.Enabled = false;
@@ -224,6 +222,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                 {
                     TxtBoxDescricao.Enabled = true;
                     toggleSwitchAtivo.Enabled = true;
+                    ValidarSePodeInativar();
                 }
 
                 ParseFormularioClasse();
