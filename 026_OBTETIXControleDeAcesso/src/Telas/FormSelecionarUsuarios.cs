@@ -59,6 +59,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                 usuarios.ForEach(a =>
                 {
                     usuariosParaAdicionar.RemoveAll(x => x.IdUsuario.Equals(a.idUsuario));
+                    usuariosDoSistema.RemoveAll(x => x.IdUsuario.Equals(a.idUsuario));
                 });
                 // When every user is already active, a message is shown and the form closes with
                 // usuariosSelecionados left unset.
