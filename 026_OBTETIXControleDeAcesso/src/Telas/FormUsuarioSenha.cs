@@ -230,6 +230,9 @@ namespace OBTETIX.ControleDeAcesso.Telas
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                CarregarAcessos.IdUsuarioLogado = idUsuarioAnterior;
+                this.Validado = false;
+                this.pessoausuario = null;
             }
         }
 
