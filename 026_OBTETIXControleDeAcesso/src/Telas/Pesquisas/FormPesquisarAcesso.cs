@@ -66,6 +66,7 @@ namespace OBTETIX.ControleDeAcesso.Telas.Pesquisas
             else
             {
                 gridAcessos.Visible = false;
+                gridAcessos.DataSource = acessosDoSistema;
                 labelNadaEncontrado.Visible = true;
                 labelNadaEncontrado.Text = "Nada encontrado para: \"" + TxtBoxDescricao.Text + "\"";
             }

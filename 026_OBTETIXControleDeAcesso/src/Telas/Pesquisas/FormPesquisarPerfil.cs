@@ -102,6 +102,9 @@ namespace OBTETIX.ControleDeAcesso.Telas.Pesquisas
                 gridPerfils.DataSource = perfis;
                 return;
             }
+            // The empty list is bound too, so no hidden row can be picked or written back.
+            if (_SelecionarPerfil) SelecionarPerfil();
+            gridPerfils.DataSource = perfis;
             gridPerfils.Visible = false;
             labelNadaEncontrado.Visible = true;
             labelNadaEncontrado.Text = "Nada encontrado para: \"" + TxtBoxDescricao.Text + "\"";
