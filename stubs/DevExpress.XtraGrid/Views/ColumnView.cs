@@ -410,6 +410,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void RaiseSelectionChanged(CollectionChangeAction action, int rowHandle)
         {
             OnSelectionUIChanged();
+            if (selectionLock > 0) { selectionChangedLocked = true; return; }
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, rowHandle));
         }
 
@@ -432,6 +433,17 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseSelectionChanged(CollectionChangeAction.Remove, rowHandle);
         }
         public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
+        /// <summary>Holds SelectionChanged back until EndSelection, which raises it once if the selection changed.</summary>
+        public void BeginSelection() => selectionLock++;
+        public void EndSelection()
+        {
+            if (--selectionLock > 0 || !selectionChangedLocked) return;
+            selectionLock = 0;
+            selectionChangedLocked = false;
+            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+        }
+        int selectionLock;
+        bool selectionChangedLocked;
         public void SelectAll() { if (IsMultiSelect) SetSelection(rows); }
         public void ClearSelection() { if (IsMultiSelect) SetSelection(new int[0]); }
 

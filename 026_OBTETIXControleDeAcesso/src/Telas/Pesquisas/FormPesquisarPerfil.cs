@@ -99,7 +99,18 @@ namespace OBTETIX.ControleDeAcesso.Telas.Pesquisas
             {
                 gridPerfils.Visible = true;
                 labelNadaEncontrado.Visible = false;
+                // Ticks are written back before rebinding and restored on the new rows.
+                if (_SelecionarPerfil) SelecionarPerfil();
+                GridViewPerfisDeAcesso.BeginSelection();
                 gridPerfils.DataSource = perfis;
+                if (_SelecionarPerfil)
+                {
+                    foreach (var perfil in perfis.Where(p => _perfisDoUsuario.Any(n => n.idAcessosPerfil.Equals(p.idAcessosPerfil) && n.Inativo.Equals(false))))
+                        GridViewPerfisDeAcesso.SelectRow(GridViewPerfisDeAcesso.FindRow(perfil));
+                }
+                var adm = perfis.FirstOrDefault(n => n.Descricao.Equals("ADM"));
+                _linhaDoADM = adm == null ? DevExpress.XtraGrid.GridControl.InvalidRowHandle : GridViewPerfisDeAcesso.FindRow(adm);
+                GridViewPerfisDeAcesso.EndSelection();
                 return;
             }
             // The empty list is bound too, so no hidden row can be picked or written back.
@@ -260,7 +271,7 @@ namespace OBTETIX.ControleDeAcesso.Telas.Pesquisas
                 // If the ADM row is unticked while locked, the user is warned and the row is
                 // ticked again. Re-selecting raises SelectionChanged once more, but the check then
                 // passes.
-                if (_bloquearEditarAdm && !GridViewPerfisDeAcesso.GetSelectedRows().Any(n => n.Equals(_linhaDoADM)))
+                if (_bloquearEditarAdm && GridViewPerfisDeAcesso.IsValidRowHandle(_linhaDoADM) && !GridViewPerfisDeAcesso.GetSelectedRows().Any(n => n.Equals(_linhaDoADM)))
                 {
                     MessageBoxPDV.Atencao("Não é possível remover o perfil ADM deste usuário\n pois ele é o único com este perfil no sistema!", Text);
                     GridViewPerfisDeAcesso.SelectRow(_linhaDoADM);
