@@ -30,8 +30,8 @@ namespace OBTETIX.AlertaFiscal.Controles
 
         /// <summary>
         /// Any exception is logged and turned into null, so callers must handle a null result.
-        /// Examples are a reply with no category, no Detalhamento or Entrada, no usable CFOP, or a
-        /// CST code shorter than three characters.
+        /// Examples are a reply with no category or no Detalhamento, or a CST code shorter than
+        /// three characters.
         /// </summary>
         static OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos PrepararProducao(object dados)
         {
@@ -241,9 +241,8 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 decimal? ICMS_pICMSST = null;
 
-                // This is a plain member access, so a reply without Entrada throws here and the
-                // call returns null.
-                decimal? icms_valorPauta = jsonCategoriaProduto.Entrada.ValorPauta;
+                // A reply without Entrada leaves the pauta value null.
+                decimal? icms_valorPauta = jsonCategoriaProduto.Entrada?.ValorPauta;
 
                 OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos alertaFiscalProdutos = new OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos()
                 {
@@ -257,9 +256,9 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 // cfopCofins is never assigned, so the entry CFOP id is always null.
                 alertaFiscalProdutos.idProdutoCFOPEntrada = cfopCofins?.idProdutoCFOP;
-                // When cfopIcms is null because no usable CFOP was received, this access throws
-                // and the result is null.
-                alertaFiscalProdutos.idProdutoCFOPVenda = cfopIcms.idProdutoCFOP;
+                // When cfopIcms is null because no usable CFOP was received, the sale CFOP id
+                // stays null.
+                alertaFiscalProdutos.idProdutoCFOPVenda = cfopIcms?.idProdutoCFOP;
                 alertaFiscalProdutos.ICMS_pICMS = icmsAliquota;
                 alertaFiscalProdutos.PIS_pPIS = pPISCOFINS;
                 alertaFiscalProdutos.pFCP = FECP;
@@ -483,8 +482,8 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 decimal? ICMS_pICMSST = null;
 
-                // A missing Entrada throws and the result is null.
-                decimal? icms_valorPauta = jsonCategoriaProduto.Entrada.ValorPauta;
+                // A missing Entrada leaves the pauta value null.
+                decimal? icms_valorPauta = jsonCategoriaProduto.Entrada?.ValorPauta;
 
                 OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos alertaFiscalProdutos = new OBTETIX.Model.ModelAlertaFiscal.AlertaFiscalProdutos()
                 {
@@ -497,9 +496,8 @@ namespace OBTETIX.AlertaFiscal.Controles
                 };
 
                 alertaFiscalProdutos.idProdutoCFOPEntrada = cfopCofins?.idProdutoCFOP;
-                // This throws when no CFOP was resolved or registered, which turns the result into
-                // null.
-                alertaFiscalProdutos.idProdutoCFOPVenda = cfopIcms.idProdutoCFOP;
+                // When no CFOP was resolved or registered, the sale CFOP id stays null.
+                alertaFiscalProdutos.idProdutoCFOPVenda = cfopIcms?.idProdutoCFOP;
                 alertaFiscalProdutos.ICMS_pICMS = icmsAliquota;
                 alertaFiscalProdutos.PIS_pPIS = pPISCOFINS;
                 alertaFiscalProdutos.pFCP = FECP;
