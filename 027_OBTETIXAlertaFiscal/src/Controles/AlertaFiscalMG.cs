@@ -225,9 +225,8 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 decimal? pIcmsSt = null;
 
-                // Reads Entrada without a null check, so a category lacking the Entrada block
-                // throws and the method returns null.
-                decimal? pauta = categoriaProduto.Entrada.ValorPauta;
+                // A category lacking the Entrada block leaves the pauta value null.
+                decimal? pauta = categoriaProduto.Entrada?.ValorPauta;
 
 
                 AlertaFiscalProdutos alertaFiscalprodutos = new AlertaFiscalProdutos
@@ -239,7 +238,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                     ICMS_Csosnicms = CsosnCstIcms,
                     ICMS_Csticms = cstIcms,
                     idProdutoCFOPEntrada = _produtoCfopEntrada?.idProdutoCFOP,
-                    idProdutoCFOPVenda = _produtoCfop.idProdutoCFOP,
+                    idProdutoCFOPVenda = _produtoCfop?.idProdutoCFOP,
                     ICMS_pICMS = aliqIcms,
                     PIS_pPIS = aliqPis,
                     pFCP = fcpIcms,
@@ -436,7 +435,7 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 decimal? pIcmsSt = null;
 
-                decimal? pauta = categoriaProduto.Entrada.ValorPauta;
+                decimal? pauta = categoriaProduto.Entrada?.ValorPauta;
 
 
                 AlertaFiscalProdutos alertaFiscalprodutos = new AlertaFiscalProdutos
@@ -448,7 +447,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                     ICMS_Csosnicms = CsosnCstIcms,
                     ICMS_Csticms = cstIcms,
                     idProdutoCFOPEntrada = _produtoCfopEntrada?.idProdutoCFOP,
-                    idProdutoCFOPVenda = _produtoCfop.idProdutoCFOP,
+                    idProdutoCFOPVenda = _produtoCfop?.idProdutoCFOP,
                     ICMS_pICMS = aliqIcms,
                     PIS_pPIS = aliqPis,
                     pFCP = fcpIcms,

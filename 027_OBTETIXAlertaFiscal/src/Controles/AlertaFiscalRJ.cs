@@ -50,7 +50,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                 // catch, gets logged and yields null.
                 var dadosGerais = (WsAlertaFiscalProducao.ConsultarTributacoesRJFinalResponseConsultarTributacoesRJFinalResult)dados;
                 // An empty category list gives a null item. The null-conditional reads below
-                // tolerate that, but item.Entrada and item.Detalhamento are read without a guard.
+                // tolerate that, but item.Detalhamento is read without a guard.
                 // The resulting exception is caught and the method returns null.
                 var item = dadosGerais.CategoriaProduto.FirstOrDefault();
 
@@ -65,8 +65,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                 if (!string.IsNullOrEmpty(item?.Saida?.CodigoCfopSaida))
                 {
                     // A CFOP text that does not parse leaves codCFOP at 0. Then no lookup is done,
-                    // no CFOP is registered, and the later cfop.idProdutoCFOP access throws inside
-                    // the try.
+                    // no CFOP is registered, and the sale CFOP id stays null.
                     codCFOP = int.TryParse(item?.Saida?.CodigoCfopSaida ?? "0", out codCFOP) ? codCFOP : 0;
                 }
 
@@ -217,7 +216,7 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 // The list price comes straight from the entry data, and null is kept as null.
                 // Unlike the rates above, it is not clamped to zero.
-                decimal? valorPauta = item.Entrada.ValorPauta;
+                decimal? valorPauta = item.Entrada?.ValorPauta;
 
                 // Rates that were missing or not above zero are stored as 0. Origin is always
                 // national, and the entry CFOP, enquadramento and ST rate are always left empty.
@@ -230,7 +229,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                     ICMS_Csosnicms = csosn,
                     ICMS_Csticms = cst,
                     idProdutoCFOPEntrada = cfopEntrada?.idProdutoCFOP,
-                    idProdutoCFOPVenda = cfop.idProdutoCFOP,
+                    idProdutoCFOPVenda = cfop?.idProdutoCFOP,
                     ICMS_pICMS = aliquotaICms,
                     PIS_pPIS = pis,
                     pFCP = fecp,
@@ -417,7 +416,7 @@ namespace OBTETIX.AlertaFiscal.Controles
 
                 var pDif = default(decimal);
 
-                decimal? valorPauta = item.Entrada.ValorPauta;
+                decimal? valorPauta = item.Entrada?.ValorPauta;
 
                 return new AlertaFiscalProdutos()
                 {
@@ -428,7 +427,7 @@ namespace OBTETIX.AlertaFiscal.Controles
                     ICMS_Csosnicms = csosn,
                     ICMS_Csticms = cst,
                     idProdutoCFOPEntrada = cfopEntrada?.idProdutoCFOP,
-                    idProdutoCFOPVenda = cfop.idProdutoCFOP,
+                    idProdutoCFOPVenda = cfop?.idProdutoCFOP,
                     ICMS_pICMS = aliquotaICms,
                     PIS_pPIS = pis,
                     pFCP = fecp,
