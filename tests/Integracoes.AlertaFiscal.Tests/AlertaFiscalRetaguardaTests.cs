@@ -77,5 +77,29 @@ namespace Integracoes.AlertaFiscal.Tests
                 if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
             }
         }
+
+        [Fact]
+        public void PlanilhaTrazOsDoisCodigosDeUmProduto()
+        {
+            var id = Dados.Produtos()[0];
+            var idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
+            if (new ProdutoImpostoEmpresa().Get(id) == null)
+                new ProdutoImpostoEmpresa { idProduto = id, idEmpresa = idEmpresa, idImposto = new ProdutoImposto().GetLista().First().idImposto }.Post();
+            if (new ProdutoChamada().GetIdProduto(id) == null)
+                new ProdutoChamada { IdProduto = id, IdEmpresa = idEmpresa }.Post();
+            // A barcode and a second code for the product: the sheet has a row for each code.
+            var segunda = new ProdutoChamada { IdProduto = id, IdEmpresa = idEmpresa }.Post();
+            new ProdutoEan { IdProduto = id, EAN = "7891000000038" }.Post();
+            try
+            {
+                var codigos = new PlanilhaExtracaoAlerta().Get().Select(p => p.CodigoInternoCliente).ToList();
+                Assert.All(new ProdutoChamada().GetLista().Where(c => c.IdProduto == id), c => Assert.Contains(c.Chamada.ToString(), codigos));
+            }
+            finally
+            {
+                OBTETIX.Conexao.Conexao.Execute("DELETE FROM ProdutoEan WHERE EAN = @ean", new { ean = "7891000000038" });
+                OBTETIX.Conexao.Conexao.Execute("DELETE FROM ProdutoChamada WHERE IdProdutoChamada = @id", new { id = segunda.IdProdutoChamada });
+            }
+        }
     }
 }

@@ -43,7 +43,7 @@ namespace OBTETIX.AlertaFiscal.Model
                 // With qntTotal 0 the loop never runs and an empty list is returned.
                 List<PlanilhaExtracaoAlerta> _Retorno = new List<PlanilhaExtracaoAlerta>();
                 //busca a quantidade de produtos atuais. Estamos considerando apenas que os produtos com ean longo são os ativos.
-                var qntTotal = Conexao.Conexao.Query<int>("SELECT count(0) from Produto INNER JOIN ProdutoEan as ean on (ean.idProduto = Produto.idProduto) WHERE Produto.Inativo = 0").FirstOrDefault();
+                var qntTotal = Conexao.Conexao.Query<int>("SELECT count(0) from Produto INNER JOIN ProdutoChamada as pc on (pc.idProduto = Produto.idProduto) INNER JOIN ProdutoEan as ean on (ean.idProduto = Produto.idProduto) WHERE Produto.Inativo = 0").FirstOrDefault();
                 // 10 porcento da quantidade de registros que temos.
                 var prg = Math.Max(qntTotal / 10, 1);
                 // The page size is a tenth of the total, never below 1. For example, with 95 rows,
@@ -93,7 +93,7 @@ namespace OBTETIX.AlertaFiscal.Model
  LEFT JOIN ProdutoNCM AS ncm on (ncm.idProdutoNCM = p.idProdutoNCM)  
  LEFT JOIN ProdutoCEST AS cest on (cest.idProdutoCEST = p.idProdutoCEST)  
  WHERE p.Inativo = 0  
- {string.Format($"ORDER BY pc.Chamada OFFSET {BuscaPartir} ROWS FETCH NEXT {prg} ROWS ONLY")}";
+ {string.Format($"ORDER BY pc.Chamada, p.idProduto, ean.EAN OFFSET {BuscaPartir} ROWS FETCH NEXT {prg} ROWS ONLY")}";
           
                     // The company id is sent as the @IdEmpresa parameter; only the paging numbers
                     // are written into the SQL text.
