@@ -27,9 +27,9 @@ namespace OBTETIX.Tef.Model
 
         public OpcoesEscolha(String Opcoes)
         {
-            // Empty pieces are dropped, so "a::b" yields two entries and a field left empty shifts
-            // the later fields left.
-            var Lista = Opcoes.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            // Empty pieces are kept, so "a::b" yields three entries and a field left empty keeps
+            // its position.
+            var Lista = Opcoes.Split(new char[] { ':' }, StringSplitOptions.None).ToList();
             // Four pieces fill every field, for example "1:Visa:G1:S1" gives Codigo "1", Texto
             // "Visa", Grupo "G1", Subgrupo "S1".
             if (Lista.Count == 4)
@@ -38,6 +38,13 @@ namespace OBTETIX.Tef.Model
                 Texto = Lista[1];
                 Grupo = Lista[2];
                 Subgrupo = Lista[3];
+            }
+            else if (Lista.Count == 3)
+            {
+                Codigo = Lista[0];
+                Texto = Lista[1];
+                Grupo = Lista[2];
+                Subgrupo = "";
             }
             else if (Lista.Count == 2)
             {
@@ -48,7 +55,7 @@ namespace OBTETIX.Tef.Model
             }
             else
             {
-                // Any other count, including one or three pieces, leaves Codigo, Grupo and
+                // Any other count, including one piece, leaves Codigo, Grupo and
                 // Subgrupo null and shows the placeholder.
                 Texto = "_Sem informação_";
             }
