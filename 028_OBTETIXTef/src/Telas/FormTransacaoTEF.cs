@@ -708,7 +708,10 @@ namespace OBTETIX.Tef.Telas
                     // If the instalment count typed for field 505 does not parse, it falls back to
                     // 1.
                     int Parcelas = int.TryParse(Digitado, out int parcelas) ? parcelas : 1;
-                    Pagamento.Parcelas = Parcelas;
+                    if (Pagamento != null)
+                    {
+                        Pagamento.Parcelas = Parcelas;
+                    }
                 }
 
                 // The buttons and the editor stay off while the call runs, so a second confirm
@@ -1764,7 +1767,7 @@ namespace OBTETIX.Tef.Telas
                 // case sends 0. A nonzero return from the finalize call marks the result as failed
                 // and skips recording it.
                 if (MetodosTef.TEF_FinalizaFuncaoSiTefInterativo(finalizaTransacao, StringToByte(CupomFiscal, false), StringToByte(DataHora.ToString("yyyyMMdd"), false), 
-                    StringToByte(DataHora.ToString("hhmmss"), false), StringToByte("")) != 0)
+                    StringToByte(DataHora.ToString("HHmmss"), false), StringToByte("")) != 0)
                 {
                     DadosTef.Sucesso = false;
                 }
