@@ -143,10 +143,10 @@ namespace OBTETIX.Dialogos.Model
         {
             try
             {
-                // The control is built inside Task.Run, and all changes to the parent go through
-                // TelaPai.BeginInvoke. Exceptions thrown inside the task do not reach the catch
+                // The control is built on the parent's thread through TelaPai.BeginInvoke.
+                // Exceptions thrown inside the posted delegate do not reach the catch
                 // below.
-                System.Threading.Tasks.Task.Run(() =>
+                TelaPai.BeginInvoke(new MethodInvoker(() =>
                 {
                     var const_this = this;
 
@@ -223,7 +223,7 @@ namespace OBTETIX.Dialogos.Model
                     }
 
 
-                });
+                }));
             }
             catch (Exception ex)
             {
