@@ -101,7 +101,7 @@ namespace OBTETIX.Dialogos
             }
 
             //Faz a contagem de notificações, e sobe para que apareça a próxima abaixo da anterior, ou desce para isso, se está no Meio ou Baixo.
-            int contaNotificacoes = Model.Notificacoes.Lista.Count();
+            int contaNotificacoes = Model.Notificacoes.Lista.Count() + 1;
             if (contaNotificacoes > 1)
             {
                 if (crescerNegativo)
