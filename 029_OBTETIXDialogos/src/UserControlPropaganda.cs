@@ -23,7 +23,7 @@ namespace OBTETIX.Dialogos
         {
             InitializeComponent();
             NotificacaoAtual = notificacao;
-            FecharPropaganda = eventoFechar;
+            FecharPropaganda = eventoFechar ?? ((s, e) => Dispose());
             
             if (notificacao.Image != null)
             {
@@ -103,10 +103,10 @@ namespace OBTETIX.Dialogos
             }
             // Each notice already listed pushes this one 60 pixels further: up for footer
             // positions, down otherwise. With two listed, yy moves 120. A single listed notice
-            // adds no offset.
+            // adds 60.
             var quantidade = Notificacoes.Lista.Count();
 
-            if (quantidade > 1)
+            if (quantidade > 0)
             {
                 if (rodape) yy -= 60 * quantidade;
                 else yy += 60 * quantidade;
@@ -152,8 +152,7 @@ namespace OBTETIX.Dialogos
             try
             {
                 // The notification's own closing handler runs first, then the owner's close
-                // handler. FecharPropaganda is invoked unchecked, so a control built without
-                // eventoFechar throws here and the error is only logged.
+                // handler. A control built without eventoFechar just disposes itself.
                 if (NotificacaoAtual.UserClosing == null)
                     FecharPropaganda(null, null);
                 else
