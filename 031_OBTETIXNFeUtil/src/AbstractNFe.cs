@@ -326,7 +326,7 @@ namespace OBTETIX.NFeUtil
             var valorbcCalc = NFe.Classes.Valor.Arredondar(vlr, 2);
             var aliqCalc = NFe.Classes.Valor.Arredondar(aliq, 4);
             var valorCalc = NFe.Classes.Valor.Arredondar(valor, 2);
-            var aliquotaCalc = NFe.Classes.Valor.Arredondar(valor, 4);
+            var aliquotaCalc = NFe.Classes.Valor.Arredondar(qtd != 0 ? valor / qtd : 0m, 4);
             var qtdCalc = NFe.Classes.Valor.Arredondar(qtd, 4);
             switch (cofins)
             {
@@ -384,7 +384,7 @@ namespace OBTETIX.NFeUtil
             var bcProp = NFe.Classes.Valor.Arredondar(bc, 2);
             var aliqProp = NFe.Classes.Valor.Arredondar(aliq, 4);
             var vPisProp = NFe.Classes.Valor.Arredondar(valor, 2);
-            var vAliqProdProp = NFe.Classes.Valor.Arredondar(valor, 4);
+            var vAliqProdProp = NFe.Classes.Valor.Arredondar(qtd != 0 ? valor / qtd : 0m, 4);
             var qBCProdProp = NFe.Classes.Valor.Arredondar(qtd, 4);
             switch (pis)
             {
@@ -528,9 +528,8 @@ namespace OBTETIX.NFeUtil
                         icmsTot.vICMSDeson = (icmsTot.vICMSDeson ?? 0m) + (icms30.vICMSDeson ?? 0m);
                         icmsTot.vBCST = icmsTot.vBCST + icms30.vBCST;
                         icmsTot.vST = icmsTot.vST + icms30.vICMSST;
-                        // ?? applies to the whole sum here, so a null vFCPST on the item yields 0
-                        // for the running total rather than keeping it.
-                        icmsTot.vFCPST = icmsTot.vFCPST + icms30.vFCPST ?? 0m;
+                        // A null vFCPST on the item adds nothing to the running total.
+                        icmsTot.vFCPST = (icmsTot.vFCPST ?? 0m) + (icms30.vFCPST ?? 0m);
                         break;
                     case NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.ICMS40 icms40:
                         icmsTot.vICMSDeson = (icmsTot.vICMSDeson ?? 0m) + (icms40.vICMSDeson ?? 0m);
@@ -772,17 +771,23 @@ namespace OBTETIX.NFeUtil
                 // Fixed two-second wait between submitting the batch and asking for its result.
                 // Querying the receipt too early can return no protocol yet, leaving protNFe null
                 // in the result.
+                var nRec = retorno?.Retorno?.infRec?.nRec;
+                if (string.IsNullOrEmpty(nRec))
+                {
+                    throw new InvalidOperationException(retorno?.Retorno?.xMotivo ?? "Lote não recebido.");
+                }
+
                 System.Threading.Thread.Sleep(2000);
 
-                // If the submit response has no receipt, a null nRec is passed here.
-                var retornoProt = servicoNFe.NFeRetAutorizacao(retorno?.Retorno?.infRec?.nRec);
+                // The receipt returned by the submit is used to fetch the protocol.
+                var retornoProt = servicoNFe.NFeRetAutorizacao(nRec);
                 // protNFe takes the first protocol of the batch, which holds exactly one invoice.
                 // versao falls back to an empty string when no protocol came back.
                 return new nfeProc()
                 {
                     NFe = nfe,
                     protNFe = retornoProt?.Retorno?.protNFe?.FirstOrDefault(),
-                    versao = retornoProt.Retorno.protNFe.FirstOrDefault()?.versao ?? ""
+                    versao = retornoProt?.Retorno?.protNFe?.FirstOrDefault()?.versao ?? ""
                 };
             }
             catch (Exception e)

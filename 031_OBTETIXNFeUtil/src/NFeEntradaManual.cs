@@ -325,7 +325,7 @@ namespace OBTETIX.NFeUtil
             var valorTotal = Valor.Arredondar(valorUnitario, 2);
             var p = Valor.Arredondar(aliqCof, 4);
             var vCOFINS = Valor.Arredondar(valorCof, 2);
-            var alconfi = Valor.Arredondar(valorCof, 4);
+            var alconfi = Valor.Arredondar(quantidade != 0 ? valorCof / quantidade : 0m, 4);
             var quantidadeVendida = Valor.Arredondar(quantidade, 4);
 
             switch (cstConfins)

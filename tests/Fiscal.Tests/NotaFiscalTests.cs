@@ -115,6 +115,32 @@ namespace Fiscal.Tests
             Assert.Equal(175m, total.vNF);
         }
 
+        [Fact]
+        public void TotalDoFCPSTGuardaOsItensAnterioresQuandoUmICMS30NaoTemFCPST()
+        {
+            var itens = new List<det>
+            {
+                Item(100m, 0, new ICMS10 { vBC = 100m, pICMS = 18m, vICMS = 18m, vBCST = 140m, vICMSST = 7.2m, vFCPST = 2.8m }, null),
+                Item(50m, 0, new ICMS30 { vBCST = 70m, vICMSST = 3.6m }, null)
+            };
+
+            Assert.Equal(2.8m, AbstractNFe.GetTotal(itens).ICMSTot.vFCPST);
+        }
+
+        [Fact]
+        public void PisECofinsPorQuantidadeLevamOValorPorUnidade()
+        {
+            var item = new OBTETIX.Model.ModelNoBD.ProdutosNotas { Qtd = 10m, ValorUnitario = 5m, pPIS = 1.6m, pCOFINS = 7.6m, CSTPIS = "3", CSTCofins = "3" };
+
+            var cofins = (COFINSQtde)AbstractNFe.ObterCofinsBasico(item);
+            var pis = (PISQtde)AbstractNFe.ObterPisBasico(item);
+
+            Assert.Equal(3.80m, cofins.vCOFINS);
+            Assert.Equal(0.38m, cofins.vAliqProd);
+            Assert.Equal(0.80m, pis.vPIS);
+            Assert.Equal(0.08m, pis.vAliqProd);
+        }
+
         private static det Item(decimal valor, decimal desconto, NFe.Classes.Informacoes.Detalhe.Tributacao.Estadual.Tipos.ICMSBasico icms, IPITrib ipi)
         {
             return new det
