@@ -59,7 +59,10 @@ namespace OBTETIX.NFeUtil
                 // Without a certificate serial the event cannot be signed, so the method returns
                 // false.
                 if (string.IsNullOrEmpty(ConfiguracaoSistema._configuracoes.CfgServico.Certificado.Serial))
+                {
+                    TelaEspera.Fechar();
                     return false;
+                }
                 
                 ConfiguracaoServico conf = ConfiguracaoSistema._configuracoes.CfgServico;
 
@@ -68,7 +71,7 @@ namespace OBTETIX.NFeUtil
                 var cnpjEmitente = string.IsNullOrEmpty(ConfiguracaoSistema._configuracoes.Emitente.CNPJ) ? ConfiguracaoSistema._configuracoes.Emitente.CPF : ConfiguracaoSistema._configuracoes.Emitente.CNPJ;
                 // If neither the configured CNPJ nor the CPF is set, the unmasked document of the
                 // invoice's company is used.
-                if(cnpjEmitente == null)
+                if(string.IsNullOrEmpty(cnpjEmitente))
                     cnpjEmitente = ValidaCPFCNPJ.RetiraMascara(new EmpresaSelecionada().Get(notaCancelar.idEmpresa).pessoa.CNPJ_CPF);
 
                 // The access key is the invoice id with the "NFe" prefix removed.
@@ -348,9 +351,9 @@ namespace OBTETIX.NFeUtil
                         // The stock quantity is scaled by Fracionado, with 0 or null counting as
                         // 1. An outbound invoice takes stock out, so the quantity is negated.
                         var qtd = item.QCom * (item?.Fracionado == 0 ? 1 : item?.Fracionado ?? 1);
-                        // A stock movement is posted only when GetDevolucaoNFItem returns a record
+                        // A stock movement is posted only when GetDevolucaoNFItem finds no movement yet
                         // for this item.
-                        if (new ProdutoQtd().GetDevolucaoNFItem(item?.IdDevolucaoNFItem, item.IdProduto) != null)
+                        if (!(new ProdutoQtd().GetDevolucaoNFItem(item?.IdDevolucaoNFItem, item.IdProduto)?.Count > 0))
                         {
                             new ProdutoQtd
                             {
