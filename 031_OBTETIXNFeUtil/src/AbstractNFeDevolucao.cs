@@ -92,9 +92,9 @@ namespace OBTETIX.NFeUtil
                     {
                         if (retorno.retEvento != null)
                         {
-                            // Status 135 means the event was registered. Only then is the local
-                            // cancellation applied.
-                            if (retorno.retEvento.infEvento.cStat == 135)
+                            // Status 135 or 155 (accepted after the deadline) means the event
+                            // was registered. Only then is the local cancellation applied.
+                            if (retorno.retEvento.infEvento.cStat == 135 || retorno.retEvento.infEvento.cStat == 155)
                             {
                                 bool retorn = CancelarDevolucaoBancodeDados(notaCancelar, motivoCancelamento, caixa);
                                 TelaEspera.Fechar();

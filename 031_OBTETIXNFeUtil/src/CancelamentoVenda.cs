@@ -66,7 +66,7 @@ namespace OBTETIX.NFeUtil
 
         /// <summary>
         /// Sends the cancellation event to the tax authority. The database is only changed when the
-        /// reply carries status 135; every other outcome closes the wait screen and returns null.
+        /// reply carries status 135 or 155; every other outcome closes the wait screen and returns null.
         /// </summary>
         public static VendasCanceladas CancelarNFeSefazeBancodeDados(string protocolo, string chave, string motivoCancelamento, ModeloDocumento mod, Vendas vendas = null)
         {
@@ -116,10 +116,10 @@ namespace OBTETIX.NFeUtil
                         {
                             if (protocoleRetornoSefaz.retEvento != null)
                             {
-                                // 135 is the status this code treats as a registered cancellation.
-                                // Any other status shows the authority's reason for 10 and returns
-                                // null.
-                                if (protocoleRetornoSefaz.retEvento.infEvento.cStat == 135)
+                                // 135 and 155 are the statuses this code treats as a registered
+                                // cancellation. Any other status shows the authority's reason for 10
+                                // and returns null.
+                                if (protocoleRetornoSefaz.retEvento.infEvento.cStat == 135 || protocoleRetornoSefaz.retEvento.infEvento.cStat == 155)
                                 {
                                     if (vendas == null)
                                     {
