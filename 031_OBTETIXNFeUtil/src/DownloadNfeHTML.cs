@@ -505,10 +505,10 @@ namespace OBTETIX.NFeUtil
                         prodNFe.prod.CEST = Utilt.ValuesNumeric((Utilt.FindElementTableSpan(htmlTable, "Código CEST") ?? "").ToString());
                         prodNFe.prod.EXTIPI = Utilt.ValuesNumeric((Utilt.FindElementTableSpan(htmlTable, "Código EX da TIPI") ?? "").ToString());
                         prodNFe.prod.CFOP = int.Parse(Utilt.ValuesNumeric((Utilt.FindElementTableSpan(htmlTable, "CFOP") ?? 0).ToString()));
-                        prodNFe.prod.vOutro = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Outras Despesas Acessórias") ?? 0).ToString().Replace(".", ","));
-                        prodNFe.prod.vDesc = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor do Desconto") ?? 0).ToString().Replace(".", ","));
-                        prodNFe.prod.vFrete = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor Total do Frete") ?? 0).ToString().Replace(".", ","));
-                        prodNFe.prod.vSeg = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor do Seguro") ?? 0).ToString().Replace(".", ","));
+                        prodNFe.prod.vOutro = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Outras Despesas Acessórias") ?? 0).ToString().Replace(".", ""));
+                        prodNFe.prod.vDesc = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor do Desconto") ?? 0).ToString().Replace(".", ""));
+                        prodNFe.prod.vFrete = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor Total do Frete") ?? 0).ToString().Replace(".", ""));
+                        prodNFe.prod.vSeg = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor do Seguro") ?? 0).ToString().Replace(".", ""));
                         prodNFe.prod.indEscala = (indEscala)Enum.Parse(typeof(indEscala), (Utilt.FindElementTableSpan(htmlTable, "Indicador de Escala Relevante") ?? 0).ToString().Trim().Substring(0, 1));
                     }
                     else if (IndiceFinalIndicadorVendaNFC > 0)
@@ -524,7 +524,7 @@ namespace OBTETIX.NFeUtil
                         prodNFe.prod.vUnTrib = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor unitário de tributação") ?? 0).ToString());
                         prodNFe.prod.xPed = (Utilt.FindElementTableSpan(htmlTable, "Número do pedido de compra") ?? "").ToString();
                         prodNFe.prod.nItemPed = int.Parse(Utilt.ValuesNumeric((Utilt.FindElementTableSpan(htmlTable, "Item do pedido de compra") ?? 0).ToString()));
-                        vTotTrib = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor Aproximado dos Tributos") ?? 0).ToString().Replace(".", ","));
+                        vTotTrib = decimal.Parse((Utilt.FindElementTableSpan(htmlTable, "Valor Aproximado dos Tributos") ?? 0).ToString().Replace(".", ""));
                         prodNFe.prod.nFCI = (Utilt.FindElementTableSpan(htmlTable, "Número da FCI") ?? "").ToString();
 
                         foreach (var fieldsetSection in htmlTable.GetElementsByTagName("fieldset").OfType<HtmlElement>())
@@ -537,10 +537,10 @@ namespace OBTETIX.NFeUtil
                                 // Modality digits above 4 are not accepted as ICMS base modalities
                                 // here and are replaced by the value-added margin modality.
                                 var modalidade = (int)modalidadeInformada > 4 ? DeterminacaoBaseIcms.DbiMargemValorAgregado : modalidadeInformada;
-                                var vBaseIcms = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ","));
+                                var vBaseIcms = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ""));
                                 // This parse result is discarded; it only throws if the field
-                                // holds non-numeric text, which aborts the item through the catch.
-                                decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do ICMS Normal") ?? 0).ToString().Replace(".", ","));
+                                // holds non-numeric text, which aborts reading the invoice through the catch.
+                                decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do ICMS Normal") ?? 0).ToString().Replace(".", ""));
                                 var pICMSNormal = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Percentual Redução de BC do ICMS Normal") ?? 0).ToString().Replace(".", ","));
                                 var aicms = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Alíquota") ?? 0).ToString());
                                 var vrICMS = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do ICMS") ?? 0).ToString());
@@ -551,15 +551,15 @@ namespace OBTETIX.NFeUtil
                                 var determinacaoBaseIcmsSt = (DeterminacaoBaseIcmsSt)int.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Modalidade&nbsp;de&nbsp;Determinação&nbsp;da&nbsp;BC&nbsp;do&nbsp;ICMS&nbsp;ST") ?? 0).ToString().Substring(0, 1));
                                 var MVA = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Percentual da MVA do ICMS ST") ?? 0).ToString().Replace(".", ","));
                                 var PRedBSST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Percentual da Redução de BC do ICMS ST") ?? 0).ToString().Replace(".", ","));
-                                var VBaseICMsSt = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor da BC do ICMS ST") ?? 0).ToString().Replace(".", ","));
+                                var VBaseICMsSt = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor da BC do ICMS ST") ?? 0).ToString().Replace(".", ""));
                                 var aICMSST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Alíquota do Imposto do ICMS ST") ?? 0).ToString().Replace(".", ","));
-                                var vICMSST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do ICMS ST") ?? 0).ToString().Replace(".", ","));
-                                var vBCICMsST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor da BC do ICMS ST") ?? 0).ToString().Replace(".", ","));
+                                var vICMSST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do ICMS ST") ?? 0).ToString().Replace(".", ""));
+                                var vBCICMsST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor da BC do ICMS ST") ?? 0).ToString().Replace(".", ""));
                                 var pFCPST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Percentual do FCP retido por Substituição Tributária") ?? 0).ToString().Replace(".", ","));
-                                var vFCPST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do FCP retido por Substituição Tributária") ?? 0).ToString().Replace(".", ","));
-                                var vBCFCPST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor da Base de Cálculo do FCP") ?? 0).ToString().Replace(".", ","));
+                                var vFCPST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do FCP retido por Substituição Tributária") ?? 0).ToString().Replace(".", ""));
+                                var vBCFCPST = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor da Base de Cálculo do FCP") ?? 0).ToString().Replace(".", ""));
                                 var pFCP = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Percentual do Fundo de Combate à Pobreza (FCP)") ?? 0).ToString().Replace(".", ","));
-                                var vFCP = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do Fundo de Combate à Pobreza (FCP)") ?? 0).ToString().Replace(".", ","));
+                                var vFCP = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor do Fundo de Combate à Pobreza (FCP)") ?? 0).ToString().Replace(".", ""));
 
                                 // The CST enum name is built from the first two characters of the
                                 // cell, e.g. "00 - Tributada integralmente" becomes "Cst00"; a
@@ -652,33 +652,21 @@ namespace OBTETIX.NFeUtil
                                         };
                                         break;
                                     case Csticms.Cst41:
-                                        // CST 41 is recorded as the repasse variant and placed in
-                                        // an ICMS00 object with the normal base fields.
-                                        cst = Csticms.CstRep41;
-                                        icmsBasico = new ICMS00()
+                                        // CST 41 is placed in an ICMS40 object, which carries no
+                                        // base fields.
+                                        cst = Csticms.Cst41;
+                                        icmsBasico = new ICMS40()
                                         {
                                             CST = cst,
-                                            orig = origemMercadoria,
-                                            modBC = modalidade,
-                                            vBC = vBaseIcms,
-                                            pICMS = aicms,
-                                            vICMS = vrICMS,
-                                            pFCP = pFCP,
-                                            vFCP = vFCP
+                                            orig = origemMercadoria
                                         };
                                         break;
                                     case Csticms.Cst50:
                                         cst = Csticms.Cst50;
-                                        icmsBasico = new ICMS00()
+                                        icmsBasico = new ICMS40()
                                         {
                                             CST = cst,
-                                            orig = origemMercadoria,
-                                            modBC = modalidade,
-                                            vBC = vBaseIcms,
-                                            pICMS = aicms,
-                                            vICMS = vrICMS,
-                                            pFCP = pFCP,
-                                            vFCP = vFCP
+                                            orig = origemMercadoria
                                         };
                                         break;
                                     case Csticms.Cst51:
@@ -766,9 +754,9 @@ namespace OBTETIX.NFeUtil
                             else if (legend.InnerText == "PIS")
                             {
                                 var pissCST = (CSTPIS)int.Parse((Utilt.FindElementTableSpan(fieldsetSection, "CST") ?? 0).ToString().Substring(0, 2));
-                                var pissBaseCalc = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ","));
+                                var pissBaseCalc = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ""));
                                 var pissAliq = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Alíquota") ?? 0).ToString().Replace(".", ","));
-                                var pissVal = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor") ?? 0).ToString().Replace(".", ","));
+                                var pissVal = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor") ?? 0).ToString().Replace(".", ""));
 
                                 switch (pissCST)
                                 {
@@ -787,22 +775,22 @@ namespace OBTETIX.NFeUtil
                                     case CSTPIS.pis09:
                                         pisBasico = new PISNT() { CST = pissCST };
                                         break;
-                                    // Any PIS CST outside 01 to 09 becomes PISOutr carrying only
-                                    // the CST, so its base, rate and value are not kept.
+                                    // Any PIS CST outside 01 to 09 becomes PISOutr carrying the
+                                    // CST with its base, rate and value.
                                     default:
-                                        pisBasico = new PISOutr() { CST = pissCST };
+                                        pisBasico = new PISOutr() { CST = pissCST, vBC = pissBaseCalc, pPIS = pissAliq, vPIS = pissVal };
                                         break;
                                 }
                             }
                             else if (legend.InnerText == "COFINS")
                             {
                                 var cofinssCST = (CSTCOFINS)int.Parse((Utilt.FindElementTableSpan(fieldsetSection, "CST") ?? 0).ToString().Substring(0, 2));
-                                var cofinsBaseCalc = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ","));
+                                var cofinsBaseCalc = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ""));
                                 var cofinsAliq = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Alíquota") ?? 0).ToString().Replace(".", ","));
-                                var cofinsVal = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor") ?? 0).ToString().Replace(".", ","));
+                                var cofinsVal = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor") ?? 0).ToString().Replace(".", ""));
 
-                                // COFINS CSTs other than 01 to 09 match no case and leave
-                                // cofinsBasico null, unlike the PIS switch which has a default.
+                                // COFINS CSTs other than 01 to 09 become COFINSOutr with base,
+                                // rate and value, like the PIS switch default.
                                 switch (cofinssCST)
                                 {
                                     case CSTCOFINS.cofins01:
@@ -820,13 +808,16 @@ namespace OBTETIX.NFeUtil
                                     case CSTCOFINS.cofins09:
                                         cofinsBasico = new COFINSNT() { CST = cofinssCST };
                                         break;
+                                    default:
+                                        cofinsBasico = new COFINSOutr() { CST = cofinssCST, vBC = cofinsBaseCalc, pCOFINS = cofinsAliq, vCOFINS = cofinsVal };
+                                        break;
                                 }
                             }
                             else if (legend.InnerText == "Imposto Sobre Produtos Industrializados")
                             {
                                 cEnqIpi = int.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Código de Enquadramento") ?? 0).ToString());
-                                var bcIpi = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ","));
-                                var vIpiPagar = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor IPI") ?? 0).ToString().Replace(".", ","));
+                                var bcIpi = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Base de Cálculo") ?? 0).ToString().Replace(".", ""));
+                                var vIpiPagar = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Valor IPI") ?? 0).ToString().Replace(".", ""));
                                 var aliqIpi = decimal.Parse((Utilt.FindElementTableSpan(fieldsetSection, "Alíquota") ?? 0).ToString().Replace(".", ","));
 
                                 // The IPI CST enum name is built as "ipi" plus the first two
@@ -928,11 +919,10 @@ namespace OBTETIX.NFeUtil
             }
             catch (Exception ex)
             {
-                // Failures while reading an item are logged and swallowed; the item is returned
-                // with whatever fields were filled before the error and the imposto it already
-                // had, so a partially read item can still be added to det.
+                // Failures while reading an item are logged and rethrown, so a partially read
+                // item is not added to det.
                 LogPdv.Instance.Error(ex);
-                return prodNFe;
+                throw;
             }
         }
 
