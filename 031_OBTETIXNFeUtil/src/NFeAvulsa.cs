@@ -525,13 +525,12 @@ namespace OBTETIX.NFeUtil
         /// </summary>
         public NFe.Classes.nfeProc EnviarNfe(NFeAvulsaNFeProc nfeAvulsa)
         {
+            var modeloAntigo = ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento;
             try
             {
                 nfeProc procEnviado = null;
 
                 LogPdv.Instance.Debug($"Enviando NFe manual");
-
-                var modeloAntigo = ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento;
 
                 // The service configuration is shared, so the model is forced to NFe before any
                 // service object is created from it.
@@ -642,6 +641,10 @@ namespace OBTETIX.NFeUtil
             {
                 throw ex;
             }
+            finally
+            {
+                ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = modeloAntigo;
+            }
         }
 
         /// <summary>
@@ -705,8 +708,11 @@ namespace OBTETIX.NFeUtil
 
                 AtualizarDestinatarioNFe(nf, pessoaEndereco);
 
-                nf.NFe.infNFe.dest.IE = ie;
-                nf.NFe.infNFe.dest.indIEDest = indDest;
+                if (nf.NFe.infNFe.dest != null)
+                {
+                    nf.NFe.infNFe.dest.IE = ie;
+                    nf.NFe.infNFe.dest.indIEDest = indDest;
+                }
 
                 nf.NFe.Assina();
 
@@ -820,8 +826,8 @@ namespace OBTETIX.NFeUtil
 
         /// <summary>
         /// Sends a cancellation event. It returns null, without contacting the service, when no
-        /// certificate serial is set or the invoice has no protocol. It also returns null on any
-        /// response other than status 128 and on exceptions.
+        /// certificate serial is set or the invoice has no protocol. It also returns null unless the
+        /// batch status is 128 and the event status is 135 or 155, and on exceptions before that.
         /// </summary>
         public RetornoRecepcaoEvento CancelarNFe(NFeAvulsaNFeProc notaCancelar, string motivoCancelamento)
         {
@@ -848,16 +854,24 @@ namespace OBTETIX.NFeUtil
 
                 RetornoRecepcaoEvento retEvento = servicos.RecepcaoEventoCancelamento(Convert.ToInt32(1), Convert.ToInt16(1), notaCancelar.ProtocoloNFe, notaCancelar.ChaveNFe, motivoCancelamento, cnpj);
 
-                if (retEvento != null && retEvento.Retorno.cStat == 128)
+                var cStatEvento = retEvento?.Retorno?.retEvento?.FirstOrDefault()?.infEvento?.cStat;
+                if (retEvento != null && retEvento.Retorno.cStat == 128 && (cStatEvento == 135 || cStatEvento == 155))
                 {
                     DFe.Utils.FuncoesXml.XmlStringParaClasse<NFe.Classes.nfeProc>(notaCancelar.XML_NFeProc);
 
-                    if (notaCancelar?.MovimentaEstoque == true)
+                    try
                     {
-                        // Items are reloaded from storage before reversing stock, because the
-                        // record may not carry them.
-                        notaCancelar.ListaNFeAvulsaNFeItens = new NFeAvulsaNFeProcItens().GetIdNFeAvulsaNfeProc(notaCancelar.idNFeAvulsaNFeProc);
-                        MovimentarEstoque(notaCancelar, "Movimentação de estoque pelo cancelamento NFe Livre", true);
+                        if (notaCancelar?.MovimentaEstoque == true)
+                        {
+                            // Items are reloaded from storage before reversing stock, because the
+                            // record may not carry them.
+                            notaCancelar.ListaNFeAvulsaNFeItens = new NFeAvulsaNFeProcItens().GetIdNFeAvulsaNfeProc(notaCancelar.idNFeAvulsaNFeProc);
+                            MovimentarEstoque(notaCancelar, "Movimentação de estoque pelo cancelamento NFe Livre", true);
+                        }
+                    }
+                    catch (Exception exEstoque)
+                    {
+                        LogPdv.Instance.Error(exEstoque);
                     }
 
                     return retEvento;
