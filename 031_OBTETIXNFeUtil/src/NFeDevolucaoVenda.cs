@@ -163,7 +163,7 @@ namespace OBTETIX.NFeUtil
                         xBairro = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.dest.enderDest.xBairro,
                         xLgr = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.dest.enderDest.xLgr,
                         xMun = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.dest.enderDest.xMun,
-                        xPais = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.dest.enderDest.xPais.Trim(),
+                        xPais = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.dest.enderDest.xPais?.Trim(),
                     },
                 };
             }
@@ -347,8 +347,8 @@ namespace OBTETIX.NFeUtil
                             nfeDevolucao.serie = nfeproc?.NFe?.infNFe?.ide?.serie;
                             nfeDevolucao.nNF = nfeproc?.NFe?.infNFe?.ide?.nNF;
                             nfeDevolucao.cNF = nfeproc?.NFe?.infNFe?.ide?.cNF;
-                            // EmEdicao is true exactly when a protocol came back.
-                            nfeDevolucao.EmEdicao = nfeproc.protNFe != null;
+                            // EmEdicao is false exactly when a protocol came back.
+                            nfeDevolucao.EmEdicao = nfeproc.protNFe == null;
                             nfeDevolucao.DigestValue = nfeproc.NFe?.Signature?.SignedInfo?.Reference?.DigestValue;
                             nfeDevolucao.Salvar();
 
@@ -434,7 +434,7 @@ namespace OBTETIX.NFeUtil
                         vendasNumero.IdNFeAvulsaNFeProc = nfeDevolucao.idDevolucaoNF;
                         AtualizarVendasNumero(vendasNumero);
                         ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = configuracaoSistemaModDocum;
-                        return nfeProcEnviada;
+                        return nfeproc;
                     }
 
                 }
@@ -631,12 +631,15 @@ namespace OBTETIX.NFeUtil
                     }
                 }
 
-                // The stored XML must contain a protNFe. A note that was never authorized throws
-                // here and the method returns false.
+                // A note that was never authorized has no protNFe in its stored XML, so only the
+                // note's own fields are updated for it.
                 var nfeproc = FuncoesXml.XmlStringParaClasse<nfeProc>(notaCancelar.XMLNFeProc);
 
-                nfeproc.protNFe.infProt.cStat = 101;
-                nfeproc.protNFe.infProt.xMotivo = motivoCancelamento.Trim();
+                if (nfeproc.protNFe?.infProt != null)
+                {
+                    nfeproc.protNFe.infProt.cStat = 101;
+                    nfeproc.protNFe.infProt.xMotivo = motivoCancelamento.Trim();
+                }
 
                 notaCancelar.XMLNFeProc = FuncoesXml.ClasseParaXmlString(nfeproc);
                 notaCancelar.DescricaoMotivo = motivoCancelamento;
