@@ -245,8 +245,8 @@ namespace OBTETIX.NFeUtil
 
         #region MontarPisCofinsIcms
         /// <summary>
-        /// The PIS value is derived from the unit price, not from price times quantity. For
-        /// example, a unit value of 10.00 at 1.65% gives 0.165, stored as vPIS 0.17. The CST text
+        /// The PIS base and value are derived from price times quantity. For example, a unit
+        /// value of 10.00 with quantity 1 at 1.65% gives 0.165, stored as vPIS 0.17. The CST text
         /// must match an enum name, or Enum.Parse throws.
         /// </summary>
         private Informacoes.Detalhe.Tributacao.Federal.Tipos.PISBasico ObterPisBasico(Model.ModelNoBD.ProdutosNotas item)
@@ -254,14 +254,15 @@ namespace OBTETIX.NFeUtil
             var cent = 100;
 
             decimal valorUnitario = item.ValorUnitario;
+            decimal valorItem = valorUnitario * item.Qtd;
             decimal? aliqPis = item.pPIS;
             decimal? valorPis = ((valorUnitario * aliqPis) / cent);
             decimal quantidadeDevolucao = item.QtdeDevolucao;
 
             var cstpis = (Informacoes.Detalhe.Tributacao.Federal.Tipos.CSTPIS)Enum.Parse(typeof(Informacoes.Detalhe.Tributacao.Federal.Tipos.CSTPIS), item.CSTPIS);
-            var vbc = Valor.Arredondar(valorUnitario, 2);
+            var vbc = Valor.Arredondar(valorItem, 2);
             var p = Valor.Arredondar(aliqPis, 4);
-            var vPIS = Valor.Arredondar(valorPis, 2);
+            var vPIS = Valor.Arredondar(((valorItem * aliqPis) / cent), 2);
             // For quantity-based PIS (pis03), the per-unit rate is taken from the computed value
             // rounded to 4 places, and the quantity from QtdeDevolucao rather than Qtd.
             var alpis = Valor.Arredondar(valorPis, 4);
@@ -312,7 +313,7 @@ namespace OBTETIX.NFeUtil
 
         /// <summary>
         /// Unlike PIS, the COFINS value is taken as stored on the item rather than computed. The
-        /// base is still the unit price rounded to 2 places, and the quantity base uses Qtd.
+        /// base is the unit price times Qtd rounded to 2 places, and the quantity base uses Qtd.
         /// </summary>
         private Informacoes.Detalhe.Tributacao.Federal.Tipos.COFINSBasico ObterCofinsBasico(Model.ModelNoBD.ProdutosNotas item)
         {
@@ -322,7 +323,7 @@ namespace OBTETIX.NFeUtil
             decimal quantidade = item.Qtd;
 
             var cstConfins = (Informacoes.Detalhe.Tributacao.Federal.Tipos.CSTCOFINS)Enum.Parse(typeof(Informacoes.Detalhe.Tributacao.Federal.Tipos.CSTCOFINS), item.CSTCofins);
-            var valorTotal = Valor.Arredondar(valorUnitario, 2);
+            var valorTotal = Valor.Arredondar(valorUnitario * quantidade, 2);
             var p = Valor.Arredondar(aliqCof, 4);
             var vCOFINS = Valor.Arredondar(valorCof, 2);
             var alconfi = Valor.Arredondar(quantidade != 0 ? valorCof / quantidade : 0m, 4);
@@ -392,9 +393,9 @@ namespace OBTETIX.NFeUtil
                 // 10% reduction gives 180.00.
                 decimal vBCB = Valor.Arredondar((vb - ((vb * pr) / 100.00M)), 2);
                 icms.CST = (Informacoes.Detalhe.Tributacao.Estadual.Tipos.Csticms)Enum.Parse(typeof(Informacoes.Detalhe.Tributacao.Estadual.Tipos.Csticms), item.CSTICMS);
-                // pICMS has not been assigned yet at this point, so this uses the default value of
-                // ICMSGeral.pICMS. The vBC assigned below is also independent of vBCB.
-                icms.vICMS = ((vBCB * icms.pICMS) / 100.00M);
+                // pICMS has not been assigned yet at this point, so the rate is read from the
+                // item. The vBC assigned below is also independent of vBCB.
+                icms.vICMS = ((vBCB * item.pIcms.GetValueOrDefault()) / 100.00M);
             }
             if (!string.IsNullOrEmpty(item.modBC))
             {
@@ -430,7 +431,7 @@ namespace OBTETIX.NFeUtil
         #region Transporte
         /// <summary>
         /// With no carrier selected, the freight mode is "no freight". Any exception while reading
-        /// carrier data makes this return null, leaving infNFe.transp unset.
+        /// carrier data is passed on to the caller.
         /// </summary>
         private transp GetTransporte()
         {
@@ -498,9 +499,9 @@ namespace OBTETIX.NFeUtil
                         vol = volTransp?.Count > 0 ? volTransp : null,
                         veicTransp = new veicTransp 
                         { 
-                            placa = transportadoraSelecionada?.VeiculoSelecionado?.Placa.Trim(),
-                            RNTC = transportadoraSelecionada?.VeiculoSelecionado?.RNTC.Trim(),
-                            UF = transportadoraSelecionada?.VeiculoSelecionado?.UF.Trim()
+                            placa = transportadoraSelecionada?.VeiculoSelecionado?.Placa?.Trim(),
+                            RNTC = transportadoraSelecionada?.VeiculoSelecionado?.RNTC?.Trim(),
+                            UF = transportadoraSelecionada?.VeiculoSelecionado?.UF?.Trim()
                         },
                         transporta = new transporta
                         {
@@ -527,7 +528,7 @@ namespace OBTETIX.NFeUtil
             catch (Exception)
             {
 
-                return null;
+                throw;
             }
         }
 
