@@ -71,8 +71,8 @@ namespace OBTETIX.NFeUtil
         protected override dest GetDestinatario(List<nfeProc> listaNfeProc)
         {
             // All recipient data comes from the emitter of the first purchase invoice. An empty or
-            // null list leaves the fields null (cMun becomes 0). The Trim calls on nro, xMun and
-            // xPais still need those values to be non-null.
+            // null list leaves the fields null (cMun becomes 0). The Trim calls on nro and xMun
+            // still need those values to be non-null.
             var _dest = new dest(VersaoServico.Versao400)
             {
                 CNPJ = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.CNPJ,
@@ -90,7 +90,7 @@ namespace OBTETIX.NFeUtil
                 xBairro = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.enderEmit.xBairro,
                 xLgr = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.enderEmit.xLgr,
                 xMun = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.enderEmit.xMun.Trim(),
-                xPais = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.enderEmit.xPais.Trim()
+                xPais = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.enderEmit.xPais?.Trim()
             };
             _dest.IE = listaNfeProc?.FirstOrDefault()?.NFe.infNFe.emit.IE;
 
