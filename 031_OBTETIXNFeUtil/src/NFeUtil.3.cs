@@ -85,7 +85,9 @@ namespace OBTETIX.NFeUtil
                 // nfeProc has no protocol.
                 System.Threading.Thread.Sleep(2000);
                 // A failed submission leaves nRec null through the null-conditional chain. The
-                // null is passed on to the query rather than caught here.
+                // submission's own status message is then raised instead of querying.
+                if (string.IsNullOrEmpty(retorno?.Retorno?.infRec?.nRec))
+                    throw new Exception(retorno?.Retorno?.xMotivo ?? "Lote não recebido");
                 var retornoAssincrona = servicoNFe.NFeRetAutorizacao(retorno?.Retorno?.infRec?.nRec);
                 var nfproc = new nfeProc { NFe = _nfe, protNFe = retornoAssincrona?.Retorno?.protNFe?.FirstOrDefault() };
                 // Only the first protocol is used, since exactly one document is sent per batch. A
