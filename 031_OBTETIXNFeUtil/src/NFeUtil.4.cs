@@ -309,7 +309,7 @@ namespace OBTETIX.NFeUtil
                 inf.pag = GetPagamento(vendaCompleta.financeiroMovimento, vendaCompleta.financeiroPagamento, inf.total.ICMSTot, versao);
             }
 
-            if (inf.ide.mod == ModeloDocumento.NFCe && versao != VersaoServico.Versao400)
+            if (inf.ide.mod == ModeloDocumento.NFCe && versao != VersaoServico.Versao400 && vendaCompleta.financeiroMovimento != null)
             {
                 // Before 4.00 the change was not a payment field, so it goes into infCpl. This
                 // infAdic is replaced further down, so the change text does not survive.
