@@ -164,17 +164,19 @@ namespace OBTETIX.NFeUtil
                 ///Assinando a NFe
                 try
                 {
-                    // A signing failure is only logged and the note keeps going. The supplemental
-                    // NFC-e data below is still filled in either way.
+                    // A signing failure is logged and the caller gets null instead of an unsigned
+                    // note. The supplemental NFC-e data below is filled in only after signing.
                     NFe.Utils.NFe.ExtNFe.Assina(nfe);
                 }
                 catch (System.Security.Cryptography.CryptographicException ex)
                 {
                     LogPdv.Instance.Warn("Erro na Criptografia do certificado " + ex.Message);
+                    return null;
                 }
                 catch (Exception ex)
                 {
                     LogPdv.Instance.Error(ex);
+                    return null;
                 }
 
                 if (nfe.infNFe.ide.mod == ModeloDocumento.NFCe)
