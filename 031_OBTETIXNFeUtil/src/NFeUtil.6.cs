@@ -179,9 +179,8 @@ namespace OBTETIX.NFeUtil
 
                 cfop = pisSelecionado.ProdutoCFOPVendaInterestadual?.CFOP ?? 6102;
 
-                if (pisSelecionado.ListImpostoAliquotaInterestadual != null)
                 {
-                    if (pisSelecionado.ListImpostoAliquotaInterestadual.Any(x => x.UF.Equals(uFDest)))
+                    if (pisSelecionado.ListImpostoAliquotaInterestadual != null && pisSelecionado.ListImpostoAliquotaInterestadual.Any(x => x.UF.Equals(uFDest)))
                     {
                         // This overwrites ICMS_pICMS on the shared pisSelecionado object.
                         // ObterIcmsBasico later reads the interstate rate from it, while
@@ -191,9 +190,8 @@ namespace OBTETIX.NFeUtil
                     }
                     else
                     {
-                        // The general origin/destination table is consulted only when a
-                        // per-product interstate list exists but has no entry for uFDest. When the
-                        // list is null, the product's own rate is kept.
+                        // The general origin/destination table is consulted when the per-product
+                        // interstate list is null or has no entry for uFDest.
                         pisSelecionado.ProdutoImposto.ICMS_pICMS = ((OBTETIX.SharedModel.Imposto.AliquotainterestadualModel)new Aliquotainterestadual().GetOrigemDestino(uFOrig.ToString(), uFDest))?.Icms;
                     }
                 }
