@@ -93,19 +93,10 @@ namespace OBTETIX.Conexao
                             if (string.IsNullOrEmpty(cmd.Trim()))
                                 continue;
 
-                            // Index creation runs to completion before the next batch, because
-                            // the connection is shared by all batches.
-                            if(cmd.Trim()?.ToLower()?.Contains("create nonclustered index") == true)
-                            {
-                                conexao.Execute(cmd.Trim(),null, null, timeOut);
-                            }
-                            else
-                            {
-
-                            // timeOut is in seconds and defaults to 300, long enough for schema
-                            // changes on large tables.
+                            // Every batch, index creation included, runs to completion before the
+                            // next, because the connection is shared by all batches. timeOut is in
+                            // seconds and defaults to 300, long enough for schema changes on large tables.
                             conexao.Execute(cmd.Trim(), null,null, timeOut, commandType: System.Data.CommandType.Text);
-                            }
 
                         }
                         catch (SqlException sqlexc)

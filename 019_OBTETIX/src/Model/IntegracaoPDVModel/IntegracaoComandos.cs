@@ -155,18 +155,15 @@ namespace OBTETIX.Model.IntegracaoPDVModel
         /// </summary>
         public IntegracaoComandos Post()
         {
-            while (true)
+            try
             {
-                try
-                {
-                    IntegracaoComandos a = this;
-                    Conexao.Conexao.Insert(a, "IntegracaoComandos", null, "IntegracaoPDV", false);
-                    return a;
-                }
-                catch (Exception ex)
-                {
-                    throw new Exception(ex.Message);
-                }
+                IntegracaoComandos a = this;
+                Conexao.Conexao.Insert(a, "IntegracaoComandos", null, "IntegracaoPDV", false);
+                return a;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
             }
         }
         /// <summary>

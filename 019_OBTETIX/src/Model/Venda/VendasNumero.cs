@@ -156,10 +156,7 @@ namespace OBTETIX.Model.Venda
                     return null;
                 }
                 var sql = "SELECT * FROM VendasNumero ";
-                if (!string.IsNullOrEmpty(IdDevolucaoNF))
-                {
-                    sql += " Where IdDevolucaoNF = @IdDevolucaoNF and IdEmpresa = @IdEmpresa";
-                }
+                sql += " Where IdDevolucaoNF = @IdDevolucaoNF and IdEmpresa = @IdEmpresa";
                 return Conexao.Conexao.Query<VendasNumero>(sql, new { @IdDevolucaoNF = IdDevolucaoNF, @IdEmpresa = idEmpresa }).FirstOrDefault();
             }
             catch (Exception e)

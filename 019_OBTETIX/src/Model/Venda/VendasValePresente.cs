@@ -84,8 +84,7 @@ namespace OBTETIX.Model.Venda
                 if (string.IsNullOrEmpty(CodigoImpressao))
                     return null;
                 string sql = "SELECT * FROM VendasValePresente ";
-                if (!string.IsNullOrEmpty(CodigoImpressao))
-                    sql += " Where CodigoImpressao = @CodigoImpressao";
+                sql += " Where CodigoImpressao = @CodigoImpressao";
 
                 var listavendas = Conexao.Conexao.Query<VendasValePresente>(sql, new
                 {
@@ -107,13 +106,11 @@ namespace OBTETIX.Model.Venda
         {
             try
             {
-                // Builds the query unfiltered and adds the sale filter only when an id is
-                // supplied.
+                // An empty id returns an empty list; otherwise the query is filtered by the sale.
                 if (string.IsNullOrEmpty(idVendas))
                     return new List<VendasValePresente>();
                 string sql = "SELECT * FROM VendasValePresente ";
-                if (!string.IsNullOrEmpty(idVendas))
-                    sql += " Where idVendas = @idVendas";
+                sql += " Where idVendas = @idVendas";
 
                 var listavendas = Conexao.Conexao.Query<VendasValePresente>(sql, new
                 {
