@@ -28,6 +28,18 @@ namespace OBTETIX.MDFeUtil
             // an empty group behind.
             ValidarChaveExistente(infCte.ChCTe);
             var nomeMunicipio = cteProc.CTe.infCte.dest.enderDest.xMun;
+            var municipio = BuscarMunicipio(nomeMunicipio);
+            // The group must exist before the next line looks it up by code and adds the key to
+            // it.
+            CriarMunicipioDescargaSeNaoExistir(municipio);
+            Cargas.FirstOrDefault(x => x.CMunDescarga == municipio.idMunicipio.ToString()).InfCTe.Add(infCte);
+        }
+
+        /// <summary>
+        /// The town of that name; an unknown name throws KeyNotFoundException.
+        /// </summary>
+        private Municipios BuscarMunicipio(string nomeMunicipio)
+        {
             // Names match regardless of case and surrounding spaces, so " Sao Paulo " matches "SAO
             // PAULO".
             var municipio = Municipios.FirstOrDefault(x => x.NomeMunicipio.Trim().ToUpper() == nomeMunicipio.Trim().ToUpper());
@@ -35,10 +47,7 @@ namespace OBTETIX.MDFeUtil
             {
                 throw new KeyNotFoundException("Município não encontrado: " + nomeMunicipio);
             }
-            // The group must exist before the next line looks it up by code and adds the key to
-            // it.
-            CriarMunicipioDescargaSeNaoExistir(municipio);
-            Cargas.FirstOrDefault(x => x.CMunDescarga == municipio.idMunicipio.ToString()).InfCTe.Add(infCte);
+            return municipio;
         }
 
         private void ValidarChaveExistente(string chave)
@@ -60,11 +69,7 @@ namespace OBTETIX.MDFeUtil
         {
             ValidarChaveExistente(infNFe.ChNFe);
             var nomeMunicipio = nfeProc.NFe.infNFe.dest.enderDest.xMun;
-            var municipio = Municipios.FirstOrDefault(x => x.NomeMunicipio.Trim().ToUpper() == nomeMunicipio.Trim().ToUpper());
-            if (municipio == null)
-            {
-                throw new KeyNotFoundException("Município não encontrado: " + nomeMunicipio);
-            }
+            var municipio = BuscarMunicipio(nomeMunicipio);
             CriarMunicipioDescargaSeNaoExistir(municipio);
             Cargas.FirstOrDefault(x => x.CMunDescarga == municipio.idMunicipio.ToString()).InfNFe.Add(infNFe);
         }

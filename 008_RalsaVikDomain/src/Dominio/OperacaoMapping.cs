@@ -35,17 +35,24 @@ namespace RalsaVik.Domain.Dominio
         }
 
         /// <summary>
+        /// The state of the id, read under the lock. If an id was started more than once, the first
+        /// (oldest) entry is the one found.
+        /// </summary>
+        private OperacaoState Buscar(string operacaoId)
+        {
+            lock (_connections)
+            {
+                return _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
+            }
+        }
+
+        /// <summary>
         /// Reads under the lock. An unknown or already evicted id gets a new "notfound"
         /// state that is not stored.
         /// </summary>
         public OperacaoState GetState(string operacaoId)
         {
-            // If an id was started more than once, the first (oldest) entry is the one found.
-            OperacaoState state;
-            lock (_connections)
-            {
-                state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
-            }
+            var state = Buscar(operacaoId);
 
             if (state == null)
             {
@@ -62,11 +69,7 @@ namespace RalsaVik.Domain.Dominio
         {
             if (String.IsNullOrWhiteSpace(operacaoId)) return;
 
-            OperacaoState state;
-            lock (_connections)
-            {
-                state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
-            }
+            var state = Buscar(operacaoId);
 
             if (state != null)
             {
@@ -78,11 +81,7 @@ namespace RalsaVik.Domain.Dominio
         {
             if (String.IsNullOrWhiteSpace(operacaoId)) return;
 
-            OperacaoState state;
-            lock (_connections)
-            {
-                state = _connections.FirstOrDefault(x => x.OperacaoId == operacaoId);
-            }
+            var state = Buscar(operacaoId);
 
             if (state != null)
             {

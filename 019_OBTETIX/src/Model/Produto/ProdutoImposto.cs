@@ -852,7 +852,6 @@ namespace OBTETIX.Model.Produto
                                                                             + "\n and ICMS_pMVAST = @ICMS_pMVAST"
                                                                             + "\n and IPI_pIPI = @IPI_pIPI"
                                                                             + "\n and (MotivoDesoneracao = @MotivoDesoneracao or (MotivoDesoneracao is null and @MotivoDesoneracao is null))"
-                                                                            + "\n and (MotivoDesoneracao = @MotivoDesoneracao or (MotivoDesoneracao is null and @MotivoDesoneracao is null))"
                                                                             + "\n and AliquotaDesoneracao = @AliquotaDesoneracao"
                                                                             , prodImposto).FirstOrDefault();
 

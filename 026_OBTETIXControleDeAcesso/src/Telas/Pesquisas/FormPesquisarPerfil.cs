@@ -95,12 +95,12 @@ namespace OBTETIX.ControleDeAcesso.Telas.Pesquisas
             // The text box forces upper case, so descriptions are upper-cased to match. Empty text
             // matches every profile.
             var perfis = CarregarAcessos.PerfisDoSistema.Where(a => a.Descricao.ToUpper().Contains(TxtBoxDescricao.Text)).ToList();
+            // Ticks are written back before rebinding; the new rows get them again.
+            if (_SelecionarPerfil) SelecionarPerfil();
             if (perfis.Count > 0)
             {
                 gridPerfils.Visible = true;
                 labelNadaEncontrado.Visible = false;
-                // Ticks are written back before rebinding and restored on the new rows.
-                if (_SelecionarPerfil) SelecionarPerfil();
                 GridViewPerfisDeAcesso.BeginSelection();
                 gridPerfils.DataSource = perfis;
                 if (_SelecionarPerfil)
@@ -114,7 +114,6 @@ namespace OBTETIX.ControleDeAcesso.Telas.Pesquisas
                 return;
             }
             // The empty list is bound too, so no hidden row can be picked or written back.
-            if (_SelecionarPerfil) SelecionarPerfil();
             gridPerfils.DataSource = perfis;
             gridPerfils.Visible = false;
             labelNadaEncontrado.Visible = true;
