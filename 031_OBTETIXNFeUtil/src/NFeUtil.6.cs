@@ -179,21 +179,19 @@ namespace OBTETIX.NFeUtil
 
                 cfop = pisSelecionado.ProdutoCFOPVendaInterestadual?.CFOP ?? 6102;
 
+                if (pisSelecionado.ListImpostoAliquotaInterestadual != null && pisSelecionado.ListImpostoAliquotaInterestadual.Any(x => x.UF.Equals(uFDest)))
                 {
-                    if (pisSelecionado.ListImpostoAliquotaInterestadual != null && pisSelecionado.ListImpostoAliquotaInterestadual.Any(x => x.UF.Equals(uFDest)))
-                    {
-                        // This overwrites ICMS_pICMS on the shared pisSelecionado object.
-                        // ObterIcmsBasico later reads the interstate rate from it, while
-                        // picmsOriginal, captured above, keeps the product's own rate for the
-                        // ICMSUFDest calculation.
-                        pisSelecionado.ProdutoImposto.ICMS_pICMS = pisSelecionado.ListImpostoAliquotaInterestadual.FirstOrDefault(x => x.UF.Equals(uFDest)).Aliquota;
-                    }
-                    else
-                    {
-                        // The general origin/destination table is consulted when the per-product
-                        // interstate list is null or has no entry for uFDest.
-                        pisSelecionado.ProdutoImposto.ICMS_pICMS = ((OBTETIX.SharedModel.Imposto.AliquotainterestadualModel)new Aliquotainterestadual().GetOrigemDestino(uFOrig.ToString(), uFDest))?.Icms;
-                    }
+                    // This overwrites ICMS_pICMS on the shared pisSelecionado object.
+                    // ObterIcmsBasico later reads the interstate rate from it, while
+                    // picmsOriginal, captured above, keeps the product's own rate for the
+                    // ICMSUFDest calculation.
+                    pisSelecionado.ProdutoImposto.ICMS_pICMS = pisSelecionado.ListImpostoAliquotaInterestadual.FirstOrDefault(x => x.UF.Equals(uFDest)).Aliquota;
+                }
+                else
+                {
+                    // The general origin/destination table is consulted when the per-product
+                    // interstate list is null or has no entry for uFDest.
+                    pisSelecionado.ProdutoImposto.ICMS_pICMS = ((OBTETIX.SharedModel.Imposto.AliquotainterestadualModel)new Aliquotainterestadual().GetOrigemDestino(uFOrig.ToString(), uFDest))?.Icms;
                 }
             }
             // Copia as propriedades padrões da NFE.
