@@ -437,8 +437,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginSelection() => selectionLock++;
         public void EndSelection()
         {
-            if (--selectionLock > 0 || !selectionChangedLocked) return;
-            selectionLock = 0;
+            if (selectionLock > 0) selectionLock--;
+            if (selectionLock > 0 || !selectionChangedLocked) return;
             selectionChangedLocked = false;
             RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
         }
