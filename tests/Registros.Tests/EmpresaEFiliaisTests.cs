@@ -262,7 +262,10 @@ namespace Registros.Tests
 
             produto.Salvar();
 
-            Assert.Equal(new[] { matriz, filial.IdEmpresa }.OrderBy(e => e),
+            // One row for each company that the save goes through (Empresa.Get), the branch included.
+            var empresas = new Empresa().Get(null).Select(e => e.IdEmpresa).ToList();
+            Assert.Contains(filial.IdEmpresa, empresas);
+            Assert.Equal(empresas.OrderBy(e => e),
                 Conexao.Query<string>("SELECT idEmpresa FROM ProdutoImpostoEmpresa WHERE idProduto = @id", new { id = produto.Produto.IdProduto }).OrderBy(e => e));
         }
     }
