@@ -255,7 +255,7 @@ namespace OBTETIX.NFeUtil
                 // FCP-ST.
                 if (icmsprop.pMVAST > 0)
                 {
-                    icmsprop.vFCPST = NFe.Classes.Valor.Arredondar((icmsprop.vFCPST - icmsprop.vFCP) ?? 0m, 2);
+                    icmsprop.vFCPST = NFe.Classes.Valor.Arredondar((icmsprop.vFCPST - (icmsprop.vFCP ?? 0m)) ?? 0m, 2);
                 }
             }
 

@@ -54,7 +54,7 @@ namespace OBTETIX.NFeUtil
             var icmsGeral = new ICMSGeral()
             {
                 orig = origemmercadoria,
-                CST = (Csticms)Enum.Parse(typeof(Csticms), (impostoselecionado?.ProdutoImposto ?? new ProdutoImposto()).ICMS_Csticms),
+                CST = string.IsNullOrEmpty((impostoselecionado?.ProdutoImposto ?? new ProdutoImposto()).ICMS_Csticms) ? default(Csticms) : (Csticms)Enum.Parse(typeof(Csticms), (impostoselecionado?.ProdutoImposto ?? new ProdutoImposto()).ICMS_Csticms),
                 modBC = determinacaobaseicms
             };
 
@@ -188,7 +188,7 @@ namespace OBTETIX.NFeUtil
                     if (icmsGeral.pMVAST > 0.00M)
                     {
                         // With an MVA, the item's own FCP is subtracted from the FCP ST.
-                        icmsGeral.vFCPST = Valor.Arredondar((icmsGeral.vFCPST - icmsGeral.vFCP) ?? 0.00M, 2);
+                        icmsGeral.vFCPST = Valor.Arredondar((icmsGeral.vFCPST - (icmsGeral.vFCP ?? 0.00M)) ?? 0.00M, 2);
                     }
                 }
                 
@@ -251,7 +251,7 @@ namespace OBTETIX.NFeUtil
             {
                 // The base adds surcharge, freight and other costs and subtracts the discount,
                 // matching the ICMS item total but without rounding before the rate is applied.
-                var valorFinal = ((vendasiten.PrecoVenda * vendasiten.Quantidade) + vendasiten.ValorAcrescimo + vendasiten.ValorFrete + vendasiten.ValorOutro - vendasiten.ValorDesconto);
+                var valorFinal = ((vendasiten.PrecoVenda * vendasiten.Quantidade) + vendasiten.ValorAcrescimo.GetValueOrDefault() + vendasiten.ValorFrete.GetValueOrDefault() + vendasiten.ValorOutro.GetValueOrDefault() - vendasiten.ValorDesconto.GetValueOrDefault());
                 var cofinsValor = (valorFinal * impostoselecionado.ProdutoImposto.COFINS_pCOFINS.GetValueOrDefault()) / ConstNumeroDeterminaoPorcentagem;
 
                 var _rCofins = new COFINSGeral
@@ -281,7 +281,7 @@ namespace OBTETIX.NFeUtil
             const int ConstNumeroDeterminaoPorcentagem = 100;
             try
             {
-                var valorFinal = ((vendasiten.PrecoVenda * vendasiten.Quantidade) + vendasiten.ValorAcrescimo + vendasiten.ValorFrete + vendasiten.ValorOutro - vendasiten.ValorDesconto);
+                var valorFinal = ((vendasiten.PrecoVenda * vendasiten.Quantidade) + vendasiten.ValorAcrescimo.GetValueOrDefault() + vendasiten.ValorFrete.GetValueOrDefault() + vendasiten.ValorOutro.GetValueOrDefault() - vendasiten.ValorDesconto.GetValueOrDefault());
                 var pisValor = (valorFinal * impostoselecionado.ProdutoImposto.PIS_pPIS.GetValueOrDefault()) / ConstNumeroDeterminaoPorcentagem;
                 var quantidadevenda = vendasiten.Quantidade;
                 var pisCST = (CSTPIS)Enum.Parse(typeof(CSTPIS), impostoselecionado.ProdutoImposto.PIS_CSTPIS);

@@ -128,6 +128,17 @@ namespace Fiscal.Tests
         }
 
         [Fact]
+        public void FCPSTComMargemESemFCPProprioGuardaOValor()
+        {
+            var item = new OBTETIX.Model.ModelNoBD.ProdutosNotas { Qtd = 1m, ValorUnitario = 100m, CSOSN = "Csosn201", pIcmsST = 18m, pMVAST = 40m, modBCST = "DbisMargemValorAgregado", pFCPST = 2m };
+
+            var icms = (ICMSSN201)AbstractNFe.ObterIcmsBasico(item);
+
+            Assert.Equal(140m, icms.vBCST);
+            Assert.Equal(2.80m, icms.vFCPST);
+        }
+
+        [Fact]
         public void PisECofinsPorQuantidadeLevamOValorPorUnidade()
         {
             var item = new OBTETIX.Model.ModelNoBD.ProdutosNotas { Qtd = 10m, ValorUnitario = 5m, pPIS = 1.6m, pCOFINS = 7.6m, CSTPIS = "3", CSTCofins = "3" };
