@@ -843,12 +843,12 @@ namespace OBTETIX.NFeUtil
                     return null;
                 }
 
-                ConfiguracaoServico cfgServicoAntigo = ConfiguracaoSistema._configuracoes.CfgServico;
-                // This sets the model on the shared configuration, and it is not set back
-                // afterwards.
-                ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = ModeloDocumento.NFe;
+                ConfiguracaoServico cfgServico = new ConfiguracaoServico();
+                DFe.Utils.Reflexao.CopiarPropriedades(cfgServico, ConfiguracaoSistema._configuracoes.CfgServico);
+                // A copy of the shared configuration is switched to the NFe model.
+                cfgServico.ModeloDocumento = ModeloDocumento.NFe;
 
-                ServicosNFe servicos = new ServicosNFe(ConfiguracaoSistema._configuracoes.CfgServico);
+                ServicosNFe servicos = new ServicosNFe(cfgServico);
                 // The author id is the emitter's CNPJ, or its CPF when the CNPJ is empty.
                 string cnpj = string.IsNullOrEmpty(ConfiguracaoSistema._configuracoes.Emitente.CNPJ) ? ConfiguracaoSistema._configuracoes.Emitente.CPF : ConfiguracaoSistema._configuracoes.Emitente.CNPJ;
 

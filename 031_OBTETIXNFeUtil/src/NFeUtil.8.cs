@@ -67,16 +67,16 @@ namespace OBTETIX.NFeUtil
             // Change is zero when nothing was paid. Otherwise it is the paid amount minus the
             // document total, truncated. Example: paid 100.00, total 87.35, change 12.65.
             decimal vTroco = financeiroMovimento.ValorPago.Truncar() <= 0 ? 0 : (financeiroMovimento.ValorPago - VTotalDoc).Truncar();
-            // An underpayment gives a negative difference. Its sign is flipped, so a short payment
-            // is reported as a positive change value.
+            // An underpayment gives a negative difference. A short payment is reported as no
+            // change.
             if (vTroco < 0)
             {
-                vTroco = vTroco * -1;
+                vTroco = 0;
             }
 
 
             // Version 4.00 groups all payments in one pag with detPag entries and a single vTroco.
-            // Earlier layouts emit one pag per payment, each carrying the full total.
+            // Earlier layouts emit one pag per payment, each carrying its own amount.
             if (versao == VersaoServico.Versao400)
             {
 
@@ -101,7 +101,7 @@ namespace OBTETIX.NFeUtil
                     FrmPagamento formaPagamento = new FrmPagamento().Get(item.idFormaPagamento, false).FirstOrDefault();
                     // A payment form with no NFe mapping is sent as fpSemPagamento. Enum.Parse
                     // throws if the stored name is not a member of FormaPagamento.
-                    string nome = formaPagamento?.FormaPagamentoNFe ?? "fpSemPagamento";
+                    string nome = string.IsNullOrEmpty(formaPagamento?.FormaPagamentoNFe) ? "fpSemPagamento" : formaPagamento.FormaPagamentoNFe;
                     FormaPagamento forma = (FormaPagamento)Enum.Parse(typeof(FormaPagamento), nome);
 
                     var cartaoPagamento = new CartaoBandeiraPagamento().GetFinanceiroPagamento(item.idFinanceiroPagamento);
@@ -119,7 +119,7 @@ namespace OBTETIX.NFeUtil
                         card = (forma == FormaPagamento.fpCartaoCredito || forma == FormaPagamento.fpCartaoDebito) ?
                                 new NFe.Classes.Informacoes.Pagamento.card()
                                 {
-                                    tBand = cartaoBandeira != null ? (NFe.Classes.Informacoes.Pagamento.BandeiraCartao)Enum.Parse(typeof(NFe.Classes.Informacoes.Pagamento.BandeiraCartao), cartaoBandeira.BandeiraCartaoNFe) : BandeiraCartao.bcOutros,
+                                    tBand = cartaoBandeira != null && !string.IsNullOrEmpty(cartaoBandeira.BandeiraCartaoNFe) ? (NFe.Classes.Informacoes.Pagamento.BandeiraCartao)Enum.Parse(typeof(NFe.Classes.Informacoes.Pagamento.BandeiraCartao), cartaoBandeira.BandeiraCartaoNFe) : BandeiraCartao.bcOutros,
                                     tpIntegra = TipoIntegracaoPagamento.TipNaoIntegrado
                                 } : null
                     };
@@ -138,9 +138,8 @@ namespace OBTETIX.NFeUtil
 
                 if (Tdetpags != VTotalDoc)
                 {
-                    // The gap is taken from TotalLiquido, not from VTotalDoc, and its sign is
-                    // dropped. The amount is always added, so a negative gap also raises a
-                    // payment.
+                    // The gap is taken from TotalLiquido, not from VTotalDoc, and its size is kept
+                    // unsigned. Its sign decides whether the payment is raised or lowered.
                     decimal VBase = financeiroMovimento.TotalLiquido - Tdetpags;
                     VBase = VBase <= 0 ? (VBase * -1) : VBase;
                     // No adjustment is made when the gap equals the change already recorded on the
@@ -151,7 +150,7 @@ namespace OBTETIX.NFeUtil
                         // tied entries in list order is chosen, because OrderBy keeps the original
                         // order for ties.
                         var x =pdts.OrderBy(p => p.vPag).LastOrDefault();
-                        x.vPag += VBase;
+                        x.vPag += Tdetpags > financeiroMovimento.TotalLiquido ? -VBase : VBase;
                     }
 
                 }
@@ -172,8 +171,8 @@ namespace OBTETIX.NFeUtil
                     FrmPagamento formaPagamento = new FrmPagamento().Get(item.idFormaPagamento, true)?.FirstOrDefault();
                     pags.Add(new NFe.Classes.Informacoes.Pagamento.pag
                     {
-                        tPag = (FormaPagamento)Enum.Parse(typeof(FormaPagamento), formaPagamento?.FormaPagamentoNFe ?? string.Empty),
-                        vPag = VTotalDoc
+                        tPag = (FormaPagamento)Enum.Parse(typeof(FormaPagamento), string.IsNullOrEmpty(formaPagamento?.FormaPagamentoNFe) ? "fpSemPagamento" : formaPagamento.FormaPagamentoNFe),
+                        vPag = item.Valor <= 0 ? VTotalDoc / (decimal)financeiroPagamento.Count() : item.Valor
                     });
                 }
                 return pags;
@@ -301,10 +300,11 @@ namespace OBTETIX.NFeUtil
                 {
                     return null;
                 }
-                ConfiguracaoServico configuracao = ConfiguracaoSistema._configuracoes.CfgServico;
+                ConfiguracaoServico configuracao = new ConfiguracaoServico();
+                Reflexao.CopiarPropriedades(configuracao, ConfiguracaoSistema._configuracoes.CfgServico);
 
-                // The shared service configuration object is switched to the NFe model before the
-                // event is built.
+                // A copy of the shared service configuration is switched to the NFe model before
+                // the event is built.
                 configuracao.ModeloDocumento = ModeloDocumento.NFe;
                 ServicosNFe servicosNFe = new ServicosNFe(configuracao);
                 string doc = string.IsNullOrEmpty(ConfiguracaoSistema._configuracoes.Emitente.CNPJ) ? ConfiguracaoSistema._configuracoes.Emitente.CPF : ConfiguracaoSistema._configuracoes.Emitente.CNPJ;
@@ -312,9 +312,11 @@ namespace OBTETIX.NFeUtil
                 var evento = servicosNFe.RecepcaoEventoCancelamento(Convert.ToInt32(1), Convert.ToInt16(1), complementoProc.ProtocoloNFe, complementoProc.ChaveNFe, motivoCancelamento, doc, null);
                 if (evento != null)
                 {
-                    // Only cStat 128 counts as success and returns the event. Any other result
-                    // returns null, and so does any exception, which is logged.
-                    if (evento.Retorno.cStat == 128)
+                    // Only cStat 128 for the batch with 135 or 155 for the event counts as success
+                    // and returns the event. Any other result returns null, and so does any
+                    // exception, which is logged.
+                    var cStatEvento = evento.Retorno.retEvento?.FirstOrDefault()?.infEvento?.cStat;
+                    if (evento.Retorno.cStat == 128 && (cStatEvento == 135 || cStatEvento == 155))
                     {
                         nfeProc proc = complementoProc.GetXML_NFeProc();
                         return evento;
@@ -457,6 +459,8 @@ namespace OBTETIX.NFeUtil
                     nfeProc existe = VerificarNotaExisteSefaz(chave);
                     if (existe != null)
                     {
+                        existe.NFe = NFeProc?.NFe;
+                        existe.versao = NFeProc?.versao ?? existe.versao;
                         AtualizarNFeProcBancodeDados(VendaCompleta.VendasNFeProc, existe);
                         IsNotaJaEmitida = true;
                         return;

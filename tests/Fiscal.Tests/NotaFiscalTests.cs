@@ -94,6 +94,17 @@ namespace Fiscal.Tests
         }
 
         [Fact]
+        public void CancelamentoDaNFeRecusadoPelaAutoridadeNaoVoltaComoFeito()
+        {
+            var proc = _nf.Autorizar(_nf.NotaDaVenda(ModeloDocumento.NFe));
+            var nota = new ComplementoNFeProc { ProtocoloNFe = "135999999999999", ChaveNFe = proc.protNFe.infProt.chNFe };
+            nota.SetXML_NFeProc(proc);
+
+            Assert.Null(NFeUtil.CancelarComplementoDeICMS(nota, "Emitida com a quantidade errada"));
+            Assert.Equal(100, NFeUtil.ConsultaNFePorChave(nota.ChaveNFe).Retorno.cStat);
+        }
+
+        [Fact]
         public void TotaisSomamOsImpostosDeCadaItemPeloSeuCST()
         {
             var itens = new List<det>
