@@ -190,7 +190,7 @@ namespace OBTETIX.NFeUtil
                         // so a fresh one is picked even when a number is already stored.
                         if (VendaCompleta?.VendasNFeProc?.DescricaoMotivo?.Contains("Duplicidade") == true)
                         {
-                            if (numeroOnline.HasValue && numeroOnline == vendasNumero?.NumeroOnline ||
+                            if (!numeroOnline.HasValue || numeroOnline == vendasNumero?.NumeroOnline ||
                                 vendasNumero?.NumeroOnline == 0)
                             {
                                 numeroOnline = vendasNumero.GetMaxNumeroOnline(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, (ModeloDocumento)Enum.Parse(typeof(ModeloDocumento), vendasNumero.ModeloDocumento), vendasNumero.SerieOnline);
@@ -211,6 +211,8 @@ namespace OBTETIX.NFeUtil
                             // The existing database row is updated in place by its id rather than
                             // having a second row inserted for the same sale.
                             AtualizarNFeProcBancodeDados(VendaCompleta.VendasNFeProc, ret, VendaCompleta.Vendas.IdVendas);
+                            if (VendasNumeroSelecionado == null)
+                                VendasNumeroSelecionado = new VendasNumero().GetidVendas(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, idvendas) ?? GerarVendasNumero(idvendas, numeroOnline, serieOnline);
                             VendasNumeroSelecionado.NumeroOnline = ret?.NFe?.infNFe?.ide?.nNF ?? 0;
                             VendasNumeroSelecionado.Put();
                         }
