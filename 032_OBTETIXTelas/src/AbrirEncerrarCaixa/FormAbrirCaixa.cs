@@ -137,9 +137,11 @@ namespace OBTETIX.Telas.AbrirEncerrarCaixa
             }
             catch (Exception ex)
             {
-                // Any exception is only logged. The form stays open and the operator sees no
-                // error, while steps already posted stay saved.
+                // Any exception is logged and shown to the operator. The form stays open, while
+                // steps already posted stay saved.
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Show("Erro ao abrir o caixa!\n\n" + ex.Message,
+                    "Abertura Caixa", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
