@@ -103,6 +103,7 @@ namespace OBTETIX.Telas.AdmCartao
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
             }
         }
