@@ -187,6 +187,7 @@ namespace OBTETIX.Telas.AlteracaoDePreco
             {
                 LogPdv.Instance.Error(ex);
                 TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao("Erro ao salvar alterações. Alguns produtos podem não ter sido salvos.\n" + ex.Message);
             }
         }
     }
