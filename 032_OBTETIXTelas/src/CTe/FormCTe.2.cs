@@ -136,7 +136,7 @@ namespace OBTETIX.Telas.CTe
 
                                 numericUpDownImpBaseCalculoIcms.Value = tipoc.vBC;
                                 numericUpDownImpAliqIcms.Value = tipoc.pICMS;
-                                numericUpDownImpValorIcms.Value = tipoc.vBC;
+                                numericUpDownImpValorIcms.Value = tipoc.vICMS;
                             }
                             break;
                         case nameof(ICMS20):
@@ -147,12 +147,10 @@ namespace OBTETIX.Telas.CTe
                                 numericUpDownImpBaseCalculoIcms.Value = tipoc.vBC;
                                 numericUpDownImpReducaoBaseCalculoIcms.Value = tipoc.pRedBC;
                                 numericUpDownImpAliqIcms.Value = tipoc.pICMS;
-                                numericUpDownImpValorIcms.Value = tipoc.vBC;
+                                numericUpDownImpValorIcms.Value = tipoc.vICMS;
                             }
                             break;
-                        case nameof(ICMS40):
-                        case nameof(ICMS41):
-                        case nameof(ICMS51):
+                        case nameof(ICMS45):
                             {
                                 var tipoc = (ICMS45)Cte?.infCte?.imp.ICMS.TipoICMS;
                                 comboBoxSitTrib.SelectedItem = tipoc.CST.ToString();
@@ -173,7 +171,7 @@ namespace OBTETIX.Telas.CTe
                                 numericUpDownImpBaseCalculoIcms.Value = tipoc.vBC;
                                 numericUpDownImpReducaoBaseCalculoIcms.Value = tipoc.pRedBC ?? 0;
                                 numericUpDownImpAliqIcms.Value = tipoc.pICMS;
-                                numericUpDownImpValorIcms.Value = tipoc.vBC;
+                                numericUpDownImpValorIcms.Value = tipoc.vICMS;
                             }
                             break;
                     }
@@ -351,7 +349,7 @@ namespace OBTETIX.Telas.CTe
                     // prefixed with "NFe", so an entry is removed whichever form it was stored in.
                     // This keeps that list, which feeds the cargo value default, in step with the
                     // grid.
-                    listaConsultaNfeNfCe.RemoveAll(x => x.ChaveNFe.Equals(nfe.chave) || x.ChaveNFe.Equals("NFe" + nfe.chave));
+                    listaConsultaNfeNfCe?.RemoveAll(x => x.ChaveNFe.Equals(nfe.chave) || x.ChaveNFe.Equals("NFe" + nfe.chave));
                     // The grid is bound to this same list, so removing from it and then calling
                     // RefreshData is what makes the row disappear.
                     listaInfNfe.Remove(nfe);
