@@ -235,7 +235,8 @@ namespace OBTETIX.Telas.CTe
             }
             catch (Exception exception)
             {
-                // This handler does not close the wait screen, unlike the other failure paths.
+                // This handler closes the wait screen, like the other failure paths.
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Atencao($"Ocorreu uma falha ao processar CTe {exception.Message}");
                 LogPdv.Instance.Error(exception);
             }
