@@ -238,7 +238,7 @@ namespace OBTETIX.Telas.CTe
                 {
                     if (listaConsultaNfeNfCe == null)
                         listaConsultaNfeNfCe = new List<Consulta_NFe_NFCe>();
-                    listaConsultaNfeNfCe.AddRange(_listaConsultaNFe);
+                    listaConsultaNfeNfCe.AddRange(_listaConsultaNFe.Where(n => !listaConsultaNfeNfCe.Any(x => x.ChaveNFe == n.ChaveNFe)));
 
                     // The cargo value is the sum over every invoice gathered so far, not only this
                     // batch. For example, 1500.00 already added plus a new 500.00 gives 2000.00.
@@ -437,8 +437,8 @@ namespace OBTETIX.Telas.CTe
                     IdPessoa = null,
                     CNPJ_CPF = nfeProc.NFe.infNFe.dest.CPF ?? nfeProc.NFe.infNFe.dest.CNPJ,
                     DataCadastro = DateTime.Now,
-                    Email = nfeProc.NFe.infNFe.dest.email.ToUpper(),
-                    InscricaoEstadual = nfeProc.NFe.infNFe.dest.IE.ToUpper(),
+                    Email = nfeProc.NFe.infNFe.dest.email?.ToUpper(),
+                    InscricaoEstadual = nfeProc.NFe.infNFe.dest.IE?.ToUpper(),
                     NomeFantasia = nfeProc.NFe.infNFe.dest.xNome.Trim().ToUpper(),
                     RazaoSocial = nfeProc.NFe.infNFe.dest.xNome.Trim().ToUpper(),
                     Telefone = nfeProc.NFe.infNFe.dest.enderDest.fone?.ToString()
