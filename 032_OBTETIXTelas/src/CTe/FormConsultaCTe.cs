@@ -232,8 +232,15 @@ namespace OBTETIX.Telas.CTe
 
         private void BtnEnviar_Click(object sender, EventArgs e)
         {
-            Enviar();
-            FiltrarCTes();
+            try
+            {
+                Enviar();
+                FiltrarCTes();
+            }
+            catch (Exception)
+            {
+                // Enviar has already logged and shown the error.
+            }
         }
 
         private void Enviar()
@@ -662,6 +669,8 @@ namespace OBTETIX.Telas.CTe
             catch (Exception exception)
             {
                 LogPdv.Instance.Error(exception);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro(exception.Message);
             }
         }
 
