@@ -485,6 +485,9 @@ namespace OBTETIX.Telas.CTe
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Show(ex.Message, "Encerramento", MessageBoxButtons.OK,
+                                   MessageBoxIcon.Error);
             }
         }
 
@@ -540,6 +543,9 @@ namespace OBTETIX.Telas.CTe
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Show(ex.Message, "Encerramento", MessageBoxButtons.OK,
+                                   MessageBoxIcon.Error);
             }
         }
 
@@ -937,6 +943,7 @@ namespace OBTETIX.Telas.CTe
             }
             catch (Exception ex)
             {
+                gridControlMDFe.Enabled = true;
                 LogPdv.Instance.Error(ex);
             }
         }
@@ -1011,6 +1018,7 @@ namespace OBTETIX.Telas.CTe
                             Estilo.Estilo.BtnDesativado(buttonEnviar);
                             Estilo.Estilo.BtnSelecionar(buttonGerarXML);
                             Estilo.Estilo.BtnSelecionar(buttonImprimir);
+                            Estilo.Estilo.BtnDesativado(buttonExcluir);
                         }
                         else if (listaMdfe.All(n => string.IsNullOrEmpty(n.ProtocoloMDFe)))
                         {
@@ -1033,6 +1041,9 @@ namespace OBTETIX.Telas.CTe
                         if (listaMdfe?.Count == 1)
                         {
                             var mdfeEstilo = listaMdfe.FirstOrDefault();
+                            Estilo.Estilo.BtnDesativado(buttonIncluirCondutor);
+                            Estilo.Estilo.BtnDesativado(buttonEncerrar);
+                            Estilo.Estilo.BtnDesativado(buttonCancelar);
                             if (!mdfeEstilo.Cancelado)
                             {
                                 if (string.IsNullOrEmpty(mdfeEstilo.ProtocoloMDFeEncerramento))
