@@ -120,7 +120,7 @@ namespace OBTETIX.Telas.Cadastros.CadBandeiraCartao
                 // Contains is case-sensitive and the typed text is uppercased and trimmed, so only
                 // uppercase parts of Descricao can match. Empty text matches every brand, and the
                 // result is sorted by Descricao.
-                var arrayProds = FormasPg.Where(a => a.Descricao.Contains(TxtBoxDescricao.Text.ToUpper().Trim())).ToList().OrderBy(b => b.Descricao);
+                var arrayProds = FormasPg.Where(a => a.Descricao.Contains(TxtBoxDescricao.Text.ToUpper().Trim())).OrderBy(b => b.Descricao).ToList();
 
                 if (arrayProds.Count() > 0)
                 {
