@@ -80,13 +80,14 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                     gridControlHistorico.Visible = false;
                     labelNenhumHistorico.Visible = true;
                 }
-                // An exception skips this call, so the wait screen stays open after an error is
+                // On an exception the wait screen is closed in the catch after the error is
                 // logged.
                 TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -122,12 +123,13 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                     gridControlVendasReservadas.Visible = false;
                     labelNadaReservado.Visible = true;
                 }
-                // An exception skips this call, leaving the wait screen open.
+                // On an exception the wait screen is closed in the catch instead.
                 TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
