@@ -559,7 +559,9 @@ namespace DevExpress.XtraGrid.Views.Base
             RemoveEditor(ed);
         }
 
-        internal void CloseEditor() { if (PostEditor()) HideEditor(); }
+        public void CloseEditor() { if (PostEditor()) HideEditor(); }
+        /// Cells are written to the row as they are posted, so ending the row's edit posts the open editor.
+        public bool UpdateCurrentRow() => PostEditor();
         #endregion
 
         #region layout

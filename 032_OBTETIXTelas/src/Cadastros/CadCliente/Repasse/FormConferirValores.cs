@@ -86,7 +86,11 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
         private void FormConferirValores_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode.Equals(Keys.F5))
+            {
+                gridViewClientes.CloseEditor();
+                gridViewClientes.UpdateCurrentRow();
                 buttonEfetuarRepasse_Click(null, null);
+            }
             else if (e.KeyCode.Equals(Keys.Escape))
                 Close();
         }
