@@ -365,6 +365,11 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                _listaDeClientes.Clear();
+                this.gridViewClientes.RefreshData();
+                Estilo.Estilo.BtnDesativado(this.buttonEfetuarRepasse);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao("Não foi possível carregar o arquivo!");
             }
             finally
             {
@@ -783,7 +788,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
                             if (clientesDebitoIcone?.Count > 0)
                             {
 
-                                // With more than 10 candidates, 10 customers with distinct codes
+                                // With more than 10 candidates, up to 10 customers with distinct codes
                                 // are drawn at random. With 10 or fewer, all of them are
                                 // confirmed.
                                 if (clientesDebitoIcone?.Count > 10)
@@ -791,7 +796,8 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
                                     Random r = new Random();                                    
 
                                     int i = 0;
-                                    while (i < 10)
+                                    int totalCodigos = Math.Min(10, clientesDebitoIcone.Select(n => n.Codigo).Distinct().Count());
+                                    while (i < totalCodigos)
                                     {
                                         int index = r.Next(clientesDebitoIcone.Count);
                                         ClienteRepasse cli = clientesDebitoIcone[index];
@@ -911,8 +917,15 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
 
                         // Customers without a document, or whose document is not found, are always
                         // created as new.
-                        SalvarCadastro(cliente);
-                        cadastrados.Add(cliente);
+                        try
+                        {
+                            SalvarCadastro(cliente);
+                            cadastrados.Add(cliente);
+                        }
+                        catch (Exception)
+                        {
+                            LogPdv.Instance.Warn($"[REPASSE CLIENTE] Cliente não cadastrado: {cliente.RazaoSocial}");
+                        }
                     }
                     TelaEspera.TelaEspera.Fechar();
                     string sulfixo = _listaDeClientes.Count == 1 ? "" : "s";
@@ -966,7 +979,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
                 PessoaCliente pessoaCliente = new PessoaCliente()
                 {
                     DataCadastro = DateTime.Now,
-                    DataNascimento = cliente.DataNascimento < new DateTime(1973, 1, 1) ? null : cliente.DataNascimento,
+                    DataNascimento = cliente.DataNascimento < new DateTime(1953, 3, 1) ? null : cliente.DataNascimento,
                     Observacao = observacao,
                     IdPessoa = pessoa.IdPessoa,
                     LimiteCompra = cliente.Limite,
@@ -1013,6 +1026,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
 
