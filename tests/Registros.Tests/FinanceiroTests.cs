@@ -163,6 +163,38 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void ContaSemMovimentoNaoDeixaNaTelaOsLancamentosDaAnterior()
+        {
+            Dados.Pessoas();
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada;
+            foreach (var (nome, numero) in new[] { ("CONTA CAIXA LOJA", 55501L), ("CONTA SEM MOVIMENTO", 55502L) })
+                new Conta { IdEmpresa = empresa.IdEmpresa, Agencia = "0002", Numero = numero, Digito = 1, Nome = nome, ContaEmpresa = true }.Post();
+            var mov = Tela.Abrir(() => new FormContaMovimento(empresa));
+            Tela.Clicar(mov, "buttonSelecionarConta");
+            Tela.Pesquisar("CONTA CAIXA LOJA");
+            Tela.Esperar(() => Tela.Controle<Control>(mov, "textBoxConta").Text != "", "conta");
+            Tela.Clicar(mov, "ButtonFiltrar");
+            Tela.Clicar(mov, "ButtonNovo");
+            var lan = Tela.Janela<FormLancarMovimento>();
+            Tela.Texto(lan, "textBoxDocumento", "DEP-002");
+            Tela.Clicar(lan, "buttonPesquisarCliente");
+            Tela.Pesquisar("ANA");
+            Tela.Esperar(() => Tela.Controle<Control>(lan, "textBoxCliente").Text != "", "cliente");
+            Tela.Ui(() => Tela.Controle<NumericUpDown>(lan, "textBoxValor").Value = 200m);
+            Tela.Clicar(lan, "buttonSalvar");
+            Assert.Equal("Movimento salvo com sucesso!", Tela.Responder());
+            Tela.Fechou(lan);
+            var grid = Tela.Campo<GridView>(mov, "gridViewMovimentacao");
+            Tela.Esperar(() => Tela.Ui(() => grid.RowCount) == 1, "lançado");
+
+            // An account with no moves: the first account's rows are not left behind for the buttons to act on.
+            Tela.Clicar(mov, "buttonSelecionarConta");
+            Tela.Pesquisar("CONTA SEM MOVIMENTO");
+            Tela.Esperar(() => Tela.Ui(() => Tela.Controle<Control>(mov, "labelNadaEncontrado").Visible), "nada encontrado");
+            Assert.Equal(0, Tela.Ui(() => grid.RowCount));
+        }
+
+        [Fact]
         public void VeiculosDaEmpresaCadastradosAtivosEUmInativado()
         {
             // As the delivery screen's button opens it.

@@ -153,9 +153,8 @@ namespace OBTETIX.Telas.Cadastros.CadContaCorrente
                 parans2.Add("IdEmpresa", empresaSelecionada?.IdEmpresa);
                 _consultaSaldoInicial = new ContaMovimentacao().GetPreviousBalance(parans2);
 
-                // The grid is bound and formatted only when rows exist. Otherwise the "nothing
-                // found" label covers the panel, and the grid keeps its previous data source while
-                // hidden.
+                // The grid is formatted only when rows exist. Otherwise the "nothing found" label
+                // covers the panel, and the grid is bound to the empty result while hidden.
                 if (_consultaAtual?.Count > 0)
                 {
                     gridMovimentacao.DataSource = _consultaAtual;
@@ -165,6 +164,7 @@ namespace OBTETIX.Telas.Cadastros.CadContaCorrente
                 }
                 else
                 {
+                    gridMovimentacao.DataSource = _consultaAtual;
                     gridMovimentacao.Visible = false;
                     labelNadaEncontrado.Visible = true;
                 }
