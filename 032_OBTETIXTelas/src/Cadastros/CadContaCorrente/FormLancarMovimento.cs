@@ -50,9 +50,10 @@ namespace OBTETIX.Telas.Cadastros.CadContaCorrente
             }
             catch (Exception e)
             {
-                // A failure is only logged and reported back as false. The dialog stays open and
-                // shows no message, so the user can try again.
+                // A failure is logged, shown to the user and reported back as false. The dialog
+                // stays open, so the user can try again.
                 LogPdv.Instance.Error(e);
+                MessageBoxPDV.Show(e.Message, "Lançar movimento", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 salvar = false;
             }
             return salvar;
