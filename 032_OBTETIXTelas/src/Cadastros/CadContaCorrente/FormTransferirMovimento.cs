@@ -117,9 +117,13 @@ namespace OBTETIX.Telas.Cadastros.CadContaCorrente
             {
                 this.TransferenciaEntreContas(((ContaShared)conta).IdEmpresa, _idContaOrigem, contaSelecionada.IdConta);
                 MessageBoxPDV.Sucesso("Movimentação transferida com sucesso!");
-                // DialogResult is set to OK only when the transfer call returns without throwing.
-                // The finally block closes the form in both cases.
+                // DialogResult is set to OK only when the transfer call returns without throwing;
+                // a failure is shown instead. The finally block closes the form in both cases.
                 this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                MessageBoxPDV.Show(ex.Message, "Transferir movimento", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -193,9 +197,10 @@ namespace OBTETIX.Telas.Cadastros.CadContaCorrente
                 }
                 catch (Exception ex)
                 {
-                    // A failure is logged and the loop moves on to the next entry. The caller does
-                    // not see it, and the success message is still shown.
+                    // A failure is logged and passed on to the caller, which stops the loop and
+                    // skips the success message.
                     LogPdv.Instance.Error(ex);
+                    throw;
                 }
                 finally
                 {
