@@ -268,7 +268,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                 // else means Put.
                 if (string.IsNullOrEmpty(pessoa?.IdPessoa))
                 {
-                    pessoa = new Pessoa()
+                    var novaPessoa = new Pessoa()
                     {
                         IdPessoa = null,
                         CNPJ_CPF = maskedTextBoxCNPJ.Text.Trim().ToUpper(),
@@ -283,7 +283,8 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
 
                     // Later steps read pessoa.IdPessoa right after this call, so they rely on Post
                     // having filled it in.
-                    pessoa.Post(true);
+                    novaPessoa.Post(true);
+                    pessoa = novaPessoa;
                 }
                 else
                 {
@@ -301,7 +302,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                 // person branch, so an existing person can still get a newly posted address.
                 if (string.IsNullOrEmpty(pessoaEndereco?.IdEndereco))
                 {
-                    pessoaEndereco = new PessoaEndereco()
+                    var novoEndereco = new PessoaEndereco()
                     {
                         IdEndereco = null,
                         IdPessoa = pessoa.IdPessoa,
@@ -318,7 +319,8 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                         ObservacaoEntrega = textBoxObsEntrega.Text.Trim()
                     };
 
-                    pessoaEndereco.Post(true);
+                    novoEndereco.Post(true);
+                    pessoaEndereco = novoEndereco;
                 }
                 else
                 {
@@ -347,7 +349,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                         textBoxDtNascimento.Text = string.Empty;
                     }
 
-                    cliente = new PessoaCliente()
+                    var novoCliente = new PessoaCliente()
                     {
                         IdCliente = null,
                         IdPessoa = pessoa.IdPessoa,
@@ -364,13 +366,14 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                     // The cast drops any decimal part of the spinner value.
                     if (checkBoxTolerancia.Checked)
                     {
-                        cliente.ToleranciaJurosCrediario = (int)numericUpDownToleranciaJuros.Value;
+                        novoCliente.ToleranciaJurosCrediario = (int)numericUpDownToleranciaJuros.Value;
                     }
                     else
                     {
-                        cliente.ToleranciaJurosCrediario = null;
+                        novoCliente.ToleranciaJurosCrediario = null;
                     }
-                    cliente.Post(true);
+                    novoCliente.Post(true);
+                    cliente = novoCliente;
                 }
                 else
                 {

@@ -190,7 +190,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
 
                 if (pessoa == null)
                 {
-                    pessoa = new Pessoa
+                    var novaPessoa = new Pessoa
                     {
                         IdPessoa = null,
                         CNPJ_CPF = maskedTextBoxCNPJ.Text.Trim().ToUpper(),
@@ -206,7 +206,8 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
 
                     // The person is written first. The address and the agreement both take its
                     // IdPessoa, which exists only after this Post.
-                    pessoa.Post(true);
+                    novaPessoa.Post(true);
+                    pessoa = novaPessoa;
                 }
                 else
                 {
@@ -223,7 +224,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
 
                 if (pessoaEndereco == null)
                 {
-                    pessoaEndereco = new PessoaEndereco
+                    var novoEndereco = new PessoaEndereco
                     {
                         IdEndereco = null,
                         IdPessoa = pessoa.IdPessoa,
@@ -240,7 +241,8 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
                         ObservacaoEntrega = textBoxObsEntrega.Text.Trim(),
                     };
 
-                    pessoaEndereco.Post(true);
+                    novoEndereco.Post(true);
+                    pessoaEndereco = novoEndereco;
 
                 }
                 else
@@ -271,7 +273,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
                 {
 
 
-                    convenio = new PessoaConvenio
+                    var novoConvenio = new PessoaConvenio
                     {
 
                         Inativo = !SwitchInativo.IsOn,
@@ -281,7 +283,8 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
                         idPessoaClientePreco = clientePreco?.idPessoaClientePreco
                     };
 
-                    convenio.Post();
+                    novoConvenio.Post();
+                    convenio = novoConvenio;
                 }
                 else
                 {
@@ -660,6 +663,7 @@ namespace OBTETIX.Telas.Cadastros.CadConvenio
             textBoxMunicipios.Clear();
             textBoxUf.Clear();
             textBoxObs.Clear();
+            textBoxObsEntrega.Clear();
             maskedTextBoxCEP.Clear();
             maskedTextBoxCNPJ.Clear();
             maskedTextBoxTelefone.Clear();
@@ -1182,9 +1186,9 @@ return false;
             {
                 if (!ValidarAcesso.ValidarFuncao("CAD-CONVENIO-INATIVAR", pessoa.CNPJ_CPF))
                 {
-                    // If permission is denied, the switch goes back to the person's stored state,
+                    // If permission is denied, the switch goes back to the agreement's stored state,
                     // which undoes the toggle.
-                    SwitchInativo.IsOn = !pessoa.Inativo;
+                    SwitchInativo.IsOn = !(convenio?.Inativo ?? false);
                 }
             }
         }

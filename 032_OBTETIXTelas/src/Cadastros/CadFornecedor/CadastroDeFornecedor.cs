@@ -103,7 +103,7 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                 {
                     // NomeFantasia is filled from the razão social box as well. The name-fantasia
                     // box is hidden and read-only.
-                    _pessoa = new Pessoa()
+                    var novaPessoa = new Pessoa()
                     {
                         IdPessoa = null,
                         CNPJ_CPF = maskedTextBoxCNPJ.Text.Trim().ToUpper(),
@@ -115,7 +115,8 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                         Telefone = maskedTextBoxTelefone.Text.Trim().ToUpper()
     
                     };
-                    _pessoa.Post();
+                    novaPessoa.Post();
+                    _pessoa = novaPessoa;
                 }
                 else
                 {
@@ -132,7 +133,7 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
 
                 if (_pessoaEndereco == null)
                 {
-                    _pessoaEndereco = new PessoaEndereco()
+                    var novoEndereco = new PessoaEndereco()
                     {
                         IdEndereco = null,
                         IdPessoa = _pessoa.IdPessoa,
@@ -147,7 +148,8 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                         UF = _municipio.UF,
                         DataCadastro = DateTime.Now,
                     };
-                    _pessoaEndereco.Post();
+                    novoEndereco.Post();
+                    _pessoaEndereco = novoEndereco;
                 }
                 else
                 {
@@ -169,13 +171,14 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
 
                 if (_fornecedor == null)
                 {
-                    _fornecedor = new PessoaFornecedor
+                    var novoFornecedor = new PessoaFornecedor
                     {
                         DataCadastro = DateTime.Now,
                         IdPessoa = _pessoa.IdPessoa,
                         Inativo = !SwitchInativo.IsOn
                     };
-                    _fornecedor.Post();
+                    novoFornecedor.Post();
+                    _fornecedor = novoFornecedor;
                 }
                 else
                 {

@@ -144,7 +144,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                 // (IdPessoa, then IdTransportadora).
                 if (_pessoa == null)
                 {
-                    _pessoa = new Pessoa()
+                    var novaPessoa = new Pessoa()
                     {
                         IdPessoa = null,
                         CNPJ_CPF = maskedTextBoxCNPJ.Text.Trim().ToUpper(),
@@ -160,7 +160,8 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                     // A null _pessoa means a new person. When ValidarCNPJeCPF adopted an existing
                     // Pessoa without a carrier, this branch is skipped and the record is updated
                     // instead.
-                    _pessoa.Post(true);
+                    novaPessoa.Post(true);
+                    _pessoa = novaPessoa;
                 }
                 else
                 {
@@ -177,7 +178,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                  
                 if (_endereco == null)
                 {
-                    _endereco = new PessoaEndereco()
+                    var novoEndereco = new PessoaEndereco()
                     {
                         IdEndereco = null,
                         IdPessoa = _pessoa.IdPessoa,
@@ -193,7 +194,8 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                         DataCadastro = DateTime.Now
                     };
 
-                    _endereco.Post(true);
+                    novoEndereco.Post(true);
+                    _endereco = novoEndereco;
                 }
                 else
                 {
@@ -214,7 +216,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
 
                 if (_transportadora == null)
                 {
-                    _transportadora = new PessoaTransportadora()
+                    var novaTransportadora = new PessoaTransportadora()
                     {
                         IdTransportadora = null,
                         IdPessoa = _pessoa.IdPessoa,
@@ -222,7 +224,8 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                         Inativo = !SwitchInativo.IsOn
                     };
 
-                    _transportadora.Post(true);
+                    novaTransportadora.Post(true);
+                    _transportadora = novaTransportadora;
                     message = "Transportadora cadastrada com sucesso!";
                 }
                 else
