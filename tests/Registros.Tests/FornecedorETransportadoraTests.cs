@@ -98,6 +98,28 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void PessoaTomadaPeloNumeroFicaComOSeuQuandoONumeroMuda()
+        {
+            Dados.Pessoas();
+            var cad = Tela.Abrir(() => new CadastroDeFornecedor());
+            Tela.Ui(() => Tela.Controle<ComboBox>(cad, "comboBoxTipo").SelectedIndex = 0);
+            // The client's number takes her person into the screen; the number is then changed to a new one.
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "22233344405");
+            Tela.Chamar(cad, "maskedTextBoxCNPJ_Validating", new CancelEventArgs());
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxRazaoSocial").Text == "ANA CLIENTE SILVA", "pessoa existente");
+            Tela.Texto(cad, "maskedTextBoxCNPJ", "45871236928");
+            Tela.Chamar(cad, "maskedTextBoxCNPJ_Validating", new CancelEventArgs());
+            Tela.Texto(cad, "textBoxRazaoSocial", "PEDRO FORNECEDOR DE FRUTAS");
+            Tela.Texto(cad, "textBoxNumero", "30");
+            Endereco(cad, "NITER", "Niterói");
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Fornecedor salvo com sucesso!", Tela.Responder());
+            Assert.Equal("PEDRO FORNECEDOR DE FRUTAS", (string)Registro("PessoaFornecedor", "458.712.369-28").RazaoSocial);
+            Assert.Equal("ANA CLIENTE SILVA", Conexao.Query<string>("SELECT RazaoSocial FROM Pessoa WHERE CNPJ_CPF = '222.333.444-05'").Single());
+            Tela.Fechar(cad);
+        }
+
+        [Fact]
         public void FornecedorPreenchidoPeloCadastroDaReceita()
         {
             // The registry (its replacement, at the address of the setting UrlReceitaWS) knows one company.

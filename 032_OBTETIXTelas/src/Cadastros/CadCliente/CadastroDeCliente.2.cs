@@ -705,11 +705,11 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
 
         private void SwitchInativo_Validating(object sender, CancelEventArgs e)
         {
-            // Without the CAD-CLIENTE-INATIVAR permission, the switch goes back to the person's
-            // stored state.
+            // Without the CAD-CLIENTE-INATIVAR permission, the switch goes back to the customer's
+            // stored state, or the person's when no customer exists yet.
             if (pessoa != null)
                 if (!ValidarAcesso.ValidarFuncao("CAD-CLIENTE-INATIVAR", pessoa.CNPJ_CPF, false))
-                    SwitchInativo.IsOn = !pessoa.Inativo;
+                    SwitchInativo.IsOn = !(cliente?.Inativo ?? pessoa.Inativo);
         }
 
         private void textBoxNumero_KeyPress(object sender, KeyPressEventArgs e)

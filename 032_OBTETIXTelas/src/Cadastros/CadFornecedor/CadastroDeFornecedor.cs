@@ -452,6 +452,13 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                     ErroProvider.ErroProvider.Remover(labelCNPJCPF);
                     return retorno;
                 }
+                // A person adopted by number is released when the number changes, so the save
+                // does not overwrite it.
+                if (_fornecedor == null)
+                {
+                    _pessoa = null;
+                    _pessoaEndereco = null;
+                }
 
                 if (string.IsNullOrEmpty(c))
                 {
@@ -759,13 +766,14 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
        
         /// <summary>
         /// Without the CAD-FORNECEDOR-INATIVAR permission, the switch reverts to the loaded
-        /// person's stored state. New records, where _pessoa is null, are not checked.
+        /// supplier's stored state, or the person's when no supplier exists yet. New records,
+        /// where _pessoa is null, are not checked.
         /// </summary>
         private void SwitchInativo_Validating(object sender, CancelEventArgs e)
         {
             if (_pessoa != null)
                 if (!ValidarAcesso.ValidarFuncao("CAD-FORNECEDOR-INATIVAR", _pessoa.CNPJ_CPF, false))
-                    SwitchInativo.IsOn = !_pessoa.Inativo;
+                    SwitchInativo.IsOn = !(_fornecedor?.Inativo ?? _pessoa.Inativo);
         }
         private void textBoxNumero_KeyPress(object sender, KeyPressEventArgs e)
         {

@@ -904,13 +904,14 @@ namespace OBTETIX.Telas.Cadastros.Transporte
 
         /// <summary>
         /// Without the permission to inactivate a carrier, the switch goes back to the stored state
-        /// of the person. This only applies once a person is loaded.
+        /// of the carrier, or of the person when no carrier exists yet. This only applies once a
+        /// person is loaded.
         /// </summary>
         private void SwitchInativo_Validating(object sender, CancelEventArgs e)
         {
             if (_pessoa != null)
                 if (!ValidarAcesso.ValidarFuncao("CAD-TRANSPORTADORA-INATIVAR", _pessoa.CNPJ_CPF, false))
-                    SwitchInativo.IsOn = !_pessoa.Inativo;
+                    SwitchInativo.IsOn = !(_transportadora?.Inativo ?? _pessoa.Inativo);
         }
 
         private void textBoxNumero_KeyPress(object sender, KeyPressEventArgs e)
