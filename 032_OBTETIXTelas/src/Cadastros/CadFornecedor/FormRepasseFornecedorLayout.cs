@@ -222,6 +222,7 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                 {
                     gridControlErros.DataSource = mensagemErro;
                     labelErros.Text = mensagemErro.Count.ToString();
+                    Estilo.Estilo.BtnDesativado(buttonEfetuarRepasse);
                     labelNenhumErro.Visible = false;
                 }
                 else
@@ -241,6 +242,8 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                         }
 
                         buttonExportarResultado.Visible = true;
+                        Estilo.Estilo.BtnDesativado(buttonEfetuarRepasse);
+                        buttonAnalizar.Visible = true;
                         Estilo.Estilo.BtnAzulEscuro(buttonAnalizar);
                         panelInfoGrid.Visible = true;
                         labelNenhumErro.Visible = false;
@@ -335,12 +338,12 @@ namespace OBTETIX.Telas.Cadastros.CadFornecedor
                     ErroProvider.ErroProvider.Remover(LabelNumero);
                 }
 
-                // With no default city chosen, the city picker opens, and the method's result
-                // becomes the outcome of that selection.
+                // With no default city chosen, the city picker opens, and a failed selection
+                // makes the method's result false.
                 if (string.IsNullOrEmpty(textBoxMunicipios.Text) || string.IsNullOrEmpty(textBoxUf.Text))
                 {
                     Dialogos.MessageBoxPDV.Show("Selecione a cidade padrao!", "Repasse de fornecedor", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                    campoValido = SelecionarCidade();
+                    campoValido = SelecionarCidade() && campoValido;
                 }
                 else
                 {

@@ -325,6 +325,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
                 {
                     this.gridControlErros.DataSource = listaErros;
                     this.labelErros.Text = listaErros.Count.ToString();
+                    Estilo.Estilo.BtnDesativado(this.buttonEfetuarRepasse);
                     this.labelNenhumErro.Visible = false;
                 }
                 else if (_listaDeClientes?.Count > 0)
@@ -343,6 +344,8 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
 
                     }
                     buttonExportarResultado.Visible = true;
+                    Estilo.Estilo.BtnDesativado(this.buttonEfetuarRepasse);
+                    this.buttonAnalizar.Visible = true;
                     Estilo.Estilo.BtnAzulEscuro(this.buttonAnalizar);
                     this.panelInfoGrid.Visible = true;
                     this.labelNenhumErro.Visible = false;

@@ -226,6 +226,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte.Repasse
                 {
                     gridControlErros.DataSource = listaErros;
                     labelErros.Text = $"{listaErros?.Count}";
+                    buttonEfetuarRepasse.BtnDesativado();
                     labelNenhumErro.Visible = false;
                 }
                 else if (_listaDeTransportadoras?.Count > 0)
@@ -242,6 +243,8 @@ namespace OBTETIX.Telas.Cadastros.Transporte.Repasse
                     }
 
                     buttonExportarResultado.Visible = true;
+                    buttonEfetuarRepasse.BtnDesativado();
+                    buttonAnalizar.Visible = true;
                     buttonAnalizar.BtnAzulEscuro();
                     panelInfoGrid.Visible = true;
                     labelNenhumErro.Visible = false;
