@@ -71,7 +71,8 @@ namespace OBTETIX.Telas.Cadastros.CadKit
                 if (fCad.ProdutoSelecionadoAtual != null)
                 {
                     IncluirProduto(fCad.ProdutoSelecionadoAtual, null);
-                    gridViewProdutos.RefreshData();
+                    GridProdutos();
+                    Totalizadores();
                 }
                 fCad.Dispose();
             }
@@ -143,13 +144,17 @@ namespace OBTETIX.Telas.Cadastros.CadKit
                                 }
                             else
                             if (fsg.Cancelado == true)
-                                return;
+                            {
+                                fsg.Dispose();
+                                break;
+                            }
 
                             fsg.Dispose();
                         }
                     }
                     // inclui produto normal
-                    IncluirProduto(ps, ps.GradeSelecionada);
+                    else
+                        IncluirProduto(ps, ps.GradeSelecionada);
                 }
                 GridProdutos();
                 Totalizadores();
@@ -382,6 +387,7 @@ namespace OBTETIX.Telas.Cadastros.CadKit
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro("Não foi possível salvar o kit.");
             }
             finally
             {
@@ -543,15 +549,27 @@ namespace OBTETIX.Telas.Cadastros.CadKit
             try
             {
                 FormPesquisarKit fPesq = new FormPesquisarKit();
-                fPesq.ShowDialog();
-                if (fPesq.KitSelecionado != null)
+                try
                 {
-                    TelaEspera.TelaEspera.Exibir("Aguarde...", "Carregando Kit...");
-                    KitAtual = new KitCompleto().Get(fPesq.KitSelecionado.IdKit);
-                    CarregarTela();
-                    TelaEspera.TelaEspera.Fechar();
+                    fPesq.ShowDialog();
+                    if (fPesq.KitSelecionado != null)
+                    {
+                        TelaEspera.TelaEspera.Exibir("Aguarde...", "Carregando Kit...");
+                        try
+                        {
+                            KitAtual = new KitCompleto().Get(fPesq.KitSelecionado.IdKit);
+                            CarregarTela();
+                        }
+                        finally
+                        {
+                            TelaEspera.TelaEspera.Fechar();
+                        }
+                    }
                 }
-                fPesq.Dispose();
+                finally
+                {
+                    fPesq.Dispose();
+                }
             }
             catch (Exception ex)
             {
@@ -585,8 +603,8 @@ namespace OBTETIX.Telas.Cadastros.CadKit
                 toggleSwitchAlerta.IsOn = KitAtual.Kit.Alerta;
                 toggleSwitchIncluirSobras.IsOn = KitAtual.Kit?.IncluirSobras ?? false;
 
-                // Unlike Load, this also includes branch links flagged Inativo.
-                checkedComboBoxEditEmpresas.SetEditValue(String.Join(",", KitAtual.Empresas.Select(n => n.IdEmpresa).ToArray()));
+                // Like Load, only active branch links are checked.
+                checkedComboBoxEditEmpresas.SetEditValue(String.Join(",", KitAtual.Empresas.Where(a => a.Inativo == false).Select(n => n.IdEmpresa).ToArray()));
                 GridProdutos();
                 Totalizadores();
             }
