@@ -289,6 +289,7 @@ namespace OBTETIX.Telas.Cadastros.CadPrecoPraticado
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao("Não foi possível salvar o cadastro! Verifique os dados e tente salvar novamente.");
             }
         }
 
