@@ -137,8 +137,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                                             item.Post();
                                         }
                                     }
-                                    // Closing the wait screen is skipped if the API call or a Post
-                                    // throws, because the catch below only logs.
+                                    // If the API call or a Post throws, the catch below closes the
+                                    // wait screen.
                                     TelaEspera.TelaEspera.Fechar();
                                 }
                                 else
@@ -204,6 +204,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 

@@ -347,6 +347,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
