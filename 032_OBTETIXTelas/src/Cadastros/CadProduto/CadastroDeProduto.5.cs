@@ -208,14 +208,13 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     // whose CRT is not "RegimeNormal" falls back to the CSOSN check.
                     if (ConfiguracaoSistema.EmpresaSelecionada.Empresa.CRT == "RegimeNormal")
                     {
-                        // This is assigned on every branch row rather than OR-ed in, so only the
-                        // last row in ImpostoFiliais decides whether CEST is required. The fuel
-                        // and pauta flags, by contrast, stay true once any row sets them.
-                        _obrigarCest = cest;
+                        // This is OR-ed in on every branch row, so CEST stays required once any
+                        // row in ImpostoFiliais requires it, like the fuel and pauta flags.
+                        _obrigarCest = _obrigarCest || cest;
                     }
                     else
                     {
-                        _obrigarCest = cestSimples;
+                        _obrigarCest = _obrigarCest || cestSimples;
                     };
                     
 
