@@ -223,12 +223,12 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                             else
                             {
                                 // Otherwise the number is checked against the call code of the
-                                // product found. This assumes GetIdProduto returns an object,
-                                // since its Chamada is read without a null check.
+                                // product found. When that product has no call-code record,
+                                // there is nothing to compare and the check is skipped.
                                 var produtoChamada = new ProdutoChamada()
                                     .GetIdProduto(produto?.IdProduto);
 
-                                var lstProduto = new Produto().GetProdutoChamada(produtoChamada.Chamada);
+                                var lstProduto = produtoChamada == null ? null : new Produto().GetProdutoChamada(produtoChamada.Chamada);
                                 if (produtoChamada?.IdProduto != ProdutoSelecionadoAtual?.Produto?.IdProduto &&
                                     lstProduto?.SolicitarPesoBalanca == true)
                                 {
