@@ -98,7 +98,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         Filial = empresa?.Filial, 
                         Descricao = "Estoque Inicial",
                         idUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario,
-                        IdProdutoGrade = gradeFiltro?.idProdutoGradeColuna
+                        IdProdutoGrade = gradeFiltro?.idProdutoGrade
                     };
                 }
 
