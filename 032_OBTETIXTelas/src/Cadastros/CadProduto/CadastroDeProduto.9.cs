@@ -131,7 +131,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         {
                             ProdutoCFOPDevolucaoEntrada = retornar?.FirstOrDefault()?.Impostos.CFOPDevolucaoEntrada[1],
                             ProdutoCFOPDevolucaoSaida = retornar?.FirstOrDefault()?.Impostos.CFOPDevolucaoSaida[1],
-                            ProdutoCFOPEntrada = retornar?.FirstOrDefault()?.Impostos.CFOPDevolucaoEntrada[1],
+                            ProdutoCFOPEntrada = retornar?.FirstOrDefault()?.Impostos.CFOPEntrada[1],
                             ProdutoCFOPVenda = retornar?.FirstOrDefault()?.Impostos.CFOPSaida[1],
                             ProdutoImposto = retornar?.FirstOrDefault()?.Impostos.ProdutoImposto[1],
                             ProdutoEnquadramentoIPI = retornar?.FirstOrDefault()?.Impostos.EnquadramentoIPI[1],
