@@ -374,7 +374,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             this.textBoxDescricao.Properties.Appearance.Font = new System.Drawing.Font("Segoe WP", 12F);
             this.textBoxDescricao.Properties.Appearance.Options.UseFont = true;
             this.textBoxDescricao.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-            this.textBoxDescricao.Properties.Mask.EditMask = "[ 0-9A-ZÁÀÂÃÉÈÊÍÏÓÔÕÖÚÇÑ()/,-+]";
+            this.textBoxDescricao.Properties.Mask.EditMask = "[ 0-9A-ZÁÀÂÃÉÈÊÍÏÓÔÕÖÚÇÑ()/,+\\-]*";
             this.textBoxDescricao.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textBoxDescricao.Properties.Mask.SaveLiteral = false;
             this.textBoxDescricao.Properties.Mask.ShowPlaceHolders = false;
