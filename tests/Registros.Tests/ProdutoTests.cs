@@ -2,6 +2,7 @@
 // and the registers it uses (CadastroGrupo, CadastroSubGrupo, CadastroFabricante, CadastroColecao), opened as the
 // back-office menu and the product screen open them, on the replacement.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -123,6 +124,25 @@ namespace Registros.Tests
             Assert.Equal(new DateTime(2025, 7, 1), (DateTime)colecao.DataLancamento);
             Assert.True((bool)colecao.Inativo);
             Tela.Fechar(cad);
+        }
+
+        [Fact]
+        public void ColecaoRepetidaNaoEAdicionadaDuasVezes()
+        {
+            new Colecao { DescricaoColecao = "PASCOA 2026", Encarte = "", DataLancamento = DateTime.Now, idEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.idEmpresa }.Post(false);
+            var tela = Tela.Abrir(() => new FormAdicionarColecao(null, "OVO DE CHOCOLATE"));
+            for (var i = 0; i < 2; i++)
+            {
+                Tela.Clicar(tela, "ButtonPesquisaColecao");
+                Tela.Pesquisar("PASCOA 2026");
+                Tela.Esperar(() => Tela.Controle<Control>(tela, "textBoxColecao").Text == "PASCOA 2026", "coleção escolhida");
+                Tela.Texto(tela, "textBoxPagina", "4");
+                Tela.Clicar(tela, "buttonAdicionar");
+            }
+            Assert.Equal("Coleção já adicionada.", Tela.Responder());
+            Tela.Clicar(tela, "buttonSalvar");
+            Tela.Fechou(tela);
+            Assert.Single(Tela.Campo<List<ProdutoColecao>>(tela, "colecaoproduto"));
         }
 
         private static void Preco(Form produto, decimal compra, decimal custo, decimal venda)

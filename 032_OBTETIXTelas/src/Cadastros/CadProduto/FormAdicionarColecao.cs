@@ -276,7 +276,10 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         MessageBoxDefaultButton.Button1);
                     return false;
                 }
-                List<ColecaoSelecionada> colecaoselecionada = new List<ColecaoSelecionada>();
+                List<ColecaoSelecionada> colecaoselecionada = this.colecaoselecionada?
+                    .Where(n => n.idColecao == colecao.idColecao && n.Inativo == false
+                        && EmpresasSelecionadas?.Any(emp => emp.IdEmpresa == n.idEmpresa) == true)?.ToList()
+                    ?? new List<ColecaoSelecionada>();
                 if (!(EmpresasSelecionadas?.Count > 0))
                 {
                     MessageBoxPDV.Atencao("Selecione as empresas da coleção.");
