@@ -29,11 +29,11 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             _unidade = unidade;
             _produtoGrade = produtoGrade;
 
-            if (_produtoGrade != null)
+            if (_produtoGrade != null && !String.IsNullOrEmpty(_produtoQtd?.IdProduto))
             {
-                // The variant's stock is loaded here so that the label and the later movement
-                // start from this branch's stored quantity for the variant, not whatever value the
-                // caller set.
+                // For a saved product the variant's stock is loaded here so that the label and the
+                // later movement start from this branch's stored quantity for the variant, not
+                // whatever value the caller set.
                 _produtoGrade.Qtd = new ProdutoQtd().GetQtd(produtoqtd.IdEmpresa, _produtoQtd.IdProduto, _produtoGrade?.idProdutoGrade);
             }
 
