@@ -331,6 +331,9 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
 					// The registration form gets the same list instance, and GerarGrade rebinds it
 					// afterwards so new variants appear.
 					FormCadastroGrade formCadastroGrade = new FormCadastroGrade(_gradeDoProduto, _produtoSelecionado, null, null);
+					// The grade dialog may dispose itself while it is being built; in that case
+					// nothing is shown.
+					if (formCadastroGrade.IsDisposed) return;
 					formCadastroGrade.ShowDialog();
 					GerarGrade();
 				}
