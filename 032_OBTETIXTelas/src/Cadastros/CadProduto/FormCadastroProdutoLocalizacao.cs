@@ -73,7 +73,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     controlaFoco = TxtBoxDescricao;
 
                 if (ErroProvider.ErroProvider.ValidarVazio(TxtBoxDescricao, LabelDescricao, "Preencha este campo"))
-                    isValido = true;
+                    isValido = false;
 
                 if (!isValido)
                 {
