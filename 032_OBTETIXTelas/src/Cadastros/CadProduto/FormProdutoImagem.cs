@@ -102,12 +102,10 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                     // the product has no main photo, entries with a matching empty id are removed
                     // too.
                     modelGaleria.RemoveAll(n => n.idImagens == _produto?.idImagens);
-                    // Every image in the list, including grade images added earlier, gets its
-                    // description, price and stock overwritten here, so only the gallery branch
-                    // resets grade prices and quantities to the product-level values; Info[1] (the
-                    // grade name) is kept.
+                    // Only gallery images get the product-level description, price and stock here;
+                    // grade images added earlier keep their own values, and Info[1] is kept.
                     _imagens.AddRange(modelGaleria);
-                    foreach (var img in _imagens)
+                    foreach (var img in modelGaleria)
                     {
                         img.Info[0] = _produto.Descricao;
                         img.Info[2] = _grades?.Count > 0 ? "" : _preco.PrecoVenda.ToString("C");
