@@ -825,8 +825,7 @@ namespace OBTETIX.Telas.Estoque
                     //Busca os preços do produto na empresa selecionada para copiar os preços
                     var precos = new ProdutoPreco().Get(item.Produto, idEmpresaCopiar);
                     //Busca os preços do produto na empresa atual
-                    var precosAtual = new ProdutoPreco();
-                    precosAtual.Get(item.Produto, null);
+                    var precosAtual = new ProdutoPreco().Get(item.Produto, null);
 
                     if (precos != null)
                     {

@@ -145,8 +145,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
                 {
                     ProdutoPreco precoCopiar = new ProdutoPreco().Get(item.Produto, idEmpresaCopiar);
 
-                    ProdutoPreco precoAlterar = new ProdutoPreco();
-                    precoAlterar.Get(item.Produto, null);
+                    ProdutoPreco precoAlterar = new ProdutoPreco().Get(item.Produto, null);
 
                     if (precoCopiar != null)
                     {
@@ -381,7 +380,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
         /// Builds the search from every filter that is set and loads the matching products for
         /// IdEmpresaAtual. Each filter becomes a named Dapper parameter only when it is in use, so
         /// the query can tell which conditions to apply. The wait screen is closed on both the
-        /// success path and the error path; an early return leaves it as it is.
+        /// success path, the error path and the early return.
         /// </summary>
         private void Filtrar()
         {
@@ -470,6 +469,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
                 {
                     if (parametros.ParameterNames?.Count() <= 0)
                     {
+                        TelaEspera.TelaEspera.Fechar();
                         MessageBoxPDV.Atencao("Você deve definir pelo menos um filtro antes de continuar!");
                         return;
                     }
@@ -544,6 +544,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
 
         private void ButtonLimparChave_Click(object sender, EventArgs e)
         {
+            notaSelecionada = null;
             textBoxChaveNFe.Text = string.Empty;
         }
 
