@@ -195,6 +195,15 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
 
                 _pesquisando = true;
 
+                if (produto == null)
+                {
+                    labelPromocao.Visible = false;
+                    Estilo.Estilo.BtnDesativado(buttonVerImagem);
+                    labelLocalizacao.Visible = false;
+                    toolTipControllerGrade.HideHint();
+                    return;
+                }
+
                 var grades = new ProdutoGrade().Get(produto.idProduto, false);
 
                 labelPromocao.Visible =
