@@ -173,7 +173,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
             // An explicit starting text always wins; the last saved search is used only when none
             // is passed and the setting to keep it is on.
             if (string.IsNullOrEmpty(entrarPesquisando)
-                && ConfiguracaoSistema._configuracoes.ParametrosPesquisa.ManterUltimaPesquisa)
+                && ConfiguracaoSistema._configuracoes?.ParametrosPesquisa?.ManterUltimaPesquisa == true)
             {
                 entrarPesquisando = ConfiguracaoSistema._configuracoes.ParametrosPesquisa.UltimaPesquisa;
             }
