@@ -271,9 +271,12 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
 					foreach (int rowHandle in selectedRows)
 					{
 						object idSelecionado = gridViewGrade.GetRowCellValue(rowHandle, "idProdutoGrade");
+						object idLinha = gridViewGrade.GetRowCellValue(rowHandle, "idProdutoGradeLinha");
+						object idColuna = gridViewGrade.GetRowCellValue(rowHandle, "idProdutoGradeColuna");
 						// The grid cell comes back as an object, so Equals compares the stored id
-						// string against that boxed value.
-						ProdutoGrade item = _gradeDoProduto.FirstOrDefault((ProdutoGrade a) => a.idProdutoGrade.Equals(idSelecionado));
+						// string against that boxed value; a variant not saved yet has no id and is
+						// found by its row and column.
+						ProdutoGrade item = _gradeDoProduto.FirstOrDefault((ProdutoGrade a) => object.Equals(a.idProdutoGrade, idSelecionado) && object.Equals(a.idProdutoGradeLinha, idLinha) && object.Equals(a.idProdutoGradeColuna, idColuna));
 						GradesSelecionadas.Add(item);
 					}
 					Close();
@@ -283,8 +286,10 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
 					// Single mode uses the focused row, not the check boxes. The form stays open
 					// when no variant matches that id.
 					object idSelecionado = gridViewGrade.GetFocusedRowCellValue("idProdutoGrade");
+					object idLinha = gridViewGrade.GetFocusedRowCellValue("idProdutoGradeLinha");
+					object idColuna = gridViewGrade.GetFocusedRowCellValue("idProdutoGradeColuna");
 					DescricaoGradeSelecionada = gridViewGrade.GetFocusedRowCellValue("Descricao").ToString();
-					GradeSelecionada = _gradeDoProduto.FirstOrDefault((ProdutoGrade a) => a.idProdutoGrade.Equals(idSelecionado));
+					GradeSelecionada = _gradeDoProduto.FirstOrDefault((ProdutoGrade a) => object.Equals(a.idProdutoGrade, idSelecionado) && object.Equals(a.idProdutoGradeLinha, idLinha) && object.Equals(a.idProdutoGradeColuna, idColuna));
 					if (GradeSelecionada != null)
 					{
 						Close();
