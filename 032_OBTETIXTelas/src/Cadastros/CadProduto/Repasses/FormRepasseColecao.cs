@@ -139,6 +139,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                     return;
 
                 List<string> listaErro = new List<string>();
+                _listaColecoes.Clear();
 
                 // Starts at 1 and is incremented before each record is used, so the first record
                 // is reported as "Linha: 2". Empty records still advance the count.
@@ -424,10 +425,11 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             }
             catch (Exception ex)
             {
-                // An exception partway through is only logged. Collections and links posted before
-                // it stay in place, and the form stays open.
+                // An exception partway through is logged and shown to the user. Collections and
+                // links posted before it stay in place, and the form stays open.
                 LogPdv.Instance.Error(ex);
                 TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
@@ -441,9 +443,10 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             switch (e.KeyCode)
             {
                 case Keys.F5:
-                    // F5 reaches the transfer directly. That handler runs whenever the valid list
-                    // has items, without looking at the button state.
-                    buttonEfetuarRepasse_Click(null, null);
+                    // F5 reaches the transfer only while its button is enabled, matching what a
+                    // mouse click allows.
+                    if (buttonEfetuarRepasse.Enabled)
+                        buttonEfetuarRepasse_Click(null, null);
                     break;
                 case Keys.F3:
                     buttonAnalizar_Click(null, null);

@@ -63,6 +63,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
 
                 var uris = new List<string>();
                 var linha = 1;
+                _listaCodigos.Clear();
 
                 TelaEspera.TelaEspera.Exibir("Espere...", "Carregando informações...");
                 // Records are split on the literal "||#||", not on line breaks; CR and LF are
@@ -247,8 +248,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
         {
             try
             {
-                // The list check guards the F5 path, which reaches this handler even while the
-                // button only looks disabled.
                 if (_listaCodigos?.Count > 0)
                 {
                     // Progress stepping follows the same rule as the analysis: hundredths above
@@ -311,6 +310,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             {
                 LogPdv.Instance.Error(ex);
                 TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
@@ -321,15 +321,16 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
 
         private void FormRepasseDicionario_KeyDown(object sender, KeyEventArgs e)
         {
-            // The shortcuts call the handlers directly. Only F3 checks the button's Enabled and
-            // Visible state, so F2 and F5 run even when their buttons look disabled.
+            // The shortcuts call the handlers directly. F5 runs only while its button is enabled;
+            // F3's handler checks its button's Enabled and Visible state.
             switch (e.KeyCode)
             {
                 case Keys.F2:
                     labelInfoArquivo_Click(null, null);
                     break;
                 case Keys.F5:
-                    buttonEfetuarRepasse_Click(null, null);
+                    if (buttonEfetuarRepasse.Enabled)
+                        buttonEfetuarRepasse_Click(null, null);
                     break;
                 case Keys.F3:
                     buttonAnalizar_Click(null, null);

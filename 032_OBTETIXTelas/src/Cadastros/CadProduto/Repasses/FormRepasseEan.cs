@@ -44,6 +44,9 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     TelaEspera.TelaEspera.Exibir("Espere...", "Carregando informações...");
+                    // The previous load is cleared once a file is chosen; a cancelled dialog
+                    // keeps the old list and it is shown again below.
+                    _listaEan.Clear();
                     int numLinha = 1;
                     // Records are split on the literal "||#||", not on line breaks, so each pair
                     // must end with that marker; stray CR/LF inside a record are stripped below.
@@ -57,10 +60,6 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                         var numColunas = linhas[0].Split(';').Length;
                         if (numColunas.Equals(2))
                         {
-                            // The previous load is cleared only when a new file passes the column
-                            // check; a cancelled dialog or rejected file keeps the old list and it
-                            // is shown again below.
-                            _listaEan.Clear();
                             ean.Clear();
                             foreach (var linha in linhas)
                             {
