@@ -242,7 +242,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
         /// <summary>
         /// Each row is looked up by supplier and supplier code. A record that already exists and is
         /// active is left untouched. An inactive one is pointed at this product and saved with Put.
-        /// A missing one is created with Post. Put does not change the Inativo flag here.
+        /// A missing one is created with Post. The Inativo flag is cleared before the Put.
         /// </summary>
         private void buttonEfetuarRepasse_Click(object sender, EventArgs e)
         {
@@ -287,6 +287,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                                 codigosFornecedor.Codigo = codigo.CodigoFornecedor;
                                 codigosFornecedor.idFornecedor = codigo.IdFornecedor;
                                 codigosFornecedor.idProduto = codigo.IdProduto;
+                                codigosFornecedor.Inativo = false;
                                 codigosFornecedor.Put();
                             }
                         }
