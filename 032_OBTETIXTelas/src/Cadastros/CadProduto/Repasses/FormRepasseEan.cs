@@ -198,9 +198,11 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             }
             catch (Exception ex)
             {
-                // A failure here is only logged: pairs posted before the exception stay applied,
-                // the form stays open, and there is no call to close the wait screen on this path.
+                // A failure here closes the wait screen and shows the error; pairs posted before
+                // the exception stay applied and the form stays open.
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
