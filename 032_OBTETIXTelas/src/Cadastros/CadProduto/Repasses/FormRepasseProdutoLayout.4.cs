@@ -644,6 +644,9 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBox.Show("Erro ao efetuar o repasse. Parte dos produtos pode já ter sido gravada.", "Repasse de produtos", MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
             }
             finally
             {
