@@ -101,7 +101,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                 }
 
                 // An unknown unit falls back to the unit picked in the combo box; if none was
-                // picked, reading idProdutoUnidade below throws and the row is only logged.
+                // picked, reading idProdutoUnidade below throws and the row is logged and reported.
                 ProdutoUnidade unidadeEscolhida = unidadesCadastradas.FirstOrDefault(n => n.Unidade.Equals(produto.Unidade));
                 if (unidadeEscolhida == null)
                 {
@@ -135,6 +135,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                 // Descriptions longer than 200 characters after trimming are cut to 200 and
                 // trimmed again, since the cut can end on a space.
                 string descricaoProduto = produto.Descricao.Trim().Length > 200 ? produto.Descricao.Substring(0, 200).Trim() : produto.Descricao.Trim();
+                long chamadaProduto = checkBoxGerarCodigos.Checked ? 0 : long.Parse(produto.Codigo);
                 Produto prod = new Produto
                 {
                     Descricao = descricaoProduto,
@@ -329,10 +330,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                 new ProdutoChamada
                 {
                     // With generated codes the call number is sent as 0; otherwise the spreadsheet
-                    // code must parse as a long, and a non-numeric code throws here, after the
-                    // product, prices and stock were already posted, leaving the product without a
-                    // call number.
-                    Chamada = checkBoxGerarCodigos.Checked ? 0 : long.Parse(produto.Codigo),
+                    // code must parse as a long, which is checked before the product is posted.
+                    Chamada = chamadaProduto,
                     IdEmpresa = EmpresaRepasse.IdEmpresa,
                     IdProduto = prod.IdProduto
                 }.Post(toggleSwitchIntegracao.IsOn);
@@ -340,9 +339,10 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
             }
             catch (Exception erro)
             {
-                // Any failure is only logged, so a row can be left partly saved and the import
-                // carries on with the next product.
+                // Any failure is logged and shown to the user, and the import carries on with the
+                // next product.
                 LogPdv.Instance.Error(erro);
+                MessageBoxPDV.Atencao("Falha ao importar o produto " + produto?.Descricao + ": " + erro.Message);
             }
         }
 
