@@ -3,6 +3,7 @@
 // back-office menu and the product screen open them, on the replacement.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -12,6 +13,7 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.CadProduto;
 using OBTETIX.Telas.Cadastros.CadProduto.Pesquisas;
+using OBTETIX.Telas.Cadastros.CadProduto.Repasses;
 using OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa;
 using Xunit;
 
@@ -143,6 +145,37 @@ namespace Registros.Tests
             Tela.Clicar(tela, "buttonSalvar");
             Tela.Fechou(tela);
             Assert.Single(Tela.Campo<List<ProdutoColecao>>(tela, "colecaoproduto"));
+        }
+
+        [Fact]
+        public void ColecoesRepassadasDeArquivoTerminadoEmQuebraDeLinha()
+        {
+            var unidade = new ProdutoUnidade().Get(null).First();
+            var produto = new Produto { Descricao = "PANETONE FRUTAS 500G", DataCadastro = DateTime.Now, idProdutoUnidade = unidade.idProdutoUnidade };
+            produto.Post();
+            var chamada = new ProdutoChamada { IdProduto = produto.IdProduto, IdEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa }.Post().Chamada;
+            // Each record on a line of its own, the last one ended by a line break too.
+            var arquivo = Path.Combine(Path.GetTempPath(), "repasse-colecao-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(arquivo, $"{chamada};NATAL 2025;ENCARTE DEZEMBRO;3||#||\r\n");
+
+            var tela = Tela.Abrir(() => new FormRepasseColecao());
+            Tela.Texto(tela, "textBoxColecao", "NATAL");
+            Tela.Texto(tela, "textBoxEncarte", "ENCARTE");
+            Tela.Texto(tela, "textBoxPagina", "1");
+            // As the file picker (labelInfoArquivo) leaves the screen once the file is chosen.
+            Tela.Ui(() =>
+            {
+                typeof(FormRepasseColecao).GetField("_arquivo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(tela, new OpenFileDialog { FileName = arquivo });
+                OBTETIX.Estilo.Estilo.BtnAzulEscuro(Tela.Controle<Button>(tela, "buttonAnalizar"));
+            });
+            Tela.Clicar(tela, "buttonAnalizar");
+            Tela.Esperar(() => Tela.Ui(() => Tela.Controle<Button>(tela, "buttonEfetuarRepasse").Enabled), "repasse liberado");
+            Tela.Clicar(tela, "buttonEfetuarRepasse");
+            Assert.Equal("Repasse efetuado", Tela.Responder());
+            Tela.Fechou(tela);
+            Assert.Equal("3", Conexao.Query<string>("SELECT pc.Pagina FROM ProdutoColecao pc JOIN Colecao c ON c.idColecao = pc.idColecao WHERE pc.idProduto = @id AND c.DescricaoColecao = 'NATAL 2025'", new { id = produto.IdProduto }).Single());
+            File.Delete(arquivo);
         }
 
         private static void Preco(Form produto, decimal compra, decimal custo, decimal venda)

@@ -197,7 +197,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                                     totalPorcentual = 0;
                                 }
                             }
-                            if (!string.IsNullOrEmpty(linha))
+                            if (!string.IsNullOrEmpty(linha?.Replace("\n", "").Replace("\r", "")))
                             {
                                 string[] colunasLinha = linha.Replace("\n", "").Replace("\r", "").Split(';');
                                 if (colunasLinha.Length != 4)

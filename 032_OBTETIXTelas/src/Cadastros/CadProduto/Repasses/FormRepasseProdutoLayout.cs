@@ -311,7 +311,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Repasses
                                         // Empty records are skipped, but they have already been
                                         // counted in totalLinhas, so the line numbers in error
                                         // messages still match the record positions in the file.
-                                        if (string.IsNullOrEmpty(item))
+                                        if (string.IsNullOrEmpty(item?.Replace("\n", "").Replace("\r", "")))
                                             continue;
                                         var linhaAtual = item.Replace("\n", "").Replace("\r", "").Split(';');
                                         // The column order below is fixed: code, description, EAN,
