@@ -54,6 +54,10 @@ namespace OBTETIX.Telas.Cadastros.CadProdutoServico
 
         private void BtnSalvar_Click(object sender, EventArgs e)
         {
+            // The F5 shortcut calls this handler directly, so the same guard applies here.
+            if (!BtnSalvar.Visible || !BtnSalvar.Enabled)
+                return;
+
             ValidarSalvar();
         }
 
@@ -104,6 +108,7 @@ namespace OBTETIX.Telas.Cadastros.CadProdutoServico
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro("Não foi possível salvar o cadastro.");
             }
 
         }
