@@ -66,7 +66,7 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
                             int porcentagem = 0;
                             foreach (var item in arrOriginal)
                             {
-                                if (!string.IsNullOrEmpty(item))
+                                if (!string.IsNullOrWhiteSpace(item))
                                 {
                                     #region Carrega Porcentagem
                                     // The percentage uses count before it is incremented and
@@ -215,7 +215,7 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
                 // Only reachable after an analysis with no errors has enabled the button. It
                 // depends on _listaGrade and _produtos from that analysis. Each Post is committed
                 // as it goes, so an exception partway leaves the grade type, rows and columns
-                // already created, and it is only logged.
+                // already created, and it is logged and shown to the user.
                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Cadastrando tipo de grade...");
 
                 int porcentagem = 0;
@@ -344,21 +344,22 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
                 }
                 #endregion
 
-                // Reported as a success even when some rows were skipped in SalvarCadastro,
-                // because that method swallows and logs its own exceptions.
+                // Only reached when every row was saved, because SalvarCadastro rethrows its
+                // exceptions after logging them.
                 Dialogos.MessageBoxPDV.Sucesso("Repasse efetuado com sucesso!");
                 Close();
             }
             catch (Exception ex)
             {
-                // Failures are only logged. The wait screen is not closed here and the user sees
-                // no message.
+                // Failures are logged, the wait screen is closed and the user sees the message.
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                Dialogos.MessageBoxPDV.Erro(ex.Message);
             }
         }
         /// <summary>
         /// Saves one file row as a variation of its product. Rows whose call code matched no
-        /// product are skipped silently. Any exception is logged and the next row continues.
+        /// product are skipped silently. Any exception is logged and rethrown to the caller.
         /// </summary>
         private void SalvarCadastro(Model.Repasse.Produto.GradeRepasse grade)
         {
@@ -431,6 +432,7 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
             catch (Exception ex)
             {
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         /// <summary>
@@ -587,10 +589,11 @@ namespace OBTETIX.Telas.Cadastros.CadTipoGrade
 
                     #endregion
 
-                    // When errors are present, the repasse button keeps whatever style it had
-                    // before. It only changes to the save style on a clean analysis.
+                    // When errors are present, the repasse button is disabled. It only changes to
+                    // the save style on a clean analysis.
                     if (_erros?.Count > 0)
                     {
+                        Estilo.Estilo.BtnDesativado(buttonEfetuarRepasse);
                         gridControlErros.DataSource = _erros;
 
                         OBTETIX.Util.Extendidos.ExGrid.OcultarColunas(gridViewErros);
