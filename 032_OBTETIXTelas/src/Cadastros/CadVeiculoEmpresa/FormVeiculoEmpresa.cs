@@ -86,6 +86,9 @@ namespace OBTETIX.Telas.Cadastros.CadVeiculoEmpresa
                 _veiculoSelecionado = null;
                 ErroProvider.ErroProvider.Resetar(Controls);
 
+                _imagemSelecionada = null;
+                pictureBoxImagem.Image = Properties.Resources.IconVeiculoSemFoto;
+
                 buttonRemoverImagem.Visible = false;
                 // A new vehicle starts active, as the switch does when the form opens.
                 toggleSwitchStatusProduto.IsOn = true;
@@ -271,7 +274,12 @@ namespace OBTETIX.Telas.Cadastros.CadVeiculoEmpresa
                     pictureBoxImagem.Image = _imagemSelecionada.Img();
                     buttonRemoverImagem.Visible = true;
                 }
-                else pictureBoxImagem.Image = Properties.Resources.IconVeiculoSemFoto;
+                else
+                {
+                    _imagemSelecionada = null;
+                    pictureBoxImagem.Image = Properties.Resources.IconVeiculoSemFoto;
+                    buttonRemoverImagem.Visible = false;
+                }
 
                 // Filling the text boxes above raises their TextChanged handler, which marks the
                 // form as changed. This reset must stay last so a freshly loaded vehicle does not
