@@ -147,7 +147,7 @@ namespace OBTETIX.Telas.Cadastros
                 {
                     // A new account always gets the configured company and is flagged as a company
                     // account.
-                    contaSelecionada = new Conta
+                    var novaConta = new Conta
                     {
                         IdBanco = bancoSelecionado.IdBanco,
                         IdEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
@@ -160,12 +160,14 @@ namespace OBTETIX.Telas.Cadastros
                         Tipo = comboBoxTipo.SelectedIndex,
                         ContaEmpresa = true
                     };
-                    contaSelecionada.Post();
+                    novaConta.Post();
+                    contaSelecionada = novaConta;
                 }
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
 
