@@ -107,10 +107,11 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CEST
                 // With no start date, the editor shows the current date instead of staying empty.
                 dateEditDataInicio.DateTime = produtoCEST?.DataVigenciaInicio ?? DateTime.Now;
 
-                // When the record has no end date, the end-date editor keeps whatever it showed
-                // before.
+                // When the record has no end date, the end-date editor is cleared.
                 if (produtoCEST.DataVigenciaFim != null)
                     dateEditDataFim.DateTime = produtoCEST.DataVigenciaFim ?? DateTime.Now;
+                else
+                    dateEditDataFim.Text = "";
 
             }
             catch (Exception erro)
@@ -187,7 +188,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CEST
                     if (fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         ImportarCESTArquivoTXT(fileDialog.FileName);
-                        MessageBoxPDV.Show("", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBoxPDV.Show("Cadastro importado com sucesso!", "Importar CEST", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
 
@@ -198,6 +199,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CEST
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Show(ex.Message, "Importar CEST", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -211,12 +213,12 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CEST
 
                 string[] linhas = System.IO.File.ReadAllLines(FileName);
 
-                // Only the first line is checked for the header text. The header line itself also
-                // runs through the loop below, and it is imported too if it has a pipe.
+                // Only the first line is checked for the header text. The header line itself is
+                // skipped by the loop below.
                 if (!linhas[0].Contains("CEST"))
                     return;
 
-                foreach (var item in linhas)
+                foreach (var item in linhas.Skip(1))
                 {
                     string[] itens = item.Split('|');
                     // Lines with no pipe, such as blank lines, are skipped. Lines with one pipe
@@ -274,6 +276,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CEST
             catch (Exception erro)
             {
                 LogPdv.Instance.Error(erro);
+                throw;
             }
 
         }

@@ -169,7 +169,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CFOP
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         ImportarCFOPArquivoTXT(openFileDialog.FileName);
-                        MessageBoxPDV.Show("", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBoxPDV.Show("Cadastro importado com sucesso!", "Importar CFOP", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 
@@ -177,7 +177,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CFOP
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-
+                MessageBoxPDV.Show(ex.Message, "Importar CFOP", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -246,12 +246,11 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CFOP
                         }
                     }
                 }
-                MessageBoxPDV.Show("", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-
+                throw;
             }
         }
 
