@@ -3,7 +3,9 @@
 // created, found, changed and deactivated, on the replacement.
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -11,6 +13,8 @@ using OBTETIX.Configuracao;
 using OBTETIX.Model.ConsultaNFENFCe;
 using OBTETIX.Model.Produto;
 using OBTETIX.Telas.Cadastros.CadProdutoServico;
+using OBTETIX.Telas.Cadastros.Impostos.CEST;
+using OBTETIX.Telas.Cadastros.Impostos.CFOP;
 using OBTETIX.Telas.Cadastros.InfoAdicional;
 using Xunit;
 
@@ -105,6 +109,47 @@ namespace Registros.Tests
             // The service order's search leaves it out.
             Assert.DoesNotContain(new ProdutoServico().Get(true), s => s.Descricao == "FORMATACAO DE COMPUTADOR");
             Tela.Fechar(cad);
+        }
+
+        /// <summary>Opens the file in the file dialog (Mono's DialogForm) as a person types its name.</summary>
+        private static void AbrirArquivo(string arquivo)
+        {
+            Form janela = null;
+            Tela.Esperar(() => (janela = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "DialogForm"))) != null, "sem diálogo de arquivo");
+            Tela.Ui(() =>
+            {
+                const BindingFlags campo = BindingFlags.Instance | BindingFlags.NonPublic;
+                var dialogo = (FileDialog)janela.GetType().GetField("owner", campo).GetValue(janela);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", campo).GetValue(dialogo)).Text = arquivo;
+                var abrir = (Button)typeof(FileDialog).GetField("openSaveButton", campo).GetValue(dialogo);
+                janela.BeginInvoke(new Action(abrir.PerformClick));
+            });
+        }
+
+        [Fact]
+        public void TabelasDeCfopECestImportadasDeArquivoComCabecalho()
+        {
+            var arquivo = Path.Combine(Path.GetTempPath(), "tabela-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(arquivo, new[] { "CFOP|DESCRICAO|DATA_INICIO|DATA_FIM", "5949|OUTRA SAIDA NAO ESPECIFICADA|01012020|" });
+            var cfop = Tela.Abrir(() => new CadastroCFOP());
+            Tela.Clicar(cfop, "buttonImportarTXT");
+            Assert.Equal("Deseja Buscar o CFOP pela internet?", Tela.Responder("Não"));
+            AbrirArquivo(arquivo);
+            Assert.Equal("Cadastro importado com sucesso!", Tela.Responder());
+            Assert.Equal("OUTRA SAIDA NAO ESPECIFICADA", new ProdutoCFOP().GetCFOP(5949)?.Descricao);
+            Tela.Fechar(cfop);
+
+            File.WriteAllLines(arquivo, new[] { "CEST|DESCRICAO|DATA_INICIO|DATA_FIM", "1700100|CHOCOLATE BRANCO|01012020|" });
+            var cest = Tela.Abrir(() => new CadastroCEST());
+            Tela.Clicar(cest, "buttonImportarTXT");
+            Assert.Equal("Deseja Buscar o CEST pela internet?", Tela.Responder("Não"));
+            AbrirArquivo(arquivo);
+            Assert.Equal("Cadastro importado com sucesso!", Tela.Responder());
+            var importado = new ProdutoCEST().Get().Single(c => c.CEST == "1700100");
+            Assert.Equal(new DateTime(2020, 1, 1), importado.DataVigenciaInicio?.Date);
+            Assert.Null(importado.DataVigenciaFim);
+            Tela.Fechar(cest);
+            File.Delete(arquivo);
         }
     }
 }

@@ -65,10 +65,14 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CFOP
                 textBoxCFOP.Text = produtoCFOP.CFOP.ToString();
                 textBoxDescricao.Text = produtoCFOP.Descricao;
                 dateEditDataInicio.DateTime = produtoCFOP.DataVigenciaInicio;
-                // A null end date leaves the editor holding whatever value it had before.
+                // A null end date clears the editor.
                 if (produtoCFOP.DataVigenciaFim != null)
                 {
                     dateEditDataFim.DateTime = produtoCFOP.DataVigenciaFim ?? DateTime.Now;
+                }
+                else
+                {
+                    dateEditDataFim.Text = "";
                 }
             }
             catch (Exception ex)
@@ -92,6 +96,12 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CFOP
 
             if (ErroProvider.ErroProvider.ValidarVazio(dateEditDataFim, LabelDTFim, "Preencha este campo"))
                 return null;
+
+            if (!int.TryParse(textBoxCFOP.Text, out _))
+            {
+                MessageBoxPDV.Show("CFOP inválido", "Cadastro de CFOP");
+                return null;
+            }
 
             try
             {
@@ -195,11 +205,10 @@ namespace OBTETIX.Telas.Cadastros.Impostos.CFOP
                     // Lines without a pipe, such as blank lines, are skipped.
                     if (split.Length > 1)
                     {
-                        // A first field without "CFOP" stops the import at that line; records
-                        // already posted or put before it stay saved.
-                        if (!split[0].Contains("CFOP"))
+                        // A first field containing "CFOP" marks a header line, which is skipped.
+                        if (split[0].Contains("CFOP"))
                         {
-                            return;
+                            continue;
                         }
 
                         // A code that does not parse as a whole number becomes 0, so such lines
