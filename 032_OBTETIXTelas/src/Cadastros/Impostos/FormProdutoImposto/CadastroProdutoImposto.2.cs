@@ -253,6 +253,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
             textBoxCfopInterestadual.Clear();
             TextBoxCFOPDevolucaoEntrada.Clear();
             textBoxCFOPDevolucaoSaida.Clear();
+            textBoxCFOPDevolucaoDeVendaInterestadual.Clear();
             textBoxAliquotaCOFINS.Value = 0;
 
             TextBoxAliqIpi.Value = 0;
