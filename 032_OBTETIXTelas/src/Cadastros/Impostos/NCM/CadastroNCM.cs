@@ -105,10 +105,12 @@ namespace OBTETIX.Telas.Cadastros.Impostos.NCM
                 // blank.
                 dateEditDataInicio.DateTime = produtoNCM?.DataVigenciaInicio ?? DateTime.Now;
 
-                // The end-date editor is only set when a date exists, so it keeps whatever value
-                // it had before when the record has none.
+                // The end-date editor is set when a date exists and cleared when the record has
+                // none.
                 if (produtoNCM.DataVigenciaFim != null)
                     dateEditDataFim.DateTime = produtoNCM.DataVigenciaFim ?? DateTime.Now;
+                else
+                    dateEditDataFim.Text = "";
 
             }
             catch (Exception ex)
@@ -281,9 +283,9 @@ namespace OBTETIX.Telas.Cadastros.Impostos.NCM
                     DateTime vigenciainicio = DateTime.Parse(ibpt.vigenciainicio);
 
 
-                    // Stays null for new records, so an NCM created by the import never gets an
-                    // end date even when the service sends one; only the update branch parses it.
-                    DateTime ? datafim = null;
+                    // Stays null when the service sends no end date; otherwise it is parsed for
+                    // both new and updated records.
+                    DateTime ? datafim = string.IsNullOrEmpty(ibpt.vigenciafim) ? (DateTime?)null : DateTime.Parse(ibpt.vigenciafim.Trim());
 
 
                     if (produtoNCMLocal != null)
@@ -353,7 +355,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.NCM
                         // Same rule as for the NCM record: the tax row is rewritten only when the
                         // end-of-validity text differs, compared as raw strings, so "2024-01-01"
                         // and "2024-01-01 " would count as different.
-                        if (!impostoIBPTLocal.vigenciafim.Equals(impostosIBPTNovo.vigenciafim))
+                        if (!string.Equals(impostoIBPTLocal.vigenciafim, impostosIBPTNovo.vigenciafim))
                             impostosIBPTNovo.Put();
                     }
                     else
