@@ -206,7 +206,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.ProdutoImpostoPesquisa
                 // is ordinal and case-sensitive, so matching relies on descriptions being stored
                 // in upper case. An empty box matches every row. The result is ordered after
                 // filtering, so the grid always shows matches sorted by description.
-                var dados = _imposto.Where(a => a.Descricao.Contains(TxtBoxDescricao.Text.ToUpper().Trim())).ToList().OrderBy(b => b.Descricao);
+                var dados = _imposto.Where(a => a.Descricao.Contains(TxtBoxDescricao.Text.ToUpper().Trim())).OrderBy(b => b.Descricao).ToList();
                 if (dados.Count() > 0)
                 {
                     (gridControlImpDesc.Visible, vGridControlDetImposto.Visible, labelNadaEncontrado.Visible, PodeSelecionar) = (true, true, false, true);
