@@ -75,6 +75,21 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void InformacaoAdicionalDigitadaComOSwitchTrocadoPerguntaAntesDeDescartar()
+        {
+            var cad = Tela.Abrir(() => new FormEditarInfoAdicional(null));
+            Tela.Texto(cad, "textBoxDescricao", "BRINDE");
+            Tela.Texto(cad, "textBoxInformacoesAdicionais", "MERCADORIA ENVIADA COMO BRINDE");
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "toggleSwitchAtivo").IsOn = false);
+            Tela.Acao(cad.Close);
+            Assert.Equal("Descarta alterações?", Tela.Responder("Não"));
+            Assert.Equal("BRINDE", Tela.Controle<Control>(cad, "textBoxDescricao").Text);
+            Tela.Acao(cad.Close);
+            Assert.Equal("Descarta alterações?", Tela.Responder("Sim"));
+            Tela.Fechou(cad);
+        }
+
+        [Fact]
         public void ServicoCadastradoPesquisadoAlteradoEInativado()
         {
             var cad = Tela.Abrir(() => new FormCadastroServico());

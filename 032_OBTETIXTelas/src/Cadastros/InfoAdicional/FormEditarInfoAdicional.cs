@@ -15,11 +15,11 @@ namespace OBTETIX.Telas.Cadastros.InfoAdicional
 
         /// <summary>
         /// Null means the form holds a new, unsaved entry. Otherwise it is the entry loaded through
-        /// the search and later updated in place on save.
+        /// the search or passed to the constructor, and later updated in place on save.
         /// </summary>
         public OBTETIX.Model.ConsultaNFENFCe.InformacoesAdicionais _informacaoAdicionalSelecionada;
         /// <summary>
-        /// Set when the user edits the description or the text. While it is set, closing, "Novo"
+        /// Set when the user edits the description, the text or the active switch. While it is set, closing, "Novo"
         /// and loading another entry ask before discarding.
         /// </summary>
         bool _descartarAlteracoes;
@@ -35,6 +35,8 @@ namespace OBTETIX.Telas.Cadastros.InfoAdicional
             Estilo.Estilo.BtnSalvar(ButtonSalvar);
             Estilo.Estilo.BtnNovo(ButtonNovo);
             Estilo.Estilo.BtnSelecionar(ButtonPesquisar);
+            _informacaoAdicionalSelecionada = infoSelecionadaEditar;
+            if (_informacaoAdicionalSelecionada != null) { ParseClasseFormulario(); }
         }
 
         private void FormEditarInfoAdicional_Load(object sender, EventArgs e)
@@ -189,7 +191,7 @@ namespace OBTETIX.Telas.Cadastros.InfoAdicional
 
         private void toggleSwitchAtivo_Toggled(object sender, EventArgs e)
         {
-            this._descartarAlteracoes = false;
+            this._descartarAlteracoes = true;
             ButtonSalvar.Focus();
         }
 
