@@ -513,6 +513,7 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
                 TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
                 MessageBoxPDV.Show(ex.Message, "Cadastro Empresa", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
@@ -1023,6 +1024,8 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
             textBoxEstados.Clear();
             textBoxBairro.Clear();
             maskedTextBoxCEP.Clear();
+            textBoxCNAE.Clear();
+            RegimeEspecial = (ImendesRegimeEspecial)0;
             maskedTextBoxCNPJ.Focus();
             comboBoxFaixaEnquadramento.DataSource = null;
             comboBoxFaixaEnquadramento.Enabled = false;
@@ -1175,8 +1178,8 @@ namespace OBTETIX.Telas.Cadastros.PessoaEmpresa
             {
                 comboBoxFaixaEnquadramento.Enabled = false;
                 comboBoxFaixaEnquadramento.DataSource = enquadramentoImendes
-                    .FirstOrDefault(n =>
-                        !n.CrtAbrangente.Equals(CRT.SimplesNacional) && !n.CrtAbrangente.Equals(CRT.RegimeNormal));
+                    .Where(n =>
+                        !n.CrtAbrangente.Equals(CRT.SimplesNacional) && !n.CrtAbrangente.Equals(CRT.RegimeNormal)).Take(1).ToList();
             }
 
             // Binding members are set on every call, so a DataSource assigned above shows
