@@ -50,6 +50,8 @@ namespace OBTETIX.Telas.Cadastros.Transporte
 
         private Municipios Municipio { get; set; }
 
+        private readonly HashSet<string> ChavesCTe = new HashSet<string>();
+
         public bool Descartar { get; set; }
 
         public FormIncluirMunicipioDescarga(OBTETIX.MDFeUtil.IDescarregamentoHandle descarregamentoHandle)
@@ -174,8 +176,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
         private void Adicionar()
         {
             // Rows come from the checkbox selection, so unchecked keys are not saved. Every saved
-            // key takes the document type chosen in the combo at save time, whatever type was
-            // chosen when it was added.
+            // key keeps the document type chosen in the combo when it was added.
             foreach (int j in gridViewInfDocs.GetSelectedRows())
             {
                 // The grid is bound to a list of key strings, so each row object is the key
@@ -184,7 +185,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
 
                 if (!String.IsNullOrEmpty(chave))
                 {
-                    if (SelecionouNFe())
+                    if (!ChavesCTe.Contains(chave))
                     {
                         var informacoes = new MDFeInfNFe()
                         {
@@ -292,6 +293,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                         ChNFe = textBoxChave.Text,
                     };
                     TempDescarregamentoHandle.AdicionarCarga(informacoes, Municipio);
+                    ChavesCTe.Remove(textBoxChave.Text);
                     FormDescartavel.BloquearSaidaForm(this);
                     textBoxChave.Clear();
                 }
@@ -302,6 +304,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                         ChCTe = textBoxChave.Text,
                     };
                     TempDescarregamentoHandle.AdicionarCarga(informacoes, Municipio);
+                    ChavesCTe.Add(textBoxChave.Text);
                     FormDescartavel.BloquearSaidaForm(this);
                     textBoxChave.Clear();
                 }
