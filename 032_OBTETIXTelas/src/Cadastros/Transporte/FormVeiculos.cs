@@ -75,9 +75,9 @@ namespace OBTETIX.Telas.Cadastros.Transporte
                     gridControlVeiculos.Visible = false;
                     labelNenhumVeiculo.Visible = true;
                     Estilo.Estilo.BtnDesativado(BtnSalvar);
-                    // With nothing active, the list is replaced by an empty one, which also
-                    // discards inactive entries and a null list passed by the caller.
-                    veiculos = new List<PessoaTransportadoraVeiculo>();
+                    // With nothing active, a null list is replaced by an empty one; an existing
+                    // list, with any inactive entries, is kept.
+                    veiculos = veiculos ?? new List<PessoaTransportadoraVeiculo>();
                 }
             }
             catch (Exception ex)
