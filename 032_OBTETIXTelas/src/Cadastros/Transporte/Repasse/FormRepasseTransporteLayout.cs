@@ -107,7 +107,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte.Repasse
                                     // Empty records are skipped but still counted, so the line
                                     // numbers in error messages match the record positions in the
                                     // file, starting at 1.
-                                    if (!string.IsNullOrEmpty(linha))
+                                    if (!string.IsNullOrWhiteSpace(linha))
                                     {
                                         var splitLinha = linha.Replace("\n", "").Replace("\r", "").Split(';');
                                         // Records with the wrong field count are collected as
@@ -773,6 +773,8 @@ namespace OBTETIX.Telas.Cadastros.Transporte.Repasse
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                OBTETIX.Dialogos.MessageBoxPDV.Atencao("Erro ao efetuar repasse!");
             }
             finally
             {
@@ -839,6 +841,7 @@ namespace OBTETIX.Telas.Cadastros.Transporte.Repasse
             catch (Exception ex)
             {
                 OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         private void ButtonPesquisarMunicipio_Click(object sender, EventArgs e)
