@@ -77,7 +77,7 @@ namespace OBTETIX.Telas.Cadastros.CadProdutoServico
                 var id = _servicoSelecionado != null ? _servicoSelecionado.IdProdutoServico : string.Empty;
                 var dataHora = _servicoSelecionado != null ? _servicoSelecionado.DataHora : DateTime.Now;
 
-                _servicoSelecionado = new ProdutoServico
+                var servico = new ProdutoServico
                 {
                     Descricao = textBoxDescricao.Text.Trim(),
                     Valor = numericUpDownValor.Value,
@@ -91,9 +91,10 @@ namespace OBTETIX.Telas.Cadastros.CadProdutoServico
                 };
 
                 // An empty id means Post creates the record. Any other id means Put updates it.
-                if (string.IsNullOrEmpty(_servicoSelecionado.IdProdutoServico))
-                    _servicoSelecionado.Post();
-                else _servicoSelecionado.Put();
+                if (string.IsNullOrEmpty(servico.IdProdutoServico))
+                    servico.Post();
+                else servico.Put();
+                _servicoSelecionado = servico;
 
                 MessageBoxPDV.Sucesso("Cadastro salvo com sucesso!");
 

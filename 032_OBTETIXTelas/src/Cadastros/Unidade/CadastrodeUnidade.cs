@@ -81,14 +81,15 @@ namespace OBTETIX.Telas.Cadastros.Unidade
                 // edit (Put) of that same object.
                 if (ProdutoUnidade == null)
                 {
-                    ProdutoUnidade = new ProdutoUnidade
+                    var novaUnidade = new ProdutoUnidade
                     {
                         Unidade = textBoxUnidade.Text.Trim(),
                         Descricao = textBoxDescricao.Text.Trim(),
                         CasasDecimais = (int)numericCasasDecimais.Value,
                         Editavel = true
                     };
-                    ProdutoUnidade.Post();
+                    novaUnidade.Post();
+                    ProdutoUnidade = novaUnidade;
                 }                 
                 else
                 {
@@ -368,7 +369,7 @@ namespace OBTETIX.Telas.Cadastros.Unidade
 
         private void textBoxDescricao_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if(!string.IsNullOrEmpty(textBoxDescricao.Text) && descricaoInicial != textBoxDescricao.Text)
+            if(!string.IsNullOrEmpty(textBoxDescricao.Text.Trim()) && descricaoInicial != textBoxDescricao.Text)
             { 
                     // Runs only when the description is non-empty and differs from the last one
                     // seen, so leaving the field unchanged never overwrites a code the user typed.
