@@ -180,9 +180,13 @@ namespace OBTETIX.Telas.EntradaDeNotas
         private void BuscarNFeSefaz_Load(object sender, EventArgs e)
         {
             // The constructor already bound the grid. This pass applies the default "Todas"
-            // filter, which lists all rows newest first.
+            // filter, which lists all rows newest first. A key given to the constructor is then
+            // applied again on top of it.
             StatusNotas = "Todas";
             AplicarFiltro();
+
+            if (!string.IsNullOrEmpty(TxtBoxDescricao.Text))
+                TxtBoxDescricao_TextChanged(TxtBoxDescricao, EventArgs.Empty);
         }
         
         private void FormatarGrid()
@@ -276,9 +280,15 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 if (_nfeprocSefazSelecionado == null)
                 {
                     TelaEspera.TelaEspera.Exibir("Aguarde...", "Vasculhando manifestação...");
-                    var Resumo = new string[] { resumoNfesefazSelecionado?.chNFe?.ApenasNumero() };
-                    _controllerManifestacao.BaixarNota(Resumo);
-                    TelaEspera.TelaEspera.Fechar();
+                    try
+                    {
+                        var Resumo = new string[] { resumoNfesefazSelecionado?.chNFe?.ApenasNumero() };
+                        _controllerManifestacao.BaixarNota(Resumo);
+                    }
+                    finally
+                    {
+                        TelaEspera.TelaEspera.Fechar();
+                    }
                 }
 
                 if (_nfeprocSefazSelecionado == null)
@@ -319,7 +329,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-                throw;
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
@@ -498,6 +508,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 TelaEspera.TelaEspera.Fechar();
                 
                 gridControlNotasSefaz.DataSource = resumoFiltrado;
+                PodeSelecionar = true;
                 
                 FormatarGrid();
             }
