@@ -518,9 +518,10 @@ namespace OBTETIX.Telas.EntradaDeNotas
             }
             catch (Exception ex)
             {
-                // Errors are only logged and are not rethrown. LancarNota goes on to update stock
-                // and payables even when this save failed part-way.
+                // Errors are logged and rethrown, so LancarNota stops before updating stock
+                // and payables when this save fails.
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         #endregion

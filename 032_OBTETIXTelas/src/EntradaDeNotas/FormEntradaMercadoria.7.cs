@@ -632,7 +632,15 @@ namespace OBTETIX.Telas.EntradaDeNotas
             }
 
             
-            SalvarEntradaNF(nfeProcEntrada, isEntradaManual, true);
+            try
+            {
+                SalvarEntradaNF(nfeProcEntrada, isEntradaManual, true);
+            }
+            catch (Exception ex)
+            {
+                Dialogos.MessageBoxPDV.Erro(ex.Message);
+                return;
+            }
 
             Dialogos.MessageBoxPDV.Sucesso($"Salvo com sucesso!");
 
