@@ -158,12 +158,14 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
                 // A quantity strictly between 0 and 1 would round to 0 with zero decimal places,
                 // so three places are forced here; this also changes the registered product's unit
-                // in place, and it assumes the unit is not null whenever the product has none
-                // configured.
+                // in place when one is configured.
                 if (prod.QtdSemFracao > 0 && prod.QtdSemFracao < 1 && casasDecimais == 0)
                 {
                     casasDecimais = 3;
-                    unidade.CasasDecimais = 3;
+                    if (unidade != null)
+                    {
+                        unidade.CasasDecimais = 3;
+                    }
                 }
 
                 prod.Qtd = Valor.Arredondar(prod.QtdSemFracao, casasDecimais);
@@ -436,7 +438,6 @@ namespace OBTETIX.Telas.EntradaDeNotas
                     IdFornecedor = null,
                     IdPessoa = fornecedor.IdPessoa
                 };
-                pessoaFornecedor.Post(true);
 
                 var pessoaFornecedorTabela = new PessoaFornecedor().GetIdPessoa(fornecedor.IdPessoa);
                 if (pessoaFornecedorTabela != null)
@@ -498,11 +499,12 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 var sefazSelecionado = buscaNfeSefaz.nfeprocSefazSelecionado;
                 if (sefazSelecionado == null)
                 {
+                    TelaEspera.TelaEspera.Fechar();
                     return;
                 }
 
-                // The chosen XML replaces the current entry. The earlier return leaves the wait
-                // screen open when nothing was chosen.
+                // The chosen XML replaces the current entry. The earlier return closes the wait
+                // screen when nothing was chosen.
                 this.nfeProcEntrada = ExtNfeProc
                     .CarregarDeXmlString(new nfeProc(), sefazSelecionado.XMLNFeProc);
 
