@@ -161,6 +161,9 @@ namespace OBTETIX.Telas.EntradaDeNotas
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao("Não foi possível importar as informações do XML!", Text);
+                this.LimparTodosControlesTela();
             }
         }
 
