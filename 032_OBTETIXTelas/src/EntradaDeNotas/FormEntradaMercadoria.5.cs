@@ -397,16 +397,16 @@ namespace OBTETIX.Telas.EntradaDeNotas
                         {
                             OBTETIX.TelaEspera.TelaEspera.DefinirMensagem("Nota encontrada...", "Carregando informações....");
 
-                            // An empty stored XML leaves nfeProcEntrada as it was. The null check
-                            // below therefore only protects against a field that was never set.
+                            // An empty stored XML processes nothing and shows a warning, as below.
                             if (!string.IsNullOrEmpty(chaveSefaz?.XMLNFeProc)) //Carrega o xml para ser desserializado 
+                            {
                                 nfeProcEntrada = ExtNfeProc.CarregarDeXmlString(new NFe.Classes.nfeProc(), chaveSefaz?.XMLNFeProc);
 
-                            if (nfeProcEntrada == null) //Evita erro no desserializador 
-                                return;
-
-                            //Chama o metodo para parsear os dados da nota
-                            ProcessarNFE(nfeProcEntrada);
+                                //Chama o metodo para parsear os dados da nota
+                                ProcessarNFE(nfeProcEntrada);
+                            }
+                            else
+                                MessageBoxPDV.Atencao("XML da NFe ainda não disponível!");
                         }
                         else
                         {
@@ -438,20 +438,26 @@ namespace OBTETIX.Telas.EntradaDeNotas
                                     AbrirSite(textBoxChave.Text); //Abre o site da receita para efetuar o download
 
                                 LogPdv.Instance.Warn("Chave " + textBoxChave.Text + " não encontrada na Sefaz!");
+                                OBTETIX.TelaEspera.TelaEspera.Fechar();
                                 return;
                             }
                             else
                             {
                                 OBTETIX.TelaEspera.TelaEspera.DefinirMensagem("Nota encontrada...", "Carregando informações....");
                                 // The full XML is read after the summary is found. If it is still
-                                // empty, ProcessarNFE receives whatever nfeProcEntrada held
-                                // before.
+                                // empty, nothing is processed and a warning is shown.
                                 SefazNFeProc chaveNFeProc = new SefazNFeProc().GetChaveNFe(textBoxChave.Text); //Busca os dados da NFE recebida 
 
                                 if (!string.IsNullOrEmpty(chaveNFeProc?.XMLNFeProc)) //Carrega o xml para ser desserializado 
+                                {
                                     nfeProcEntrada = ExtNfeProc.CarregarDeXmlString(new NFe.Classes.nfeProc(), chaveNFeProc?.XMLNFeProc);
-
-                                ProcessarNFE(nfeProcEntrada);
+                                    ProcessarNFE(nfeProcEntrada);
+                                }
+                                else
+                                {
+                                    LogPdv.Instance.Warn("XML da chave " + textBoxChave.Text + " ainda não disponível!");
+                                    MessageBoxPDV.Atencao("XML da NFe ainda não disponível!");
+                                }
                             }
                         }
                     }
