@@ -522,9 +522,9 @@ namespace OBTETIX.Telas.EntradaDeNotas
             if (isEntradaManual)
             {
                 // In manual mode, a negative discount, or one that reaches or exceeds the unit
-                // price, is reset to zero.
+                // price times quantity, is reset to zero.
                 if (ProdNF.ValorDesconto < 0) ProdNF.ValorDesconto = 0;
-                if (ProdNF.ValorDesconto >= ProdNF.ValorUnitario) ProdNF.ValorDesconto = 0;
+                if (ProdNF.ValorDesconto >= ProdNF.ValorUnitario * ProdNF.Qtd) ProdNF.ValorDesconto = 0;
                 // A missing unit price falls back to the grade's cost price when the item has a
                 // grade, otherwise to the product's cost price.
                 if (ProdNF.ValorUnitario <= 0) ProdNF.ValorUnitario = ProdNF.ProdutoSelecionado.ProdutoGradeEntrada?.PrecoCusto ?? ProdNF.ProdutoSelecionado.ProdutoPreco.PrecoCusto;
