@@ -88,15 +88,13 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
                 if (tela.tipoGradeSelecionada != null)
                 {
-                    this.textBoxTipoGrade.Text = tela.tipoGradeSelecionada.Descricao;
-
-                    _linhasDaGrade = new ProdutoGradeLinha().GetIdTipo(tela.tipoGradeSelecionada.idProdutoGradeTipo);
-                    _colunasDaGrade = new ProdutoGradeColuna().GetIdTipo(tela.tipoGradeSelecionada.idProdutoGradeTipo);
+                    var linhasDaGrade = new ProdutoGradeLinha().GetIdTipo(tela.tipoGradeSelecionada.idProdutoGradeTipo);
+                    var colunasDaGrade = new ProdutoGradeColuna().GetIdTipo(tela.tipoGradeSelecionada.idProdutoGradeTipo);
 
                     // Every product needs its own line and column pair. For example, 3 lines and 2
                     // columns give 6 slots, enough for up to 6 products. This check also keeps
                     // GerarGrade from indexing past the end of _colunasDaGrade.
-                    if ((_linhasDaGrade.Count * _colunasDaGrade.Count) < _produtos.Count)
+                    if ((linhasDaGrade.Count * colunasDaGrade.Count) < _produtos.Count)
                     {
                         MessageBoxPDV.Atencao("Este tipo de grade não tem linhas e colunas suficientes para os produtos selecionados!\nSelecione outro tipo, ou adicione mais linhas e colunas neste tipo de grade.");
                         return;
@@ -105,6 +103,9 @@ namespace OBTETIX.Telas.EntradaDeNotas
                     // The type is stored only after the capacity check, so a rejected type leaves
                     // any earlier grid and its buttons as they were.
                     _gradeTipoSelecionado = tela.tipoGradeSelecionada;
+                    this.textBoxTipoGrade.Text = tela.tipoGradeSelecionada.Descricao;
+                    _linhasDaGrade = linhasDaGrade;
+                    _colunasDaGrade = colunasDaGrade;
                     this.buttonAddColuna.Text = _gradeTipoSelecionado.DescricaoColuna;
                     this.buttonAddLinha.Text = _gradeTipoSelecionado.DescricaoLinha;
                     buttonAddColuna.Visible = true;
