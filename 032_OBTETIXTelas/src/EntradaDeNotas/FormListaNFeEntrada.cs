@@ -142,7 +142,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 var listaEmpresas = new EmpresaSelecionada().GetListaEmpresa().Select((a) => new { a.IdEmpresa, a.DisplayCombo });
                 checkedComboBoxEditEmpresas.Properties.DataSource = listaEmpresas;
                 checkedComboBoxEditEmpresas.Properties.ValueMember = "IdEmpresa";
-                checkedComboBoxEditEmpresas.Properties.DisplayMember = "RazaoSocial";
+                checkedComboBoxEditEmpresas.Properties.DisplayMember = "DisplayCombo";
                 // Starts with just the currently selected company checked.
                 checkedComboBoxEditEmpresas.SetEditValue(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
             }

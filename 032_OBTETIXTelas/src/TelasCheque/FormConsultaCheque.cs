@@ -155,12 +155,10 @@ namespace OBTETIX.Telas.TelasCheque
         {
             try
             {
-                // The anonymous projection keeps IdEmpresa and DisplayCombo, but DisplayMember
-                // below names RazaoSocial.
                 var empresas = new EmpresaSelecionada().GetListaEmpresa().Select(a => new { a.IdEmpresa, a.DisplayCombo });
                 checkedComboBoxEditEmpresas.Properties.DataSource = empresas;
                 checkedComboBoxEditEmpresas.Properties.ValueMember = nameof(EmpresaSelecionada.IdEmpresa);
-                checkedComboBoxEditEmpresas.Properties.DisplayMember = nameof(EmpresaSelecionada.RazaoSocial);
+                checkedComboBoxEditEmpresas.Properties.DisplayMember = nameof(EmpresaSelecionada.DisplayCombo);
                 checkedComboBoxEditEmpresas.SetEditValue(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
             }
             catch (Exception ex)
