@@ -601,6 +601,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                         item.PrecoCusto = produto.ProdutoPreco.PrecoCusto;
                         item.PrecoCompra = produto.ProdutoPreco.PrecoCompra;
                     }
+                    produto.ProdutoGrade = _ultimoCadastro.ProdutoGrade;
                 }
                 else
                 {
