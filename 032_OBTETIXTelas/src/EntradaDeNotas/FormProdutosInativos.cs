@@ -106,7 +106,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                     return;
                 }
 
-                foreach(var pr in this.produtosReativar)
+                foreach(var pr in this.produtosReativar.ToList())
                 {
                     // Invoice rows are matched to inactive products by item number, so item
                     // numbers are expected to be unique within the list.
@@ -130,15 +130,18 @@ namespace OBTETIX.Telas.EntradaDeNotas
                     // The caller's lists are shared references, so adding and removing here
                     // changes what the caller sees after the dialog closes.
                     this.produtosInativos.Remove(prodSelecionado);
+                    this.produtosReativar.Remove(pr);
                 }
                 // The dialog closes only when every row was applied; on an exception the error is
-                // logged and the dialog stays open.
+                // logged and shown, and the dialog stays open with only the rows not yet applied.
                 Close();
 
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                gridViewProdutos.RefreshData();
+                MessageBoxPDV.Atencao("Não foi possível concluir a operação para todos os produtos. Tente novamente.");
             }
         }
 
