@@ -331,7 +331,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                             }
                             else
                             {
-                                foreach (OBTETIX.Model.Produto.ProdutoEan pEan in produtoP.ProdutoEan)
+                                foreach (OBTETIX.Model.Produto.ProdutoEan pEan in produtoP.ProdutoEan ?? Enumerable.Empty<OBTETIX.Model.Produto.ProdutoEan>())
                                 {
                                     // An EAN that already exists is moved to this product and made
                                     // active again rather than duplicated. A new EAN is inserted.
@@ -392,6 +392,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
             {
 
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
