@@ -134,24 +134,39 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 {
                     var GradeSelecionada = fPesquisarProdutosXml.GradeSelecionada;
                     var descGradeSelecionada = fPesquisarProdutosXml.DescricaoGradeSelecionada;
+                    var descVinculadaAnterior = gridViewProdutos.GetFocusedRowCellValue("DescricaoProdutoVinculado")?.ToString();
 
 
                     if (_venda)
                     {
                         var psPegar = produtosVincular.FirstOrDefault(a => a.nIten.Equals(nItem));
+                        var gradeAnterior = psPegar.GradeSelecionada;
+                        var descricaoAnterior = psPegar.Produto.Descricao;
+                        var idGradeAnterior = psPegar.VendasItens.idProdutoGrade;
 
                         psPegar.GradeSelecionada = GradeSelecionada;
 
                         // The variant text is appended to the description each time a variant is
-                        // picked. Picking twice on the same row adds both texts, for example
-                        // "Camisa P M".
-                        psPegar.Produto.Descricao = $"{psPegar.Produto.Descricao} {descGradeSelecionada}";
+                        // picked. The text of a variant picked earlier on the same row is removed
+                        // first.
+                        psPegar.Produto.Descricao = $"{RemoverGradeAnterior(psPegar.Produto.Descricao, descVinculadaAnterior)} {descGradeSelecionada}";
 
                         // Only in sale mode is the chosen variant id written to the sale item and
                         // saved through Put(). In invoice mode the choice stays in memory on the
                         // shared list for the caller to use.
                         psPegar.VendasItens.idProdutoGrade = GradeSelecionada.idProdutoGrade;
-                        psPegar.VendasItens.Put();
+                        try
+                        {
+                            psPegar.VendasItens.Put();
+                        }
+                        catch (Exception exPut)
+                        {
+                            psPegar.GradeSelecionada = gradeAnterior;
+                            psPegar.Produto.Descricao = descricaoAnterior;
+                            psPegar.VendasItens.idProdutoGrade = idGradeAnterior;
+                            MessageBoxPDV.Show(exPut.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            throw;
+                        }
                     }
                     else
                     {
@@ -159,8 +174,8 @@ namespace OBTETIX.Telas.EntradaDeNotas
 
                         psPegar.ProdutoGradeEntrada = GradeSelecionada;
 
-                        produtosVincular.FirstOrDefault(a => a.detProdutoNFe.nItem.Equals(nItem)).Produto.Descricao +=
-                            $" {descGradeSelecionada}";
+                        psPegar.Produto.Descricao =
+                            $"{RemoverGradeAnterior(psPegar.Produto.Descricao, descVinculadaAnterior)} {descGradeSelecionada}";
 
                     }
 
@@ -178,6 +193,13 @@ namespace OBTETIX.Telas.EntradaDeNotas
             {
                 LogPdv.Instance.Error(ex);
             }
+        }
+
+        private static string RemoverGradeAnterior(string descricao, string gradeAnterior)
+        {
+            if (string.IsNullOrEmpty(descricao) || string.IsNullOrEmpty(gradeAnterior) || !descricao.EndsWith($" {gradeAnterior}"))
+                return descricao;
+            return descricao.Substring(0, descricao.Length - gradeAnterior.Length - 1);
         }
 
         /// <summary>
@@ -227,10 +249,10 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 }
                 else
                 {
-                    // With nothing to link the form closes here, while still inside the
+                    // With nothing to link the form closes as soon as it is shown, not inside the
                     // constructor. Callers should expect the dialog to show nothing or to close at
                     // once in that case.
-                    Close();
+                    Shown += (s, e) => Close();
                 }
 
             }
