@@ -52,6 +52,7 @@ namespace OBTETIX.Telas.Financeiro
 
         private void buttonConfirmar_Click(object sender, EventArgs e)
         {
+            var baixados = new List<ContasAPagar>();
             try
             {
                 if (comboBoxFPagamento.SelectedItem == null)
@@ -87,17 +88,18 @@ namespace OBTETIX.Telas.Financeiro
                         conta.Estornado = false;
                         conta.idConta = ConfiguracaoSistema.ConfiguracaoGeralSistema?.IdConta;
                         // Each bill is saved before its bank debit is posted. If a later bill or
-                        // debit throws, the bills already saved stay paid, Baixado stays false,
-                        // and the form stays open.
+                        // debit throws, the bills already settled stay paid and are dropped from
+                        // the list, Baixado stays false, and the form stays open.
                         conta.Put();
 
                         if (frmPagamento.LancarMovBancario)
                         {
-                            // The debit uses the bill's Valor, not ValorPago, so interest is not
-                            // part of the bank amount. The "D" direction and the ContasAPagar
+                            // The debit uses the bill's ValorPago, the amount actually paid. The
+                            // "D" direction and the ContasAPagar
                             // origin with IdContasAPagar tie the movement back to this bill.
-                            MovimentacaoBancaria.LancarMovimentoBancario(new PessoaFornecedor().GetId(conta.IdFornecedor).IdPessoa, conta.IdEmpresa, null, conta.NumeroDocumento ?? "", conta.idFormaPagamento, null, conta.Observacao, DateEditBaixa.DateTime, conta.Valor, "D", EnumOrigemMovimentacao.ContasAPagar, conta.IdContasAPagar);
+                            MovimentacaoBancaria.LancarMovimentoBancario(new PessoaFornecedor().GetId(conta.IdFornecedor).IdPessoa, conta.IdEmpresa, null, conta.NumeroDocumento ?? "", conta.idFormaPagamento, null, conta.Observacao, DateEditBaixa.DateTime, conta.ValorPago.GetValueOrDefault(), "D", EnumOrigemMovimentacao.ContasAPagar, conta.IdContasAPagar);
                         }
+                        baixados.Add(conta);
                     }
                     // Baixado is set only after every bill has gone through, so callers can read
                     // it to know the whole batch was settled.
@@ -109,6 +111,13 @@ namespace OBTETIX.Telas.Financeiro
             catch (Exception ex)
             {
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                if (baixados.Count > 0)
+                {
+                    _titulos = _titulos.Except(baixados).ToList();
+                    labelQtdCheques.Text = string.Format("Titulos: {0}", _titulos.Count);
+                    labelValorTotal.Text = string.Format("Total: {0:C2}", _titulos.Sum(n => n.ValorTotal));
+                }
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
