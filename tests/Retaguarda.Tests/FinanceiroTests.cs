@@ -37,6 +37,25 @@ namespace Retaguarda.Tests
         }
 
         [Fact]
+        public void ContaDoPlanoRenomeadaNoCadastroMantendoSeuCodigo()
+        {
+            // The account's own code kept, as the payables' "new account" button opens the register.
+            var premios = Conta("PREMIOS");
+            var cad = Tela.Abrir(() => new FormCadastroPlanoDeContasDetalhe(new PlanoDeContas().GetLista().First(x => x.Ativo), new PlanoDeContasDetalhe().GetListaFormatada()));
+            Tela.Clicar(cad, "BtnPesquisar");
+            var pesquisa = Tela.Janela<FormPesquisaPlanoDeContas>();
+            var arvore = Tela.Campo<TreeList>(pesquisa, "treeListPlanoDeContas");
+            Tela.Ui(() => arvore.FocusedNode = arvore.FindNodeByFieldValue("CodigoConta", premios.CodigoConta));
+            Tela.Clicar(pesquisa, "BtnPesquisar");
+            Tela.Fechou(pesquisa);
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "textBoxCodigoConta").Text == premios.CodigoConta, "conta");
+            Tela.Texto(cad, "TxtBoxDescricao", "PREMIOS E BONUS");
+            Tela.Clicar(cad, "BtnSalvarPlanoDeContas");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            Assert.Equal(premios.IdPlanoDeContasDetalhe, Conta("PREMIOS E BONUS").IdPlanoDeContasDetalhe);
+        }
+
+        [Fact]
         public void ContaNovaNoPlanoEContasAPagarLancadasBaixadasEEstornadas()
         {
             Dados.Fornecedor();

@@ -95,10 +95,10 @@ namespace OBTETIX.Telas.Financeiro
                 }
 
                 // The duplicate check runs against the list passed in at construction, compared
-                // exactly after trimming; an edit that keeps its own code matches itself and is
-                // blocked as a duplicate. Entries saved from this screen are not added to that
+                // exactly after trimming; the entry being edited is skipped, so keeping its own
+                // code is allowed. Entries saved from this screen are not added to that
                 // list.
-                if (listaPlanoDeContas.Any(x => x.CodigoConta.Equals(textBoxCodigoConta.Text.Trim())))
+                if (listaPlanoDeContas.Any(x => x.CodigoConta.Equals(textBoxCodigoConta.Text.Trim()) && (planoDeContasSelecionado == null || x.IdPlanoDeContasDetalhe != planoDeContasSelecionado.IdPlanoDeContasDetalhe)))
                 {
                     MessageBoxPDV.Atencao("Código da conta já existente!", "Cadastro de plano de contas", 10, "Sim", "Não", "Cancelar", null);
                     return;
