@@ -97,6 +97,8 @@ namespace OBTETIX.Telas.Financeiro
                 // At most one unsaved row may exist, and an empty IdPlanoDeContas marks it. If one
                 // is already pending, no new row is added; focus just returns to that row so it
                 // can be edited.
+                TextBoxFiltro.Text = string.Empty;
+                gridControlPlanoDeContas.DataSource = ListaPlanoDeContas;
                 if (!ListaPlanoDeContas.Any(n => string.IsNullOrEmpty(n.IdPlanoDeContas)))
                 {
                     ListaPlanoDeContas.Add(new PlanoDeContas()
