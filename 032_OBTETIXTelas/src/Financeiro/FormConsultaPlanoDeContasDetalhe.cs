@@ -254,7 +254,8 @@ namespace OBTETIX.Telas.Financeiro
             }
             catch (Exception ex)
             {
-                throw;
+                LogPdv.Instance.Error(ex);
+                treeListPlanoDeContas.FocusedNodeChanged += treeListPlanoDeContas_FocusedNodeChanged;
             }
         }
 
@@ -300,9 +301,11 @@ namespace OBTETIX.Telas.Financeiro
                 }
 
                 treeListPlanoDeContas.OptionsBehavior.Editable = true;
-                // Relies on the new root being the last node, so that MoveLast focuses it for
-                // editing.
-                treeListPlanoDeContas.MoveLast();
+                // A pending line is focused for editing when it can be found; otherwise MoveLast
+                // is relied on to focus the new root as the last node.
+                TreeListNode pendente = treeListPlanoDeContas.FindNodeByFieldValue("IdPlanoDeContasDetalhe", null);
+                if (pendente != null) treeListPlanoDeContas.FocusedNode = pendente;
+                else treeListPlanoDeContas.MoveLast();
                 treeListPlanoDeContas.FocusedColumn = this.treeListPlanoDeContas.Columns["Descricao"];
                 this.treeListPlanoDeContas.Columns["Descricao"].OptionsColumn.AllowEdit = true;
                 this.treeListPlanoDeContas.ShowEditor();
@@ -311,6 +314,7 @@ namespace OBTETIX.Telas.Financeiro
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                treeListPlanoDeContas.FocusedNodeChanged += treeListPlanoDeContas_FocusedNodeChanged;
             }
         }
 
@@ -363,11 +367,22 @@ namespace OBTETIX.Telas.Financeiro
                     }
                     else
                     {
+                        var descricaoAnterior = pdcd.Descricao;
                         pdcd.Descricao = descricao;
                         // A line without an Id has not been saved yet, so it is inserted with
                         // Post; lines that already exist are updated with Put.
-                        if (string.IsNullOrEmpty(pdcd.IdPlanoDeContasDetalhe)) pdcd.Post();
-                        else pdcd.Put();
+                        try
+                        {
+                            if (string.IsNullOrEmpty(pdcd.IdPlanoDeContasDetalhe)) pdcd.Post();
+                            else pdcd.Put();
+                        }
+                        catch (Exception exSalvar)
+                        {
+                            pdcd.Descricao = descricaoAnterior;
+                            e.Value = descricaoAnterior;
+                            LogPdv.Instance.Error(exSalvar);
+                            MessageBoxPDV.Erro(exSalvar.Message);
+                        }
                     }
 
 
