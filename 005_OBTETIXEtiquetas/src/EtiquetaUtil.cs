@@ -529,7 +529,7 @@ namespace OBTETIX.Etiquetas
                             // For ZPLII layouts the multipliers are halved with integer division:
                             // 3 becomes 1 and 1 becomes 0. Any value of 1 or less then leaves that
                             // axis unscaled.
-                            if (etiqueta.linguagem == "ZPLII")
+                            if (etiqueta.linguagem == "Zplii")
                             {
                                 multiplicadorH /= 2;
                                 multiplicadorV /= 2;

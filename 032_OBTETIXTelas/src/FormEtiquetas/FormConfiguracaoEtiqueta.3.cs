@@ -331,7 +331,7 @@ namespace OBTETIX.Telas.FormEtiquetas
                         TextonumericUpDownMultVertical.Maximum = 10;
                         break;
 
-                    case "ZPLII":
+                    case "Zplii":
                         TextonumericUpDownMultHorizontal.Maximum = 100;
                         TextonumericUpDownMultVertical.Maximum = 100;
                         break;
