@@ -545,6 +545,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -585,6 +586,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -608,6 +610,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
                     {
                         // Export goes through the products grid, so binding the spreadsheet rows
                         // here replaces whatever that grid was showing.
+                        gridViewProdutosAudittar.Columns.Clear();
                         gridControlProdutoAudittar.DataSource = planilhaSalvar;
 
                         gridViewProdutosAudittar.SelectAll();
@@ -645,6 +648,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
                                 };
                                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Enviando email...", false);
                                 emailEnviar.Enviar();
+                                TelaEspera.TelaEspera.Fechar();
                                 MessageBoxPDV.Sucesso("Email enviado com sucesso!");
                             }
                         }
@@ -655,6 +659,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
                 }
                 else
                 {
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Atencao("Nenhum produto para exportar");
                 }
 
@@ -662,6 +667,7 @@ namespace OBTETIX.Telas.FormsAlertaFiscal
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
     }
