@@ -32,6 +32,27 @@ namespace Comercio.Tests
         }
 
         [Fact]
+        public void EmUsoNoutroComputadorAvisaEFechaSemLiberarOUso()
+        {
+            Sistema.Iniciar(LicencaAtivacao.IdProdutoApiMultLoja);
+            var filial = EstoqueDeTeste.Filial();
+            var origem = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada;
+            var emUso = new Transferencia
+            {
+                idEmpresa = origem.IdEmpresa, idEmpresaOrigen = origem.IdEmpresa, idEmpresaDestino = filial.Empresa.IdEmpresa,
+                DataCriado = System.DateTime.Now, StatusTransferencia = StatusTransferencia.Pendente,
+                EmUso = true, NomeComputadorEmUso = "OUTRO-CAIXA"
+            }.Post();
+
+            new RoteiroDeTela()
+                .Responder("em uso no computador OUTRO-CAIXA", "OK")
+                .Rodar(() => new FormFinalizarTransferencia(emUso.idTransferencia).ShowDialog());
+
+            var depois = Conexao.Query<Transferencia>("SELECT * FROM Transferencia WHERE idTransferencia = @id", new { id = emUso.idTransferencia }).Single();
+            Assert.Equal((true, "OUTRO-CAIXA"), (depois.EmUso, depois.NomeComputadorEmUso));
+        }
+
+        [Fact]
         public void OrigemEnviaEDestinoRecebeOQueChegou()
         {
             Sistema.Iniciar(LicencaAtivacao.IdProdutoApiMultLoja);

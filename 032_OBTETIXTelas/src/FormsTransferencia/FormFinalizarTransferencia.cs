@@ -47,12 +47,18 @@ namespace OBTETIX.Telas.FormsTransferencia
             InitializeComponent();
             CarregarDados(idTransferencia);
 
+            if (_transferenciaAtual == null)
+            {
+                Load += (s, e) => Close();
+                return;
+            }
+
             // Another machine's lock blocks opening the form. A lock held under this machine's own
             // name is taken over again, so the same computer can reopen the transfer.
             if ((_transferenciaAtual?.EmUso ?? false) && ((_transferenciaAtual?.NomeComputadorEmUso ?? "") != Environment.MachineName))
             {
                 MessageBoxPDV.Atencao($"Esta transferência está em uso no computador {_transferenciaAtual?.NomeComputadorEmUso}");
-                Close();
+                Load += (s, e) => Close();
                 return;
             }
 
@@ -359,6 +365,9 @@ namespace OBTETIX.Telas.FormsTransferencia
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                buttonAceitar.Enabled = false;
+                MessageBoxPDV.Atencao("Não foi possível concluir o aceite da transferência. Verifique o estoque antes de tentar novamente.");
             }
         }
 
@@ -606,12 +615,15 @@ namespace OBTETIX.Telas.FormsTransferencia
         }
 
         /// <summary>
-        /// Releases the in-use lock on every close, including the early close from the constructor.
+        /// Releases the in-use lock on every close when this machine holds it.
         /// </summary>
         private void FormFinalizarTransferencia_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
+                if (_transferenciaAtual == null || _transferenciaAtual.NomeComputadorEmUso != Environment.MachineName)
+                    return;
+
                 _transferenciaAtual.EmUso = false;
                 _transferenciaAtual.NomeComputadorEmUso = null;
                 _transferenciaAtual.IdUsuarioEmUso = null;
