@@ -300,6 +300,7 @@ namespace OBTETIX.Telas.Informativas.EncerramentoCaixa
                 else
                 {
                     GridCaixas.Visible = false;
+                    GridCaixas.DataSource = null;
                     labelNadaEncontrado.Visible = true;
                     labelQuantidadeListada.Text = "0";
                 }
