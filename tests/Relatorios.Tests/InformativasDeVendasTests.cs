@@ -188,5 +188,27 @@ namespace Relatorios.Tests
             var linhas = Tela.Ui(() => ((IList)Tela.Campo<GridControl>(tela, "gridControlProdutosNotas").DataSource).Cast<EntradaNFItem>().ToList());
             Assert.Equal(itens, linhas.OrderBy(i => i.nItem).Select(i => (i.xProd, i.qCom)));
         }
+
+        [Fact]
+        public void NotaDeEntradaSemQuantidadeDaNotaMostraAsUnidadesDasCaixas()
+        {
+            // An item kept without the invoice's own quantity (qComNota 0): 2 boxes of 12 units, so 24 units came in.
+            var fornecedor = new OBTETIX.Model.Pessoa.PessoaFornecedor().Get().First();
+            var nota = new EntradaNF
+            {
+                idEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, idFornecedor = fornecedor.IdFornecedor,
+                NomeFornecedor = "DISTRIBUIDORA FORNECE LTDA", id = "MANUAL", cNF = "00004322", natOp = "COMPRA", nNF = 4322, serie = 1,
+                dhEmi = DateTimeOffset.Now, dhSaiEnt = DateTimeOffset.Now, vProd = 48m, vNF = 48m,
+                XMLNFeProc = "", DataHoraEntrada = DateTimeOffset.Now, NotaManual = true, EmEdicao = false,
+            }.Salvar();
+            new EntradaNFItem
+            {
+                idEntradaNF = nota.idEntradaNF, idProduto = Dados.Produtos()[0], nItem = 1, NCM = "22021000", CFOP = 1102, cEAN = "", cProd = "P1",
+                qCom = 2m, qComNota = 0m, uCom = "CX", vDesc = 0, vFrete = 0, vOutro = 0, vProd = 48m, vUnCom = 24m, xProd = "REFRIGERANTE COLA 2L", Fracionado = 12,
+            }.Salvar();
+
+            var tela = Tela.Abrir(() => new InformacoesEntradaDeNF(new EntradaNF().GetId(nota.idEntradaNF)));
+            Assert.Equal(24m, Tela.Ui(() => decimal.Parse(Tela.Controle<Label>(tela, "labelQuantidade").Text)));
+        }
     }
 }

@@ -65,8 +65,8 @@ namespace OBTETIX.Telas.Informativas.EntradaDeNotas
                 labelValorDoFrete.Text = entradaNFSelecionada.vFrete.ToString("C");
                 labelOutrasDespesas.Text = entradaNFSelecionada.cOutro.ToString("C");
 
-                // These items are changed in place by the loop below. The same list is later
-                // handed to GerarEtiquetas, so labels see the adjusted quantities and prices.
+                // These items are changed in place by the loop below, for display only. The
+                // labels are built from the stored items, so GerarEtiquetas applies the fraction once.
                 entradaNFItem = new EntradaNFItem().GetIdEntradaNf(entradaNFSelecionada.idEntradaNF);
                 gridControlProdutosNotas.DataSource = entradaNFItem;
                 FormatarGridProdutos();
@@ -85,10 +85,10 @@ namespace OBTETIX.Telas.Informativas.EntradaDeNotas
                         item.Fracionado = 1;
                     // When qComNota is zero, the quantity is rebuilt from qCom and the packaging
                     // fraction. With DividirFracao it becomes Fracionado * (qCom / Fracionado), so
-                    // 12 * (2 / 12) = 2. Otherwise it becomes Fracionado * qCom * Fracionado, so
-                    // 12 * 2 * 12 = 288. A nonzero qComNota is used as it stands.
+                    // 12 * (2 / 12) = 2. Otherwise it becomes Fracionado * qCom, so
+                    // 12 * 2 = 24. A nonzero qComNota is used as it stands.
                     item.qCom = item != null && item.qComNota == 0 ?
-                        (item.Fracionado == 0 ? 1 : item.Fracionado) * (item.DividirFracao == true ? item.qCom / (item.Fracionado == 0 ? 1 : item.Fracionado) : item.qCom * (item.Fracionado == 0 ? 1 : item.Fracionado)) :
+                        (item.Fracionado == 0 ? 1 : item.Fracionado) * (item.DividirFracao == true ? item.qCom / (item.Fracionado == 0 ? 1 : item.Fracionado) : item.qCom) :
                           item.qComNota;
 
                     // The unit price is spread over the packaging fraction, so 24.00 with
@@ -360,7 +360,7 @@ namespace OBTETIX.Telas.Informativas.EntradaDeNotas
         {
             try
             {
-                var etiquestasProdutos = new EntradaNFeService().GerarEtiquetas(entradaNFSelecionada, entradaNFItem);
+                var etiquestasProdutos = new EntradaNFeService().GerarEtiquetas(entradaNFSelecionada, new EntradaNFItem().GetIdEntradaNf(entradaNFSelecionada.idEntradaNF));
                 // The label form opens only when at least one label was produced. A null result is
                 // treated as none.
                 if (etiquestasProdutos?.Count>0)
