@@ -156,12 +156,13 @@ namespace OBTETIX.Telas.Informativas.Especiais
 
                 FormatarLista();
 
-                // The wait screen is closed only on success. If the query fails, the exception is
-                // logged and nothing else is done.
+                // The wait screen is closed here on success. If the query fails, it is closed in
+                // the catch block and the exception is logged.
                 TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception e)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(e);
             }
         }
@@ -355,6 +356,10 @@ namespace OBTETIX.Telas.Informativas.Especiais
                             if (item.IdDevolucaoNF == null)
                             {
                                 Estilo.Estilo.BtnCancelar(buttonEstornar);
+                            }
+                            else
+                            {
+                                Estilo.Estilo.BtnDesativado(buttonEstornar);
                             }
                         }
                         else
