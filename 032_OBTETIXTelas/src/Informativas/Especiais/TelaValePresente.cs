@@ -85,8 +85,9 @@ namespace OBTETIX.Telas.Informativas.Especiais
 
         /// <summary>
         /// Without the Pro licence the form disposes itself during Load and loads nothing. The
-        /// default period is the last 30 days up to today, and the end date cannot be later than
-        /// today. The company selector appears only when more than one company exists.
+        /// default period is the last 30 days up to today, or from the opening of the register
+        /// passed in, and the end date cannot be later than today. The company selector appears
+        /// only when more than one company exists.
         /// </summary>
         private void TelaHistoricoAuditoria_Load(object sender, EventArgs e)
         {
@@ -98,7 +99,7 @@ namespace OBTETIX.Telas.Informativas.Especiais
             }
 
             tipoValor = "IgualA";
-            TextBoxDataInicio.EditValue = DateTime.Now.AddDays(-30);
+            if (_caixaselecionado == null) TextBoxDataInicio.EditValue = DateTime.Now.AddDays(-30);
             TextBoxDataFim.Properties.MaxValue = DateTime.Now.Date;
             TextBoxDataFim.EditValue = DateTime.Now.Date;
             empresaSelecionada = ConfiguracaoSistema.EmpresaSelecionada;
@@ -187,14 +188,15 @@ namespace OBTETIX.Telas.Informativas.Especiais
                     parametros.Add("@IdCaixa", _caixaselecionado.caixa.idCaixa);
                 }
 
-                // Any exception is only logged. TelaEspera.Fechar is not called in the catch block
-                // here, unlike in the action handlers.
+                // Any exception is only logged. The wait screen is closed in the catch block too,
+                // as in the action handlers.
                 _listaVales = new VendasValePresente().GetParam(parametros);
                 FormatarLista();
                 TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
             }
         }
@@ -679,7 +681,7 @@ namespace OBTETIX.Telas.Informativas.Especiais
                     labelDataEstornado.ForeColor = Color.Gray;
                     labelDataEstornado.Dock = DockStyle.Fill;
                     labelFormaPagamentoEstornado.Visible = false;
-                    if (!_valeSelecionado.Inativo)
+                    if (!_valeSelecionado.Inativo && !_valeSelecionado.Usado)
                     {
                         Estilo.Estilo.BtnFechar(buttonEstornar);
                     }
@@ -776,7 +778,7 @@ namespace OBTETIX.Telas.Informativas.Especiais
                         vp = _valeSelecionado;
                     }
 
-                    if (vp == null) return;
+                    if (vp == null || vp.Usado) return;
 
                     var caixaAberto = ValidarCaixa.ValidarCaixaAberto();
 
