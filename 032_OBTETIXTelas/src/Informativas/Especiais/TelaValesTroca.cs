@@ -208,6 +208,7 @@ namespace OBTETIX.Telas.Informativas.Especiais
 
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
 
             }
