@@ -180,6 +180,7 @@ namespace OBTETIX.Telas.Informativas.Historicos
             {
                 // Errors are logged, and no message is shown to the user.
                 LogPdv.Instance.Error(exception);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -347,6 +348,7 @@ namespace OBTETIX.Telas.Informativas.Historicos
             catch (Exception exception)
             {
                 LogPdv.Instance.Error(exception);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
