@@ -29,17 +29,19 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
                 Console.WriteLine("GridControlInfoVenda.Refresh(ListaSelecionada);");
 
                 // The combo is pointed at the description of the sale's first payment method.
-                // FirstOrDefault returns null when no method matches, and the
-                // .DescricaoFormaPagamento access then throws. That exception is caught and logged
-                // below, and the rest of the refresh is skipped.
+                // FirstOrDefault returns null when no method matches, and the combo selection is
+                // then left as it is.
                 if (VendaCarregada?.financeiroPagamento.Count > 0)
                 {
                     var descricaoPagamento = new FrmPagamento()
                                                  .Get(null)
                                                  .FirstOrDefault(x => x.idFormaPagamento == VendaCarregada?.financeiroPagamento[0]
                                                                                                .idFormaPagamento)
-                                                 .DescricaoFormaPagamento;
-                    comboBoxFPagamento.SelectedIndex = comboBoxFPagamento.FindString(descricaoPagamento);
+                                                 ?.DescricaoFormaPagamento;
+                    if (descricaoPagamento != null)
+                    {
+                        comboBoxFPagamento.SelectedIndex = comboBoxFPagamento.FindString(descricaoPagamento);
+                    }
                 }
 
                 GridControlInfoVenda.Refresh();
@@ -295,20 +297,20 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
                             if (!string.IsNullOrEmpty(frmteste?.IdCartaoBandeiraPagamento) &&
                                 _pagamentosSelecionados
                                     .Any(n =>
-                                             n.IdCartaoBandeiraPagamento
+                                             frmteste.IdCartaoBandeiraPagamento
                                               .Equals(
-                                                       frmteste
+                                                       n
                                                            .IdCartaoBandeiraPagamento)))
                             {
                                 return;
                             }
 
-                            // The same cheque cannot be added twice. The comparison reads
-                            // n.Cheque.IdCheque, so every existing entry needs a non-null Cheque
-                            // when a cheque is being added.
+                            // The same cheque cannot be added twice. Existing entries without a
+                            // cheque are skipped in the comparison.
                             if (frmteste?.Cheque != null &&
                                 _pagamentosSelecionados
                                     .Any(n =>
+                                             n.Cheque != null &&
                                              n.Cheque.IdCheque
                                               .Equals(
                                                        frmteste
