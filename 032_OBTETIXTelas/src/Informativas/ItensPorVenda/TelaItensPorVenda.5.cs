@@ -98,10 +98,10 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
                             else if (textBoxValorPago.Value <= VendaCarregada.VendasCrediario?.Sum(n => n.ValorRestante))
                             {
                                 // The net value of the returned items is offered when it is below
-                                // the open balance or when nothing has been typed yet; otherwise
-                                // the open balance is the most that can be refunded.
+                                // the open balance; otherwise the open balance is the most that
+                                // can be refunded.
                                 if (_listaDeProdutoVenda.Sum(x => x.TotalLiquidoUnitario * x.QuantidadeDevolver) <
-                                    VendaCarregada.VendasCrediario?.Sum(n => n.ValorRestante) || textBoxValorPago.Value.Equals(decimal.Zero))
+                                    VendaCarregada.VendasCrediario?.Sum(n => n.ValorRestante))
                                 {
                                     textBoxValorPago.Value = _listaDeProdutoVenda.Sum(x => x.TotalLiquidoUnitario * x.QuantidadeDevolver);
                                 }
