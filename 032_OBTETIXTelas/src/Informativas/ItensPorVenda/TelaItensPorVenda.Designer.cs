@@ -39,8 +39,8 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
                         Descricao = item.DescricaoFormaPagamento,
                         Valor = valorPagamento,
                         PagamentoNfe = item.FormaPagamentoNFe,
-                        Cheque = formasDePagamento?.FirstOrDefault().Cheque,
-                        Troco = financeiroPagamento?.FirstOrDefault().Troco ?? 0
+                        Cheque = formasDePagamento?.FirstOrDefault()?.Cheque,
+                        Troco = financeiroPagamento?.FirstOrDefault()?.Troco ?? 0
                     };
 
                     VendaCarregada.PagamentosSelecionados.Add(frmPagamento);
