@@ -359,8 +359,8 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
 
         /// <summary>
         /// Fills ItensDevolvidos with the items of every earlier return of this sale. The list is
-        /// reset first, so a reload doesn't duplicate entries. A failure part way leaves only the
-        /// items gathered so far.
+        /// reset first, so a reload doesn't duplicate entries. A failure is logged and passed on
+        /// to the caller.
         /// </summary>
         private void CarregarDevolucoes(VendaCompleta venda)
         {
@@ -376,6 +376,7 @@ namespace OBTETIX.Telas.Informativas.ItensPorVenda
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                throw;
             }
         }
     }
