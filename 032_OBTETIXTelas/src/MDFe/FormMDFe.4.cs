@@ -240,7 +240,7 @@ namespace OBTETIX.Telas.MDFe
 
             // The row count from GetRows is compared with 3, and a null from ?. makes the
             // comparison false, so no marker is shown.
-            if (gridViewReboque.GetRows<MDFeVeicReboque>()?.Count >= 3)
+            if (gridViewReboque.GetRows<MDFeVeicReboque>()?.Count > 3)
             {
                 ErroProvider.Exibir(labelReboqueText, "Preencha este campo", true);
                 if (isValido) ErroProvider.Focar(labelReboqueText);
