@@ -173,7 +173,7 @@ namespace OBTETIX.Telas.MDFe
                 {
                     RespSeg = (MDFeRespSeg)Enum.Parse(typeof(MDFeRespSeg), comboBoxRespSeg.SelectedValue.ToString()),
                     CNPJ = comboBoxSeguroTipoPessoa.SelectedIndex == 1 ? maskedTextBoxCnpjCpf.Text.ApenasNumero() : null,
-                    CPF = comboBoxSeguroTipoPessoa.SelectedIndex == 2 ? maskedTextBoxCnpjCpf.Text.ApenasNumero() : null,
+                    CPF = comboBoxSeguroTipoPessoa.SelectedIndex == 0 ? maskedTextBoxCnpjCpf.Text.ApenasNumero() : null,
                 };
 
                 seguro.InfSeg = new MDFeInfSeg()
