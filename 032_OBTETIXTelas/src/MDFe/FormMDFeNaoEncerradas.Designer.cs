@@ -92,6 +92,7 @@ namespace OBTETIX.Telas.MDFe
             this.BtnSair.Text = "Sair";
             this.BtnSair.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.BtnSair.UseVisualStyleBackColor = false;
+            this.BtnSair.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // gridViewMDFe
             // 
