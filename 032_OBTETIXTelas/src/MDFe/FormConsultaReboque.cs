@@ -149,7 +149,7 @@ namespace OBTETIX.Telas.MDFe
                         // added.
                         MDFeVeicReboque _veiculoReboque = new MDFeVeicReboque
                         {
-                            CInt = _veiculo.CodInt.Trim(),
+                            CInt = _veiculo.CodInt?.Trim(),
                             Placa = _veiculo.Placa,
                             CapM3 = (int?)_veiculo.CapM3,
                             CapKG = (int?)_veiculo.CapKG,

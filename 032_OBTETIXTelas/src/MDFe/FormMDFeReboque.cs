@@ -94,7 +94,7 @@ namespace OBTETIX.Telas.MDFe
         {
             try
             {
-                TextBoxCodInterno.Text = reboque?.CodInt.Trim();
+                TextBoxCodInterno.Text = reboque?.CodInt?.Trim();
                 textBoxPlaca.Text = reboque?.Placa;
                 comboBoxTipoCarroceria.SelectedItem = reboque?.TipodeCarroceria;
                 comboBoxUFLicenciamento.SelectedItem = reboque?.UF;
