@@ -31,10 +31,9 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE.Capturas
             Estilo.Estilo.BtnSalvar(BtnConfirmar);
             Estilo.Estilo.BtnFechar(buttonSair);
             _volume = VolumeEditar;
-            // The list is shared with the volume being edited, not copied, so adding or removing
-            // seals changes that volume's lacres right away, even if the dialog is later
-            // cancelled.
-            _listLacres = VolumeEditar.lacres;
+            // The list is copied from the volume being edited, so adding or removing seals only
+            // reaches that volume's lacres when the dialog is confirmed.
+            _listLacres = VolumeEditar.lacres != null ? new List<lacres>(VolumeEditar.lacres) : null;
             ParseClasseFormulario();
         }
 
@@ -99,8 +98,10 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE.Capturas
                 }
                 controlFoco?.Focus();
 
-                // The fields are written back even when validation fails. Whether the form closes
-                // depends only on IsValido below.
+                // The fields are written back only when validation passes.
+                if (!IsValido)
+                    return false;
+
                 if (_volume == null)
                 {
                     _volume = new vol
