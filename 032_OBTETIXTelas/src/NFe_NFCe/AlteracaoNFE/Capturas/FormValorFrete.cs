@@ -154,7 +154,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE.Capturas
                 
                 // Each share is rounded to two places, so the sum may not match the typed total.
                 // For example, 100.00 / 3 gives 33.33 per item.
-                decimal rateio = Valor.Arredondar(valorFreteEscolhido / Produtos.Count, 2);
+                decimal rateio = Valor.Arredondar(valorFreteEscolhido / Math.Max(Produtos.Count(n => !n.Cancelado), 1), 2);
 
                 foreach (var prod in Produtos.Where(n => !n.Cancelado).ToList())
                     prod.ValorFrete = rateio;
