@@ -45,6 +45,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
             transportadoraSelecionada = new TransportadoraSelecionada().Getcnpj(cnpjCpf);
 
             listVolume = nFeProc?.NFe?.infNFe?.transp?.vol;
+            veicTransp = nFeProc?.NFe?.infNFe?.transp?.veicTransp;
             ParseTransporteTela();
             // infCpl keeps separate notes joined by ";". The next line turns each ";" into a line
             // break for editing, and PreencherInformacoesAdicionais turns the breaks back into
@@ -203,7 +204,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 // Each note is appended after a ";" with a trailing space. The text is trimmed
                 // only for display, so infCpl itself keeps the leading ";" and trailing space
                 // until confirm rewrites it from the box.
-                nFeProc.NFe.infNFe.infAdic.infCpl += ";" + infoSelecinada.Informacoes + " ";
+                nFeProc.NFe.infNFe.infAdic.infCpl = textBoxInformacoesAdicionais.Text + ";" + infoSelecinada.Informacoes + " ";
                 textBoxInformacoesAdicionais.Text = nFeProc.NFe.infNFe.infAdic.infCpl.Trim();
                 telaSelecionar.Dispose();
             }
@@ -293,10 +294,13 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
 
                 var vendasNFeProcLista = new VendasNFeProc().GetListaidVenda(consultaLista.idVendas);
                 // More than one stored XML for the same sale makes the record ambiguous. In that
-                // case the method only logs a warning and returns without sending.
+                // case the method logs a warning, closes the wait screen, warns the user and
+                // returns without sending.
                 if (vendasNFeProcLista?.Count > 1)
                 {
                     OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Warn($"Erro encontrado no VendasNFeProc {vendasNFeProcLista.Count} registros Encontrados");
+                    TelaEspera.TelaEspera.Fechar();
+                    MessageBoxPDV.Atencao($"Erro encontrado no VendasNFeProc {vendasNFeProcLista.Count} registros Encontrados", "Enviar NFe NFCe");
                     return;
                 }
                 VendasNFeProc vendasNFeProc = vendasNFeProcLista?.FirstOrDefault();
@@ -411,8 +415,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
         /// <summary>
         /// Converts box text back to the ";" form. For example, "a\r\nb" becomes "a;;b" after both
         /// replacements, and the single ";;" pass turns it into "a;b". Three or more breaks in a
-        /// row still leave repeated separators. With an empty box, infCpl is kept unchanged and is
-        /// shown back in the box.
+        /// row still leave repeated separators. With an empty box, infCpl is cleared.
         /// </summary>
         private void PreencherInformacoesAdicionais()
         {
@@ -428,6 +431,10 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                     return;
                 }
 
+                if (nFeProc.NFe.infNFe.infAdic != null)
+                {
+                    nFeProc.NFe.infNFe.infAdic.infCpl = null;
+                }
                 textBoxInformacoesAdicionais.Text = nFeProc?.NFe?.infNFe?.infAdic?.infCpl;
             }
         }
@@ -442,6 +449,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
             {
 
                 var modFrete = (NFe.Classes.Informacoes.Transporte.ModalidadeFrete)Enum.Parse(typeof(NFe.Classes.Informacoes.Transporte.ModalidadeFrete), comboBoxModFrete.SelectedValue.ToString());
+                var transportaAnterior = nFeProc?.NFe?.infNFe?.transp?.transporta;
                 if (nFeProc != null)
                 {
                     nFeProc.NFe.infNFe.transp = new transp();
@@ -456,6 +464,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                         // listVolume would show in nFeProc too. A null vehicle clears veicTransp.
                         nFeProc.NFe.infNFe.transp.vol = listVolume;
                         nFeProc.NFe.infNFe.transp.veicTransp = veicTransp;
+                        nFeProc.NFe.infNFe.transp.transporta = transportaAnterior;
                     }
                     if (transportadoraSelecionada?.Pessoa != null && nFeProc != null)
                     {
@@ -704,10 +713,16 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                         textBoxMunicipioTransportador.Text = string.Empty;
                         textBoxUFTransportador.Text = string.Empty;
                         textBoxPlacaTransportador.Text = "Veículo não informado";
-                        // Dropping the selection and the volumes here is what empties the
-                        // transport data on confirm for the no-freight mode.
+                        // Dropping the selection, the volumes, the vehicle and the invoice's
+                        // carrier here is what empties the transport data on confirm for the
+                        // no-freight mode.
                         transportadoraSelecionada = null;
                         listVolume = null;
+                        veicTransp = null;
+                        if (nFeProc?.NFe?.infNFe?.transp != null)
+                        {
+                            nFeProc.NFe.infNFe.transp.transporta = null;
+                        }
                         gridViewVolumes.RefreshData();
                     }
                 }
