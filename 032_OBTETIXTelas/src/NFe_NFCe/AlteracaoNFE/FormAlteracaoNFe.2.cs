@@ -88,9 +88,8 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 var produtoSelecionadoSemCancelar = vendaAtual?.ListaProdutoSelecionados?.Where(x => !x.Cancelado)?.ToList();
 
                 // When neither list has an uncanceled item, the method returns here and keeps the
-                // items taken from the loaded invoice. The wait screen stays open on this path,
-                // and also when an exception is caught, because Fechar is reached only at the end
-                // of the try.
+                // items taken from the loaded invoice. The wait screen is closed in the finally
+                // block on every path.
                 if ((produtosVendaAtual?.Count ?? 0) <= 0 && (produtoSelecionadoSemCancelar?.Count ?? 0) <= 0)
                 {
                     return;
@@ -174,11 +173,14 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
 
                     produtoComparado.ValorIpi = ipi.vIPI ?? 0;
                 }
-                TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+            }
+            finally
+            {
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
