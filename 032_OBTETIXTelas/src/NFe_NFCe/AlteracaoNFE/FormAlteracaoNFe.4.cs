@@ -268,13 +268,15 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 if (pessoa.CNPJ_CPF!.ApenasNumero().Length == 11)
                 {
                     nFeProc.NFe.infNFe.dest.CPF = pessoa.CNPJ_CPF!.ApenasNumero();
+                    nFeProc.NFe.infNFe.dest.CNPJ = null;
                 }
                 else
                 {
                     nFeProc.NFe.infNFe.dest.CNPJ = pessoa.CNPJ_CPF!.ApenasNumero();    
+                    nFeProc.NFe.infNFe.dest.CPF = null;
                 }
 
-                string xNomeClienteEmpresa = nFeProc.NFe.infNFe.dest.xNome;
+                string xNomeClienteEmpresa = pessoa.RazaoSocial;
 
 
                 // In the homologation environment the recipient name is replaced by the fixed test
@@ -309,7 +311,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 if (!string.IsNullOrEmpty(nFeProc.NFe.infNFe.dest.CNPJ))
                 {
                     nFeProc.NFe.infNFe.dest.IE = pessoa.InscricaoEstadual;
-                    if (pessoa.InscricaoEstadual!.Equals("ISENTO"))
+                    if ("ISENTO".Equals(pessoa.InscricaoEstadual))
                     {
                         nFeProc.NFe.infNFe.dest.indIEDest = NFe.Classes.Informacoes.Destinatario.indIEDest.Isento;
                     }
