@@ -111,11 +111,10 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                         nFeProc.NFe.infNFe.ide.dhSaiEnt = null;
                     }
 
-                    // The Close that follows still runs if ProcessarDevolucao exits early, for
-                    // example with no open cash register. The FormClosing prompt then decides
-                    // whether the form actually closes.
+                    // ProcessarDevolucao closes the form itself on success. If it exits early,
+                    // for example with no open cash register, or the return is rejected, the
+                    // form stays open for correction.
                     ProcessarDevolucao();
-                    this.Close();
                     return;
                 }
 
@@ -216,6 +215,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                     || (nFeProc.NFe.infNFe.ide.tpNF.Equals(NFe.Classes.Informacoes.Identificacao.Tipos.TipoNFe.tnEntrada) && vendaAtual?.VendasNFeProc?.ProtocoloNFe == null))
                 {
                     OBTETIX.Dialogos.MessageBoxPDV.Sucesso("Devolução efetuada com sucesso!", "Devolução.");
+                    this.Close();
                     return;
                 }
 
@@ -248,6 +248,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 else if (string.IsNullOrEmpty(devolucaoNFeCompleta.DevolucaoNf.DescricaoMotivo))
                 {
                     OBTETIX.Dialogos.MessageBoxPDV.Sucesso("Devolução efetuada!");
+                    this.Close();
                 }
                 else
                 {
@@ -290,11 +291,13 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 devolucaoNFeCompleta.DevolucaoNf.Inativo = false;
                 devolucaoNFeCompleta.DevolucaoNf.EmEdicao = true;
                 devolucaoNFeCompleta.Salvar();
+                OBTETIX.TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("NF-e Salva com sucesso!");
                 isDevolucaoOk = true;
                 this.Close();
             } catch (Exception ex)
             {
+                OBTETIX.TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Atencao("Ocorreu um comportamento inesperado ao tentar salvar NF-e!");
                 OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(ex);
             }
