@@ -306,7 +306,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                             fat = new fat
                             {
                                 nFat = nFeProc?.NFe?.infNFe?.ide?.nNF.ToString() ?? vendaAtual?.VendasNumero?.NumeroOnline.ToString() ?? "1",
-                                vLiq = totalNota - (-valorDesconto),
+                                vLiq = totalNota,
                                 vOrig = totalNota,
                                 vDesc = valorDesconto
                             }
@@ -389,7 +389,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
             comboBoxCobrancaQtdDuplicata.SelectedIndexChanged -= comboBoxCobrancaQtdDuplicata_SelectedIndexChanged;
             comboBoxCobrancaQtdDuplicata.DataSource = dataSource;
             // The index is capped so that it stays inside the new, possibly shorter list.
-            comboBoxCobrancaQtdDuplicata.SelectedIndex = (comboBoxCobrancaQtdDuplicata.Items.Count >= qtdDuplicatas) ? qtdDuplicatas : comboBoxCobrancaQtdDuplicata.Items.Count - 1;
+            comboBoxCobrancaQtdDuplicata.SelectedIndex = (comboBoxCobrancaQtdDuplicata.Items.Count > qtdDuplicatas) ? qtdDuplicatas : comboBoxCobrancaQtdDuplicata.Items.Count - 1;
             comboBoxCobrancaQtdDuplicata.SelectedIndexChanged += comboBoxCobrancaQtdDuplicata_SelectedIndexChanged;
             TotalDuplicatas = cobranca?.dup?.Sum(n => n.vDup) ?? 0;
         }
