@@ -20,9 +20,10 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
             dup duplicata = (dup)gridViewDuplicatas.GetFocusedRow();
             var restanteParaAlterar = numericUpDownCobrancaValorLiq.Value - duplicata.vDup;
 
-            // When the focused instalment is the last one and others exist, nothing is
-            // redistributed, since no later instalment could absorb the difference.
-            if (Convert.ToInt32(duplicata.nDup) == this.cobranca.dup.Count && this.cobranca.dup.Count > 1)
+            // When the focused instalment is the last one and others exist, or it is the only one
+            // and below the net value, nothing is redistributed, since no other instalment could
+            // absorb the difference.
+            if ((Convert.ToInt32(duplicata.nDup) == this.cobranca.dup.Count && this.cobranca.dup.Count > 1) || (this.cobranca.dup.Count == 1 && restanteParaAlterar > decimal.Zero))
             {
                 OBTETIX.Dialogos.MessageBoxPDV.Atencao("Editando a última duplicata, não serão recalculados os valores das demais.");
                 return;
@@ -79,18 +80,20 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                     }
                     else
                     {
-                        // Equal share over the instalments after the focused one, not truncated
-                        // here. Example: total 300, first two sum 120, five instalments: 180 / 3 =
-                        // 60 each.
+                        // Equal share over the instalments after the focused one, truncated down
+                        // to whole cents. Example: total 300, first two sum 120, five instalments:
+                        // 180 / 3 = 60 each.
                         var novoValorDup = (this.TotalDuplicatas - valorNovaDupRestantes) / (cobranca.dup.Count - countDups);
+                        novoValorDup = Math.Truncate(novoValorDup * 100) / 100;
                         var parcelasPossiveisTemp = this.cobranca.dup.Count;
                         // Shrinks the number of receiving instalments until each share reaches at
-                        // least one cent. Example: remainder 0.03 over 5 gives 0.006, then 0.0075,
+                        // least one cent. Example: remainder 0.03 over 5 or 4 truncates to zero,
                         // then 0.01 over 3.
                         while (novoValorDup < 0.01M)
                         {
                             parcelasPossiveisTemp--;
                             novoValorDup = restanteParaAlterar / parcelasPossiveisTemp;
+                            novoValorDup = Math.Truncate(novoValorDup * 100) / 100;
                         }
                         foreach (dup item in this.cobranca.dup)
                         {
