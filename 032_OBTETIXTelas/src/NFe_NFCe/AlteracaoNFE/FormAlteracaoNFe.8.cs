@@ -86,9 +86,8 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                         referenceDesconto = numericTotaisDesconto.Value;
                     }
                     
-                    total.ICMSTot.vDesc = referenceDesconto;
                     
-                    var totalGeral = vendaAtual?.ListaProdutoSelecionados?.Sum(x => x.TotalBrutoProduto);
+                    var totalGeral = vendaAtual?.ListaProdutoSelecionados?.Where(x => !x.Cancelado).Sum(x => x.TotalBrutoProduto);
 
                     // When there is no sale or item list, totalGeral is null, the comparison is
                     // false, and the distribution goes ahead.
@@ -97,6 +96,8 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                         MessageBoxPDV.Atencao("Desconto maior que total dos produtos.");
                         return;
                     }
+
+                    total.ICMSTot.vDesc = referenceDesconto;
                     
                     foreach (var item in vendaAtual?.ListaProdutoSelecionados?.Where(n => !n.Cancelado).ToList())
                     {
@@ -104,7 +105,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                         item.ValorDesconto = Valor.Arredondar(valorProporcional * referenceDesconto ?? 0, 2);
                     }
 
-                    var totalproduto = vendaAtual?.ListaProdutoSelecionados?.Sum(x => x.ValorDesconto) ?? 0;
+                    var totalproduto = vendaAtual?.ListaProdutoSelecionados?.Where(x => !x.Cancelado).Sum(x => x.ValorDesconto) ?? 0;
 
                     // The summed item discounts are truncated before the remainder is taken, so
                     // desconto2 is whatever the truncated sum is short of the requested discount.
