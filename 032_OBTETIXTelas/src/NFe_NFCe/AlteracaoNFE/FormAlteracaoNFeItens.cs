@@ -175,7 +175,10 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 // The stored discount is shown as a percent of unit price times quantity, or of
                 // the total when there is no unit price. Example: discount 5, unit 10, qty 2 gives
                 // 5 / 20 * 100 = 25%.
-                numericUpDownPercentDesconto.Value = ((prodNota.ValorDesconto / (prodNota.ValorUnitario <= 0 ? prodNota.ValorTotal : (prodNota.ValorUnitario * prodNota.Qtd))) * 100);
+                var baseDesconto = prodNota.ValorUnitario <= 0 ? prodNota.ValorTotal : (prodNota.ValorUnitario * prodNota.Qtd);
+                numericUpDownPercentDesconto.Value = baseDesconto > 0
+                    ? Math.Min(numericUpDownPercentDesconto.Maximum, Math.Max(numericUpDownPercentDesconto.Minimum, (prodNota.ValorDesconto / baseDesconto) * 100))
+                    : 0;
 
                 // A vPauta stored on the item wins. Otherwise the product's ICMS pauta value is
                 // used, then 0.
@@ -404,7 +407,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 // A changed CFOP can be applied to every item of the note. The offer appears only
                 // when both the note and the caller's list hold more than one item, and the user
                 // agrees.
-                if (prodNota.CFOP != int.Parse(TextBoxCFOP.Text))
+                if (!string.IsNullOrEmpty(TextBoxCFOP.Text) && prodNota.CFOP != int.Parse(TextBoxCFOP.Text))
                 {
                     if (nfeProc?.NFe?.infNFe?.det.Count > 1 && listaProdutos?.Count > 1
                         && (MessageBoxPDV.Pergunta($"Deseja aplicar o CFOP {TextBoxCFOP.Text} em todos os produtos desta nota?") == DialogResult.Yes))
@@ -470,7 +473,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 }
                 else if (impostoBeneficio?.idImpostoBeneficio != null)
                 {
-                    if (prodNota?.ProdutoSelecionado?.Produto?.idImpostoBeneficio == null)
+                    if (prodNota?.ProdutoSelecionado?.Produto != null && prodNota.ProdutoSelecionado.Produto.idImpostoBeneficio == null)
                     {
                         prodNota.ProdutoSelecionado.Produto.idImpostoBeneficio = impostoBeneficio?.idImpostoBeneficio;
                         prodNota.ProdutoSelecionado.Produto.Put();
@@ -654,7 +657,7 @@ namespace OBTETIX.Telas.NFe_NFCe.AlteracaoNFE
                 // discounts are cleared, so the saved item carries no discount.
                 if (!_isMostrarDesconto)
                 {
-                    numericUpDownVUnit.Value = vTot;
+                    numericUpDownVUnit.Value = vUnit - numericUpDownValorDesconto.Value / qtd;
                     numericUpDownValorDesconto.Value = 0;
                     numericUpDownPercentDesconto.Value = 0;
                 }
