@@ -427,6 +427,10 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
 
                 return ComplementoNFeProc;
             }
+            catch (DestinatarioNaoCadastradoException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
