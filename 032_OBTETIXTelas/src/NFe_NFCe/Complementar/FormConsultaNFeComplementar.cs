@@ -1333,6 +1333,8 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
             catch (Exception exception)
             {
                 LogPdv.Instance.Error(exception);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao("Não foi possível salvar o(s) XML(s)!", "Salvar XML");
             }
         }
 
@@ -1579,15 +1581,14 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
             if (nfeProc1.NFe.infNFe.infAdic?.infCpl != null)
             {
                 // The loop repeats while the text, with all whitespace removed, still holds ";;".
-                // Each pass turns line breaks into ";" and collapses "; " and ";;". For example,
+                // Each pass turns line breaks into ";", drops whitespace after ";" and collapses ";;". For example,
                 // "a\r\n\r\nb" becomes "a;;;;b", then "a;;b", then "a;b". Rebuilding the string
                 // shortens it on each pass, so the loop ends.
                 while (Regex.Replace(nfeProc1.NFe.infNFe.infAdic.infCpl, @"\s+", string.Empty).Contains(";;"))
                 {
-                    nfeProc1.NFe.infNFe.infAdic.infCpl = nfeProc1.NFe.infNFe.infAdic.infCpl
+                    nfeProc1.NFe.infNFe.infAdic.infCpl = Regex.Replace(nfeProc1.NFe.infNFe.infAdic.infCpl
                                                             .Replace("\n", ";")
-                        .Replace("\r", ";")
-                        .Replace("; ", ";")
+                        .Replace("\r", ";"), @";\s+", ";")
                         .Replace(";;", ";")
                         .Trim();
                 }
