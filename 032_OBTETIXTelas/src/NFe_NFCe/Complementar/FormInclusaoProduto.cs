@@ -546,25 +546,25 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
             this.textBoxCEST.Text = produto?.CEST;
 
             //NCM
-            if (ProdutoNCMSelecionado != null)
-            {
-                this.textBoxNCM.Text = ProdutoNCMSelecionado?.NCM + " - " + ProdutoNCMSelecionado?.Descricao;
-            }
-            else if (produto != null)
+            if (produto != null)
             {
                 ProdutoNCMSelecionado = new ProdutoNCM().GetNCM(produto.NCM);
                 this.textBoxNCM.Text = ProdutoNCMSelecionado?.NCM + " - " + ProdutoNCMSelecionado?.Descricao;
             }
+            else if (ProdutoNCMSelecionado != null)
+            {
+                this.textBoxNCM.Text = ProdutoNCMSelecionado?.NCM + " - " + ProdutoNCMSelecionado?.Descricao;
+            }
 
             //CFOP
-            if (ProdutoCFOPSelecionado != null)
-            {
-                this.textBoxCFOP.Text = ProdutoCFOPSelecionado.CFOP.ToString();
-            }
-            else if (produto != null)
+            if (produto != null)
             {
                 ProdutoCFOPSelecionado = new ProdutoCFOP().GetCFOP(produto.CFOP);
                 // GetCFOP may return null for an unknown code, and this line would then throw.
+                this.textBoxCFOP.Text = ProdutoCFOPSelecionado.CFOP.ToString();
+            }
+            else if (ProdutoCFOPSelecionado != null)
+            {
                 this.textBoxCFOP.Text = ProdutoCFOPSelecionado.CFOP.ToString();
             }
 
@@ -803,7 +803,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
 
         /// <summary>
         /// Order matters: validate, save the current fields, collect the checked rows, then
-        /// renumber and check quantities. An early return leaves the form open.
+        /// check quantities and renumber. An early return leaves the form open.
         /// </summary>
         private void Processar()
         {
@@ -840,19 +840,19 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
                 if (this.EhComplementoDeNota)
                     this.ProdutosEditados.Add(this.Selecionado);
 
-                // Items are renumbered 1..n in their original NItem order, so gaps left by
-                // unchecked rows disappear. Example: items 2 and 5 become 1 and 2.
-                var nitem = 1;
-                this.ProdutosEditados = this.ProdutosEditados.OrderBy(x => x.NItem).ToList();
-                this.ProdutosEditados.ForEach(x => x.NItem = nitem++);
-
-                // An item with a value but no quantity is refused. The items were renumbered just
-                // before, and that change stays in place.
+                // An item with a value but no quantity is refused. This check runs before the
+                // renumbering, so a refusal leaves the item numbers untouched.
                 if (this.ProdutosEditados.Where(x => x.Qtd == 0 && x.ValorUnitario > 0).Any())
                 {
                     MessageBoxPDV.Atencao("Existem produtos a serem complementados com valor sem quantidade.", null, 10, "Sim", "Não", "Cancelar");
                     return;
                 }
+
+                // Items are renumbered 1..n in their original NItem order, so gaps left by
+                // unchecked rows disappear. Example: items 2 and 5 become 1 and 2.
+                var nitem = 1;
+                this.ProdutosEditados = this.ProdutosEditados.OrderBy(x => x.NItem).ToList();
+                this.ProdutosEditados.ForEach(x => x.NItem = nitem++);
 
                 // Cleared just before Close so FormClosing skips the discard prompt only on a
                 // successful confirm.
