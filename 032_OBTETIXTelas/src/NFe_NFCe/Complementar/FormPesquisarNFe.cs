@@ -124,14 +124,19 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
 
         private void BuscarDados()
         {
-			// The wait screen is closed only if the query returns; an exception skips Fechar.
+			// The wait screen is closed whether the query returns or throws.
 			TelaEspera.TelaEspera.Exibir("Carregando dados", null, false);
 
-			// The number filter is always sent as the NumericUpDown value's text, so an untouched
-			// box passes "0"; results are ordered newest emission first.
-			_NfeProcVm = new NFeProcViewModel().GetDateRange(dateEditDe.DateTime, DateEditAte.DateTime, TextBoxNumeroNota.Value.ToString()).OrderByDescending(x => x.Data).ToList();
-
-			TelaEspera.TelaEspera.Fechar();
+			try
+			{
+				// The number filter is always sent as the NumericUpDown value's text, so an untouched
+				// box passes "0"; results are ordered newest emission first.
+				_NfeProcVm = new NFeProcViewModel().GetDateRange(dateEditDe.DateTime, DateEditAte.DateTime, TextBoxNumeroNota.Value.ToString()).OrderByDescending(x => x.Data).ToList();
+			}
+			finally
+			{
+				TelaEspera.TelaEspera.Fechar();
+			}
 
 			gridControlNFeProc.DataSource = _NfeProcVm;
 		}
