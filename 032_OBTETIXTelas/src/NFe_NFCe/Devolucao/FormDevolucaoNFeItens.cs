@@ -578,6 +578,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
                     MessageBoxPDV.Atencao("A quantidade informada para devolução é maior que quantidade deste produto na nota!");
 
                     item.QtdeDevolucao = item.Qtd;
+                    item.ValorTotalDevolucao = item.ValorUnitario * item.QtdeDevolucao;
                 }
                 else if (item.QtdeDevolucao < 0)
                 {
@@ -744,7 +745,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
         }
 
         /// <summary>
-        /// Passes only when some item has a quantity to return and at least one of those items has
+        /// Passes only when some item has a quantity to return and every one of those items has
         /// a CFOP above zero. An exception counts as a failure.
         /// </summary>
         private bool ValidarLista()
@@ -761,7 +762,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
                 else if (ListaProdNotas.Any(x => x.QtdeDevolucao > 0))
                 {
                     if (!ListaProdNotas.Where(x => x.QtdeDevolucao > 0).ToList()
-                        .Any(x => x.CFOP > 0))
+                        .All(x => x.CFOP > 0))
                     {
                         // This failure shows no message. The red cells in the grid are the only
                         // sign of it.
@@ -780,7 +781,15 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
 
         private void buttonConfirmar_Click(object sender, EventArgs e)
         {
-            ProcessarDevolucao();
+            try
+            {
+                ProcessarDevolucao();
+            }
+            catch (SemCadastroFornecedorException ex)
+            {
+                MessageBoxPDV.Erro(ex.Message);
+                LogPdv.Instance.Error(ex);
+            }
         }
 
         private void buttonCancelar_Click(object sender, EventArgs e)
@@ -1073,6 +1082,10 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
                 MessageBoxPDV.Erro(ex.Message);
                 LogPdv.Instance.Error(ex);
             }
+            finally
+            {
+                TelaEspera.TelaEspera.Fechar();
+            }
         }
 
         private bool EhDevolucaoFornecedor()
@@ -1099,6 +1112,9 @@ namespace OBTETIX.Telas.NFe_NFCe.Devolucao
             else
             {
                 ParserProdutos();
+                ListaProdNotas.RemoveAll(a => a.Qtd <= 0);
+                TimerBusca_Tick(this, EventArgs.Empty);
+                AplicarAleracoesCfop();
             }
 
             gridViewItens.RefreshData();
