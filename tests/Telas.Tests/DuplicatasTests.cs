@@ -72,5 +72,40 @@ namespace Telas.Tests
             Assert.True(avisou);
             Assert.False(tela.isConfirmada);
         }
+
+        [Fact]
+        public void ParcelasRefeitasDepoisDeZeradasDividemOLiquido()
+        {
+            var tela = new FormDuplicataNFe(Cobranca());
+            bool avisou = false, escolheu = false;
+            Telas.Responder(() => tela.ShowDialog(), () =>
+            {
+                var aviso = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != tela
+                    && Telas.Todos(f).Any(c => c.Text.Contains("difere do total líquido")));
+                if (aviso != null)
+                {
+                    avisou = true;
+                    aviso.Close();
+                    Telas.Controle<Button>(tela, "buttonSair").PerformClick();
+                    return true;
+                }
+                if (Telas.Aberta(tela.Text) != null && !escolheu)
+                {
+                    escolheu = true;
+                    // No instalments, then two, then three: the net value stays the one that is split.
+                    var qtd = Telas.Controle<ComboBox>(tela, "comboBoxCobrancaQtdDuplicata");
+                    qtd.SelectedIndex = 0;
+                    qtd.SelectedIndex = 2;
+                    qtd.SelectedIndex = 3;
+                    tela.BeginInvoke((Action)(() => Telas.Controle<Button>(tela, "BtnConfirmar").PerformClick()));
+                }
+                return false;
+            });
+
+            Assert.False(avisou);
+            Assert.True(tela.isConfirmada);
+            Assert.Equal(100m, tela.cobranca.fat.vLiq);
+            Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, tela.cobranca.dup.Select(d => d.vDup));
+        }
     }
 }

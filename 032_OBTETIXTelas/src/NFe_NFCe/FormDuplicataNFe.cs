@@ -131,7 +131,7 @@ namespace OBTETIX.Telas.NFe_NFCe
                             fat = new fat()
                             {
                                 nFat = nFeProc?.NFe?.infNFe?.ide?.nNF.ToString() ?? vendaAtual?.VendasNumero?.NumeroOnline.ToString() ?? "1",
-                                vLiq = (_ValorOriginal - (-_ValorDesconto)),
+                                vLiq = _ValorOriginal,
                                 vOrig = _ValorOriginal,
                                 vDesc = _ValorDesconto
                             },
@@ -329,7 +329,7 @@ namespace OBTETIX.Telas.NFe_NFCe
                 else
                 {
                     //Calcula valor por parcela
-                    var vlrDuplicatasAdicionais = (TotalDuplicatas - vlrTotalParcelasPagas) / (cobranca.dup.Count - qtdParcelasPagas);
+                    var vlrDuplicatasAdicionais = Valor.ArredondarParaBaixo((TotalDuplicatas - vlrTotalParcelasPagas) / (cobranca.dup.Count - qtdParcelasPagas), 2);
                     // The counter starts at the whole list count, not at the number of following
                     // rows. So in the loop below, every row after the edited one stays within the
                     // counter, and none is zeroed by it.
@@ -339,7 +339,7 @@ namespace OBTETIX.Telas.NFe_NFCe
                     while (vlrDuplicatasAdicionais < new decimal(0.01))
                     {
                         parcelasRestantes -= 1;
-                        vlrDuplicatasAdicionais = restanteDuplicatas / parcelasRestantes;
+                        vlrDuplicatasAdicionais = Valor.ArredondarParaBaixo(restanteDuplicatas / parcelasRestantes, 2);
                     }
 
                     foreach (dup _dupli in cobranca.dup)
@@ -364,8 +364,8 @@ namespace OBTETIX.Telas.NFe_NFCe
                 var diferenca = TotalDuplicatas - cobranca.dup.Sum(x => x.vDup);
                 if (diferenca > 0)
                 {
-                    // Only a positive difference is corrected. Division by the row count can leave
-                    // fractions beyond two decimals. If a remainder is left below the total, it is
+                    // Only a positive difference is corrected. Division by the row count is rounded
+                    // down to cents. If a remainder is left below the total, it is
                     // added to the last row that is not the edited one.
                     cobranca.dup.Last(a => !a.nDup.Equals(dupli.nDup)).vDup += diferenca;
                 }
@@ -384,14 +384,14 @@ namespace OBTETIX.Telas.NFe_NFCe
                     // This is the "all equally" branch. The remainder is spread over every row
                     // except the edited one. Example: total 300 over three rows, row 001 edited to
                     // 120, so rows 002 and 003 get 90 each.
-                    decimal duplicatasValoresAdicionais = (TotalDuplicatas - dupli.vDup) / (cobranca.dup.Count - 1);
+                    decimal duplicatasValoresAdicionais = Valor.ArredondarParaBaixo((TotalDuplicatas - dupli.vDup) / (cobranca.dup.Count - 1), 2);
                     int parcelasRestantesEdit = cobranca.dup.Count;
                     // This is the same minimum-of-one-cent guard as above, using
                     // restanteDuplicatas as the dividend once the divisor starts shrinking.
                     while (duplicatasValoresAdicionais < 0.01m)
                     {
                         parcelasRestantesEdit -= 1;
-                        duplicatasValoresAdicionais = restanteDuplicatas / parcelasRestantesEdit;
+                        duplicatasValoresAdicionais = Valor.ArredondarParaBaixo(restanteDuplicatas / parcelasRestantesEdit, 2);
                     }
 
                     foreach (dup _dupli in cobranca.dup)
