@@ -168,9 +168,10 @@ namespace OBTETIX.Telas.NFe_NFCe
             }
             catch (Exception ex)
             {
-                // Exceptions from the lookup, the void request or parsing are logged only. The
-                // user gets no dialog and the form stays open.
+                // Exceptions from the lookup, the void request or parsing are logged and shown to
+                // the user. The form stays open.
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro("Não foi possível inutilizar a numeração.\n\n" + ex.Message, "Erro - Inutilizar");
             }
 
         }
