@@ -221,6 +221,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
             var remove = gridViewVendas.GetSelectedRows();
             List<Consulta_NFe_NFCe> listas = new List<Consulta_NFe_NFCe>();
             // With nothing selected, the focused row alone is exported.
+            if (remove.Length == 0 && gridViewVendas.GetRow(gridViewVendas.FocusedRowHandle) == null) return;
             if (remove.Length == 0) listas.Add((Consulta_NFe_NFCe)gridViewVendas.GetRow(gridViewVendas.FocusedRowHandle));
 
             listas.AddRange(remove.Select(iten => (Consulta_NFe_NFCe)gridViewVendas.GetRow(iten)));
@@ -228,6 +229,8 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
             string pasta = string.Empty;
             string MsgStr = string.Empty;
             bool SalvarRealizado = false;
+            try
+            {
             // More than one row asks for a folder and writes one file per row named by its access
             // key; a single row asks for a file name instead.
             if (listas.Count > 1)
@@ -335,9 +338,18 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                     SalvarRealizado = true;
                 }
             }
-            // Called on every path, including when the dialog was cancelled and the wait screen
-            // was never shown.
-            TelaEspera.TelaEspera.Fechar();
+            }
+            catch (Exception ex)
+            {
+                LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Show(ex.Message, "Salvar XML", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Called on every path, including when the dialog was cancelled and the wait screen
+                // was never shown.
+                TelaEspera.TelaEspera.Fechar();
+            }
             if (SalvarRealizado && MessageBoxPDV.Show(MsgStr, "Salvar XML", MessageBoxButtons.YesNo, MessageBoxIcon.None) == DialogResult.Yes)
             {
                 // Explorer is opened with the saved file selected for a single export, or on the
