@@ -59,12 +59,11 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
                             return;
 
                         var crediarios = new OBTETIX.Model.Venda.VendasCrediario().GetidVendasCrediarios(venda.IdVendas);
-                        // movimentoVenda is dereferenced on the next statement without a null
-                        // check, so a sale with no financial movement throws there. The catch
-                        // below turns that into an error message before any confirmation is shown.
+                        // A sale with no financial movement has no bank entry to look up, so
+                        // contaMovimentacao stays null in that case.
                         var movimentoVenda = new OBTETIX.Model.Financeiro.FinanceiroMovimento().GetidVenda(venda.IdVendas);
 
-                        var contaMovimentacao = new OBTETIX.Model.MovimentacaoBancaria.ContaMovimentacao()
+                        var contaMovimentacao = movimentoVenda == null ? null : new OBTETIX.Model.MovimentacaoBancaria.ContaMovimentacao()
                             .GetIdFinanceiro(movimentoVenda.idFinanceiroMovimento);
 
                         DialogResult result = MessageBoxPDV.Show("Deseja realmente cancelar a venda?", "Cancelar Venda",
