@@ -419,12 +419,20 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 
                     listaVendasAgrupadas.Add(infoVenda);
 
+                    var devolvidoRestante = infoVenda.ItensDevolvidos
+                        .GroupBy(x => x.IdProduto ?? string.Empty)
+                        .ToDictionary(g => g.Key, g => g.Sum(x => x.QCom));
+
                     foreach (var item in infoVenda?.ListaProdutoSelecionados)
                     {
                         // Sums every returned quantity for this product across all returns of the
-                        // sale, regardless of grade. A fully returned line is dropped, and a
-                        // partly returned one keeps only what remains.
-                        var deveSerDevolvido = infoVenda.ItensDevolvidos.Where(x => x.IdProduto == item.Produto.IdProduto).Sum(x => x.QCom);
+                        // sale, regardless of grade, and spreads it over the sale's lines of that
+                        // product in order. A fully returned line is dropped, and a partly
+                        // returned one keeps only what remains.
+                        var restanteDevolver = devolvidoRestante.TryGetValue(item.Produto.IdProduto ?? string.Empty, out var restante) ? restante : 0;
+                        var deveSerDevolvido = restanteDevolver > item.Quantidade ? item.Quantidade : restanteDevolver;
+                        if (deveSerDevolvido > 0)
+                            devolvidoRestante[item.Produto.IdProduto ?? string.Empty] = restanteDevolver - deveSerDevolvido;
                         if (deveSerDevolvido > 0 && deveSerDevolvido == item.Quantidade)
                             continue;
 
