@@ -109,8 +109,7 @@ namespace OBTETIX.Telas.NFe_NFCe
 
                     foreach (FileInfo info in listaArquivos)
                     {
-                        // Any file that fails to parse, or whose cNF is not numeric (long.Parse
-                        // throws), is skipped without a message.
+                        // Any file that fails to parse is skipped without a message.
                         try
                         {
                             nfeProc nFeProc = ArquivoXmlParaClasse<nfeProc>(info.FullName);
@@ -133,7 +132,7 @@ namespace OBTETIX.Telas.NFe_NFCe
                                         DescricaoMotivo = nFeProc?.protNFe?.infProt?.xMotivo,
                                         ModeloDocumento = nFeProc?.NFe?.infNFe?.ide?.mod.ToString(),
                                         NumeroOfline = 0,
-                                        NumeroOnline = long.Parse(nFeProc?.NFe?.infNFe?.ide?.cNF?.ApenasNumero()),
+                                        NumeroOnline = nFeProc?.NFe?.infNFe?.ide?.nNF ?? 0,
                                         ProtocoloNFe = nFeProc?.protNFe?.infProt?.nProt,
                                         SerieOfline = 0,
                                         SerieOnline = nFeProc?.NFe?.infNFe?.ide?.serie ?? 0,
@@ -210,6 +209,8 @@ namespace OBTETIX.Telas.NFe_NFCe
             catch (Exception e)
             {
                 OBTETIX.ConexoesSignalrCore.LogPdv.Instance.Error(e);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao(e.Message, @"Buscar notas");
             }
 
         }
@@ -336,10 +337,11 @@ namespace OBTETIX.Telas.NFe_NFCe
             else
             {
                 Estilo.Estilo.BtnDesativado(ButtonConfirmar);
-                // Clearing the selection also clears any grid filter and rebinds the unfiltered
-                // loaded list, which drops the UF and recipient filtering.
+                // Clearing the selection also clears any grid filter and rebinds the loaded list
+                // with the UF and recipient filters applied again.
                 gridViewNotas.ActiveFilterCriteria = null;
-                gridControlNotas.DataSource = listaConsultaNFeSaida;
+                if (listaConsultaNFeSaida?.Count > 0) FiltrarNotas();
+                else gridControlNotas.DataSource = listaConsultaNFeSaida;
                 gridViewNotas.RefreshData();
             }
         }
