@@ -16,6 +16,7 @@ namespace OBTETIX.Telas.NFe_NFCe
         public string EmailCliente { get; }
 
         private nfeProc procImprimir;
+        private bool falhaPreview;
 
         public FormPrevizualisarDANFe(nfeProc procImprimir, string emailCliente = null, string idVendas = null)
         {
@@ -44,9 +45,9 @@ namespace OBTETIX.Telas.NFe_NFCe
             else
             {
                 MessageBoxPDV.Atencao("Falha ao gerar visualização!");
-                // Close here runs inside the constructor, before the form is shown; callers should
-                // not expect the dialog to appear in this case.
-                Close();
+                // The form closes from Load as soon as it is shown; callers should not expect the
+                // dialog to stay open in this case.
+                falhaPreview = true;
             }
         }
 
@@ -79,14 +80,14 @@ namespace OBTETIX.Telas.NFe_NFCe
 
                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Enviando email...");
                 var statusemail = Telas.Util.ControleVenda.PrepararEnviarEmail(procImprimir, EmailCliente);
+                TelaEspera.TelaEspera.Fechar();
                 if (statusemail.Enviado)
                 {
                     MessageBoxPDV.Sucesso("Email enviado com sucesso!");
                 }
                 else
                 {
-                    // The wait screen is not closed on the success or failure paths here, only in
-                    // the early returns and the catch.
+                    // The wait screen is already closed once the send attempt returns.
                     MessageBoxPDV.Erro("Falha ao enviar email", null, 10, "Sim", "Não", "Cancelar", statusemail.Msg);
                 };
             }
@@ -148,6 +149,11 @@ namespace OBTETIX.Telas.NFe_NFCe
 
         private void FormPrevizualisarDANFe_Load(object sender, EventArgs e)
         {
+            if (falhaPreview)
+            {
+                Close();
+                return;
+            }
             Activate();
         }
     }
