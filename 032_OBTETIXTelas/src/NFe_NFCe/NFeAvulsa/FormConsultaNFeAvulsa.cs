@@ -428,12 +428,13 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                     // The recipient document is CPF when present, otherwise CNPJ.
                     clientes.Add(new { CPFCNPJ = clientePicpay.CPF ?? clientePicpay.CNPJ, XML = x.XML_NFeProc, Email = string.Empty });
                 });
-                var pessoas = clientes.Select<dynamic, Pessoa>(x => new Pessoa().GetCnpj(x.CPFCNPJ)).ToList();
+                var pessoasEncontradas = clientes.Select<dynamic, Pessoa>(x => new Pessoa().GetCnpj(x.CPFCNPJ)).ToList();
+                var pessoas = pessoasEncontradas.Where(x => x != null).GroupBy(x => x.CNPJ_CPF).Select(g => g.First()).ToList();
 
                 var pessoasSEmail = pessoas.Where(x => string.IsNullOrEmpty(x.Email)).ToList();
                 var emailsDestino = ConfiguracaoSistema.ConfiguracaoGeralSistema.ConfigEmail_EmailEnvioLote?.Split(',');
 
-                bool clientesIgnorados = clientes.Count > pessoas.Count;
+                bool clientesIgnorados = pessoasEncontradas.Any(x => x == null);
                 bool clientesSemEmail = pessoasSEmail.Any();
                 bool configuracaoEmails = emailsDestino?.Any() == true;
 
@@ -461,6 +462,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 // An empty choice means the user cancelled.
                 if (string.IsNullOrEmpty(opcaoEscolhida) || opcaoEscolhida == null)
                 {
+                    TelaEspera.TelaEspera.Fechar();
                     return;
                 }
 
@@ -548,19 +550,22 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         paths.Add(pathPdf);
                     }
 
-                    if (opcaoEscolhida.Equals("Enviar para Cliente") || opcaoEscolhida.Equals("Enviar para Ambos"))
+                    var destinatariosPessoa = new List<string>(emailDestinatario);
+                    if ((opcaoEscolhida.Equals("Enviar para Cliente") || opcaoEscolhida.Equals("Enviar para Ambos")) && !string.IsNullOrEmpty(pessoa.Email))
                     {
-                        emailDestinatario.Add(pessoa.Email.ToLower());
+                        destinatariosPessoa.Add(pessoa.Email.ToLower());
                     }
                     // Each person gets one email with all of their notes' XML and PDF attached.
                     // Addresses are de-duplicated before sending.
-                    var result = new EnviarEmail().EnviarEmailParaDestinatario(emailDestinatario.Distinct().ToList(), paths);
+                    var result = new EnviarEmail().EnviarEmailParaDestinatario(destinatariosPessoa.Distinct().ToList(), paths);
                     // Recipients whose send failed are collected and listed afterwards.
                     if (!result.Enviado)
                     {
                         pessoas2.Add(pessoa);
                     }
                 }
+
+                TelaEspera.TelaEspera.Fechar();
 
                 if (pessoas2.Any())
                 {
@@ -765,7 +770,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 
         /// <summary>
         /// Returns false both when the service reports down and when the check throws. The grid is
-        /// re-enabled only on the first path.
+        /// re-enabled on both paths.
         /// </summary>
         private bool ValidarStatusSefaz()
         {
@@ -783,9 +788,11 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 TelaEspera.TelaEspera.Fechar();
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                gridControlNFe.Enabled = true;
                 return false;
             }
         }
@@ -1272,7 +1279,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 // "a;;b", then "a;b" after two passes.
                 while (Regex.Replace(nfeProc.NFe.infNFe.infAdic.infCpl, @"\s+", string.Empty).Contains(";;"))
                 {
-                    nfeProc.NFe.infNFe.infAdic.infCpl = nfeProc.NFe.infNFe.infAdic.infCpl.Replace("\n", ";").Replace("\r", ";").Replace("; ", ";").Replace(";;", ";").Trim();
+                    nfeProc.NFe.infNFe.infAdic.infCpl = Regex.Replace(nfeProc.NFe.infNFe.infAdic.infCpl.Replace("\n", ";").Replace("\r", ";"), @";\s+", ";").Replace(";;", ";").Trim();
                 }
             }
 
@@ -1359,10 +1366,10 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                     decimal totalCancel = notas.Where(x => x.Cancelado == true)?.Sum(n => n.ValorLiquido) ?? 0;
                     decimal total = notas.Where(x => x.Cancelado != true)?.Sum(n => n.ValorLiquido) ?? 0;
 
-                    // Cancelled value is subtracted from the rest. Example: 300.00 not cancelled
-                    // and 50.00 cancelled gives a general total of 250.00 and a cancelled label of
-                    // -50.00. The tooltip's last line shows the 300.00.
-                    decimal valorTotal = total + (totalCancel * -1);
+                    // Cancelled value is added to the rest for the gross total. Example: 300.00 not
+                    // cancelled and 50.00 cancelled gives a general total of 350.00 and a cancelled
+                    // label of -50.00. The tooltip's last line shows the 300.00.
+                    decimal valorTotal = total + totalCancel;
 
                     string valorFormatado = valorTotal.ToString("C");
                     string valorCancelado = (totalCancel * -1).ToString("C");
@@ -1395,11 +1402,11 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         {
                             // Uses the same split as the full list, but only over the selected
                             // rows. Example: selecting 100.00 active and 20.00 cancelled shows
-                            // 80.00.
+                            // 120.00.
                             decimal totalCancelSel = selecionadosNfe.Where(x => x.Cancelado == true)?.Sum(n => n.ValorLiquido) ?? 0;
                             decimal totalSel = selecionadosNfe.Where(x => x.Cancelado != true)?.Sum(n => n.ValorLiquido) ?? 0;
 
-                            labelTotalSelecionado.Text = (totalSel + (totalCancelSel * -1)).ToString("C");
+                            labelTotalSelecionado.Text = (totalSel + totalCancelSel).ToString("C");
                             labelVendasSelecionadas.Text = selecionadosNfe.Count.ToString();
                         }
                     }
