@@ -153,7 +153,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
 
             // The current selection is kept across rebinding. If nothing is selected yet, the
             // number of existing instalments is used.
-            int qtd = comboBoxCobrancaQtdDuplicata.SelectedIndex != -1 ? comboBoxCobrancaQtdDuplicata.SelectedIndex : nfeProc.NFe.infNFe.cobr?.dup.Count ?? 0;
+            int qtd = comboBoxCobrancaQtdDuplicata.SelectedIndex != -1 ? comboBoxCobrancaQtdDuplicata.SelectedIndex : nfeProc.NFe.infNFe.cobr?.dup?.Count ?? 0;
 
             // Each entry's value equals its index, so SelectedIndex is read directly as the
             // instalment count, with 0 meaning none.
@@ -166,7 +166,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
             comboBoxCobrancaQtdDuplicata.SelectedIndexChanged -= comboBoxCobrancaQtdDuplicata_SelectedIndexChanged;
             comboBoxCobrancaQtdDuplicata.DataSource = ar;
             // A count larger than the new list allows is clamped to its last entry.
-            comboBoxCobrancaQtdDuplicata.SelectedIndex = comboBoxCobrancaQtdDuplicata.Items.Count >= qtd ? qtd : comboBoxCobrancaQtdDuplicata.Items.Count - 1;
+            comboBoxCobrancaQtdDuplicata.SelectedIndex = comboBoxCobrancaQtdDuplicata.Items.Count > qtd ? qtd : comboBoxCobrancaQtdDuplicata.Items.Count - 1;
             comboBoxCobrancaQtdDuplicata.SelectedIndexChanged += comboBoxCobrancaQtdDuplicata_SelectedIndexChanged;
 
             // The sum is taken again after the rebind, so it reflects the instalments as they now
