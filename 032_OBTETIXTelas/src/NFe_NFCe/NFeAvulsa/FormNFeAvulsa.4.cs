@@ -341,7 +341,10 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         {
                             decimal aux = 0;
                             item.VFrete = aux;
+                            item.VTotal = (((item.VUnit * item.Qtd) - item.VDesc) + item.VOutro + (item.VFrete)) ?? 0;
                         }
+
+                        PreencherDetalhes();
                     }
                 }
 
