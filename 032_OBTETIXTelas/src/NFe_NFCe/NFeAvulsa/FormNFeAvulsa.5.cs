@@ -208,11 +208,13 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 if (nfeProc?.NFe.infNFe.infAdic == null)
                     nfeProc.NFe.infNFe.infAdic = new infAdic();
 
+                nfeProc.NFe.infNFe.infAdic.infCpl = infoAux.TrimEnd(';');
+
                 // Appends the note to infCpl, with ';' before it only when infCpl already has
                 // content and a trailing ';' after it. Line breaks inside the note become ';'.
                 nfeProc.NFe.infNFe.infAdic.infCpl += $"{(nfeProc?.NFe?.infNFe?.infAdic?.infCpl?.Length > 0 ? ";" : "")}" +
                     $"{informacaoAdicional.Informacoes.Replace("\r\n", ";").Replace("\n", ";").Replace("\r", ";").Replace(";;", ";").Trim()};";
-                textBoxInformacoesAdicionais.Text = string.Format(infoAux + " " + nfeProc.NFe.infNFe.infAdic.infCpl.Replace(";", "\r"), Environment.NewLine);
+                textBoxInformacoesAdicionais.Text = nfeProc.NFe.infNFe.infAdic.infCpl.Replace(";", Environment.NewLine);
                 formPesquisarInformacaoAdicional.Dispose();
             }
             catch (Exception erro)
@@ -327,7 +329,8 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
         /// <summary>
         /// Rebuilds infCpl so that the free notes come first, followed by " NOTA(S) REFERENCIADA(S)
         /// " and the keys joined by ';'. Any earlier keys section is cut off at its marker and
-        /// regenerated. Text lines not already contained in the result are appended after it.
+        /// regenerated. Text lines not already contained in the result, other than the old keys
+        /// section's, are appended after it.
         /// </summary>
         private void AdicionarInfAdcPorNFeReferenciada(List<NFref> referenciadas)
         {
@@ -362,7 +365,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
             {
                 foreach (var linha in infCpls)
                 {
-                    if (!result.Trim().Contains(linha.Trim()))
+                    if (!result.Trim().Contains(linha.Trim()) && !linha.Contains("NOTA(S) REFERENCIADA(S)") && !(linha.Trim().Length == 44 && linha.Trim().All(char.IsDigit)))
                     {
                         result += "\n" + linha;
                     }
