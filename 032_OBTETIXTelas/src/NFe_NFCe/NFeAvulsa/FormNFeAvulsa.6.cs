@@ -139,7 +139,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
             {
                 // Skips the interstate block when the current infCpl already mentions DIFAL, so
                 // the same totals are not appended twice.
-                if (!(nfeProc?.NFe?.infNFe?.infAdic?.infCpl?.Contains("DIFAL") ?? false))
+                if (!(infCpl?.Contains("DIFAL") ?? false))
                 {
                     if (nfeProc.NFe.infNFe.infAdic == null)
                         nfeProc.NFe.infNFe.infAdic = new infAdic();
