@@ -377,14 +377,16 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         .Equals(System.Windows.Forms.DialogResult.Yes))
                     {
                         // On a repeat, the quantity goes up by one, the unit price is reset to the
-                        // current sale price, and the product's discount is added on top of the
-                        // discount already accumulated. This path ignores tipoPreco and skips
-                        // AplicarPreco.
+                        // current sale price only when the note is priced by sale price, the
+                        // product's discount is added on top of the discount already accumulated,
+                        // and the line total is recalculated. This path skips AplicarPreco.
                         if (prodNFeAvulsa != null)
                         {
                             prodNFeAvulsa.Qtd += 1;
-                            prodNFeAvulsa.VUnit = prodSelecionado?.ProdutoPreco?.PrecoVenda ?? 0;
+                            if (tipoPreco == TipoPrecoNFe.Venda)
+                                prodNFeAvulsa.VUnit = prodSelecionado?.ProdutoPreco?.PrecoVenda ?? 0;
                             prodNFeAvulsa.VDesc = prodNFeAvulsa.VDesc + (prodSelecionado?.ProdutoPreco?.PrecoDesconto ?? 0);
+                            prodNFeAvulsa.VTotal = (Convert.ToDecimal(prodNFeAvulsa.VUnit) * prodNFeAvulsa.Qtd - prodNFeAvulsa.VDesc).Arredondar(2);
                         }
                     }
                     else
@@ -566,14 +568,14 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                 {
                     if (nfeProc?.NFe?.infNFe?.dest?.enderDest?.UF != ConfiguracaoSistema.EmpresaSelecionada.PessoaEndereco.UF)
                     {
-                        // For an interstate outbound return with no configured CFOP, 2202 is used.
+                        // For an interstate outbound return with no configured CFOP, 6202 is used.
                         // For an intrastate return with none configured, the value falls back to
-                        // 0.
-                        prodNFeAvulsa.Cfop = prodNFeAvulsa.ProdutoSelecionado?.ProdutoImpostoSelecionado?.ProdutoCFOPDevolucaoInterestadual?.CFOP ?? 2202;
+                        // 5202.
+                        prodNFeAvulsa.Cfop = prodNFeAvulsa.ProdutoSelecionado?.ProdutoImpostoSelecionado?.ProdutoCFOPDevolucaoInterestadual?.CFOP ?? 6202;
                     }
                     else
                     {
-                        prodNFeAvulsa.Cfop = prodNFeAvulsa.ProdutoSelecionado?.ProdutoImpostoSelecionado?.ProdutoCFOPDevolucaoSaida?.CFOP ?? 0;
+                        prodNFeAvulsa.Cfop = prodNFeAvulsa.ProdutoSelecionado?.ProdutoImpostoSelecionado?.ProdutoCFOPDevolucaoSaida?.CFOP ?? 5202;
                     }
                 }
                 else if (ConfiguracaoSistema.EmpresaSelecionada.PessoaEndereco.UF.Equals(destinatarioSelecionado?.pessoaEndereco?.UF))
