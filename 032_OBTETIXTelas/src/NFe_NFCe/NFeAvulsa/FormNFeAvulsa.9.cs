@@ -51,8 +51,8 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         mensagemTooltip += "Movimentar estoque: <b>Não</b>\n";
 
                     // Unit prices are reloaded only when the price type really changes, which
-                    // keeps prices edited in the grid otherwise. VTotal here leaves out discount,
-                    // freight and other costs.
+                    // keeps prices edited in the grid otherwise. VTotal here keeps discount,
+                    // freight and other costs, and the discount is then spread again.
                     if (tipoPreco != formParametrosCriacao.TipoPreco)
                     {
                         if (listaProdutos?.Count > 0)
@@ -78,8 +78,12 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                                 }
 
                                 item.VUnit = vUnit;
-                                item.VTotal = vUnit * item.Qtd;
+                                item.VTotal = (vUnit * item.Qtd) - item.VDesc + (item.VOutro ?? 0) + (item.VFrete ?? 0);
                             }
+
+                            this.tipoPreco = formParametrosCriacao.TipoPreco;
+                            if (numericTotaisDesconto.Value > 0)
+                                this.AplicarDesconto();
 
                             ExibirGridProdutos();
                         }
@@ -178,9 +182,11 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         desconto = numericTotaisDesconto.Value;
 
                     // This base is summed from the current VUnit. In the hidden-discount branch
-                    // VUnit is later reset from the catalogue price, so the base is assumed to
-                    // match those prices.
-                    var valorTotalProdutos = listaProdutos.Sum(x => x.VUnit * x.Qtd);
+                    // VUnit is later reset from the catalogue price, so the base is summed from
+                    // those prices there.
+                    var valorTotalProdutos = (!isMostrarDesconto && numericTotaisDesconto.Value > 0)
+                        ? listaProdutos.Sum(x => ObterPrecoTabela(x) * x.Qtd)
+                        : listaProdutos.Sum(x => x.VUnit * x.Qtd);
 
                     // This also guards the proration divisions below against a zero or negative
                     // base.
@@ -279,6 +285,21 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+            }
+        }
+
+        private decimal ObterPrecoTabela(NFeAvulsaNFeProcItens produto)
+        {
+            switch (tipoPreco)
+            {
+                case TipoPrecoNFe.VendaAVista:
+                    return produto?.ProdutoSelecionado?.PrecoDeVenda ?? 0m;
+                case TipoPrecoNFe.Custo:
+                    return produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCusto ?? 0m;
+                case TipoPrecoNFe.Compra:
+                    return (produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCompra ?? 0m) != 0 ? produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCompra ?? 0m : produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCusto ?? 0m;
+                default:
+                    return 0m;
             }
         }
 
