@@ -195,6 +195,8 @@ namespace OBTETIX.TelasPicPay
 
                 _consultaAtual =
                     new VendasPicPay().GetParam(param);
+                _consultaSelecionada = null;
+                gridViewVendas.ClearSelection();
 
                 // Any earlier selection belongs to the previous result, so both actions start
                 // disabled until a row is selected again.
@@ -208,8 +210,8 @@ namespace OBTETIX.TelasPicPay
                 if (_consultaAtual?.Count > 0)
                 {
                     // The grid is rebound and reformatted only when there are rows. With no
-                    // result, the "nothing found" label replaces the grid, and _consultaAtual
-                    // stays as returned by the query.
+                    // result, the grid is unbound, the "nothing found" label replaces it, and
+                    // _consultaAtual stays as returned by the query.
                     gridVendas.DataSource = _consultaAtual;
                     FormatarGrid();
 
@@ -218,6 +220,7 @@ namespace OBTETIX.TelasPicPay
                 }
                 else
                 {
+                    gridVendas.DataSource = null;
                     gridVendas.Visible = false;
                     labelNadaEncontrado.Visible = true;
                 }
@@ -616,12 +619,13 @@ namespace OBTETIX.TelasPicPay
 
         private void buttonCancelarTransacao_Click(object sender, EventArgs e)
         {
+            bool canceladoNaApi = false;
             try
             {
                 // The cancel button is styled active only when exactly one uncancelled row is
-                // selected. This handler still acts on the first selected row it gets back.
+                // selected. This handler acts only under the same conditions.
                 var venda = gridViewVendas.GetRows<VendasPicPay>()?.FirstOrDefault();
-                if (venda != null)
+                if (venda != null && gridViewVendas.SelectedRowsCount == 1 && string.IsNullOrEmpty(venda.CancellationId))
                 {
                     var msg = MessageBoxPDV.Pergunta($"Deseja realmente cancelar esta transação?");
                     if (msg != DialogResult.Yes)
@@ -635,7 +639,7 @@ namespace OBTETIX.TelasPicPay
                                 $"Data: {venda.DataHora:dd/MM/yyyy}", false))
                         return;
 
-                    // The wait screen opened here is not closed in this method.
+                    // The wait screen opened here is closed before any message is shown.
                     TelaEspera.TelaEspera.Exibir("Agurade...", "Cancelando transação...");
 
                     var status = ApiPicPay.Cobranca.Cancelar(venda.ReferenceId, venda.AuthorizationId);
@@ -644,6 +648,7 @@ namespace OBTETIX.TelasPicPay
                     // nothing is written and only a warning is shown.
                     if (status.cancellationId != null)
                     {
+                        canceladoNaApi = true;
                         venda.DataHoraCancelado = DateTime.Now;
                         venda.CancellationId = status.cancellationId;
 
@@ -691,11 +696,13 @@ namespace OBTETIX.TelasPicPay
 
                         venda.Put();
 
+                        TelaEspera.TelaEspera.Fechar();
                         MessageBoxPDV.Sucesso("Transação cancelada com sucesso", null);
                         Pesquisar();
                     }
                     else
                     {
+                        TelaEspera.TelaEspera.Fechar();
                         MessageBoxPDV.Atencao("Ocorreu uma falha ao cancelar esta transação!", null);
                     }
                 }
@@ -703,6 +710,10 @@ namespace OBTETIX.TelasPicPay
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao(canceladoNaApi
+                    ? "A transação foi cancelada no PicPay, mas ocorreu uma falha ao registrar o cancelamento localmente!"
+                    : "Ocorreu uma falha ao cancelar esta transação!", null);
             }
         }
 
