@@ -47,17 +47,27 @@ namespace OBTETIX.Telas.PreVenda
         public FormConsultaMesa(bool cancelar = false)
         {
             InitializeComponent();
-            // An anonymous delegate is used here, so this handler cannot be removed later. It
-            // stays attached to the static event after the form is closed, which is why
-            // CarregarPreVendas checks Created.
-            ConexaoSignalR_PDV.EventoHandlerPreVendas +=
-                delegate (object o, EventArgs sender)
-                {
-                    // The list pushed by the other terminal is passed in, but CarregarPreVendas
-                    // ignores it and queries the open pre-sales again. Each refresh therefore
-                    // reflects the database, not the message.
-                    CarregarPreVendas((List<VendasPreVenda>)o);
-                };
+            // A named handler is used here, so it can be removed while the form is hidden and
+            // when it is disposed. CarregarPreVendas still checks Created.
+            ConexaoSignalR_PDV.EventoHandlerPreVendas += ConexaoSignalR_PDV_EventoHandlerPreVendas;
+        }
+
+        private void ConexaoSignalR_PDV_EventoHandlerPreVendas(object o, EventArgs sender)
+        {
+            // The list pushed by the other terminal is passed in, but CarregarPreVendas
+            // ignores it and queries the open pre-sales again. Each refresh therefore
+            // reflects the database, not the message.
+            CarregarPreVendas((List<VendasPreVenda>)o);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            ConexaoSignalR_PDV.EventoHandlerPreVendas -= ConexaoSignalR_PDV_EventoHandlerPreVendas;
+            if (Visible)
+            {
+                ConexaoSignalR_PDV.EventoHandlerPreVendas += ConexaoSignalR_PDV_EventoHandlerPreVendas;
+            }
         }
 
         /// <summary>
@@ -354,6 +364,7 @@ namespace OBTETIX.Telas.PreVenda
 
         protected override void Dispose(bool disposing)
         {
+            ConexaoSignalR_PDV.EventoHandlerPreVendas -= ConexaoSignalR_PDV_EventoHandlerPreVendas;
             if (disposing && (components != null))
             {
                 components.Dispose();
