@@ -212,21 +212,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
                         // was already reduced.
                         if (!isMostrarDesconto && numericTotaisDesconto.Value > 0)
                         {
-                            var vUnit = 0m;
-                            switch (tipoPreco)
-                            {
-                                case TipoPrecoNFe.VendaAVista:
-                                    vUnit = produto.ProdutoSelecionado?.PrecoDeVenda ?? 0m;
-                                    break;
-                                case TipoPrecoNFe.Custo:
-                                    vUnit = produto.ProdutoSelecionado?.ProdutoPreco?.PrecoCusto ?? 0m;
-                                    break;
-                                case TipoPrecoNFe.Compra:
-                                    vUnit = (produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCompra ?? 0m) != 0 ? produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCompra ?? 0m : produto?.ProdutoSelecionado?.ProdutoPreco?.PrecoCusto ?? 0m;
-                                    break;
-                                default:
-                                    break;
-                            }
+                            var vUnit = ObterPrecoTabela(produto);
 
                             //calculo desconto rateado
                             var countDesconto = Valor.Arredondar(((vUnit * produto.Qtd) / valorTotalProdutos) * desconto, 2);
