@@ -48,28 +48,8 @@ namespace Telas.Tests
         public void SemParcelasNaoConfirmaEAvisa()
         {
             var tela = new FormDuplicataNFe(Cobranca());
-            bool avisou = false, confirmou = false;
-            Telas.Responder(() => tela.ShowDialog(), () =>
-            {
-                var aviso = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != tela
-                    && Telas.Todos(f).Any(c => c.Text.Contains("difere do total líquido")));
-                if (aviso != null)
-                {
-                    avisou = true;
-                    aviso.Close();
-                    Telas.Controle<Button>(tela, "buttonSair").PerformClick();
-                    return true;
-                }
-                if (Telas.Aberta(tela.Text) != null && !confirmou)
-                {
-                    confirmou = true;
-                    Telas.Controle<ComboBox>(tela, "comboBoxCobrancaQtdDuplicata").SelectedIndex = 0;
-                    tela.BeginInvoke((Action)(() => Telas.Controle<Button>(tela, "BtnConfirmar").PerformClick()));
-                }
-                return false;
-            });
 
-            Assert.True(avisou);
+            Assert.True(ConfirmarAvisando(tela, qtd => qtd.SelectedIndex = 0));
             Assert.False(tela.isConfirmada);
         }
 
@@ -77,6 +57,18 @@ namespace Telas.Tests
         public void ParcelasRefeitasDepoisDeZeradasDividemOLiquido()
         {
             var tela = new FormDuplicataNFe(Cobranca());
+
+            // No instalments, then two, then three: the net value stays the one that is split.
+            Assert.False(ConfirmarAvisando(tela, qtd => { qtd.SelectedIndex = 0; qtd.SelectedIndex = 2; qtd.SelectedIndex = 3; }));
+            Assert.True(tela.isConfirmada);
+            Assert.Equal(100m, tela.cobranca.fat.vLiq);
+            Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, tela.cobranca.dup.Select(d => d.vDup));
+        }
+
+        /// Sets the number of instalments with escolher and confirms; true when the screen warned that
+        /// the instalments differ from the net value (the warning is closed and the screen left).
+        private static bool ConfirmarAvisando(FormDuplicataNFe tela, Action<ComboBox> escolher)
+        {
             bool avisou = false, escolheu = false;
             Telas.Responder(() => tela.ShowDialog(), () =>
             {
@@ -92,20 +84,12 @@ namespace Telas.Tests
                 if (Telas.Aberta(tela.Text) != null && !escolheu)
                 {
                     escolheu = true;
-                    // No instalments, then two, then three: the net value stays the one that is split.
-                    var qtd = Telas.Controle<ComboBox>(tela, "comboBoxCobrancaQtdDuplicata");
-                    qtd.SelectedIndex = 0;
-                    qtd.SelectedIndex = 2;
-                    qtd.SelectedIndex = 3;
+                    escolher(Telas.Controle<ComboBox>(tela, "comboBoxCobrancaQtdDuplicata"));
                     tela.BeginInvoke((Action)(() => Telas.Controle<Button>(tela, "BtnConfirmar").PerformClick()));
                 }
                 return false;
             });
-
-            Assert.False(avisou);
-            Assert.True(tela.isConfirmada);
-            Assert.Equal(100m, tela.cobranca.fat.vLiq);
-            Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, tela.cobranca.dup.Select(d => d.vDup));
+            return avisou;
         }
     }
 }
