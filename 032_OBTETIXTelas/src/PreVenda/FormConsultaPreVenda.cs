@@ -125,9 +125,12 @@ namespace OBTETIX.Telas.PreVenda
                 OBTETIX.TelaEspera.TelaEspera.Exibir("Buscando Pré-Vendas...");
                 listavendasprevenda = new VendasPrevendaExibicao().GetAbertas(EmpresaSelecionada.Empresa.IdEmpresa);
 
-                // On a null result the wait screen stays open, because this return skips Fechar.
+                // On a null result the wait screen is closed before returning.
                 if (listavendasprevenda == null)
+                {
+                    OBTETIX.TelaEspera.TelaEspera.Fechar();
                     return;
+                }
 
                 List<VendasPrevendaExibicao> aberto = listavendasprevenda.Where(n => n.EmUso != true).ToList();
                 List<VendasPrevendaExibicao> emUso = listavendasprevenda.Where(n => n.EmUso == true).ToList();
@@ -482,10 +485,10 @@ namespace OBTETIX.Telas.PreVenda
         {
             try
             {
-                var filtrarNumero = listavendasprevenda.Where(n => n.Numero.ToString().Equals(TxtBoxDescricao.Text) ||
+                var filtrarNumero = listavendasprevenda.Where(n => n.EmUso != true && (n.Numero.ToString().Equals(TxtBoxDescricao.Text) ||
                                   n.TotalVenda.ToString().Contains(TxtBoxDescricao.Text) ||
                                   n.Nome.ToUpper().Contains(TxtBoxDescricao.Text.Trim()) ||
-                                  n.Descricao.ToUpper().Contains(TxtBoxDescricao.Text.Trim())).ToList();
+                                  n.Descricao.ToUpper().Contains(TxtBoxDescricao.Text.Trim()))).ToList();
 
                 // An empty box restores only the open pre-sales, the same set CarregarPreVendas
                 // shows.
