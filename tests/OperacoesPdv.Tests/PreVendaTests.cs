@@ -17,10 +17,11 @@ namespace OperacoesPdv.Tests
     public class PreVendaTests
     {
         // F5 of a seller: the pre-sale's number and note asked on FormPreVenda.
-        internal static void SalvarPreVenda(Comercio.Telas.PDV.NewPDV.FormPdv pdv, int numero, string descricao)
+        internal static void SalvarPreVenda(Comercio.Telas.PDV.NewPDV.FormPdv pdv, int numero, string descricao, decimal total = 0)
         {
             var usuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario;
             usuario.Caixa = false;
+            var digitado = total == 0;
             try
             {
                 Tecla(pdv, Keys.F5, () =>
@@ -29,8 +30,10 @@ namespace OperacoesPdv.Tests
                     if (tela == null) return false;
                     Controle<NumericUpDown>(tela, "textBoxNumeroPreVenda").Value = numero;
                     Controle<TextBox>(tela, "textBoxDescricao").Text = descricao;
-                    return Clicar(Controle<Button>(tela, "BtnConfirmar"));
-                });
+                    // A total typed after this tick, as its discount asks for access.
+                    if (!digitado) tela.BeginInvoke(new MethodInvoker(() => { Controle<NumericUpDown>(tela, "numericUpDownValorTotal").Value = total; digitado = true; }));
+                    return true;
+                }, () => digitado && Clicar(Controle<Button>(Aberta<FormPreVenda>(), "BtnConfirmar")));
             }
             finally { usuario.Caixa = true; }
         }
@@ -87,6 +90,17 @@ namespace OperacoesPdv.Tests
                 new { id = (string)venda.IdVendas }).Single();
             Assert.Equal(30m, (decimal)pagamento.Valor);
             Assert.Equal(0.12m, (decimal)pagamento.Troco);
+        }
+
+        [Fact]
+        public void TotalDigitadoNaPreVendaAcertadoNoCentavo()
+        {
+            var pdv = Abrir();
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComPreVenda = true;
+            // 29,88 taken down to 29,43: 1,50% off leaves 29,44, and the last cent comes off an item.
+            Vender(pdv, EanCafe, "2*" + EanAcucar);
+            SalvarPreVenda(pdv, 13, "ACERTO", 29.43m);
+            Assert.Equal(29.43m, Conexao.Query<decimal>("SELECT TotalVenda FROM VendasPreVenda WHERE Numero = 13").Single());
         }
 
         [Fact]

@@ -108,8 +108,8 @@ namespace OBTETIX.Telas.PreVenda
 
             // The items are locked when both a discount and a surcharge are already saved on
             // persisted items. Percentage or target changes here would reset one of them. This
-            // runs even when vendaCompleta is null, so a sale is needed in practice.
-            if (_vendaCompleta.VendasItens.Any(x => !string.IsNullOrEmpty(x.idVendasItens)))
+            // is skipped when there is no sale.
+            if (_vendaCompleta?.VendasItens?.Any(x => !string.IsNullOrEmpty(x.idVendasItens)) == true)
             {
                 var descontoAplicadoItens = _vendaCompleta?.ListaProdutoSelecionados?.Where(x => !x.Cancelado)?.Sum(x => x.ValorDesconto) ?? 0;
                 var acrescimoAplicadoItens = _vendaCompleta?.ListaProdutoSelecionados?.Where(x => !x.Cancelado)?.Sum(x => x.ValorAcrescimo) ?? 0;
@@ -537,7 +537,7 @@ namespace OBTETIX.Telas.PreVenda
                             }
                         }
 
-                        totalPagarTelaAtual = _vendaCompleta.TotalLiquido() - numericUpDownValorTotal.Value;
+                        totalPagarTelaAtual = Valor.Arredondar(_vendaCompleta.TotalLiquido() - numericUpDownValorTotal.Value, 2);
 
                         //Caso valor desconto voltou replica mais desconto int nos itens
                         if (ajustandoValor)
@@ -720,12 +720,12 @@ namespace OBTETIX.Telas.PreVenda
 
         private void RestaurarDesconto()
         {
-           _vendaCompleta.RestaurarDesconto();
+           _vendaCompleta?.RestaurarDesconto();
         }
 
         private void RestaurarAcrescimo()
         {
-            _vendaCompleta.RestaurarAcrescimo();
+            _vendaCompleta?.RestaurarAcrescimo();
         }
 
         private void CalcularTotais()
@@ -750,6 +750,7 @@ namespace OBTETIX.Telas.PreVenda
             numericUpDownAcrescimo.ValueChanged += numericUpDownAcrescimo_ValueChanged;
             numericUpDownDesconto.ValueChanged += numericUpDownDesconto_ValueChanged;
             _perUltimoDescontoAplicado = 0;
+            _perUltimoAcrescimoAplicado = 0;
 
             // Any earlier surcharge and discount are removed first, so the target is measured
             // against the sale's original net.
@@ -771,7 +772,9 @@ namespace OBTETIX.Telas.PreVenda
                     // difference of 10.00 and 10%. The exact difference is passed on so the cents
                     // can be corrected.
                     var acrescimoDigitado = (diferenca / totalPagar * 100).Truncar();//percentual acréscimo
+                    numericUpDownAcrescimo.ValueChanged -= numericUpDownAcrescimo_ValueChanged;
                     numericUpDownAcrescimo.Value = acrescimoDigitado;
+                    numericUpDownAcrescimo.ValueChanged += numericUpDownAcrescimo_ValueChanged;
                     AplicarAcrescimoNaVenda(true, diferenca, false);
                 }
 
@@ -783,7 +786,9 @@ namespace OBTETIX.Telas.PreVenda
                     {
                         descontoDigitado = 99.99M;
                     }
+                    numericUpDownDesconto.ValueChanged -= numericUpDownDesconto_ValueChanged;
                     numericUpDownDesconto.Value = descontoDigitado;
+                    numericUpDownDesconto.ValueChanged += numericUpDownDesconto_ValueChanged;
                     AplicarDescontoNaVenda(true);
                 }
             }
