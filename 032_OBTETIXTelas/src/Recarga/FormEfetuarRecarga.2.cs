@@ -326,7 +326,7 @@ namespace OBTETIX.Telas.Recarga
             try
             {
                 int quantidadePorLinha = tileFocado.ColumnCount;
-                int totalDeItens = tileControlTelefone.Groups[0].Items.Count;
+                int totalDeItens = tileFocado.Groups[0].Items.Count;
 
                 // Moving down adds the column count. With 4 columns and 10 items, index 5 goes to
                 // 9, and index 6 stays put because 10 is out of range.
