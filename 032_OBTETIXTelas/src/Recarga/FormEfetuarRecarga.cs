@@ -134,12 +134,13 @@ namespace OBTETIX.Telas.Recarga
             {
                 if (operadoraSelecionada.Produtos.Lista?.Count > 0)
                 {
+                    var produtosExibidos = operadoraSelecionada.Produtos.Lista.AsEnumerable();
                     if (!string.IsNullOrEmpty(ddd))
-                        operadoraSelecionada.Produtos.Lista.RemoveAll(n => !n.DddsProdutoOnline.DddProduto.Any(d => d.Equals(ddd)));
+                        produtosExibidos = produtosExibidos.Where(n => n.DddsProdutoOnline.DddProduto.Any(d => d.Equals(ddd))).ToList();
 
                     _tileFocado.Groups[0].Items.Clear();
                     var nrodentro = 0;
-                    foreach (var produto in operadoraSelecionada.Produtos.Lista)
+                    foreach (var produto in produtosExibidos)
                     {
                         DevExpress.XtraEditors.TileItem tileItem = new DevExpress.XtraEditors.TileItem
                         {
@@ -296,13 +297,12 @@ namespace OBTETIX.Telas.Recarga
                 var listarOperadoras = _listaDeOperadoras.Where(n => n.TipoOperadora.Equals(tipoOperadora)).ToList();
                 if (tipoOperadora.Equals("NORMAL"))
                 {
-                    // Takes the first two characters of the trimmed confirmation number as the
-                    // DDD. This works only if they are digits; a formatted entry such as "(11)..."
-                    // gives a different value. Fewer than two characters throws, and the catch
+                    // Takes the first two digits of the confirmation number as the DDD, ignoring
+                    // any formatting characters. Fewer than two digits throws, and the catch
                     // only logs it.
-                    ddd = textEditNumeroConfirmacao.Text.Trim().Substring(0, 2);
+                    ddd = textEditNumeroConfirmacao.Text.ApenasNumero().Substring(0, 2);
                     // Keeps only operators that have at least one product sold for this DDD.
-                    // CarregarPrecos later removes the non-matching products themselves.
+                    // CarregarPrecos later shows only the matching products.
                     listarOperadoras = listarOperadoras.Where(n => n.Produtos.Lista.Any(p => p.DddsProdutoOnline.DddProduto.Any(d => d.Equals(ddd)))).ToList();
                 }
                 if (!listarOperadoras.Any())
@@ -580,8 +580,7 @@ namespace OBTETIX.Telas.Recarga
             if (!string.IsNullOrEmpty(textEditNumeroTelefone.Text))
             {
                 // The confirm button turns active only with matching numbers of at least 10 digits
-                // and a product picked. If any of these is missing while the first field has text,
-                // the button keeps its previous style.
+                // and a product picked. If any of these is missing, the button is deactivated.
                 if (!string.IsNullOrEmpty(textEditNumeroConfirmacao.Text) && textEditNumeroConfirmacao.Text == textEditNumeroTelefone.Text
                     && textEditNumeroConfirmacao.Text?.ApenasNumero()?.Length >= 10 && textEditNumeroTelefone.Text?.ApenasNumero()?.Length >= 10
                     && ProdutoCellCardSelecionado != null)
@@ -590,6 +589,10 @@ namespace OBTETIX.Telas.Recarga
                     // The confirmed number is stored as the customer identification for the
                     // request.
                     _identificacaoCliente = textEditNumeroConfirmacao.Text;
+                }
+                else
+                {
+                    Estilo.Estilo.BtnDesativado(buttonConfirmarRecarga);
                 }
             }
             else
