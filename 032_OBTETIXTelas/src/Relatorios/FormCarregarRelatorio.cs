@@ -599,10 +599,7 @@ namespace OBTETIX.Telas.Relatorios
                 // "1234.5" becomes 1,234.50, with separators that depend on the culture.
                 if (Decimal.TryParse(e.DisplayText, out valor))
                 {
-                    e.Column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                    e.Column.DisplayFormat.FormatString = "N2";
-                    e.Column.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
-                    e.CellValue = valor;
+                    e.DisplayText = valor.ToString("N2");
                 }
             }
             catch (Exception ex)
