@@ -228,22 +228,28 @@ namespace OBTETIX.Telas.Retaguarda
 
                     _idprodutoMaisVendido = _IC.IdProduto;
 
-                    tileItemProdutoMaisVendido.Elements[2].Text = _IC.Produto ?? "";
-                    // The quantity uses the unit's own decimal places. With CasasDecimais = 3, a
-                    // quantity of 2.5 prints with three decimals, followed by the unit description
-                    // plus "(s)".
-                    tileItemProdutoMaisVendido.Elements[1].Text = $"{_IC.Quantidade.ToString($"N{_unidProd.CasasDecimais}")} {_descUnidProd}(s)";
+                    labelCarregandoGrafico.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        tileItemProdutoMaisVendido.Elements[2].Text = _IC.Produto ?? "";
+                        // The quantity uses the unit's own decimal places. With CasasDecimais = 3, a
+                        // quantity of 2.5 prints with three decimals, followed by the unit description
+                        // plus "(s)".
+                        tileItemProdutoMaisVendido.Elements[1].Text = $"{_IC.Quantidade.ToString($"N{_unidProd.CasasDecimais}")} {_descUnidProd}(s)";
+                    }));
                 }
                 else
                 {
                     // With no items this month, the best-seller tile is hidden and the tiles below
                     // keep showing zero.
-                    tileItemProdutoMaisVendido.Visible = false;
+                    labelCarregandoGrafico.BeginInvoke(new MethodInvoker(() => tileItemProdutoMaisVendido.Visible = false));
                 }
 
-                tileItemVendasDeHoje.Elements[1].Text = somaDeTodosOsProdutos.ToString("C");
-                tileItemVendasDesteMes.Elements[1].Text = somaDeTodasVendas.ToString("C");
-                tileItemTicketMedio.Elements[1].Text = ticketMedio.ToString("C");
+                labelCarregandoGrafico.BeginInvoke(new MethodInvoker(() =>
+                {
+                    tileItemVendasDeHoje.Elements[1].Text = somaDeTodosOsProdutos.ToString("C");
+                    tileItemVendasDesteMes.Elements[1].Text = somaDeTodasVendas.ToString("C");
+                    tileItemTicketMedio.Elements[1].Text = ticketMedio.ToString("C");
+                }));
 
                 DynamicParameters parameters = new DynamicParameters();
                 parameters.Add("@DataVendaInicio", dataVenda.Date);
@@ -257,10 +263,13 @@ namespace OBTETIX.Telas.Retaguarda
                                                                      group p by new { p.DataVenda.Date } into g
                                                                      select ((int)g.FirstOrDefault().DataVenda.Date.Day, g.Sum(n => n.TotalLiquido - n.ValorDevolvido))).ToList();
 
-                chartControlRetaguarda.Series[0].DataSource = listVendaMesAtual;
-                chartControlRetaguarda.Series[0].ArgumentDataMember = "Data";
-                chartControlRetaguarda.Series[0].ValueDataMembers.AddRange(new string[] { "Valor" });
-                chartControlRetaguarda.Series[0].ValueScaleType = ScaleType.Numerical;
+                labelCarregandoGrafico.BeginInvoke(new MethodInvoker(() =>
+                {
+                    chartControlRetaguarda.Series[0].DataSource = listVendaMesAtual;
+                    chartControlRetaguarda.Series[0].ArgumentDataMember = "Data";
+                    chartControlRetaguarda.Series[0].ValueDataMembers.AddRange(new string[] { "Valor" });
+                    chartControlRetaguarda.Series[0].ValueScaleType = ScaleType.Numerical;
+                }));
 
                 DynamicParameters parametersList = new DynamicParameters();
                 // The previous month covers the same span shifted back one month. On 17 March it
@@ -275,10 +284,13 @@ namespace OBTETIX.Telas.Retaguarda
                                                                         group p by new { p.DataVenda.Date } into g
                                                                         select ((int)g.FirstOrDefault().DataVenda.Date.Day, g.Sum(n => n.TotalLiquido - n.ValorDevolvido))).ToList();
 
-                chartControlRetaguarda.Series[1].DataSource = listVendaMesAnterior;
-                chartControlRetaguarda.Series[1].ArgumentDataMember = "Data";
-                chartControlRetaguarda.Series[1].ValueDataMembers.AddRange(new string[] { "Valor" });
-                chartControlRetaguarda.Series[1].ValueScaleType = ScaleType.Numerical;
+                labelCarregandoGrafico.BeginInvoke(new MethodInvoker(() =>
+                {
+                    chartControlRetaguarda.Series[1].DataSource = listVendaMesAnterior;
+                    chartControlRetaguarda.Series[1].ArgumentDataMember = "Data";
+                    chartControlRetaguarda.Series[1].ValueDataMembers.AddRange(new string[] { "Valor" });
+                    chartControlRetaguarda.Series[1].ValueScaleType = ScaleType.Numerical;
+                }));
 
 
                 // The chart is shown when at least one month has data. Otherwise the loading label
