@@ -92,6 +92,8 @@ namespace OBTETIX.Telas.TelaComissao
                 {
                     empresaSelecionada = form.EmpresaSelecionada;
                     textBoxEmpresa.Text = empresaSelecionada.Empresa.Filial + " - " + empresaSelecionada.pessoa.RazaoSocial;
+                    ProdutosSelecionados?.Where(n => !n.Cancelado).ToList().ForEach(AdicionarProdutoLista);
+                    GridProdutos();
                 }
                 form.Dispose();
             }
@@ -171,7 +173,7 @@ namespace OBTETIX.Telas.TelaComissao
                             // over. Otherwise it is skipped and keeps its current profile.
                             if (!string.IsNullOrEmpty(produto.ComissaoProduto.idComissaoProduto) && !string.IsNullOrEmpty(produto.ComissaoProduto.idComissaoPerfil) && produto.ComissaoProduto.idComissaoPerfil != ComissaoAtual.idComissaoPerfil)
                             {
-                                if (!(SubstituirProdutos ?? false))
+                                if (!(SubstituirProdutos ?? false) || produto.Cancelado)
                                 {
                                     continue;
                                 }
@@ -240,12 +242,14 @@ namespace OBTETIX.Telas.TelaComissao
                     }
                 }
                 #endregion
+                TelaEspera.TelaEspera.Fechar();
                 MessageBoxPDV.Sucesso("Salvo com sucesso!");
                 // After a successful save, the form is reset to a new empty profile.
                 LimparFormulario();
             }
             catch (Exception e1)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(e1);
             }
         }
