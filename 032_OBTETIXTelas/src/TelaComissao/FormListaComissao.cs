@@ -48,8 +48,8 @@ namespace OBTETIX.Telas.TelaComissao
             labelLegendaTodas.BorderStyle = BorderStyle.FixedSingle;
             DateEditFim.DateTime = DateTime.Now;
             // Subtracting (Day - 1) days lands on the first of the current month, e.g. the 17th
-            // minus 16 days gives the 1st; the time of day is kept from Now.
-            DateEditInicio.DateTime = DateTime.Now.AddDays(-(DateTime.Now.Day - 1));
+            // minus 16 days gives the 1st; the time of day starts at midnight.
+            DateEditInicio.DateTime = DateTime.Today.AddDays(-(DateTime.Today.Day - 1));
             Empresas = new List<EmpresaSelecionada>() {
                 ConfiguracaoSistema.EmpresaSelecionada
             };
