@@ -137,12 +137,14 @@ namespace OBTETIX.Telas.TelaComissao
                         }).OrderByDescending(n => n.ValorComissao).ToList();
 
                 DefinirGrid();
-
-                TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception err)
             {
                 LogPdv.Instance.Error(err);
+            }
+            finally
+            {
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -407,6 +409,7 @@ namespace OBTETIX.Telas.TelaComissao
                 ComissaoAtual.Estornado = true;
 
                 ComissaoAtual.Put();
+                TelaEspera.TelaEspera.Fechar();
 
                 MessageBoxPDV.Sucesso("Comissão estornada com sucesso!");
 
@@ -415,7 +418,9 @@ namespace OBTETIX.Telas.TelaComissao
             }
             catch (Exception err)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(err);
+                MessageBoxPDV.Erro("Não foi possível concluir o estorno da comissão.", "Estorno de comissão", DetalheErro: err.Message);
             }
         }
 
