@@ -279,9 +279,10 @@ namespace OBTETIX.Telas.TelaConsultaPreco
                                     }
 
                                     decimal peso = balanca.LePeso(3000);
-                                    // The weight goes into the selected product, not the quantity
-                                    // spinner. ParseProdutoTela still resets the spinner to 1.
+                                    // The weight goes into the selected product and is copied into
+                                    // the quantity spinner after ParseProdutoTela resets it to 1.
                                     prodselecionado.Quantidade = peso;
+                                    pesoBalancaSelecionado = true;
                                 }
                                 catch (Exception ex)
                                 {
@@ -296,6 +297,13 @@ namespace OBTETIX.Telas.TelaConsultaPreco
                 textBoxDescricaoProduto.Text = prodselecionado.Produto.Descricao;
 
                 ParseProdutoTela();
+
+                if (pesoBalancaSelecionado)
+                {
+                    // The spinner's minimum of 1 would refuse a weight under 1 kg.
+                    numericUpDownQuantidade.Minimum = Math.Min(numericUpDownQuantidade.Minimum, prodselecionado.Quantidade);
+                    numericUpDownQuantidade.Value = (decimal)prodselecionado.Quantidade;
+                }
 
                 textBoxDescricaoProduto.SelectAll();
 
