@@ -88,6 +88,39 @@ namespace Comercio.Tests
         }
 
         [Fact]
+        public void BipadoComContagemAutomaticaFicaGravado()
+        {
+            Sistema.Iniciar();
+            var arroz = EstoqueDeTeste.Produto("BIPAGEM ARROZ", 10m, 12m, 18m, 20m, ean: "7891000210048");
+            var tela = PdvDeTeste.Executar(() => new FormContagem());
+            var r = new RoteiroDeTela()
+                .Quando("aberta", () => tela.Visible, () =>
+                {
+                    Controle<TextBox>(tela, "textBoxDescricao").Text = "CONTAGEM BIPADA";
+                    Chamar(tela, "labelAdicionarProduto_Click", null, null);
+                });
+            AlteracaoDePrecoTests.Pesquisar(r, "BIPAGEM ")
+                .Fazer("salvar", () => Chamar(tela, "BtnSalvar_Click", null, null))
+                .Responder("Contagem salva com sucesso", "OK")
+                .Fazer("bipa", () =>
+                {
+                    Campo<DevExpress.XtraEditors.ToggleSwitch>(tela, "toggleSwitchContarAutomaticamente").IsOn = true;
+                    Controle<TextBox>(tela, "textBoxBusca").Text = "7891000210048";
+                    Chamar(tela, "textBoxBusca_KeyPress", null, new KeyPressEventArgs((char)Keys.Return));
+                })
+                .Fazer("sai", () =>
+                {
+                    Campo<DevExpress.XtraEditors.ToggleSwitch>(tela, "toggleSwitchContarAutomaticamente").IsOn = false;
+                    tela.Close();
+                })
+                .Rodar(() => tela.ShowDialog());
+
+            var contagem = Campo<Contagem>(tela, "_contagem");
+            Assert.Equal(1m, Conexao.Query<ContagemItem>("SELECT * FROM ContagemItem WHERE IdContagem = @id",
+                new { id = contagem.IdContagem }).Single(i => i.IdProduto == arroz.Produto.IdProduto).QtdContada);
+        }
+
+        [Fact]
         public void SemDescricaoNaoSalva()
         {
             Sistema.Iniciar();

@@ -118,14 +118,16 @@ namespace OBTETIX.Telas.TelaContagem
                     // IdContagem of the first row in the list.
                     if (obj.IdContagem.Equals(_listaContagemItemsViewModel?.FirstOrDefault()?.IdContagem))
                     {
-                        var itemDesatualizado = _listaContagemItemsViewModel.FirstOrDefault(x => x.IdContagem.Equals(obj.IdContagem) && x.IdProduto.Equals(obj.IdProduto));
-                        var index = _listaContagemItemsViewModel.IndexOf(itemDesatualizado);
-                        _listaContagemItemsViewModel[index] = obj;
-
-                        // The control updates are marshalled through BeginInvoke, so they run on
-                        // the thread that owns the form's controls.
+                        // The list and control updates are marshalled through BeginInvoke, so they
+                        // run on the thread that owns the form's controls.
                         labelQtdContada.BeginInvoke(new MethodInvoker(() =>
                         {
+                            var itemDesatualizado = _listaContagemItemsViewModel.FirstOrDefault(x => x.IdContagem.Equals(obj.IdContagem) && x.IdProduto.Equals(obj.IdProduto));
+                            if (itemDesatualizado == null)
+                                return;
+                            var index = _listaContagemItemsViewModel.IndexOf(itemDesatualizado);
+                            _listaContagemItemsViewModel[index] = obj;
+
                             gridControlProdutos.DataSource = _listaContagemItemsViewModel;
 
                             // The header total is refreshed only if the changed product is the one
@@ -150,10 +152,10 @@ namespace OBTETIX.Telas.TelaContagem
                                 },
                             };
                             notificar.Show(3);
-                        }));
 
-                        gridControlProdutos.RefreshDataSource();
-                        gridViewProdutos.RefreshData();
+                            gridControlProdutos.RefreshDataSource();
+                            gridViewProdutos.RefreshData();
+                        }));
                     }
                 };
             }
@@ -722,14 +724,14 @@ namespace OBTETIX.Telas.TelaContagem
         {
             try
             {
-                // The flag is cleared before the confirmation is asked, so answering No still
-                // leaves the row marked active.
+                // The flag is cleared only after the confirmation, so answering No leaves the row
+                // removed.
                 var AtualProduto = (ContagemItemViewModel)gridViewProdutosRemovidos.GetFocusedRow();
-
-                AtualProduto.Cancelado = false;
 
                 if (MessageBoxPDV.Pergunta("Deseja realmente restaurar este produto na contagem?", null) != DialogResult.Yes)
                     return;
+
+                AtualProduto.Cancelado = false;
 
                 // Restoring rebuilds the row from the current product data. QtdAnterior is taken
                 // again from stock and QtdContada starts at zero.
@@ -1050,12 +1052,6 @@ namespace OBTETIX.Telas.TelaContagem
         }
         private void AcertarEstoque()
         {
-            // The status is persisted as Acertada before any quantity is posted. If a post below
-            // throws, the count stays marked Acertada with only part of its quantities posted.
-            _contagem.Status = StatusContagem.Acertada;
-            _contagem.DataFim = DateTime.Now;
-            _contagem.Put();
-
             // The combo value decides whether to zero the stock without asking, to ask first, or
             // to skip zeroing. Zeroing runs before the counted quantities are posted, so the final
             // stock equals the count.
@@ -1111,6 +1107,11 @@ namespace OBTETIX.Telas.TelaContagem
                     produtoQtd.Post(true);
                 }
             }
+
+            // The status is persisted as Acertada only after every quantity is posted.
+            _contagem.Status = StatusContagem.Acertada;
+            _contagem.DataFim = DateTime.Now;
+            _contagem.Put();
         }
 
         private void ZerarEstoque()
@@ -1620,13 +1621,24 @@ namespace OBTETIX.Telas.TelaContagem
                                         AtualProduto.QtdContada += 1;
                                         labelQtdContada.Text = AtualProduto.QtdContada.ToString($"N{AtualProduto.CasasDecimais}");
 
+                                        var contagemItem = _listaContagemItems?.FirstOrDefault(x => x.IdProduto.Equals(AtualProduto.IdProduto) && !x.Cancelado && (x.IdProdutoGrade ?? "") == (AtualProduto.idProdutoGrade ?? ""));
+                                        if (contagemItem != null)
+                                        {
+                                            contagemItem.QtdContada = AtualProduto.QtdContada;
+                                            contagemItem.DataHoraContado = DateTime.Now;
+                                            contagemItem.Put();
+                                            ConexaoSignalR_PDV.NotificarLinhaContada(AtualProduto);
+                                        }
+                                        else
+                                            _descartarAlteracoes = true;
+
                                         gridViewProdutos.RefreshData();
                                         textBoxBusca.Focus();
                                         textBoxBusca.Select();
                                     }
                                     else
                                     {
-                                        gridViewProdutos.FocusedRowHandle = gridViewProdutos.RowCount;
+                                        gridViewProdutos.FocusedRowHandle = gridViewProdutos.RowCount - 1;
                                         gridViewProdutos.FocusedColumn = gridViewProdutos.Columns["QtdContada"];
                                         gridViewProdutos.ShowEditor();
                                     }
@@ -1761,6 +1773,9 @@ namespace OBTETIX.Telas.TelaContagem
         {
             try
             {
+                if (!buttonImportar.Enabled || !buttonImportar.Visible)
+                    return;
+
                 OpenFileDialog dialog = new OpenFileDialog();
                 
                 dialog.Filter = "Arquivos(*.txt;)|*.txt";
