@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 using LogPdv = OBTETIX.ConexoesSignalrCore.LogPdv;
 using OBTETIX.Model.Venda;
 
@@ -25,6 +26,7 @@ namespace OBTETIX.Telas.TelaEntregas
             // throws here.
             labelVenda.Text = $"Venda Nº {new VendasNumero().NumeroDaVenda(vendaEntrega.idVendas)}";
             labelVenda.Visible = true;
+            gridViewItens.CustomColumnDisplayText += gridViewItens_CustomColumnDisplayText;
             // The list is bound before FormatarGrid so the columns exist when it looks them up by
             // name.
             gridControlProdutos.DataSource = lista;
@@ -92,7 +94,7 @@ namespace OBTETIX.Telas.TelaEntregas
                 // The filter is applied first so the view info reflects only the matching rows;
                 // zero visible rows swaps the grid for the "nothing found" label, which overlaps
                 // the grid's top edge.
-                if ((gridViewItens.GetViewInfo() as GridViewInfo).RowsInfo.Count == 0)
+                if (gridViewItens.DataRowCount == 0)
                 {
                     gridControlProdutos.Visible = false;
                     labelNenhumaVendaEncontrada.Text = "Nada encontrado para:\"" + textBoxPesquisaVenda.Text + "\"";
@@ -125,12 +127,24 @@ namespace OBTETIX.Telas.TelaEntregas
                 {
                     e.Appearance.ForeColor = Estilo.Estilo.AmareloEscuro;
                 }
-                // formata decimal
-                if (e.Column.Name.Equals("colQuantidade"))
-                {
-                    e.Column.DisplayFormat.FormatType = FormatType.Numeric;
-                    e.Column.DisplayFormat.FormatString = $"N{historico.CasasDecimais}";
-                }
+            }
+            catch (Exception ex)
+            {
+                LogPdv.Instance.Error(ex);
+            }
+        }
+
+        // formata decimal
+        private void gridViewItens_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+            try
+            {
+                if (!e.Column.Name.Equals("colQuantidade") || e.Value == null || e.Value is DBNull)
+                    return;
+                var historico = gridViewItens.GetRow(gridViewItens.GetRowHandle(e.ListSourceRowIndex)) as Model.ConsultaEntrega.HistoricoEntrega;
+                if (historico == null)
+                    return;
+                e.DisplayText = Convert.ToDecimal(e.Value).ToString($"N{historico.CasasDecimais}");
             }
             catch (Exception ex)
             {

@@ -148,6 +148,17 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
+    /// Lets a handler replace the text that a cell shows for its value.
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
     /// A column header dragged and dropped to a new place (or out of the view).
     public class DragObjectDropEventArgs : EventArgs { }
     public delegate void DragObjectDropEventHandler(object sender, DragObjectDropEventArgs e);

@@ -64,6 +64,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler ShownEditor, StartSorting, EndSorting;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event DragObjectDropEventHandler DragObjectDrop;
 
         #region data
@@ -281,7 +282,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return row is IDataErrorInfo ei && VisibleOrder.Any(c => !string.IsNullOrEmpty(ei[c.FieldName]));
             }
         }
-        internal int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
+        public int GetRowHandle(int dataSourceIndex) { int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
         public bool IsGroupRow(int rowHandle) => rowHandle < 0 && rowHandle > GridControl.AutoFilterRowHandle;
 
@@ -299,7 +300,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focusedRowHandle, fieldName);
 
-        /// Text of a value in a column: the column's format, else its editor's text, else the value itself.
+        /// Text of a value in a column: the column's format, else its editor's text, else the value itself; then CustomColumnDisplayText's.
         internal string GetDisplayText(object value, GridColumn column, int listIndex)
         {
             string text;
@@ -308,6 +309,12 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (column.ColumnEdit != null) text = column.ColumnEdit.GetDisplayText(value);
             else if (value is DateTime d) text = d.TimeOfDay == TimeSpan.Zero ? d.ToString("d") : d.ToString("g");
             else text = value == null || value is DBNull ? "" : Convert.ToString(value);
+            if (column != null && CustomColumnDisplayText != null)
+            {
+                var e = new CustomColumnDisplayTextEventArgs(column, value, text ?? "", listIndex);
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
             return text ?? "";
         }
 
