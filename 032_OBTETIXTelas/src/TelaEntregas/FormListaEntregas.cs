@@ -68,6 +68,7 @@ namespace OBTETIX.Telas.TelaEntregas
           dateEditDataInicio.DateTime = DateTime.Now.AddMonths(-1);
           _statusConsultar = "Abertas";
           AcertarBordaLabel(labelAbertas);
+          EmpresaSelecionada = ConfiguracaoSistema.EmpresaSelecionada;
           Pesquisar();
        }
 
@@ -90,6 +91,7 @@ namespace OBTETIX.Telas.TelaEntregas
              dateEditDataInicio.DateTime = DateTime.Now;
           }
 
+          EmpresaSelecionada = ConfiguracaoSistema.EmpresaSelecionada;
           Pesquisar();
        }
 
