@@ -275,6 +275,7 @@ namespace OBTETIX.Telas.TelaEntregas
                             if (produtoJaCriado != null)
                             {
                                 produtoJaCriado.Cancelado = false;
+                                produtoJaCriado.Quantidade = prod.QtdEntregaAtual;
                                 produtoJaCriado.Put();
                             }
                             else
