@@ -73,15 +73,15 @@ namespace OBTETIX.Telas.TelaEntregas
             InitializeComponent();
             PosicaoEmpresa = RetornarMarcacaoEmpresa();
             IniciarMapa();
+            Estilo.Estilo.BtnDesativado(buttonCancelar);
+            Estilo.Estilo.BtnDesativado(buttonEntrega);
+            Estilo.Estilo.BtnCancelar(buttonCancelar);
             if (!String.IsNullOrEmpty(idEntrega))
             {
                 CarregarEntrega(idEntrega);
             }
             TelaEspera.TelaEspera.Fechar();
             IniciarContextMenu();
-            Estilo.Estilo.BtnDesativado(buttonCancelar);
-            Estilo.Estilo.BtnDesativado(buttonEntrega);
-            Estilo.Estilo.BtnCancelar(buttonCancelar);
 
             // The delivery is marked as in use only when an id was given and the load succeeded;
             // ParseEntregaTela has already marked it once.
@@ -129,6 +129,10 @@ namespace OBTETIX.Telas.TelaEntregas
                 contextMenu1.MenuItems.Add("Marcar como Finalizada", delegate (Object ee, EventArgs ss)
                 {
                     var linha = (Model.ModelEntregas.VendasEntrega)gridViewVendasEntregas.GetFocusedRow();
+                    if (linha == null)
+                    {
+                        return;
+                    }
                     // The No button is the default, so pressing Enter does not finish the
                     // delivery.
                     if (MessageBoxPDV.Pergunta("Marcar a entrega como finalizada não vai afetar outros lugares do sistema.\n" +
