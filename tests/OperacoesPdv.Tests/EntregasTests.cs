@@ -149,6 +149,8 @@ namespace OperacoesPdv.Tests
                 Assert.Equal("JOSE DA SILVA", entrega.RetiradoPor);
                 Assert.Equal(new[] { 1m, 2m }, Conexao.Query<decimal>("SELECT Quantidade FROM EntregaProdutos WHERE idEntregas = @idEntregas ORDER BY Quantidade", new { entrega.idEntregas }));
                 Assert.False(Conexao.Query<VendasEntrega>("SELECT * FROM VendasEntrega WHERE idVendas = @venda", new { venda }).Single().Pendente);
+                // Everything sold was picked up: the sale's delivery is finished.
+                Assert.True(Conexao.Query<VendasEntrega>("SELECT * FROM VendasEntrega WHERE idVendas = @venda", new { venda }).Single().Finalizada);
             }
             finally
             {

@@ -239,7 +239,7 @@ public partial class FormRetiradaDeReserva : Form {
             // Cancelled items are ignored. The sale's delivery record is only written when no
             // remaining item is still due.
             if (_vendaAtual?.ProdutosDaVenda?.Any(n => !n.Cancelado && n.QtdFaltaEntregar > 0) != true) {
-                _vendaAtual.VendasEntrega.Finalizada = false;
+                _vendaAtual.VendasEntrega.Finalizada = true;
                 _vendaAtual.VendasEntrega.Pendente = false;
                 _vendaAtual.VendasEntrega.Put();
             }
