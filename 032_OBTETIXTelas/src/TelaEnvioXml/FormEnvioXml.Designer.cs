@@ -292,17 +292,17 @@ namespace OBTETIX.Telas.TelaEnvioXml
                             {
                                 TelaEspera.TelaEspera.DefinirMensagem("Mega...", "Fazendo login...");
                                 CG.Web.MegaApiClient.MegaApiClient mClient = new CG.Web.MegaApiClient.MegaApiClient();
-                                var loginMega = await mClient.LoginAsync(Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.Mega_Email, Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.Mega_Senha).ConfigureAwait(false);
+                                var loginMega = await mClient.LoginAsync(Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.Mega_Email, Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.Mega_Senha);
                                 if (!string.IsNullOrEmpty(loginMega.SessionId))
                                 {
-                                    var nodes = await mClient.GetNodesAsync().ConfigureAwait(false);
+                                    var nodes = await mClient.GetNodesAsync();
                                     var folder = nodes.Single(x => x.Type == CG.Web.MegaApiClient.NodeType.Root);
                                     Progress<double> progresso = new Progress<double>(x =>
                                     {
                                         TelaEspera.TelaEspera.DefinirMensagem(string.Format("Mega... {0:n2}%", x), "Fazendo upload...");
                                     });
-                                    var fileUpload = await mClient.UploadFileAsync(caminhoPacoteCompleto, folder, progresso).ConfigureAwait(false);
-                                    var downloadLink = await mClient.GetDownloadLinkAsync(fileUpload).ConfigureAwait(false);
+                                    var fileUpload = await mClient.UploadFileAsync(caminhoPacoteCompleto, folder, progresso);
+                                    var downloadLink = await mClient.GetDownloadLinkAsync(fileUpload);
 
                                     if (!string.IsNullOrEmpty(downloadLink?.AbsoluteUri))
                                     {
@@ -319,7 +319,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
                                             return;
                                         }
                                     }
-                                    await mClient.LogoutAsync().ConfigureAwait(false);
+                                    await mClient.LogoutAsync();
                                 }
                                 else
                                 {
@@ -378,7 +378,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
                             Model.Configuracao.ConfiguracaoSistema._configuracoes.ConfiguracaoEmail.Assunto = assuntoAntes;
                             Model.Configuracao.ConfiguracaoSistema._configuracoes.ConfiguracaoEmail.Mensagem = mensagemAntes;
                             TelaEspera.TelaEspera.Fechar();
-                            textBoxConfigEmailAssunto.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate ()
+                            textBoxConfigEmailAssunto.Invoke(new System.Windows.Forms.MethodInvoker(delegate ()
                             {
                                 Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.ConfigEmail_assunto = textBoxConfigEmailAssunto.Text.Trim();
                                 Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.ConfigEmail_mensagem = richTextBoxConfigEmailMensagem.Text.Trim();
@@ -515,7 +515,7 @@ namespace OBTETIX.Telas.TelaEnvioXml
                 else
                 {
                     labelVerHtml.Text = "Editar";
-                    if (webBrowserEmail.IsAccessible)
+                    if (!webBrowserEmail.IsDisposed)
                     {
                         webBrowserEmail.DocumentText = richTextBoxConfigEmailMensagem.Text.Trim();
                     }
