@@ -146,15 +146,15 @@ namespace OBTETIX.Telas.TelaImendes
                 List<Model.ImendesNoDB.ImendesAnalise> difPIcmsSt = lista.Where(n => n.Analise[0].PMVast != n.Analise[1].PMVast).ToList();
                 if (difPIcmsSt != null && difPIcmsSt.Count() > 0)
                 {
-                    List<Model.ImendesNoDB.ImendesAnalise> pIcmsStMaior = difPIcmsSt.Where(n => n.Analise[0]?.PIcmsST > n.Analise[1]?.PIcmsST).ToList();
+                    List<Model.ImendesNoDB.ImendesAnalise> pIcmsStMaior = difPIcmsSt.Where(n => n.Analise[0]?.PMVast > n.Analise[1]?.PMVast).ToList();
                     int? maior = pIcmsStMaior?.Count();
 
-                    List<Model.ImendesNoDB.ImendesAnalise> pIcmsStMenor = difPIcmsSt.Where(n => n.Analise[0]?.PIcmsST < n.Analise[1]?.PIcmsST).ToList();
+                    List<Model.ImendesNoDB.ImendesAnalise> pIcmsStMenor = difPIcmsSt.Where(n => n.Analise[0]?.PMVast < n.Analise[1]?.PMVast).ToList();
                     int? menor = pIcmsStMenor?.Count();
                     if (maior > 0)
-                        diferencas.Add(string.Format("{0} Produto{1} com P.Icms ST maior", maior, maior > 1 ? "s" : ""));
+                        diferencas.Add(string.Format("{0} Produto{1} com P.MVA ST maior", maior, maior > 1 ? "s" : ""));
                     if (menor > 0)
-                        diferencas.Add(string.Format("{0} Produto{1} com P.Icms ST menor", menor, menor > 1 ? "s" : ""));
+                        diferencas.Add(string.Format("{0} Produto{1} com P.MVA ST menor", menor, menor > 1 ? "s" : ""));
 
                 }
                 #endregion
