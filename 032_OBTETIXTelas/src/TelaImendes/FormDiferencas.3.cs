@@ -132,18 +132,18 @@ namespace OBTETIX.Telas.TelaImendes
                         lsDiferencas.Add(string.Format("{0} Produto{1} com Icms ST menor", qtdIcmsStMenor, qtdIcmsStMenor > 1 ? "s" : ""));
                 }
 
-                // The filter selects products whose PMVast differs, but the counts below compare
-                // PIcmsST, so a product with a different PMVast and an equal PIcmsST adds no line.
+                // The filter selects products whose PMVast differs, and the counts below compare
+                // PMVast in each direction.
                 var lsPIcmsST = lista.Where(n => n.Analise[0].PMVast != n.Analise[1].PMVast)?.ToList();
                 if (lsPIcmsST != null && lsPIcmsST.Count() > 0)
                 {
-                    var qtdIcmsPStMaior = lsPIcmsST.Where(n => n.Analise[0]?.PIcmsST > n.Analise[1]?.PIcmsST)?.ToList()?.Count();
-                    var qtdIcmsPStMenor = lsPIcmsST.Where(n => n.Analise[0]?.PIcmsST < n.Analise[1]?.PIcmsST)?.ToList()?.Count();
+                    var qtdIcmsPStMaior = lsPIcmsST.Where(n => n.Analise[0]?.PMVast > n.Analise[1]?.PMVast)?.ToList()?.Count();
+                    var qtdIcmsPStMenor = lsPIcmsST.Where(n => n.Analise[0]?.PMVast < n.Analise[1]?.PMVast)?.ToList()?.Count();
 
                     if (qtdIcmsPStMaior > 0)
-                        lsDiferencas.Add(string.Format("{0} Produto{1} com P.Icms ST maior", qtdIcmsPStMaior, qtdIcmsPStMaior > 1 ? "s" : ""));
+                        lsDiferencas.Add(string.Format("{0} Produto{1} com P.MVA ST maior", qtdIcmsPStMaior, qtdIcmsPStMaior > 1 ? "s" : ""));
                     if (qtdIcmsPStMenor > 0)
-                        lsDiferencas.Add(string.Format("{0} Produto{1} com P.Icms ST menor", qtdIcmsPStMenor, qtdIcmsPStMenor > 1 ? "s" : ""));
+                        lsDiferencas.Add(string.Format("{0} Produto{1} com P.MVA ST menor", qtdIcmsPStMenor, qtdIcmsPStMenor > 1 ? "s" : ""));
                 }
 
                 // plst stays a lazy query and is enumerated three times: once for the total and
