@@ -151,15 +151,15 @@ namespace OBTETIX.Telas.TelaImendes
                 // The differing set here is chosen by PMVast. Only products already in that set
                 // are split by the comparisons below.
                 if (diferencasPMVast != null && diferencasPMVast.Count() > 0) {
-                    var PMVastMaior = diferencasPMVast.Where(n => (n.Analise[0]?.PIcmsST > n.Analise[1]?.PIcmsST))?.ToList();
+                    var PMVastMaior = diferencasPMVast.Where(n => (n.Analise[0]?.PMVast > n.Analise[1]?.PMVast))?.ToList();
                     var countPMVastMaior = PMVastMaior?.Count();
-                    var PMVastMenor = diferencasPMVast.Where(n => (n.Analise[0]?.PIcmsST < n.Analise[1]?.PIcmsST))?.ToList();
+                    var PMVastMenor = diferencasPMVast.Where(n => (n.Analise[0]?.PMVast < n.Analise[1]?.PMVast))?.ToList();
                     var countPMVastMenor = PMVastMenor?.Count();
                     if (countPMVastMaior > 0) {
-                        result.Add($"{countPMVastMaior} Produto{(countPMVastMaior > 1 ? "s" : "")} com P.Icms ST maior");
+                        result.Add($"{countPMVastMaior} Produto{(countPMVastMaior > 1 ? "s" : "")} com P.MVA ST maior");
                     }
                     if (countPMVastMenor > 0) {
-                        result.Add($"{countPMVastMenor} Produto{(countPMVastMenor > 1 ? "s" : "")} com P.Icms ST menor");
+                        result.Add($"{countPMVastMenor} Produto{(countPMVastMenor > 1 ? "s" : "")} com P.MVA ST menor");
                     }
                 }
 
