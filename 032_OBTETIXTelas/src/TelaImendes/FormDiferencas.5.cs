@@ -193,21 +193,20 @@ namespace OBTETIX.Telas.TelaImendes
                     lista.Where(n => n.Analise[0].PMVast != n.Analise[1].PMVast).ToList();
                 if (difPmvSt != null && difPmvSt.Count() > 0)
                 {
-                    // This block is selected by PMVast but is split by PIcmsST. A product can
-                    // therefore be in difPmvSt and still land in neither count, when its PIcmsST
-                    // values are equal or null.
-                    var difMaiorPmvSt = difPmvSt.Where(n => n.Analise[0]?.PIcmsST > n.Analise[1]?.PIcmsST).ToList().Count();
-                    var difMenorPmvSt = difPmvSt.Where(n => n.Analise[0]?.PIcmsST < n.Analise[1]?.PIcmsST).ToList().Count();
+                    // This block is selected and split by PMVast. A product can be in difPmvSt
+                    // and still land in neither count, when one of its PMVast values is null.
+                    var difMaiorPmvSt = difPmvSt.Where(n => n.Analise[0]?.PMVast > n.Analise[1]?.PMVast).ToList().Count();
+                    var difMenorPmvSt = difPmvSt.Where(n => n.Analise[0]?.PMVast < n.Analise[1]?.PMVast).ToList().Count();
                     if (difMaiorPmvSt > 0)
                     {
                         var letra = difMaiorPmvSt > 1 ? "s" : "";
-                        listaDif.Add($"{difMaiorPmvSt} Produto{letra} com P.Icms ST maior");
+                        listaDif.Add($"{difMaiorPmvSt} Produto{letra} com P.MVA ST maior");
                     }
 
                     if (difMenorPmvSt > 0)
                     {
                         var letra = difMenorPmvSt > 1 ? "s" : "";
-                        listaDif.Add($"{difMenorPmvSt} Produto{letra} com P.Icms ST menor");
+                        listaDif.Add($"{difMenorPmvSt} Produto{letra} com P.MVA ST menor");
                     }
                 }
 
