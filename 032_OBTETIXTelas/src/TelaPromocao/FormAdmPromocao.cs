@@ -83,8 +83,8 @@ namespace OBTETIX.Telas.TelaPromocao
         /// <summary>
         /// This opens either a chosen promotion or, with no id, the search dialog. The id-less path
         /// treats the promotion as unique. It then highlights the given product, or adds it when no
-        /// active quantity-1 row exists for that product and variant. The product argument is used
-        /// unchecked on both paths.
+        /// active quantity-1 row exists for that product and variant; with no product, it opens the
+        /// product search.
         /// </summary>
         public FormAdmPromocao(string idPromocao = null, ProdutoSelecionado p = null)
         {
@@ -110,7 +110,7 @@ namespace OBTETIX.Telas.TelaPromocao
             {
                 if (_promocaoAtual?.PromocaoItens?.Count > 0)
                 {
-                    if (_promocaoAtual?.PromocaoItens.Any(n => n.idProduto == p.Produto.IdProduto && n.Quantidade == 1 && n?.idProdutoGrade == p?.GradeSelecionada?.idProdutoGrade) == true)
+                    if (p != null && _promocaoAtual?.PromocaoItens.Any(n => n.idProduto == p.Produto.IdProduto && n.Quantidade == 1 && n?.idProdutoGrade == p?.GradeSelecionada?.idProdutoGrade) == true)
                     {
                         var grid = gridViewProdutos.LocateByValue("DescricaoProduto", p.Produto.Descricao);
                         gridViewProdutos.SinalizarLinha(grid);
@@ -121,7 +121,7 @@ namespace OBTETIX.Telas.TelaPromocao
                 else
                     SelecionarProduto(p);
             }
-            else
+            else if (p != null)
             {
                 var grid = gridViewProdutos.LocateByValue("DescricaoProduto", p.Produto.Descricao);
                 gridViewProdutos.SinalizarLinha(grid);
@@ -194,6 +194,7 @@ namespace OBTETIX.Telas.TelaPromocao
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
@@ -308,11 +309,14 @@ namespace OBTETIX.Telas.TelaPromocao
                     else
                         fp.Put();
                 }
+                TelaEspera.TelaEspera.Fechar();
                 this._descartarAlteracoes = false;
             }
             catch (Exception ex)
             {
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         #endregion
@@ -1418,6 +1422,8 @@ namespace OBTETIX.Telas.TelaPromocao
                     formularioBuscaFormaPag.Dispose();
                     return;
                 }
+                if (_promocaoAtual == null)
+                    _promocaoAtual = new PromocaoCompleta();
                 if (_promocaoAtual != null)
                 {
                     if (_promocaoAtual?.PromocaoFormaPagamento == null)
@@ -1437,7 +1443,7 @@ namespace OBTETIX.Telas.TelaPromocao
                             continue;
                         }
                     }
-                    // With no promotion loaded yet, the list is null, so nothing is added here.
+                    // The list always exists at this point, so each new method is added here.
                     _promocaoAtual?.PromocaoFormaPagamento?.Add(
                         new PromocaoFormaPagamento()
                         {
