@@ -189,6 +189,8 @@ namespace OBTETIX.Telas.TelaPromocao
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
