@@ -217,25 +217,31 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                         string dir = Path.Combine(folderBrowserDialog.SelectedPath, NomeArquivo);
                         if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
                         string path = null;
-                        foreach (Empresa emp in Sugestao.Filtro.Empresas.OrderByDescending(n => n.Filial))
+                        try
                         {
-                            // Setting the focused branch before building the path makes
-                            // NomeArquivo carry that branch's prefix, so each branch gets its own
-                            // file. Example: branch "02" on suggestion 11 as Excel gives
-                            // "02-SugestãoDeCompra11.xlsx" inside the folder "SugestãoDeCompra11".
-                            FilialFocada = emp;
-                            path = Path.Combine(dir, NomeArquivo + formato);
-                            // The grid is the export source, so it must show only this branch's
-                            // active items before each file is written.
-                            gridControlSugestao.DataSource = Sugestao.SugestaoItens.Where(n => n.Inativo == false && n.idEmpresa == emp.IdEmpresa);
-                            gridViewSugestao.RefreshData();
-                            gridViewSugestao.ExportarParaArquivo(false, formato, path, false);
+                            foreach (Empresa emp in Sugestao.Filtro.Empresas.OrderByDescending(n => n.Filial))
+                            {
+                                // Setting the focused branch before building the path makes
+                                // NomeArquivo carry that branch's prefix, so each branch gets its own
+                                // file. Example: branch "02" on suggestion 11 as Excel gives
+                                // "02-SugestãoDeCompra11.xlsx" inside the folder "SugestãoDeCompra11".
+                                FilialFocada = emp;
+                                path = Path.Combine(dir, NomeArquivo + formato);
+                                // The grid is the export source, so it must show only this branch's
+                                // active items before each file is written.
+                                gridControlSugestao.DataSource = Sugestao.SugestaoItens.Where(n => n.Inativo == false && n.idEmpresa == emp.IdEmpresa);
+                                gridViewSugestao.RefreshData();
+                                gridViewSugestao.ExportarParaArquivo(false, formato, path, false);
+                            }
                         }
-                        // Puts the grid and the focus back to the all-branches view the user was
-                        // on before the export.
-                        FilialFocada = null;
-                        gridControlSugestao.DataSource = Sugestao.SugestaoItens.Where(n => n.Inativo == false);
-                        gridViewSugestao.RefreshData();
+                        finally
+                        {
+                            // Puts the grid and the focus back to the all-branches view the user was
+                            // on before the export.
+                            FilialFocada = null;
+                            gridControlSugestao.DataSource = Sugestao.SugestaoItens.Where(n => n.Inativo == false);
+                            gridViewSugestao.RefreshData();
+                        }
                         ArquivoUtil.AbrirLocal(path);
                     }
                 }
