@@ -172,7 +172,7 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                 // Item values are cast to string and matched against IdEmpresa below, so the
                 // combo's ValueMember must stay a string; a different type makes the cast throw,
                 // which the catch turns into a logged failure and a false return.
-                var fSelect = checkedComboBoxEditEmpresas?.Properties?.Items
+                var fSelect = checkedComboBoxEditEmpresas?.Properties?.GetItems()
                     ?.Where(n => n.CheckState == CheckState.Checked)
                     .Select(n => (string) n.Value)
                     .ToArray();

@@ -93,19 +93,19 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
                 if (FiltrosAdicionais != null)
                 {
                     var grupos =
-                        checkedComboBoxEditGrupo.Properties.Items.Where(n => n.CheckState == CheckState.Checked)
+                        checkedComboBoxEditGrupo.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked)
                             .Select(n => (string)n.Value).ToArray();
 
                     var subGrupos =
-                        checkedComboBoxEditSubGrupo.Properties.Items.Where(n => n.CheckState == CheckState.Checked)
+                        checkedComboBoxEditSubGrupo.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked)
                             .Select(n => (string)n.Value).ToArray();
 
                     var fabriantes =
-                        checkedComboBoxEditFabricante.Properties.Items.Where(n => n.CheckState == CheckState.Checked)
+                        checkedComboBoxEditFabricante.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked)
                             .Select(n => (string)n.Value).ToArray();
 
                     var colecoes =
-                        checkedComboBoxEditColecao.Properties.Items.Where(n => n.CheckState == CheckState.Checked)
+                        checkedComboBoxEditColecao.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked)
                             .Select(n => (string)n.Value).ToArray();
 
                     if (grupos?.Length > 0 || subGrupos?.Length > 0 || fabriantes?.Length > 0 || colecoes?.Length > 0)
@@ -245,16 +245,16 @@ namespace OBTETIX.Telas.Cadastros.CadProduto.Pesquisas
                 // empty array rather than null. The four filters are read in a fixed order:
                 // groups, subgroups, manufacturers, collections.
                 var grupos =
-                    checkedComboBoxEditGrupo.Properties.Items.Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
+                    checkedComboBoxEditGrupo.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
                 ConfiguracaoSistema._configuracoes.ParametrosPesquisa.Grupos = grupos;
                 var subGrupos =
-                    checkedComboBoxEditSubGrupo.Properties.Items.Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
+                    checkedComboBoxEditSubGrupo.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
                 ConfiguracaoSistema._configuracoes.ParametrosPesquisa.SubGrupos = subGrupos;
                 var fabriantes =
-                    checkedComboBoxEditFabricante.Properties.Items.Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
+                    checkedComboBoxEditFabricante.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
                 ConfiguracaoSistema._configuracoes.ParametrosPesquisa.Fabricantes = fabriantes;
                 var colecoes =
-                    checkedComboBoxEditColecao.Properties.Items.Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
+                    checkedComboBoxEditColecao.Properties.GetItems().Where(n => n.CheckState == CheckState.Checked).Select(n => (string)n.Value).ToArray();
                 ConfiguracaoSistema._configuracoes.ParametrosPesquisa.Colecoes = colecoes;
 
                 //Informar os Filtro adicionais;
