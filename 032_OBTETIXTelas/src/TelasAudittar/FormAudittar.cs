@@ -437,13 +437,14 @@ namespace OBTETIX.Telas.TelasAudittar
                 AudittarAnalise = new AudittarControl().ImportarCSV(abrir.FileName);
                 ContarLinhasAnalise();
                 AtualizarListaAnalise();
-                // The wait screen is closed only on success. If the import throws, the exception
-                // is logged and the wait screen is not closed here.
+                // The wait screen is closed here on success. If the import throws, the exception
+                // is logged and the wait screen is closed in the catch below.
                 TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -693,12 +694,13 @@ namespace OBTETIX.Telas.TelasAudittar
                     panelDetalheAudittar.Visible = false;
                 }
 
-                // Like the import, the wait screen is closed only on the success path.
+                // Like the import, the wait screen is closed here on success and in the catch on failure.
                 TelaEspera.TelaEspera.Fechar();
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -736,6 +738,8 @@ namespace OBTETIX.Telas.TelasAudittar
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                buttonAnalisarTudo.Visible = true;
+                TelaEspera.TelaEspera.Fechar();
             }
         }
     }
