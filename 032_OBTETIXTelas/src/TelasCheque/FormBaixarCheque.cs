@@ -59,6 +59,7 @@ namespace OBTETIX.Telas.TelasCheque
 
         private void buttonConfirmar_Click(object sender, EventArgs e)
         {
+            Cheque chequeAtual = null;
             try
             {
                 // A blank destination is rejected only when Banco is unchecked; when checked, the
@@ -92,13 +93,14 @@ namespace OBTETIX.Telas.TelasCheque
                 {
                     foreach (var cheque in _cheques)
                     {
+                        chequeAtual = cheque;
                         cheque.DataBaixa = DateEditBaixa.DateTime;
                         cheque.Destino = textBoxDestino.Text.Trim();
                         cheque.ObservacaoBaixa = richTextBoxObservacao.Text.Trim();
                         cheque.Status = StatusCheque.Baixado;
                         // Each cheque is saved on its own, so an exception midway leaves earlier
-                        // cheques settled and later ones untouched; the catch only logs it and the
-                        // dialog stays open.
+                        // cheques settled and later ones untouched; the catch logs it, shows the
+                        // error with the failing cheque and the dialog stays open.
                         cheque.Put();
 
                         // Posts the cheque's value as a credit ("C") on the settlement date chosen
@@ -114,6 +116,8 @@ namespace OBTETIX.Telas.TelasCheque
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                var msgErro = chequeAtual != null ? $"Falha ao baixar o cheque {chequeAtual.Numero}: {ex.Message}" : ex.Message;
+                MessageBoxPDV.Erro(msgErro);
             }
         }
 
