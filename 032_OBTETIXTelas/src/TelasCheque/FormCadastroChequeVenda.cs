@@ -486,9 +486,6 @@ namespace OBTETIX.Telas.TelasCheque
                     }
                 }
 
-                Confirmado = true;
-                _descartarAlteracoes = false;
-
                 if (!_pdv)
                 {
                     if (string.IsNullOrEmpty(Cheque?.IdCheque))
@@ -496,13 +493,18 @@ namespace OBTETIX.Telas.TelasCheque
                         Cheque.TipoMovimento = TipoMovimentoPDV.Entrada;
                         Cheque.IdUsuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario;
                         Cheque.Post();
+                        Confirmado = true;
+                        _descartarAlteracoes = false;
 
                         MessageBoxPDV.Sucesso("Cheque cadastrado com sucesso!");
                         Close();
                     }
                     else
                     {
-                        Cheque.Put();
+                        // Put logs its own failure and gives null; the catch below then tells the user.
+                        if (Cheque.Put() == null) throw new Exception("Falha ao atualizar o cheque");
+                        Confirmado = true;
+                        _descartarAlteracoes = false;
 
                         MessageBoxPDV.Sucesso("Cheque atualizado com sucesso!");
                         Close();
@@ -510,12 +512,15 @@ namespace OBTETIX.Telas.TelasCheque
                 }
                 else
                 {
+                    Confirmado = true;
+                    _descartarAlteracoes = false;
                     Close();
                 }
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao("Não foi possível salvar o cheque!");
             }
         }
 
@@ -578,6 +583,9 @@ namespace OBTETIX.Telas.TelasCheque
                 // The account is looked up by bank, branch, account number and digit. When it is
                 // found, its Nome is overwritten with the issuer name typed on this screen and
                 // saved.
+                // The bank is looked up when its field is left; F5 or a click that keeps the focus there
+                // comes here before that, so it is looked up now.
+                if (bancoSelecionado == null) textEditBanco_Leave(null, null);
                 Conta contaExiste = new Conta().GetChave(bancoSelecionado.IdBanco, textEditAgencia.Text.Trim(), textEditConta.Text.Trim(), textEditDigitoConta.Text.Trim());
                 if (contaExiste != null)
                 {
@@ -610,6 +618,7 @@ namespace OBTETIX.Telas.TelasCheque
             catch(Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         #endregion
