@@ -118,6 +118,56 @@ namespace Integracoes.Retaguarda.Tests
         }
 
         [Fact]
+        public void ItemComDescontoMostradoMesmoComVariacaoSemGradeLocal()
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "Testes.Pedido." + Guid.NewGuid().ToString("N"));
+            var livre = new TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            try
+            {
+                using (var loja = new ServidorLoja(pasta, porta))
+                {
+                    loja.Iniciar();
+                    geral.WooCommerceURL = $"http://127.0.0.1:{porta}/wp-json/wc/v3";
+                    geral.WooCommerceChave = "ck_loja";
+                    geral.WooCommerceSegredo = "cs_loja";
+                    geral.Put();
+
+                    // A variation that no local grade has, and two of the 9,90 product sold for 18,00.
+                    var ids = Dados.Produtos();
+                    File.WriteAllText(Path.Combine(pasta, "orders.json"), new JArray(new JObject
+                    {
+                        ["id"] = 930, ["number"] = "930", ["status"] = "processing", ["total"] = "23.00", ["date_created"] = "2026-12-13T10:00:00",
+                        ["billing"] = new JObject { ["first_name"] = "ANA", ["last_name"] = "CLIENTE", ["email"] = "ana@cliente.com", ["city"] = "Rio de Janeiro", ["state"] = "RJ" },
+                        ["shipping"] = new JObject { ["first_name"] = "ANA", ["last_name"] = "CLIENTE", ["address_1"] = "RUA A", ["city"] = "Rio de Janeiro", ["state"] = "RJ" },
+                        ["line_items"] = new JArray(
+                            new JObject { ["sku"] = "CAMISA-P", ["variation_id"] = 31, ["quantity"] = 1, ["price"] = 5.00, ["total"] = "5.00" },
+                            new JObject { ["sku"] = ids[0], ["quantity"] = 2, ["price"] = 9.90, ["total"] = "18.00" })
+                    }).ToString());
+
+                    var ecommerce = Tela.Abrir(() => new FormEcommerce());
+                    var lista = Tela.Controle<DataGridView>(ecommerce, "dataGridViewPedidos");
+                    Tela.Esperar(() => Tela.Ui(() => lista.Rows.Count) > 0, "nenhum pedido");
+                    Tela.Chamar(ecommerce, "dataGridViewPedidos_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+                    var grade = Tela.Campo<GridControl>(Tela.Janela<FormPedidoOnline>(), "gridControlProdutos");
+                    Tela.Esperar(() => Tela.Ui(() => grade.DataSource) != null, "os itens não foram mostrados");
+                    var itens = Tela.Ui(() => ((IList)grade.DataSource).Cast<ProdutoSelecionado>().Select(p => (p.Produto.IdProduto, p.Quantidade, p.ValorDesconto)).ToList());
+                    Assert.Equal(new[] { (ids[0], 2m, 1.80m) }, itens);
+                }
+            }
+            finally
+            {
+                Tela.FecharTudo();
+                geral.WooCommerceURL = geral.WooCommerceChave = geral.WooCommerceSegredo = null;
+                geral.Put();
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
+            }
+        }
+
+        [Fact]
         public void PedidoViraVendaComNFeEConcluidoNaLoja()
         {
             var pasta = Path.Combine(Path.GetTempPath(), "Testes.Pedido." + Guid.NewGuid().ToString("N"));

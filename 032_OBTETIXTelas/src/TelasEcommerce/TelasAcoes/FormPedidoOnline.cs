@@ -182,7 +182,7 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                     if (item.variation_id > 0)
                     {
                         grade = new Model.Produto.ProdutoGrade().GetId(item.sku);
-                        produto = new ProdutoSelecionado().Get(grade.IdProduto);
+                        if (grade != null) { produto = new ProdutoSelecionado().Get(grade.IdProduto); }
                     }
                     else
                     {
@@ -201,17 +201,14 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
 
                         if (item.total < produto.TotalBrutoProduto)
                         {
-                            // The discount is taken from the unit sale price, not from the line
-                            // gross total. For a line with quantity above one, the value is the
-                            // unit price minus the whole line total.
-                            produto.ValorDesconto = produto.PrecoDeVenda - (item.total ?? 0);
+                            // The discount is the line gross total minus the line total.
+                            produto.ValorDesconto = produto.TotalBrutoProduto - (item.total ?? 0);
                             produto.Desconto = produto.pDesconto;
                         }
                         else if (item.total > produto.TotalBrutoProduto)
                         {
-                            // The surcharge is the line total minus the unit sale price, so with
-                            // quantity 2, a price of 50 and a total of 110 this gives 60, not 10.
-                            produto.ValorAcrescimo = (item.total ?? 0) - produto.PrecoDeVenda;
+                            // The surcharge is the line total minus the line gross total.
+                            produto.ValorAcrescimo = (item.total ?? 0) - produto.TotalBrutoProduto;
                             produto.Acrescimo = produto.pAcrescimo;
                         }
 
@@ -395,10 +392,6 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                 var proc = new VendasNFeProc().GetIdVendas(Venda.IdVendas);
                 var nfe = FuncoesXml.XmlStringParaClasse<NFe.Classes.nfeProc>(proc.XMLNFeProc);
                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Enviando email...", false);
-                // The order is marked completed on the store before the note is sent. A later
-                // failure still leaves it completed.
-                Pedido.status = "completed";
-                await Pedidos.Atualizar(Pedido).ConfigureAwait(false);
                 string cnpj = nfe?.NFe?.infNFe?.dest?.CNPJ;
                 // The recipient is shown as CNPJ when present, otherwise as CPF. An NFe without
                 // either yields the text "CPF " with nothing after it.
@@ -409,6 +402,9 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                 string notificacao = $"A nota fiscal Nº {nfe.NFe.infNFe.ide.nNF} foi emitida para o {cnpj}.<br>";
                 notificacao += "Você pode consultar a nota clicando no link abaixo.<br><br>" + linkDeAcesso + " ";
                 await Pedidos.Notificacoes.Enviar(Pedido, notificacao).ConfigureAwait(false);
+                // The order is marked completed on the store only after the note is sent.
+                Pedido.status = "completed";
+                await Pedidos.Atualizar(Pedido).ConfigureAwait(false);
                 await CarregarNotificacoes().ConfigureAwait(false);
                 TelaEspera.TelaEspera.Fechar();
                 VerificarStatusVenda();
@@ -416,6 +412,7 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
@@ -426,12 +423,11 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
 
         private void EnviarNotaFiscal()
         {
+            var tipoEmis = ConfiguracaoSistema._configuracoes.CfgServico.tpEmis;
             try
             {
-                var tipoEmis = ConfiguracaoSistema._configuracoes.CfgServico.tpEmis;
                 // The emission type is forced to normal only for this send and put back
-                // afterwards. An exception thrown before the restore leaves the global setting
-                // changed.
+                // afterwards, also when an exception is thrown.
                 ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
                 var venda = new VendaCompleta().Get(Venda.IdVendas);
                 ControleVenda.EnviarNFe(venda, false);
@@ -442,11 +438,14 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                 }
 
                 VerificarStatusVenda();
-                ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = tipoEmis;
             }
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+            }
+            finally
+            {
+                ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = tipoEmis;
             }
         }
 
@@ -472,26 +471,34 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
 
                         l2.Click += async (ee, ss) =>
                         {
-                            TelaEspera.TelaEspera.Exibir("Aguarde...", "Removendo código de rastreio...", false);
-                            // All existing tracking entries are dropped and replaced by one
-                            // holding the remaining codes. Removing the last code stores null
-                            // instead of an empty string.
-                            Pedido.meta_data.RemoveAll(n => n.key == "_correios_tracking_code");
-                            WooCommerceNET.WooCommerce.v2.OrderMeta meta = new WooCommerceNET.WooCommerce.v2.OrderMeta();
-                            meta.key = "_correios_tracking_code";
-                            // Except also collapses duplicates. A list holding the same code twice
-                            // loses both copies.
-                            meta.value = string.Join(",", rastreios.Except(new string[] { r }));
-                            var data = meta;
-                            if (data.value == (object)"") { data.value = null; }
-                            Pedido.meta_data.Add(meta);
-                            await Pedidos.Atualizar(Pedido).ConfigureAwait(false);
-                            await Pedidos.Notificacoes.Enviar(Pedido, $"O código de rastreio {r} foi inválidado").ConfigureAwait(false);
-                            new NotificacaoPDV(this).Info(3, "Tudo certo", "Código de rastreio removido com sucesso!");
-                            // The order is reloaded from the store so the panel reflects the saved
-                            // meta_data rather than the local copy.
-                            AplicarPedido(true);
-                            TelaEspera.TelaEspera.Fechar();
+                            try
+                            {
+                                TelaEspera.TelaEspera.Exibir("Aguarde...", "Removendo código de rastreio...", false);
+                                // All existing tracking entries are dropped and replaced by one
+                                // holding the remaining codes. Removing the last code stores null
+                                // instead of an empty string.
+                                Pedido.meta_data.RemoveAll(n => n.key == "_correios_tracking_code");
+                                WooCommerceNET.WooCommerce.v2.OrderMeta meta = new WooCommerceNET.WooCommerce.v2.OrderMeta();
+                                meta.key = "_correios_tracking_code";
+                                // Except also collapses duplicates. A list holding the same code twice
+                                // loses both copies.
+                                meta.value = string.Join(",", rastreios.Except(new string[] { r }));
+                                var data = meta;
+                                if (data.value == (object)"") { data.value = null; }
+                                Pedido.meta_data.Add(meta);
+                                await Pedidos.Atualizar(Pedido).ConfigureAwait(false);
+                                await Pedidos.Notificacoes.Enviar(Pedido, $"O código de rastreio {r} foi inválidado").ConfigureAwait(false);
+                                new NotificacaoPDV(this).Info(3, "Tudo certo", "Código de rastreio removido com sucesso!");
+                                // The order is reloaded from the store so the panel reflects the saved
+                                // meta_data rather than the local copy.
+                                AplicarPedido(true);
+                                TelaEspera.TelaEspera.Fechar();
+                            }
+                            catch (Exception ex)
+                            {
+                                LogPdv.Instance.Error(ex);
+                                TelaEspera.TelaEspera.Fechar();
+                            }
                         };
 
                         p.Controls.Add(l);
@@ -677,13 +684,20 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                     var tpEmisAtual = ConfiguracaoSistema._configuracoes.CfgServico.tpEmis;
                     // The emission type and document model are global settings. They are forced to
                     // a normal NFe only around NovaVenda and restored right after, so the other
-                    // sale screens keep their own setting. An exception inside NovaVenda skips the
-                    // restore.
-                    ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
-                    ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = ModeloDocumento.NFe;
-                    VendaCompleta vendaSalva = ControleVenda.NovaVenda(null, false, venda, false);
-                    ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = modAtual;
-                    ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = tpEmisAtual;
+                    // sale screens keep their own setting. The restore also runs when NovaVenda
+                    // throws.
+                    VendaCompleta vendaSalva = null;
+                    try
+                    {
+                        ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teNormal;
+                        ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = ModeloDocumento.NFe;
+                        vendaSalva = ControleVenda.NovaVenda(null, false, venda, false);
+                    }
+                    finally
+                    {
+                        ConfiguracaoSistema._configuracoes.CfgServico.ModeloDocumento = modAtual;
+                        ConfiguracaoSistema._configuracoes.CfgServico.tpEmis = tpEmisAtual;
+                    }
 
                     if (vendaSalva != null)
                     {
@@ -739,6 +753,7 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                     // same code twice through this path.
                     if (r != null && string.Format("{0}", r).Split(',').Contains(textBoxCodigoDeRastreio.Text.Trim()))
                     {
+                        TelaEspera.TelaEspera.Fechar();
                         MessageBoxPDV.Atencao("Este código de rastreio já foi adicionado");
                         return;
                     }
