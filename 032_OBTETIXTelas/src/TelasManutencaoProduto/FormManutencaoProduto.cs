@@ -1006,10 +1006,15 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					text2,
 					text3
 				}, MessageBoxIcon.Question);
-				// An empty choice means "Não". In that case only the edited profile itself stays
-				// flagged Alterado.
+				// An empty choice means "Não". In that case only the edited profile and its own
+				// product are flagged Alterado.
 				if (string.IsNullOrEmpty(text4))
 				{
+					ProdutoManutencao dono = ProdutosAlterar?.FirstOrDefault((ProdutoManutencao p) => p.Impostos?.Contains(objImposto) == true);
+					if (dono != null)
+					{
+						dono.Alterado = true;
+					}
 					return;
 				}
 				foreach (ProdutoManutencao item in ProdutosAlterar)
