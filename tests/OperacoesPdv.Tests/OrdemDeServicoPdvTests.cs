@@ -143,5 +143,55 @@ namespace OperacoesPdv.Tests
             var servicos = PagamentoDosServicos(idOrdem);
             Assert.Equal((40m, 40m), ((decimal)servicos.TotalLiquido, (decimal)servicos.Valor));
         }
+
+        [Fact]
+        public void QuantidadeReduzidaNaOrdemIniciadaSemPedirEstoque()
+        {
+            Preparar();
+            // A started order with 60 of a product that has at most 50 in stock, lowered to 55 on FormAdicionarProduto
+            // as a double click on its row opens it: 5 go back to stock, so nothing is short.
+            var cafe = new OBTETIX.Model.Produto.Produto { Descricao = "CAFE TORRADO 500G" }.GetDescricao();
+            var usuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario;
+            var os = new OrdemDeServico
+            {
+                IdEmpresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa, IdUsuario = usuario, IdCliente = Maria.PessoaCliente.IdCliente,
+                DataHora = DateTime.Now, DataPrevisaoInicio = DateTime.Now, DataPrevisao = DateTime.Now.AddDays(1), DataInicio = DateTime.Now, Observacao = "",
+            };
+            os.Post();
+            var linha = new OrdemDeServicoProduto
+            {
+                IdOrdemDeServico = os.IdOrdemDeServico, IdProduto = cafe.IdProduto, IdUsuario = usuario, DescricaoProduto = cafe.Descricao, Quantidade = 60, PrecoVenda = 18.90m,
+            };
+            linha.Post();
+            var todos = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Responder(() =>
+            {
+                using (var tela = new FormOrdemDeServico(os.IdOrdemDeServico))
+                    tela.ShowDialog();
+                return 0;
+            }, () =>
+            {
+                var tela = Aberta<FormOrdemDeServico>();
+                if (tela == null) return false;
+                var clique = new DevExpress.XtraGrid.Views.Grid.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 0);
+                tela.BeginInvoke(new Action(() => typeof(FormOrdemDeServico).GetMethod("gridViewProdutos_RowClick", todos).Invoke(tela, new object[] { tela, clique })));
+                return true;
+            }, () =>
+            {
+                var produto = Aberta<FormAdicionarProduto>();
+                if (produto == null) return false;
+                Controle<NumericUpDown>(produto, "numericUpDownQuantidade").Value = 55;
+                typeof(FormAdicionarProduto).GetMethod("numericUpDownQuantidade_Validating", todos).Invoke(produto, new object[] { produto, new System.ComponentModel.CancelEventArgs() });
+                return Clicar(Controle<Button>(produto, "buttonSalvar"));
+            }, () =>
+            {
+                var tela = Aberta<FormOrdemDeServico>();
+                if (Aberta<FormAdicionarProduto>() != null || tela == null) return false;
+                tela.BeginInvoke(new Action(tela.Close));
+                return true;
+            }, () => Clicar(Mensagem("Descartar alterações?"), "Sim"));
+
+            Assert.Equal(55m, Conexao.Query<decimal>("SELECT Quantidade FROM OrdemDeServicoProduto WHERE IdOrdemDeServicoProduto = @id", new { id = linha.IdOrdemDeServicoProduto }).Single());
+        }
     }
 }

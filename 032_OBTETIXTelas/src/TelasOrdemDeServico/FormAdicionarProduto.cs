@@ -211,10 +211,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                         .IndexOf(_ServicoAtual.Produtos.Where(x => !x.Cancelado)
                             .FirstOrDefault(n => n.Igual(_produtoAtual)));
 
-                    // This lookup also matches cancelled lines, so bonificado may be a cancelled
-                    // line that is brought back into use below.
-                    var bonificado = _ServicoAtual.Produtos
-                        .FirstOrDefault(n => n.Igual(_produtoAtual));
+                    // bonificado is the same line that is replaced at indiceBonificado below.
+                    var bonificado = _ServicoAtual.Produtos[indiceBonificado];
 
                     if (!bonificado.Cancelado && !_edicao)
                     {
@@ -231,7 +229,7 @@ Deseja substituir?") != DialogResult.Yes)
                         && (_produtoAtual.Quantidade != quantidadeInicial
                             || Existe_cancelado))
                     {
-                        decimal _quantidadeLancar = _produtoAtual.Quantidade;
+                        decimal _quantidadeLancar = _produtoAtual.Quantidade - quantidadeInicial;
                         var qtdExistente = new ProdutoQtd().GetQtd(ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa,
                             _produtoAtual.IdProduto, _produtoAtual.idProdutoGrade);
 
@@ -275,7 +273,6 @@ Deseja substituir?") != DialogResult.Yes)
                     // as a negative movement.
                     _produtoAtual.Quantidade = numericUpDownQuantidade.Value;
                     _produtoAtual.Cancelado = false;
-                    _ServicoAtual.Produtos.Add(_produtoAtual);
 
                     //Caso esteja editando a O.S. e a quantidade seja alterada
                     if (_ServicoAtual?.OrdemDeServico?.DataInicio != null)
@@ -307,6 +304,7 @@ Deseja substituir?") != DialogResult.Yes)
                         }.Post();
                     }
 
+                    _ServicoAtual.Produtos.Add(_produtoAtual);
                 }
 
                 _descartarAlteracoes = false;
