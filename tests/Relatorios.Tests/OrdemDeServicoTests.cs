@@ -119,6 +119,34 @@ namespace Relatorios.Tests
         }
 
         [Fact]
+        public void SinalComUmaFormaRemovidaRecebeORestante()
+        {
+            // The deposit's payments, as the order's button opens the screen; the order is read only on confirming.
+            var sinal = Tela.Abrir(() => new FormLancarSinal(new ServicoCompleto { OrdemDeServico = new OrdemDeServico() }));
+            var formas = Tela.Controle<ComboBox>(sinal, "comboBoxFPagamento");
+            var pago = Tela.Controle<NumericUpDown>(sinal, "numericUpDownValorPago");
+            Tela.Ui(() => Tela.Controle<NumericUpDown>(sinal, "numericUpDownValorPagar").Value = 50m);
+            Tela.Chamar(sinal, "numericUpDownValorPagar_Validating", new System.ComponentModel.CancelEventArgs());
+            // 30 in cash and the 20 left by debit card; the card's removed, its 20 is to be paid again.
+            foreach (var (forma, valor) in new[] { ("fpDinheiro", 30m), ("fpCartaoDebito", 20m) })
+            {
+                Tela.Esperar(() => Tela.Ui(() => pago.Enabled), "o valor não foi tomado");
+                Tela.Ui(() =>
+                {
+                    formas.SelectedItem = formas.Items.Cast<OBTETIX.Model.Financeiro.FrmPagamento>().First(f => f.FormaPagamentoNFe == forma);
+                    pago.Value = valor;
+                });
+                Tela.Clicar(sinal, "buttonAddFormaPagamento");
+            }
+            var pagamentos = (DevExpress.XtraGrid.Views.Grid.GridView)Tela.Controle<GridControl>(sinal, "gridPagamentos").MainView;
+            Tela.Esperar(() => Tela.Ui(() => pagamentos.RowCount == 2 && !pago.Enabled), "o sinal não foi pago");
+            Tela.Ui(() => pagamentos.FocusedRowHandle = 1);
+            Tela.Chamar(sinal, "RemoverFormaDePagamento_click");
+            Tela.Esperar(() => Tela.Ui(() => pagamentos.RowCount) == 1, "o pagamento não foi removido");
+            Assert.True(Tela.Ui(() => pago.Enabled && pago.Value == 20m), "o restante não pode ser pago");
+        }
+
+        [Fact]
         public void ServicoCobradoForaDoPrecoDoCatalogoExibeOTotalCobrado()
         {
             var troca = new ProdutoServico().Get(true).First(s => s.Descricao == "TROCA DE TELA");

@@ -245,6 +245,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                     else if (totalPagar > 0)
                     {
                         numericUpDownValorPagar.Enabled = false;
+                        numericUpDownValorPago.Enabled = true;
+                        Estilo.Estilo.BtnAzulEscuro(buttonAddFormaPagamento);
                         _valorRestante = DFe.Classes.Valor.Arredondar(ValorTotal - totalPagar, 2);
                     }
                     //assume que não foi feito nenhum pagamento
@@ -634,6 +636,9 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             catch (Exception exception)
             {
                 LogPdv.Instance.Error(exception);
+                TelaEspera.TelaEspera.Fechar();
+                this.Enabled = true;
+                MessageBoxPDV.Atencao("Falha ao gerar lançamento: " + exception.Message);
             }
 
 
