@@ -89,8 +89,16 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                     var produtoIndex = this.ServicoAtual.Produtos.IndexOf(produtoDel);
                     produtoDel.Cancelado = true;
                     // Put persists the cancellation before the in-memory entry is replaced. If Put
-                    // throws, the catch logs the error and the grid is not reloaded.
-                    produtoDel.Put();
+                    // throws, the flag is restored and the catch reports the error.
+                    try
+                    {
+                        produtoDel.Put();
+                    }
+                    catch
+                    {
+                        produtoDel.Cancelado = false;
+                        throw;
+                    }
                     this.ServicoAtual.Produtos[produtoIndex] = produtoDel;
 
                     if (this.ServicoAtual?.OrdemDeServico?.DataInicio.HasValue == true)
@@ -130,9 +138,11 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             }
             catch (Exception ex)
             {
-                // Every failure is only logged, so the user sees no error message and the list may
-                // be left partly updated.
+                // Every failure is logged, shown to the user and the grid is reloaded from the
+                // current list.
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao(ex.Message);
+                this.CarregarProdutos();
             }
         }
         #endregion
