@@ -186,6 +186,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
 
                 // The quote in-use marks are re-applied here so they hold even when saving failed
                 // partway through the product loop.
+                try
+                {
                 if (ServicoAtual?.VendasOrcamento?.Count() > 0)
                 {
                     if (ServicoAtual?.Produtos?.Count > 0)
@@ -204,6 +206,11 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                             }
                         }
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    ConexoesSignalrCore.LogPdv.Instance.Error(ex);
                 }
 
 
