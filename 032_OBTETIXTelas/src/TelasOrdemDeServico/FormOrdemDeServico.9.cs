@@ -589,12 +589,12 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                                 var produtos = string.Join(",\r\n ", produtosSemQuantidade);
 
                                 MessageBoxPDV.Atencao("Produto(s) sem estoque: " + "\r\n" + produtos);
-                                // Without the override permission, the in-use flags on both the
-                                // order and the quote are cleared and the import is aborted. The
-                                // quote, however, stays in ServicoAtual.VendasOrcamento.
+                                // Without the override permission, the quote is removed from
+                                // ServicoAtual.VendasOrcamento, its in-use flag is cleared and the
+                                // import is aborted.
                                 if (!ValidarAcesso.ValidarFuncao("OS-PRODUTO-SEM-QUANTIDADE", "Produto(s) " + produtos + " sem quantidade.", false))
                                 {
-                                    ServicoAtual.OrdemDeServico.MarcarUso(false);
+                                    ServicoAtual.VendasOrcamento.Remove(orca);
                                     orca.MarcarUso(false);
                                     return;
                                 }
