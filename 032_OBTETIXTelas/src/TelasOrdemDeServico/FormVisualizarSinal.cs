@@ -196,8 +196,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                         }
 
                         // The deposit is marked as reversed only after the ledger entries are
-                        // posted. If posting throws, the catch logs the error and the deposit
-                        // stays unreversed.
+                        // posted. If posting throws, the catch logs and reports the error and the
+                        // deposit stays unreversed.
                         Sinal.Estornado = true;
                         Sinal.DataEstorno = DateTime.Now;
                         Sinal.MotivoEstorno = motivo;
@@ -227,6 +227,8 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao($"Falha ao efetuar o estorno! Verifique os lançamentos financeiros.\n{ex.Message}");
             }
             finally
             {
