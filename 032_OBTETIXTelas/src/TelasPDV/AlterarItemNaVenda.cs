@@ -493,12 +493,12 @@ namespace OBTETIX.Telas.TelasPDV
       QuantidadeAlterada = numericUpDownQuantidade.Value != QuantidadeInicial;
       ItemAlterar.Quantidade = numericUpDownQuantidade.Value;
 
-      if (QuantidadeAlterada)
+      if (QuantidadeAlterada || qtdaAnterior != ItemAlterar.Quantidade)
       {
         // The stock check runs only when the quantity really differs from the one the screen
         // opened with. On failure, both the field and the item go back to the old quantity and no
         // price math runs.
-        if (!ControleVenda.ValidarQtdEstoque(ItemAlterar, ItemAlterar.Quantidade, Orcamento))
+        if (QuantidadeAlterada && !ControleVenda.ValidarQtdEstoque(ItemAlterar, ItemAlterar.Quantidade, Orcamento))
         {
           numericUpDownQuantidade.Value = qtdaAnterior;
           ItemAlterar.Quantidade = qtdaAnterior;
