@@ -86,10 +86,9 @@ namespace OBTETIX.Telas.TelasPDV.Entrega
                 textBoxEndereco.Text = _clienteAtual?.PessoaEndereco?.Logradouro;
                 textBoxNumero.Text = _clienteAtual?.PessoaEndereco?.Numero;
                 maskedTextBoxTelefone.Text = _clienteAtual?.Pessoa.Telefone;
-                // Unlike the lines above, this dereferences _clienteAtual and PessoaEndereco
-                // without null checks.
-                maskedTextBoxCEP.Text = _clienteAtual.PessoaEndereco.CEP;
-                richTextBoxObs.Text = _clienteAtual.PessoaEndereco.ObservacaoEntrega;
+                // Like the lines above, a missing customer or address leaves these fields empty.
+                maskedTextBoxCEP.Text = _clienteAtual?.PessoaEndereco?.CEP;
+                richTextBoxObs.Text = _clienteAtual?.PessoaEndereco?.ObservacaoEntrega;
                 if (vendasCompleta != null && vendasCompleta.TotalFrete > 0)
                 {
                     numericUpDownTaxaEntrega.Value = (decimal)vendasCompleta?.TotalFrete;
@@ -181,7 +180,7 @@ namespace OBTETIX.Telas.TelasPDV.Entrega
                 // saved on the customer.
                 if (maskedTextBoxTelefone.MaskCompleted)
                 {
-                    if (_clienteAtual?.Pessoa?.Telefone != maskedTextBoxTelefone.Text.Trim())
+                    if (_clienteAtual?.Pessoa != null && _clienteAtual.Pessoa.Telefone != maskedTextBoxTelefone.Text.Trim())
                     {
                         _clienteAtual.Pessoa.Telefone = maskedTextBoxTelefone.Text.Trim();
                         _clienteAtual.Pessoa.Put();
@@ -191,7 +190,7 @@ namespace OBTETIX.Telas.TelasPDV.Entrega
                 // the address, while the phone is saved with Put() on the person.
                 if (maskedTextBoxCEP.MaskCompleted)
                 {
-                    if (_clienteAtual?.PessoaEndereco?.CEP != maskedTextBoxCEP.Text.Trim())
+                    if (_clienteAtual?.PessoaEndereco != null && _clienteAtual.PessoaEndereco.CEP != maskedTextBoxCEP.Text.Trim())
                     {
                         _clienteAtual.PessoaEndereco.CEP = maskedTextBoxCEP.Text.Trim();
                         _clienteAtual.PessoaEndereco.Put(true);
