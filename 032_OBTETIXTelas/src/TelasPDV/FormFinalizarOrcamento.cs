@@ -285,8 +285,10 @@ namespace OBTETIX.Telas.TelasPDV
                         if (valorAtual >= valorMinimo)
                         {
                             MessageBoxPDV.Atencao("O valor total de desconto excede o valor total dos itens que podem receber desconto!");
-                            _perUltimoAcrescimoAplicado = 0;
+                            RestaurarDesconto();
+                            _perUltimoDescontoAplicado = 0;
                             numericUpDownDesconto.Value = 0;
+                            CarregarTotais();
                             return;
                         }
 
@@ -328,7 +330,7 @@ namespace OBTETIX.Telas.TelasPDV
 
                         //Ponto crucial da validacao de desconto.
 
-                        var proTotal = _vendaCompleta.TotalLiquido() - numericUpDownValorTotal.Value;
+                        var proTotal = Valor.Arredondar(_vendaCompleta.TotalLiquido() - numericUpDownValorTotal.Value, 2);
                         
 
                         //TRATANDO MOEDA. CASO O ARREDONDAMENTO DO DESCONTO, RESULTE EM UM VALOR MAIOR QUE O VALOR INFORMADO, SERÁ CORRIGIDO NA RESOLUÇÃO DO PROBLEMA A CIMA
@@ -767,6 +769,7 @@ namespace OBTETIX.Telas.TelasPDV
             numericUpDownAcrescimo.Value = 0;
             numericUpDownDesconto.Value = 0;
             _perUltimoDescontoAplicado = 0;
+            _perUltimoAcrescimoAplicado = 0;
 
             RestaurarAcrescimo();
             RestaurarDesconto();
