@@ -372,7 +372,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                         TelaEspera.TelaEspera.Exibir("Aguarde...", "Cancelando transação PicPay...");
                         var cobranca = Cobranca.Cancelar(pagamento.PicPay.ReferenceId,
                             pagamento.PicPay.AuthorizationId);
-                        if (!string.IsNullOrEmpty(cobranca.cancellationId))
+                        if (!string.IsNullOrEmpty(cobranca?.cancellationId))
                         {
                             TelaEspera.TelaEspera.Fechar();
                             // The cancellation id is stored on the PicPay record before the line
@@ -409,6 +409,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 

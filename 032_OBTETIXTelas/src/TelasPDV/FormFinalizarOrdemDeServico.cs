@@ -305,6 +305,7 @@ namespace OBTETIX.Telas.TelasPDV
 
             // Only the first store credit entry gives the credit amount. IncluirFormaPagamento
             // adds repeated store credit into a single entry, so there is normally one.
+            _crediario = false;
             if (_pagamentosSelecionados.Any(n => n.PagamentoNfe.Equals("fpCreditoLoja")))
             {
                 _crediario = true;
@@ -811,20 +812,26 @@ namespace OBTETIX.Telas.TelasPDV
                         }
 
                         TelaEspera.TelaEspera.Exibir("Aguarde...", "Cancelando transação PicPay...", false);
-                        PicPayStatus ret =
-                            ApiPicPay.Cobranca.Cancelar(itemRemovido.PicPay.ReferenceId,
-                                itemRemovido.PicPay.AuthorizationId);
-                        // The entry is dropped only when a cancellation id comes back. That id is
-                        // saved on the wallet sale record before removal.
-                        if (!string.IsNullOrEmpty(ret.cancellationId))
+                        PicPayStatus ret;
+                        try
+                        {
+                            ret =
+                                ApiPicPay.Cobranca.Cancelar(itemRemovido.PicPay.ReferenceId,
+                                    itemRemovido.PicPay.AuthorizationId);
+                        }
+                        finally
                         {
                             TelaEspera.TelaEspera.Fechar();
+                        }
+                        // The entry is dropped only when a cancellation id comes back. That id is
+                        // saved on the wallet sale record before removal.
+                        if (!string.IsNullOrEmpty(ret?.cancellationId))
+                        {
                             itemRemovido.PicPay.CancellationId = ret.cancellationId;
                             itemRemovido.PicPay.Put();
                         }
                         else
                         {
-                            TelaEspera.TelaEspera.Fechar();
                             MessageBoxPDV.Atencao("Falha ao cancelar pagamento!");
                             return;
                         }
@@ -997,9 +1004,9 @@ namespace OBTETIX.Telas.TelasPDV
                     // Example: 5% of 80.00 gives 4.000, making the item worth 84.00.
                     decimal valorAcrescimo = NFe.Classes.Valor.Arredondar(((valorBruto / 100) * percentual), 3);
                     item.ValorAcrescimo = item.ValorAcrescimo + valorAcrescimo;
-                    // The item value is rebuilt here from the price plus the surcharge, without
-                    // taking off its current discount.
-                    item.Valor = valorBruto + item.ValorAcrescimo ?? 0;
+                    // The item value is rebuilt here from the price plus the surcharge, less its
+                    // current discount.
+                    item.Valor = valorBruto + item.ValorAcrescimo - (item.ValorDesconto ?? 0) ?? 0;
                 }
 
                 _servicoCompleto.FinanceiroMovimentoServico.TotalAcrescimo = _servicoCompleto.TotalServicoAcrescimo();
@@ -1204,6 +1211,8 @@ namespace OBTETIX.Telas.TelasPDV
                     numericUpDownValorPagar.Value = _servicoCompleto.TotalServicoLiquido();
                     numericUpDownValorPagar_Validated(null, null);
                 }
+
+                return;
             }
 
             // Both percentages and the item values are reset before anything is worked out, so the
@@ -1266,9 +1275,9 @@ namespace OBTETIX.Telas.TelasPDV
                     const int percentual = 100;
                     foreach (OrdemDeServicoProdutoServico item in _servicoCompleto.Servicos)
                     {
-                        // The discount takes the item's current value, so the value left after the
-                        // discount is exactly zero.
-                        item.ValorDesconto = item.Valor;
+                        // The discount takes the item's full price, so with the surcharge cleared the
+                        // value left after the discount is exactly zero.
+                        item.ValorDesconto = item.PrecoVenda;
                         item.PercentualDesconto = percentual;
                         item.ValorAcrescimo = 0;
                         item.PercentualAcrescimo = 0;

@@ -1203,7 +1203,7 @@ namespace OBTETIX.Telas.TelasPDV
                         // cancellation id, which is then saved on the record. On failure the row
                         // stays.
                         var status = ApiPicPay.Cobranca.Cancelar(linha.PicPay.ReferenceId, linha.PicPay.AuthorizationId);
-                        if (!string.IsNullOrEmpty(status.cancellationId))
+                        if (!string.IsNullOrEmpty(status?.cancellationId))
                         {
                             TelaEspera.TelaEspera.Fechar();
                             linha.PicPay.CancellationId = status.cancellationId;
@@ -1211,6 +1211,7 @@ namespace OBTETIX.Telas.TelasPDV
                         }
                         else
                         {
+                            TelaEspera.TelaEspera.Fechar();
                             MessageBoxPDV.Atencao("Falha ao cancelar pagamento!");
                             return;
                         }
@@ -1238,6 +1239,7 @@ namespace OBTETIX.Telas.TelasPDV
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
         private void buttonValePresente_Click(object sender, EventArgs e)

@@ -1080,7 +1080,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                         var cancellation = PicPay.ApiPicPay.Cobranca.Cancelar(
                             itemSelecionado.PicPay.ReferenceId,
                             itemSelecionado.PicPay.AuthorizationId);
-                        if (!string.IsNullOrEmpty(cancellation.cancellationId))
+                        if (!string.IsNullOrEmpty(cancellation?.cancellationId))
                         {
                             TelaEspera.TelaEspera.Fechar();
                             itemSelecionado.PicPay.CancellationId = cancellation.cancellationId;
@@ -1088,6 +1088,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                         }
                         else
                         {
+                            TelaEspera.TelaEspera.Fechar();
                             MessageBoxPDV.Atencao("Falha ao cancelar pagamento!");
                             return;
                         }
@@ -1100,6 +1101,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
