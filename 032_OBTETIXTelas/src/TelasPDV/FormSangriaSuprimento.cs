@@ -558,6 +558,7 @@ namespace OBTETIX.Telas.TelasPDV
 			}
 			finally
 			{
+				TelaEspera.TelaEspera.Fechar();
 				salvando = false;
 			}
 
