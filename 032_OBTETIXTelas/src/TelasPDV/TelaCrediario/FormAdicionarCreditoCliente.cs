@@ -183,12 +183,12 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                 // Each early return in this stretch comes before anything is written. Leaving here
                 // records no movement, payment or credit.
                 var financeiroMovimentoTipo = new FinanceiroMovimentoTipo().Get("CREDITO CLIENTE").FirstOrDefault();
-                if (financeiroMovimentoTipo == null) return;
+                if (financeiroMovimentoTipo == null) { TelaEspera.TelaEspera.Fechar(); return; }
                 string idFinanceiroMovimentoTipo = financeiroMovimentoTipo.idFinanceiroMovimentoTipo;
 
                 TelaEspera.TelaEspera.DefinirMensagem("Aguarde...", "Validando caixa...");
                 Caixa caixa = ValidarCaixa.ValidarCaixaAberto();
-                if (caixa == null) return;
+                if (caixa == null) { TelaEspera.TelaEspera.Fechar(); return; }
 
                 // Dots become commas so an amount typed with a dot, such as "12.50", parses as
                 // 12,50 under a comma-decimal culture. An unparseable amount counts as zero and
@@ -197,10 +197,10 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                 {
                     valor = 0;
                 }
-                if (valor <= 0) return;
+                if (valor <= 0) { TelaEspera.TelaEspera.Fechar(); return; }
 
                 var pagamento = comboBoxFormaPagamento.SelectedItem as OBTETIX.Model.Financeiro.FrmPagamento;
-                if (pagamento == null) return;
+                if (pagamento == null) { TelaEspera.TelaEspera.Fechar(); return; }
 
                 string ObservacaoCliente = string.IsNullOrEmpty(textBoxDescricao.Text.Trim()) ? "Nenhuma descrição" : textBoxDescricao.Text.ToUpper();
                 
@@ -234,7 +234,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                 {
                     financeiroPagamentoCompleto = TefUtil.ValidarCartao(financeiroPagamentoCompleto, PagamentoCartaoTef, PagamentoCartao);
                     if (financeiroPagamentoCompleto == null)
-                        return;
+                    { TelaEspera.TelaEspera.Fechar(); return; }
                 }
                 else if (PagamentoCheque)
                 {
@@ -254,6 +254,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                 }
                 else if (financeiroPagamentoCompleto.idFormaPagamento == ConfiguracaoSistema.ConfiguracaoGeralSistema?.PicPayFormaPagamento)
                 {
+                    OBTETIX.TelaEspera.TelaEspera.Fechar();
                     OBTETIX.Telas.TelasPicPay.FormPagamentoPicPay form = new OBTETIX.Telas.TelasPicPay.FormPagamentoPicPay(financeiroPagamentoCompleto.Valor, clienteSelecionado);
                     form.ShowDialog();
                     // A null sale from the PicPay form means the payment was not made, so the
