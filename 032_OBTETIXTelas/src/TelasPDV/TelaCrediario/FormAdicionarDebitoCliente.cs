@@ -414,28 +414,28 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                     var diaseditado = CrediariosDivididos[linha.Indice].DiasVencimento;
                     DateTime vencimento;
                     int dias;
+                    DateTime emissao = dateEditCadastro.DateTime.Date;
                     if (e.Column.Name.Equals("colVencimento"))
                     {
                         vencimento = DateTime.Parse(e.Value.ToString());
-                        // Dates edited in the grid are measured from today, while GerarParcelas
-                        // measures them from the emission date. The two match only when the
-                        // emission date is today.
-                        dias = (vencimento.Date - DateTime.Now.Date).Days;
+                        // Dates edited in the grid are measured from the emission date, as in
+                        // GerarParcelas.
+                        dias = (vencimento.Date - emissao).Days;
                     }
                     else
                     {
                         dias = int.Parse(e.Value.ToString());
-                        vencimento = (DateTime.Now.Date).AddDays(dias);
+                        vencimento = emissao.AddDays(dias);
                     }
 
                     // Each due date must fall strictly after the previous instalment's, and the
                     // first may not be before today. An invalid edit restores the row's previous
                     // days instead of raising an error.
-                    DateTime maisPerto = linha.Indice == 0 ? DateTime.Now.Date.AddDays(-1) : DateTime.Now.Date.AddDays(CrediariosDivididos[linha.Indice - 1]?.DiasVencimento ?? 0);
+                    DateTime maisPerto = linha.Indice == 0 ? DateTime.Now.Date.AddDays(-1) : emissao.AddDays(CrediariosDivididos[linha.Indice - 1]?.DiasVencimento ?? 0);
                     if (vencimento.Date <= maisPerto.Date)
                     {
                         linha.Dias = diaseditado ?? 0;
-                        linha.Vencimento = DateTime.Now.Date.AddDays(diaseditado ?? 0);
+                        linha.Vencimento = emissao.AddDays(diaseditado ?? 0);
                         gridViewVendasCrediario.RefreshData();
                         return;
                     }
@@ -450,14 +450,14 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                             !ControleDeAcesso.Controls.ValidarAcesso.ValidarFuncao("CREDIARIO-DIAS-MAX", $"Cliente: {clienteAtual.Pessoa.RazaoSocial} Valor: {ValorTotal} Dias: {dias} Max: {max}", false))
                         {
                             linha.Dias = diaseditado ?? 0;
-                            linha.Vencimento = DateTime.Now.Date.AddDays(diaseditado ?? 0);
+                            linha.Vencimento = emissao.AddDays(diaseditado ?? 0);
                             gridViewVendasCrediario.RefreshData();
                             return;
                         }
                     }
 
                     linha.Dias = dias;
-                    linha.Vencimento = DateTime.Now.Date.AddDays(dias);
+                    linha.Vencimento = emissao.AddDays(dias);
                     CrediariosDivididos[linha.Indice].DiasVencimento = linha.Dias;
                     if (linha.Indice < CrediariosDivididos.Count - 1)
                     {
@@ -470,7 +470,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                         {
                             CrediariosDivididos[i].DiasVencimento = diasDistribuicao;
                             divisaoCrediario[i].Dias = diasDistribuicao;
-                            divisaoCrediario[i].Vencimento = DateTime.Now.Date.AddDays(diasDistribuicao);
+                            divisaoCrediario[i].Vencimento = emissao.AddDays(diasDistribuicao);
                             diasDistribuicao += diaspadrao;
                         }
                     }
