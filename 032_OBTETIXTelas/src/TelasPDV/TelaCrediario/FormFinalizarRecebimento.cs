@@ -701,9 +701,9 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
 
                                         if (lancaBancario)
                                         {
-                                            // The bank entry is posted with the whole movement's
-                                            // ValorPago, not with this payment's value.
-                                            MovimentacaoBancaria.LancarMovimentoBancario(clienteAtual.Pessoa.IdPessoa, movimentoFInanceiro.idEmpresa, fm.idFinanceiroMovimento, fm.idFinanceiroMovimento, fp.idFormaPagamento, null, movimentoFInanceiro.Descricao, DateTime.Now, movimentoFInanceiro.ValorPago, "C", EnumOrigemMovimentacao.reRecArrecadacao);
+                                            // The bank entry is posted with this payment's net
+                                            // value (Valor minus Troco).
+                                            MovimentacaoBancaria.LancarMovimentoBancario(clienteAtual.Pessoa.IdPessoa, movimentoFInanceiro.idEmpresa, fm.idFinanceiroMovimento, fm.idFinanceiroMovimento, fp.idFormaPagamento, null, movimentoFInanceiro.Descricao, DateTime.Now, fp.Valor - fp.Troco, "C", EnumOrigemMovimentacao.reRecArrecadacao);
                                         }
                                     }
                                 }
