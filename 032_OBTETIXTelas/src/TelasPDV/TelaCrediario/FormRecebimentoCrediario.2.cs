@@ -83,9 +83,10 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                                 // entry carrying only the credit rows. The entries added below for
                                 // real payment methods carry only the non-credit rows, so the same
                                 // installment is not listed under both.
-                                if (!string.IsNullOrEmpty(financeiroMovimento.idVendasCredito))
+                                var movimentoCredito = financeirosMovimentos.FirstOrDefault(n => n.idFinanceiroMovimento == financeiroMovimento.idFinanceiroMovimento && !string.IsNullOrEmpty(n.idVendasCredito));
+                                if (movimentoCredito != null)
                                 {
-                                    var creditos = new { Data = financeiroMovimento.DataRecebimento, Debitos = financeirosMovimentosDoMesmoMovimento?.Where(n => n.Credito)?.ToList(), Usuario = financeiroMovimento.Usuario, Forma = "CRÉDITO", Valor = financeiroMovimento.ValorPago, Devolvido = financeiroMovimento.ValorDevolvido > 0, Cancelado = financeiroMovimento.Cancelado, Financeiro = financeiroMovimento.idFinanceiroMovimento, Crediario = financeiroMovimento.idVendasCrediario };
+                                    var creditos = new { Data = financeiroMovimento.DataRecebimento, Debitos = financeirosMovimentosDoMesmoMovimento?.Where(n => n.Credito)?.ToList(), Usuario = financeiroMovimento.Usuario, Forma = "CRÉDITO", Valor = movimentoCredito.ValorPago, Devolvido = financeiroMovimento.ValorDevolvido > 0, Cancelado = financeiroMovimento.Cancelado, Financeiro = financeiroMovimento.idFinanceiroMovimento, Crediario = financeiroMovimento.idVendasCrediario };
                                     recebimentos.Add(creditos);
                                 }
 
@@ -392,6 +393,10 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                         labelSelecioneClienteDebitos.Text = "Nenhum débito para este cliente";
                         labelSelecioneClienteDebitos.Visible = true;
                         gridVendasCrediario.Visible = false;
+                        labelTotalDebito.Text = 0.ToString("C");
+                        Estilo.Estilo.BtnDesativado(ButtonImprimir);
+                        ButtonImprimir.Enabled = false;
+                        toolTipController1.SetToolTip(labelTotalDebito, null);
                     }
                 }
                 else
