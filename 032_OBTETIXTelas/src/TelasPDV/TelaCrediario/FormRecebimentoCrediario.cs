@@ -466,9 +466,11 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                     labelUltimoPagamento.Text = "Nenhum Pagamento";
 
                 // A limit of zero or less means no limit is set, so the limit boxes are hidden.
-                // Nothing here makes them visible again for a later customer who has one.
+                // They are shown again for a later customer who has one.
                 if (ClienteAtual.PessoaCliente.LimiteCompra > 0)
                 {
+                    groupBoxLimite.Visible = true;
+                    groupBoxSaldoAtual.Visible = true;
                     //LIMITE COMPRA
                     LabelValorLimite.Text = ClienteAtual.PessoaCliente.LimiteCompra.ToString("C");
 
