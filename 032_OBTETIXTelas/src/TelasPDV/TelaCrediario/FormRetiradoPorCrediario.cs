@@ -68,7 +68,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             // When the total is below 12,000, the instalment count is capped at total / 100, and
             // at one instalment at least. For example, 500 allows at most 5 instalments and 50
             // allows one.
-            var valormimimopdivisaoManual = ValorTotal / 100;
+            var valormimimopdivisaoManual = Math.Max(1M, decimal.Floor(ValorTotal / 100));
             numericUpDownValorParcela.Maximum = ValorTotal;
             if(valormimimopdivisaoManual < 120)
             {
@@ -366,7 +366,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                     // blocks editing its value, so the divisor is at least 1.
                     var valorDividido = (ValorTotal - (valorAlterado + valorElementosAnteriores)) / ((divisaoCrediario?.Count() ?? 1) - (linha.Indice + 1));
                     this.numericUpDownValorParcela.ValueChanged -= numericUpDownValorParcela_ValueChanged;
-                    this.numericUpDownValorParcela.Value = valorDividido;
+                    this.numericUpDownValorParcela.Value = Math.Max(valorDividido, this.numericUpDownValorParcela.Minimum);
                     this.numericUpDownValorParcela.ValueChanged += numericUpDownValorParcela_ValueChanged;
 
                     // Rows before the edited one keep their values. Only this row and the rows
@@ -486,7 +486,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
                 // The instalment value entered is turned into a count. For example, 500 / 125
                 // gives 4. Setting the count runs GerarParcelas, which writes the exact
                 // per-instalment value back with this handler detached.
-                var dividido = ValorTotal / numericUpDownValorParcela.Value;
+                var dividido = decimal.Round(ValorTotal / numericUpDownValorParcela.Value);
                 numericUpDownParcelas.Value = dividido;
             }
             catch (Exception ex)
