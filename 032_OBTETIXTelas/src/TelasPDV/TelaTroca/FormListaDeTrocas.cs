@@ -23,9 +23,15 @@ namespace OBTETIX.Telas.TelasPDV.TelaTroca
         {
             TelaEspera.TelaEspera.Exibir("Por favor, aguarde...", "Carregando dados...", false);
 
-            List<TrocaViewModel> trocas = new Model.ModelTroca.Troca().GetTrocaViewModels();
-            FormatarGrid(trocas);
-            TelaEspera.TelaEspera.Fechar();
+            try
+            {
+                List<TrocaViewModel> trocas = new Model.ModelTroca.Troca().GetTrocaViewModels();
+                FormatarGrid(trocas);
+            }
+            finally
+            {
+                TelaEspera.TelaEspera.Fechar();
+            }
         }
 
         private void FormatarGrid(List<TrocaViewModel> trocas)
