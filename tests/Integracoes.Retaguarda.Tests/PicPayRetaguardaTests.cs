@@ -4,6 +4,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Venda;
 using OBTETIX.SharedModel.SharedCartaoBandeira;
@@ -64,6 +66,50 @@ namespace Integracoes.Retaguarda.Tests
                     var cancelada = new VendasPicPay().GetId(venda.IdVendasPicPay);
                     Assert.False(string.IsNullOrEmpty(cancelada.CancellationId));
                     Assert.NotNull(cancelada.DataHoraCancelado);
+                }
+            }
+            finally
+            {
+                Tela.FecharTudo();
+                geral.PicPayToken = geral.PicPaySeller = null;
+                geral.Put();
+                if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
+            }
+        }
+
+        // The PDV's PicPay payment (032 FormPagamentoPicPay, as FormFinalizarVenda opens it): F5 again while the QR
+        // code waits makes no second charge, and cancelling the charge closes the wait screen.
+        [Fact]
+        public void CobrancaDoPdvFeitaUmaVezECancelada()
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "Testes.PicPay." + Guid.NewGuid().ToString("N"));
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            try
+            {
+                using (new ServidorPicPay(pasta, System.Configuration.ConfigurationManager.AppSettings["UrlPicPay"]))
+                {
+                    geral.PicPayToken = "token-loja";
+                    geral.PicPaySeller = "seller-loja";
+                    geral.Put();
+
+                    var tela = Tela.Abrir(() => new OBTETIX.Telas.TelasPicPay.FormPagamentoPicPay(12.50m));
+                    Tela.Texto(tela, "textBoxNome", "ANA");
+                    Tela.Texto(tela, "textBoxSobrenome", "CLIENTE");
+                    Tela.Texto(tela, "maskedTextBoxCpf", "11144477735");
+                    Tela.Texto(tela, "textBoxEmail", "ana@example.com");
+                    Tela.Texto(tela, "maskedTextBoxTelefone", "21988887777");
+                    Tela.Chamar(tela, "FormPagamentoPicPay_KeyDown", new KeyEventArgs(Keys.F5));
+                    Tela.Esperar(() => Tela.Ui(() => Tela.Controle<PictureBox>(tela, "pictureBoxQrCode").Image != null), "sem QR code");
+                    Tela.Chamar(tela, "FormPagamentoPicPay_KeyDown", new KeyEventArgs(Keys.F5));
+                    Tela.Ui(() => 0);
+                    var cobranca = Assert.Single(Directory.GetFiles(pasta));
+
+                    Tela.Clicar(tela, "buttonCancelarPagamento");
+                    Assert.Equal("Você quer mesmo cancelar esta cobrança?", Tela.Responder("Sim"));
+                    Assert.Equal("Cobrança cancelada", Tela.Responder());
+                    Tela.Fechou(tela);
+                    Assert.Null(typeof(OBTETIX.TelaEspera.TelaEspera).GetField("_tela", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+                    Assert.Equal("refunded", ApiPicPay.Cobranca.Status(Path.GetFileNameWithoutExtension(cobranca)).status);
                 }
             }
             finally

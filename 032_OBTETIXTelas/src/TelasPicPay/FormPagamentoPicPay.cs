@@ -59,6 +59,10 @@ namespace OBTETIX.Telas.TelasPicPay
 
         private void buttonConfirmar_Click(object sender, EventArgs e)
         {
+            if (vPicPay != null)
+                return;
+
+            var esperaAberta = false;
             try
             {
                 // Every invalid field gets its error icon. The ok flag makes sure focus goes only
@@ -144,6 +148,7 @@ namespace OBTETIX.Telas.TelasPicPay
                     return;
 
                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Gerando cobrança...");
+                esperaAberta = true;
 
                 cobranca = new PicPayCobranca
                 {
@@ -164,6 +169,7 @@ namespace OBTETIX.Telas.TelasPicPay
                 var retorno = Cobranca.Enviar(cobranca);
 
                 TelaEspera.TelaEspera.Fechar();
+                esperaAberta = false;
                 // If no QR content comes back, the method stops quietly. No sale is stored, and
                 // the form stays on the data tab.
                 if (string.IsNullOrEmpty(retorno?.qrcode?.content))
@@ -210,6 +216,9 @@ namespace OBTETIX.Telas.TelasPicPay
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                if (esperaAberta)
+                    TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Falha ao gerar cobrança!\n" + ex.Message);
             }
         }
 
@@ -255,6 +264,7 @@ namespace OBTETIX.Telas.TelasPicPay
                         labelBuscandoStatus.Text = $"Buscando pagamento em {cont}...";
                     }
                 };
+                FormClosed += (s, e) => t.Dispose();
                 t.Enabled = true;
                 t.Start();
             }
@@ -279,13 +289,17 @@ namespace OBTETIX.Telas.TelasPicPay
 
         private void buttonCancelarPagamento_Click(object sender, EventArgs e)
         {
+            var esperaAberta = false;
             try
             {
                 if (MessageBoxPDV.Pergunta("Você quer mesmo cancelar esta cobrança?") != DialogResult.Yes)
                     return;
 
                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Cancelando cobranca...");
+                esperaAberta = true;
                 var status = Cobranca.Cancelar(cobranca.referenceId);
+                TelaEspera.TelaEspera.Fechar();
+                esperaAberta = false;
 
                 // Only a non-empty cancellationId counts as a successful cancel. Anything else
                 // asks whether to leave the charge for later.
@@ -318,6 +332,8 @@ namespace OBTETIX.Telas.TelasPicPay
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                if (esperaAberta)
+                    TelaEspera.TelaEspera.Fechar();
             }
         }
 
