@@ -93,14 +93,15 @@ namespace OBTETIX.Telas.TelasProducaoInterna
                 // Otherwise the loaded instance is updated in place and sent with Put.
                 if (_statusSelecionado == null)
                 {
-                    _statusSelecionado = new StatusProducao
+                    var novoStatus = new StatusProducao
                     {
                         Descricao = textBoxNome.Text.Trim(),
                         Inativo = !toggleSwitchStatusProduto.IsOn,
                         Observacao = richTextBoxObservacao.Text.Trim(),
                         Cor = corStatus.Name
                     };
-                    _statusSelecionado.Post();
+                    novoStatus.Post();
+                    _statusSelecionado = novoStatus;
                 }
                 else
                 {
@@ -123,6 +124,7 @@ namespace OBTETIX.Telas.TelasProducaoInterna
             catch (Exception ex)
             {
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro("Não foi possível salvar o status.");
             }
         }
 
@@ -251,12 +253,12 @@ namespace OBTETIX.Telas.TelasProducaoInterna
             {
                 textBoxCodigo.Text = _statusSelecionado.idStatusProducao;
                 textBoxNome.Text = _statusSelecionado.Descricao;
-                // Cor is stored without a leading '#', so it is added back here before parsing. If
-                // the stored value cannot be parsed, the exception is logged and the remaining
-                // fields, including the note and the active toggle, are left as they were.
-                colorPickEditCorStatus.Color = System.Drawing.ColorTranslator.FromHtml("#" + _statusSelecionado.Cor);
                 richTextBoxObservacao.Text = _statusSelecionado.Observacao;
                 toggleSwitchStatusProduto.IsOn = !_statusSelecionado.Inativo;
+                // Cor is stored without a leading '#', so it is added back here before parsing. If
+                // the stored value cannot be parsed, the exception is logged and the colour is
+                // left as it was.
+                colorPickEditCorStatus.Color = System.Drawing.ColorTranslator.FromHtml("#" + _statusSelecionado.Cor);
                 // Setting the fields above fires the TextChanged handlers, which mark the form as
                 // dirty. This line has to stay last so that a freshly loaded record does not count
                 // as edited.
