@@ -88,6 +88,26 @@ namespace Comercio.Tests
         }
 
         [Fact]
+        public void RecarregarComF3DescartaOsCartoesAntigos()
+        {
+            Sistema.Iniciar();
+            var bolo = EstoqueDeTeste.Produto("COZINHA BOLO", 8m, 9m, 20m, 50m, producaoInterna: true);
+            PedidoDaMesa(23, (bolo, 1m));
+            var tela = PdvDeTeste.Executar(() => new FormProducaoInterna());
+            Control antigo = null;
+            new RoteiroDeTela()
+                .Quando("pedidos", () => tela.Visible && Todos(tela).Any(c => c is UserControlPedido), () =>
+                {
+                    antigo = Todos(tela).First(c => c is UserControlPedido);
+                    Chamar(tela, "FormProducaoInterna_KeyDown", tela, new KeyEventArgs(Keys.F3));
+                })
+                .Fazer("sai", () => tela.Close())
+                .Rodar(() => tela.ShowDialog());
+
+            Assert.True(antigo.IsDisposed);
+        }
+
+        [Fact]
         public void StatusNovoPedeDescricaoEObservacaoESalvaComACor()
         {
             Sistema.Iniciar();

@@ -88,7 +88,14 @@ namespace OBTETIX.Telas.TelasProducaoInterna
 
                     // Old cards are cleared only when there are new ones. In the empty branch the
                     // panel is hidden, not cleared.
+                    Control[] cardsAntigos = new Control[flowLayoutPanelPedidos.Controls.Count];
+                    flowLayoutPanelPedidos.Controls.CopyTo(cardsAntigos, 0);
                     flowLayoutPanelPedidos.Controls.Clear();
+                    foreach (var c in cardsAntigos)
+                    {
+                        c.Disposed -= ContarControls;
+                        c.Dispose();
+                    }
                     foreach (var p in pedidos)
                     {
                         var preVendaDoPedido = new VendasPreVenda().GetIdVenda(p.idVendas);
