@@ -98,12 +98,11 @@ namespace OBTETIX.Telas.TelasProducaoInterna
                 labelNumeroMesa.Text = string.Empty;
             }
 
-            Timer timerPedidoPronto = new Timer() { Interval = 1000 };
+            Timer timerPedidoPronto = new Timer(components) { Interval = 1000 };
             timerPedidoPronto.Tick += (ss, e) =>
             {
-                // The timer is never stopped or added to components, so it keeps ticking after the
-                // card is disposed; the span is recomputed from DataHora each second rather than
-                // accumulated.
+                // The timer is added to components, so it is disposed with the card; the span is
+                // recomputed from DataHora each second rather than accumulated.
                 var tempo = DateTime.Now - _pedido.DataHora;
                 // Hours is the hours component only, so at 25h03m10s the clock shows 01:03:10;
                 // elapsed days are not displayed.
@@ -168,16 +167,27 @@ namespace OBTETIX.Telas.TelasProducaoInterna
                 var selectedStatus = comboBoxStatus.SelectedItem as StatusProducao;
                 if (selectedStatus != null)
                 {
-                    // The card is recoloured before Put, so it shows the new colour even when
-                    // saving fails.
-                    this.BackColor = ColorTranslator.FromHtml("#" + selectedStatus.Cor);
+                    // The card is recoloured only after Put succeeds; on failure the previous
+                    // status is restored on the order.
+                    var cor = ColorTranslator.FromHtml("#" + selectedStatus.Cor);
+                    var idStatusAnterior = _pedido.idStatusProducao;
                     _pedido.idStatusProducao = selectedStatus.idStatusProducao;
-                    _pedido.Put();
+                    try
+                    {
+                        _pedido.Put();
+                    }
+                    catch
+                    {
+                        _pedido.idStatusProducao = idStatusAnterior;
+                        throw;
+                    }
+                    this.BackColor = cor;
                 }
             }
             catch (Exception erro)
             {
                 LogPdv.Instance.Error(erro);
+                MessageBoxPDV.Erro("Não foi possível alterar o status do pedido.");
             }
         }
 
