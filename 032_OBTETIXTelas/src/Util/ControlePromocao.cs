@@ -53,7 +53,7 @@ namespace OBTETIX.Telas.Util
                             // Quantity must not be zero here, since the remainder would then
                             // throw.
                             decimal multiplo = produtoselecionado.Quantidade % promoAplicar.Quantidade;
-                            if (promoAplicar.APartirDe == true && produtoselecionado.Quantidade != promoAplicar.Quantidade)
+                            if (produtoselecionado.Quantidade != promoAplicar.Quantidade)
                             {
                                 if (!(promoAplicar?.APartirDe ?? true) && multiplo > 0)
                                 {
