@@ -7,6 +7,7 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Telas.PreVenda;
 using OBTETIX.Telas.TelasPDV;
+using OBTETIX.Telas.Util;
 using Xunit;
 using static OperacoesPdv.Tests.PdvDaPreVenda;
 using static OperacoesPdv.Tests.TelasDoPdv;
@@ -63,6 +64,35 @@ namespace OperacoesPdv.Tests
             Assert.True(Conexao.Query<bool>("SELECT Baixado FROM VendasOrcamento WHERE idVendasOrcamento = @id", new { id = (string)orcamento.idVendasOrcamento }).Single());
             var venda = Conexao.Query<string>("SELECT IdVendas FROM Vendas WHERE idVendasOrcamento = @id AND DataEncerramento IS NOT NULL", new { id = (string)orcamento.idVendasOrcamento }).Single();
             Assert.Equal(2, Conexao.Query<int>("SELECT COUNT(*) FROM VendasItens WHERE idVendas = @id", new { id = venda }).Single());
+        }
+
+        [Fact]
+        public void OrcamentoNaVendaSalvoDuasVezesBaixaOEstoqueUmaVez()
+        {
+            var pdv = Abrir();
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComOrcamento = true;
+            Vender(pdv, "2*" + EanAcucar);
+            Tecla(pdv, Keys.Alt | Keys.F6);
+            Tecla(pdv, Keys.F5, () =>
+            {
+                var tela = Aberta<FormFinalizarOrcamento>();
+                return tela != null && Clicar(Controle<Button>(tela, "ButtonFinalizar"));
+            }, () => Clicar(Mensagem("Nenhum cliente informado, deseja continuar?"), "Sim"), ConfirmarImpressao);
+            var numero = Conexao.Query<int>("SELECT TOP 1 Numero FROM VendasOrcamento ORDER BY DataVenda DESC").Single();
+            Tecla(pdv, Keys.F6, () =>
+            {
+                var tela = Aberta<FormOrcamento>();
+                if (tela == null) return false;
+                Controle<NumericUpDown>(tela, "textBoxNumeroOrcamento").Value = numero;
+                return Clicar(Controle<Button>(tela, "BtnConfirmar"));
+            });
+
+            // The loaded quote's items saved twice, as two tries at finishing the sale save them: stock goes out once.
+            var vendaCompleta = pdv.VendasCompleta;
+            Assert.True(ControleVenda.SalvarVendasItens(vendaCompleta, false, false));
+            Assert.True(ControleVenda.SalvarVendasItens(vendaCompleta, false, false));
+            Assert.Equal(-2m, Conexao.Query<decimal>("SELECT SUM(q.Qtd) FROM ProdutoQtd q JOIN VendasItens i ON i.idVendasItens = q.idVendasItens " +
+                "WHERE i.idVendas = @id", new { id = vendaCompleta.Vendas.IdVendas }).Single());
         }
     }
 }

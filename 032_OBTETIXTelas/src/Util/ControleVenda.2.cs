@@ -21,6 +21,8 @@ namespace OBTETIX.Telas.Util
 {
     public static partial class ControleVenda
     {
+        // Item rows of budget sales whose full quantity has already been taken out of stock.
+        private static readonly HashSet<string> _itensOrcamentoBaixados = new HashSet<string>();
         /// <summary>
         /// Valida os dados do cliente para possível emissão de nota fiscal
         /// </summary>
@@ -295,7 +297,7 @@ namespace OBTETIX.Telas.Util
                             // Converting a budget into a sale: the budget reserved no stock, so
                             // the whole quantity is taken out now as a negative movement. When a
                             // budget is being generated, nothing is moved.
-                            if (!string.IsNullOrEmpty(VendasCompleta?.VendasOrcamento?.idVendasOrcamento) && !_gerandoOrcamento)
+                            if (!string.IsNullOrEmpty(VendasCompleta?.VendasOrcamento?.idVendasOrcamento) && !_gerandoOrcamento && !_itensOrcamentoBaixados.Contains(vendasItens.idVendasItens))
                             {
                                 // Cancelled items never take stock out. A null item counts as not
                                 // cancelled here.
@@ -321,6 +323,7 @@ namespace OBTETIX.Telas.Util
                                         IdProdutoGrade = vendasItens?.idProdutoGrade
                                         ,idVendasItens= vendasItens.idVendasItens
                                     }.Post(true);
+                                    _itensOrcamentoBaixados.Add(vendasItens.idVendasItens);
                                 }
                             }
 
