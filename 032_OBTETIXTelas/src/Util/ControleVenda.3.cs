@@ -456,6 +456,7 @@ namespace OBTETIX.Telas.Util
                             // method still goes on to save the current nfeproc.
                             ConexoesSignalrCore.LogPdv.Instance.Error(ex);
                         }
+                        TelaEspera.TelaEspera.Fechar();
                     }
                 }
                 catch (Exception ex)
