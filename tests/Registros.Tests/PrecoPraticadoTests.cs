@@ -216,5 +216,18 @@ namespace Registros.Tests
             // By the agreement's card: the agreement's table replaces hers (10% off, 25% on).
             Assert.Equal(new[] { (1.00m, 0m), (0m, 1.00m) }, Vender("ASSOC-77", false));
         }
+
+        [Fact]
+        public void AcrescimoDaTabelaAplicadoDeNovoNaoSeSoma()
+        {
+            // The PDV applies the client's table again to the items already sold when a client is chosen again.
+            var sabao = Produtos()[1];
+            var venda = new VendaCompleta { ClienteSelecionado = new ClienteSelecionado { ClientePreco = Tabela("TABELA DE ACRESCIMO", ("LIMPEZA DA TABELA", 25m, true)) } };
+            var item = Tela.Ui(() => new ProdutoSelecionado().GetnaVenda(new Produto().Get(sabao).First(p => p.IdProduto == sabao)));
+            item.Quantidade = 1;
+            Tela.Ui(() => ControleVenda.AplicarCondicoesEspeciais(venda, item));
+            Tela.Ui(() => ControleVenda.AplicarCondicoesEspeciais(venda, item));
+            Assert.Equal((0m, 1.00m), (item.ValorDesconto, item.ValorAcrescimo));
+        }
     }
 }

@@ -176,12 +176,20 @@ namespace OBTETIX.Telas.Util
 
                         if (precoGrupoSelecionado != null)
                         {
-                            prod.PrecoGrupo = precoGrupoSelecionado;
+                            // The amount this rule added last time is taken off the surcharge or
+                            // discount it went to before it is recomputed. This way, applying the
+                            // rule to the same item again replaces the old amount instead of stacking.
+                            if (prod.PrecoGrupo != null && prod.PrecoGrupo.Acrescimo)
+                            {
+                                prod.ValorAcrescimo -= prod.ValorPrecoPraticado;
+                                prod.Acrescimo = prod.pAcrescimo;
+                            }
+                            else
+                            {
+                                prod.ValorDesconto -= prod.ValorPrecoPraticado;
+                            }
 
-                            // The amount this rule added last time is taken off the discount
-                            // before it is recomputed. This way, applying the rule to the same
-                            // item again replaces the old amount instead of stacking.
-                            prod.ValorDesconto -= prod.ValorPrecoPraticado;
+                            prod.PrecoGrupo = precoGrupoSelecionado;
 
                             // The percentage is applied to the item total and rounded to cents.
                             // For example, a total of 50.00 at 10% gives 5.00, which goes to
