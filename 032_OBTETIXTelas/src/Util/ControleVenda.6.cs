@@ -602,9 +602,9 @@ namespace OBTETIX.Telas.Util
                     frm.Dispose();
                 }
 
-                // This check also counts cancelled items, so a cancelled item still without a
-                // variant makes the result false.
-                if (VendasCompleta.ListaProdutoSelecionados.Any(n => n.ProdutoGrade?.Count > 0 && n.GradeSelecionada == null))
+                // This check counts only items that are not cancelled, so a cancelled item still
+                // without a variant does not make the result false.
+                if (VendasCompleta.ListaProdutoSelecionados.Any(n => n.Cancelado == false && n.ProdutoGrade?.Count > 0 && n.GradeSelecionada == null))
                 {
                     return false;
                 }
