@@ -149,7 +149,7 @@ namespace OBTETIX.Telas.Util
                         KitProdutos kitProduto = kitCompleto.Produtos?.FirstOrDefault(n => n.IdProduto == produto.Produto.IdProduto && (n?.IdProdutoGrade ?? "") == (produto?.GradeSelecionada?.idProdutoGrade ?? ""));
                         // Leftovers are what was scanned beyond what the kit uses: kit needs 2 per
                         // kit, qtd 3, scanned 8 gives 8 - 6 = 2 added as a plain item.
-                        var qtdProduto = kitProduto.Quantidade * qtd;
+                        var qtdProduto = (kitProduto?.Quantidade ?? 0) * qtd;
                         var qtdAdicionado = produto.Quantidade;
 
                         if (qtdProduto < qtdAdicionado)
@@ -282,7 +282,7 @@ namespace OBTETIX.Telas.Util
             try
             {
                 //Obtem vlor do desconto atual da promoção
-                decimal descontoAtual = Valor.Arredondar(((produto.ProdutoPreco.PrecoVenda * produto.Quantidade) * produto.Desconto) / 100, 2);
+                decimal descontoAtual = Valor.Arredondar(((produto.ProdutoPreco.PrecoVenda * produto.Quantidade) * (produto.PromocaoVenda?.PromocaoItens?.PercentualPromocao ?? 0)) / 100, 2);
 
                 //Atualiza o desconto do produto
                 produto.Desconto -= produto.PromocaoVenda?.PromocaoItens?.PercentualPromocao ?? 0;
