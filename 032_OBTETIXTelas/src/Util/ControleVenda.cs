@@ -210,6 +210,7 @@ namespace OBTETIX.Telas.Util
             }
             catch (Exception e)
             {
+                vendasCompleta?.VendasCrediario?.Clear();
                 LogPdv.Instance.Error(e);
             }
             return false;
