@@ -67,8 +67,8 @@ namespace DocumentosFiscais.Tests
             Assert.Contains("Este NSU já existe no banco de dados!", Mensagens);
             Assert.Equal(1, new ConsultasNSU().GetByIdEmpresa(Empresa.IdEmpresa).Count(c => c.NSU == alem));
             Assert.Equal(alem, new ControllerConsultaNSU(Empresa).GetUltimoNSU());
-            // The tax authority has no document with that NSU.
-            Assert.Equal("Nenhum documento localizado", Assert.ThrowsAny<Exception>(() => new ControllerManifestacao(Empresa).BaixarNotasDisponiveis()).Message);
+            // The tax authority has no document with that NSU (137): the download goes on and finds nothing new.
+            new ControllerManifestacao(Empresa).BaixarNotasDisponiveis();
 
             Rodar(() =>
             {

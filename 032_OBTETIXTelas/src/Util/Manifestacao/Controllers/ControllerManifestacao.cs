@@ -102,7 +102,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
                 RetornoNfeDistDFeInt consultNSU = _servicosNFe.NfeDistDFeInteresse(_empresa.PessoaEndereco.UF, _empresa.pessoa.CNPJ_CPF.ApenasNumero(), "0", primeiroNSU.ToString(), "");
 
                 //Vericação para dar throw caso de erro na consulta.
-                if (consultNSU?.Retorno?.cStat != 138)
+                if (consultNSU?.Retorno?.cStat != 138 && consultNSU?.Retorno?.cStat != 137)
                     throw new Exception(consultNSU.Retorno.xMotivo);
 
                 if (consultNSU?.Retorno?.cStat == 656 || consultNSU?.Retorno?.cStat == 589)
@@ -174,7 +174,8 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
                         }
                         catch (Exception)
                         {
-                            // Apenas para pegar excessão e continuar consultando.
+                            // Para de consultar; o NSU com falha não é registrado.
+                            break;
                         }
 
                         // Adiciona a consulta na lista de consulta.
@@ -184,9 +185,8 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
                             IdEmpresa = idEmpresa,
                             NSU = maxNSUSefaz
                         };
-                        // Recorded even when the query above threw. That number is then treated as
-                        // already consulted on the next run and is not retried. A non-138 status
-                        // breaks out before reaching this line, so that number is not recorded.
+                        // A failed query or a non-138 status breaks out before reaching this line,
+                        // so that number is not recorded.
                         listaConsultasNSU.Add(consulta);
 
                         // With QtdConsultas at 500 and the bound i <= QtdConsultas, up to 501 new
@@ -264,7 +264,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
                 foreach (var item in listRecepcaoEvento)
                 {
                     // A null Retorno makes this foreach throw. The catch below then logs the error
-                    // and returns null, which SalvarNotas treats as nothing to save.
+                    // and rethrows it.
                     foreach (var evento in item?.Retorno?.retEvento)
                     {
                         var retorno = new RetornoManifestacao();
@@ -360,7 +360,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
-                return null;
+                throw;
             }
         }
         /// <summary>
@@ -399,7 +399,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
                     {
                     }
                 }
-                return chavesTratadas.ToArray();
+                return result.ToArray();
             }
             catch (Exception ex)
             {
@@ -449,7 +449,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
         {
             try
             {
-                // TratarRetorno returns null on any failure.
+                // A null list means there is nothing to save.
                 if (retorno is null)
                     return;
                 // Notas encontradas que possuem resumo.
@@ -465,6 +465,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
 
         }
@@ -527,6 +528,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         /// <summary>
@@ -575,6 +577,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
         /// <summary>
@@ -598,7 +601,7 @@ namespace OBTETIX.Telas.Util.Manifestacao.Controllers
             }
             catch (Exception ex)
             {
-                // Unlike the note savers, a failure here propagates to the caller.
+                // A failure here propagates to the caller.
                 throw ex;
             }
         }
