@@ -96,8 +96,8 @@ namespace OBTETIX.Telas.Util
 
                 #region Apagando Banco de dados
 
-                // The drops run on the current connection. An exception here is only logged, and
-                // the wait screen is not closed on that path.
+                // The drops run on the current connection. An exception here is logged, the wait
+                // screen is closed and the operator is informed.
                 var conn = Conexao.Conexao.Con;
                 var backupDB = new FuncaoBackupBancodeDados(conn, conn.Database);
 
@@ -117,6 +117,8 @@ namespace OBTETIX.Telas.Util
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Não foi possível concluir a limpeza do banco de dados!\n" + e.Message);
             }
         }
     }
