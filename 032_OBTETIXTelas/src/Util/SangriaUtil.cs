@@ -145,6 +145,8 @@ namespace OBTETIX.Telas.Util
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Falha ao efetuar a sangria: " + e.Message);
                 return false;
             }
         }
@@ -239,6 +241,8 @@ namespace OBTETIX.Telas.Util
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Falha ao efetuar o suprimento: " + e.Message);
                 return false;
             }
         }
