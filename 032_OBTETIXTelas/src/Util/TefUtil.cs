@@ -240,11 +240,12 @@ namespace OBTETIX.Telas.Util
                     return false;
 
                 // The wait screen opens before the cash-register check. On the no-register return
-                // below, the screen is left as is.
+                // below, the screen is closed before the warning.
                 TelaEspera.TelaEspera.Exibir("Aguarde...", "Gerando vale presente...");
                 Caixa caixa = ValidarCaixa.ValidarCaixaAberto();
                 if (caixa == null)
                 {
+                    TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Atencao("Não é possível lançar um vale presente sem um caixa aberto!");
                     return false;
                 }
