@@ -127,12 +127,15 @@ namespace OBTETIX.ImpressaoDocumento.Ajustes
         private void ConfirmarSair(bool viz = false)
         {
             Vizualizar = viz;
-            // Index 0 is "Detalhado" and 1 is "Resumido". With no selection the index is -1, which
-            // also gives false.
-            Detalhado = comboBoxTipo.SelectedIndex == 0;
-            // The layout choice is written back to the settings, and the next dialog that allows a
-            // layout opens with it.
-            ConfiguracaoSistema._configuracoes.ImpressaoDetalhada = Detalhado;
+            if (comboBoxTipo.Enabled)
+            {
+                // Index 0 is "Detalhado" and 1 is "Resumido". With no selection the index is -1, which
+                // also gives false.
+                Detalhado = comboBoxTipo.SelectedIndex == 0;
+                // The layout choice is written back to the settings, and the next dialog that allows a
+                // layout opens with it.
+                ConfiguracaoSistema._configuracoes.ImpressaoDetalhada = Detalhado;
+            }
 
             Close();
         }
