@@ -130,7 +130,8 @@ namespace OBTETIX.ImpressaoDocumento.ChequeNota
         {
             try
             {
-                // This assumes a report exists; after a null GerarRelatorio it throws.
+                // Returns quietly when GerarRelatorio built no report.
+                if (_relatorio == null) return;
                 _relatorio.Parameters?.Clear();
                 _relatorio.CreateDocument();
                 _relatorio.ShowRibbonDesignerDialog();
@@ -145,6 +146,7 @@ namespace OBTETIX.ImpressaoDocumento.ChequeNota
         {
             try
             {
+                if (_relatorio == null) return;
                 _relatorio.ShowRibbonPreviewDialog();
             }
             catch (Exception e)
