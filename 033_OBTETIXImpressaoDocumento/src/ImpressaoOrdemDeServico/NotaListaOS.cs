@@ -158,6 +158,7 @@ namespace OBTETIX.ImpressaoDocumento.ImpressaoOrdemDeServico
         {
             try
             {
+                if (_relatorio == null) return;
                 _relatorio.Parameters.Clear();
 
                 _relatorio.CreateDocument();
@@ -173,6 +174,7 @@ namespace OBTETIX.ImpressaoDocumento.ImpressaoOrdemDeServico
         {
             try
             {
+                if (_relatorio == null) return;
                 _relatorio.ShowRibbonPreviewDialog();
             }
             catch (Exception ex)
