@@ -162,6 +162,10 @@ namespace OBTETIX.ImpressaoDocumento.ImpressaoPicPay
         {
             try
             {
+                if (_relatorio is null)
+                {
+                    return;
+                }
                 // The same clearing and re-rendering is done before the designer opens.
                 _relatorio.Parameters.Clear();
                 _relatorio.CreateDocument();
@@ -176,6 +180,10 @@ namespace OBTETIX.ImpressaoDocumento.ImpressaoPicPay
         {
             try
             {
+                if (_relatorio is null)
+                {
+                    return;
+                }
                 _relatorio.ShowRibbonPreviewDialog();
             }
             catch (Exception e)
