@@ -28,7 +28,7 @@ namespace OBTETIX.ImpressaoDocumento
         public NotaCondicional(VendasCondicional vendaCondicional, TipoImpressao tipo = TipoImpressao.Nenhum, bool vis = false)
         {
             // May leave _relatorio null when there is no id, no sale or no usable type; Designer
-            // does not check for that.
+            // then does nothing.
             _relatorio = GerarRelatorio(vendaCondicional, tipo, vis);
             if (_relatorio != null)
                 _relatorio.CreateDocument();
@@ -57,9 +57,9 @@ namespace OBTETIX.ImpressaoDocumento
                 else
                 {
                     TipoSelecionado = tipo;
-                    // In every branch the switch below overwrites Visualizar with Util.Visualizar,
-                    // so vis only matters when the switch returns null.
+                    // With an explicit type the caller's preview flag is kept and one copy is printed.
                     Visualizar = vis;
+                    Copias = 1;
                 }
                 MemoryStream stream;
                 switch (TipoSelecionado)
@@ -70,16 +70,16 @@ namespace OBTETIX.ImpressaoDocumento
                         // as written.
                         stream = new MemoryStream(Properties.Resources.NotaCondicional80);
                         _resourceAtual = "NotaCondicional801.repx";
-                        Visualizar = Util.Visualizar;
+                        Visualizar = tipo == TipoImpressao.Nenhum ? Util.Visualizar : vis;
                         // Copias is read from Util right after the selection; if it is 0, Imprimir
                         // prints nothing.
-                        Copias = Util.Copias;
+                        Copias = tipo == TipoImpressao.Nenhum ? Util.Copias : Copias;
                         break;
                     case TipoImpressao.Cupom:
                         stream = new MemoryStream(Properties.Resources.NotaCondicional);
                         _resourceAtual = "NotaCondicional.repx";
-                        Visualizar = Util.Visualizar;
-                        Copias = Util.Copias;
+                        Visualizar = tipo == TipoImpressao.Nenhum ? Util.Visualizar : vis;
+                        Copias = tipo == TipoImpressao.Nenhum ? Util.Copias : Copias;
                         break;
                     // Any other type, including a cancelled selection, yields no report.
                     default:
@@ -186,6 +186,7 @@ namespace OBTETIX.ImpressaoDocumento
         {
             try
             {
+                if (_relatorio == null) return;
                 _relatorio.Parameters.Clear();
 
                 _relatorio.CreateDocument();
