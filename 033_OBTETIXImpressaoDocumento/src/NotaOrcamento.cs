@@ -18,7 +18,7 @@ namespace OBTETIX.ImpressaoDocumento
 {
     /// <summary>
     /// Quote printed from a stored layout. If the quote has no id or no sale is found, the report
-    /// stays null and Imprimir and Preview do nothing, while Designer would dereference it.
+    /// stays null and Imprimir, Preview and Designer do nothing.
     /// </summary>
     public class NotaOrcamento : INota
     {
@@ -223,6 +223,7 @@ namespace OBTETIX.ImpressaoDocumento
         {
             try
             {
+                if (_relatorio == null) return;
                 _relatorio.Parameters.Clear();
                 _relatorio.CreateDocument();
                 _relatorio.ShowRibbonDesignerDialog();
