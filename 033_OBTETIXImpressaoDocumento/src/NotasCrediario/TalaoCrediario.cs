@@ -46,9 +46,8 @@ namespace OBTETIX.ImpressaoDocumento.NotasCrediario
 
                 List<VendasCrediarioSelecionado> vendasCrediario = new VendasCrediarioSelecionado().GetImpressao(idVendas);
 
-                // A null list does not return here, because null compared with zero is false, and
-                // it fails a few lines later; only an empty list yields no report.
-                if (vendasCrediario?.Count <= 0)
+                // A null or empty list yields no report.
+                if (vendasCrediario == null || vendasCrediario.Count <= 0)
                     return null;
 
                 // Sorting before the first item is read means the sale number, client and page
