@@ -43,7 +43,7 @@ namespace OBTETIX.ImpressaoDocumento.NotasCrediario
         {
             try
             {
-                if (vendasCrediario == null)
+                if (vendasCrediario == null || vendasCrediario.Count == 0)
                 {
                     return null;
                 }
@@ -121,7 +121,7 @@ namespace OBTETIX.ImpressaoDocumento.NotasCrediario
 
                  // Compression can return a different report instance, so RollPaper is set
                  // afterwards, on the instance that is returned.
-                 if (comprimido ?? false)
+                 if ((comprimido ?? false) && _tipo == TipoImpressao.Cupom)
                  {
                      _relatorio = OBTETIX.Util.ImpressaoUtil.ComprimirImpressao.Comprimir(_relatorio);
                  }
