@@ -131,8 +131,8 @@ namespace OBTETIX.ImpressaoDocumento.NotasCrediario
                     imagemDePaginaCapa.Image = Resources.LogoPdv;
                 }
 
-                // This block expects at least three colours and all three shapes named 1 in the
-                // layout; fewer colours or a missing shape throws and stops building the report.
+                // This block expects all three shapes named 1 in the layout; with fewer than three
+                // colours the last one is reused, and a missing shape throws and stops building the report.
                 if (cores?.Count > 0)
                 {
                     var shapeFrente1 = _relatorio.FindControl("shapeFrente1", true) as XRShape;
@@ -145,8 +145,8 @@ namespace OBTETIX.ImpressaoDocumento.NotasCrediario
                     var shapeMaisAtras2 = _relatorio.FindControl("shapeMaisAtras2", true) as XRShape;
 
                     shapeFrente1.FillColor = cores[0];
-                    shapeTras1.FillColor = cores[1];
-                    shapeMaisAtras1.FillColor = cores[2];
+                    shapeTras1.FillColor = cores[Math.Min(1, cores.Count - 1)];
+                    shapeMaisAtras1.FillColor = cores[Math.Min(2, cores.Count - 1)];
                 }
 
 
