@@ -238,12 +238,20 @@ namespace OBTETIX.Recargas
             }
             else { return false; }
             #endregion
-            using (var wb = new WebClient())
+            try
             {
-                var response = wb.UploadValues(url, Parametros);
-                // The response bytes are decoded with WebClient's default Encoding. That is the
-                // system default encoding, not a charset taken from the response.
-                content = wb.Encoding.GetString(response);
+                using (var wb = new WebClient())
+                {
+                    var response = wb.UploadValues(url, Parametros);
+                    // The response bytes are decoded with WebClient's default Encoding. That is the
+                    // system default encoding, not a charset taken from the response.
+                    content = wb.Encoding.GetString(response);
+                }
+            }
+            catch (Exception e)
+            {
+                LogPdv.Instance.Error(e);
+                return false;
             }
             // The error check runs first because provider errors share the "cellcard" root with
             // normal responses. The error check only recognises them by a non-null erro element.
@@ -261,7 +269,7 @@ namespace OBTETIX.Recargas
         }
 
         /// <summary>
-        /// Always returns true. A response that fails to deserialize is only logged, and
+        /// Returns false when the response fails to deserialize. The error is logged, and
         /// RetornoConfirmacao stays unset.
         /// </summary>
         private bool TratarRetornoConfirmacao(string text, ref RetornoRecarga retorno)
@@ -278,6 +286,7 @@ namespace OBTETIX.Recargas
             catch (Exception e)
             {
                 LogPdv.Instance.Error(e);
+                return false;
             }
             return true;
         }
@@ -516,7 +525,7 @@ namespace OBTETIX.Recargas
                 sb.AppendLine("PIN: " + result.Pin + "\n");
                 sb.AppendLine("Horário:  " + result.DataRV + "\n");
                 sb.AppendLine("Compra Nº:  " + result.Cod_online + "\n");
-                sb.AppendLine(TratarMensagensPadronizadas(result.Mensagem));
+                sb.AppendLine(TratarMensagensPadronizadas(result.Mensagem ?? string.Empty));
                 retorno.PIN = result;
                 retorno.DataRv = result.DataRV;
                 retorno.Dados = sb.ToString();

@@ -77,6 +77,15 @@ namespace Integracoes.Tests
         }
 
         [Fact]
+        public void RespostaQueNaoEConfirmacaoOuFornecedorForaDoArNaoConfirmam()
+        {
+            using (new ServidorLocal(Endereco, p => (200, "<html>Servico indisponivel</html>")))
+                Assert.Equal(RetornoEfetuarRecarga.ErroConexao, new ConectaRV().ConfirmarTransacao("000123", "050320241430").Status);
+            // No provider listening: the connection error comes back, not an exception.
+            Assert.Equal(RetornoEfetuarRecarga.ErroConexao, new ConectaRV().ConfirmarTransacao("000123", "050320241430").Status);
+        }
+
+        [Fact]
         public void SemCredencialOuSemConexaoDefinidaNadaEEnviado()
         {
             using (var fornecedor = new ServidorLocal(Endereco, p => (200, "<cellcard/>")))
