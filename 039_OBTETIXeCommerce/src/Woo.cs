@@ -618,6 +618,11 @@ namespace OBTETIX.eCommerce
                         {
                             var ret = await WooApi.Wc.Product.UpdateRange(batch).ConfigureAwait(false);
                             novos.AddRange(ret.update);
+                            if (ret.create != null)
+                            {
+                                novos.AddRange(ret.create);
+                            }
+                            batch.create.Clear();
                             batch.update.Clear();
                         }
                     }
@@ -626,6 +631,7 @@ namespace OBTETIX.eCommerce
                     {
                         var ret = await WooApi.Wc.Product.AddRange(batch).ConfigureAwait(false);
                         novos.AddRange(ret.create);
+                        batch.create.Clear();
                     }
                     if (batch?.update?.Count > 0)
                     {
@@ -928,6 +934,11 @@ namespace OBTETIX.eCommerce
                                         {
                                             var ret = await WooApi.Wc.Product.Variations.UpdateRange(produto.id.GetValueOrDefault(), batch).ConfigureAwait(false);
                                             variacoes.AddRange(ret.update);
+                                            if (ret.create != null)
+                                            {
+                                                variacoes.AddRange(ret.create);
+                                            }
+                                            batch.create.Clear();
                                             batch.update.Clear();
                                         }
                                     }
@@ -935,6 +946,7 @@ namespace OBTETIX.eCommerce
                                     {
                                         var ret = await WooApi.Wc.Product.Variations.UpdateRange(produto.id.GetValueOrDefault(), batch).ConfigureAwait(false);
                                         variacoes.AddRange(ret.create);
+                                        batch.create.Clear();
                                     }
                                     if (batch?.update?.Count > 0)
                                     {
@@ -979,7 +991,10 @@ namespace OBTETIX.eCommerce
                                 // Each id is matched back to its prepared variation. Duplicate ids
                                 // resolve to the first match.
                                 var grvariation = variacoes.FirstOrDefault(n => n.id == i);
-                                batch.update.Add(grvariation);
+                                if (grvariation != null)
+                                {
+                                    batch.update.Add(grvariation);
+                                }
                                 if (batch.update.Count == 50)
                                 {
                                     await WooApi.Wc.Product.Variations.UpdateRange(parent.Key, batch).ConfigureAwait(false);

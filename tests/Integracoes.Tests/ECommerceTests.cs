@@ -3,6 +3,7 @@ using OBTETIX.eCommerce;
 using OBTETIX.Model.Configuracao;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using WooCommerceNET.WooCommerce.v3;
 using Xunit;
@@ -46,6 +47,22 @@ namespace Integracoes.Tests
                 Assert.Equal("Café 500g", (string)enviado["name"]);
                 Assert.Equal("12.5", (string)enviado["regular_price"]);
                 Assert.Equal(3, (int)enviado["stock_quantity"]);
+            }
+        }
+
+        [Fact]
+        public async Task ProdutoNovoEProdutoJaNaLojaPublicadosJuntosCriaUmaVezSo()
+        {
+            using (var loja = new ServidorLocal(Loja, p => (200, @"{""create"":[{""id"":77,""sku"":""P1""}],""update"":[{""id"":5,""sku"":""P2""}]}")))
+            {
+                var novo = new Product { sku = "P1", name = "Café 500g", type = "simple" };
+                var naLoja = new Product { id = 5, sku = "P2", name = "Açúcar 1kg", type = "simple" };
+
+                await Assert.ThrowsAnyAsync<Exception>(() => Woo.Produtos.Publicar(new List<Product> { novo, naLoja }));
+
+                // The new product is sent for creation once, whatever the requests that carry the update.
+                var criados = loja.Pedidos.SelectMany(p => JObject.Parse(p.Corpo)["create"] ?? new JArray()).Select(c => (string)c["sku"]);
+                Assert.Equal(new[] { "P1" }, criados);
             }
         }
 
