@@ -85,6 +85,13 @@ namespace AcertaBancoSQLServer.Model
 						bancoValidar.ErrosEstrutura.Add(new ErroEstrutura(Enums.TipoErroEstrutura.TabelaFaltando, item.Nome));
 					}
 				}
+				foreach (var item in bancoValidar.Tabelas)
+				{
+					if (!Tabelas.Any(n => n.Nome == item.Nome))
+					{
+						bancoValidar.ErrosEstrutura.Add(new ErroEstrutura(Enums.TipoErroEstrutura.TabelaSobrando, item.Nome));
+					}
+				}
 			}
 			catch (Exception e)
 			{
