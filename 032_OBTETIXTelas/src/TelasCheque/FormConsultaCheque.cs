@@ -796,7 +796,7 @@ namespace OBTETIX.Telas.TelasCheque
                     foreach (var item in _listaSelecionada)
                     {
                         // Reversal puts the cheque back to Aberto. When it has an account entry, a
-                        // "D" movement for the same amount is posted after the cheque is saved.
+                        // "D" movement for the same amount is posted before the cheque is saved.
                         item.Status = StatusCheque.Aberto;
                         item.Motivo = motivo;
 
@@ -808,8 +808,6 @@ namespace OBTETIX.Telas.TelasCheque
                            , item.IdFinanceiroMovimento, item.IdCheque, null, item.IdPessoa, item.Observacao, item.Valor
                            , "D", EnumOrigemMovimentacao.CheckList);
 
-                            item.Put();
-
                             try
                             {
                                 mov?.Post();
@@ -818,6 +816,8 @@ namespace OBTETIX.Telas.TelasCheque
                             {
                                 mov = null;
                             }
+
+                            item.Put();
 
                             // The original account movement is marked as reconciled and saved
                             // after the offsetting entry has been posted.
@@ -844,6 +844,8 @@ namespace OBTETIX.Telas.TelasCheque
             catch (Exception p)
             {
                 LogPdv.Instance.Error(p);
+                MessageBoxPDV.Erro(p.Message);
+                Pesquisar();
                 return;
             }
         }
