@@ -548,16 +548,7 @@ namespace OBTETIX.Telas.TelaContagem
                 var itemViewModel = (ContagemItemViewModel)gridViewProdutos.GetFocusedRow();
                 labelQtdContada.Text = itemViewModel.QtdContada.ToString();
 
-                var contagemItem = _listaContagemItems?.FirstOrDefault(x => x.IdProduto.Equals(itemViewModel.IdProduto) && !x.Cancelado && (x.IdProdutoGrade ?? "") == (itemViewModel?.idProdutoGrade ?? ""));
-
-                if (contagemItem != null)
-                {
-                    contagemItem.QtdContada = itemViewModel.QtdContada;
-                    contagemItem.DataHoraContado = DateTime.Now;
-                    contagemItem.Put();
-
-                    ConexaoSignalR_PDV.NotificarLinhaContada(itemViewModel);
-                }
+                GravarQtdContada(itemViewModel);
 
                 gridViewProdutos.RefreshData();
             }
@@ -565,6 +556,25 @@ namespace OBTETIX.Telas.TelaContagem
             {
                 LogPdv.Instance.Error(ex);
             }
+        }
+
+        /// <summary>
+        /// Saves the row's counted quantity with a timestamp and broadcasts it, when the row is
+        /// already stored and not cancelled; returns false otherwise.
+        /// </summary>
+        private bool GravarQtdContada(ContagemItemViewModel itemViewModel)
+        {
+            var contagemItem = _listaContagemItems?.FirstOrDefault(x => x.IdProduto.Equals(itemViewModel.IdProduto) && !x.Cancelado && (x.IdProdutoGrade ?? "") == (itemViewModel?.idProdutoGrade ?? ""));
+
+            if (contagemItem == null)
+                return false;
+
+            contagemItem.QtdContada = itemViewModel.QtdContada;
+            contagemItem.DataHoraContado = DateTime.Now;
+            contagemItem.Put();
+
+            ConexaoSignalR_PDV.NotificarLinhaContada(itemViewModel);
+            return true;
         }
 
         private void gridViewProdutos_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -1621,15 +1631,7 @@ namespace OBTETIX.Telas.TelaContagem
                                         AtualProduto.QtdContada += 1;
                                         labelQtdContada.Text = AtualProduto.QtdContada.ToString($"N{AtualProduto.CasasDecimais}");
 
-                                        var contagemItem = _listaContagemItems?.FirstOrDefault(x => x.IdProduto.Equals(AtualProduto.IdProduto) && !x.Cancelado && (x.IdProdutoGrade ?? "") == (AtualProduto.idProdutoGrade ?? ""));
-                                        if (contagemItem != null)
-                                        {
-                                            contagemItem.QtdContada = AtualProduto.QtdContada;
-                                            contagemItem.DataHoraContado = DateTime.Now;
-                                            contagemItem.Put();
-                                            ConexaoSignalR_PDV.NotificarLinhaContada(AtualProduto);
-                                        }
-                                        else
+                                        if (!GravarQtdContada(AtualProduto))
                                             _descartarAlteracoes = true;
 
                                         gridViewProdutos.RefreshData();
