@@ -53,6 +53,10 @@ namespace OBTETIX.ImpressaoDocumento
                     var tipoSelecionado = Util.SelecionarTipoImpresao(ConfiguracaoSistema.ConfiguracaoGeralSistema.TituloCondicional, TipoImpressao.A4);
                     ImpressoraSelecionada = Util.Impressora;
                     TipoSelecionado = tipoSelecionado;
+                    Visualizar = Util.Visualizar;
+                    // Copias is read from Util right after the selection; if it is 0, Imprimir
+                    // prints nothing.
+                    Copias = Util.Copias;
                 }
                 else
                 {
@@ -70,16 +74,10 @@ namespace OBTETIX.ImpressaoDocumento
                         // as written.
                         stream = new MemoryStream(Properties.Resources.NotaCondicional80);
                         _resourceAtual = "NotaCondicional801.repx";
-                        Visualizar = tipo == TipoImpressao.Nenhum ? Util.Visualizar : vis;
-                        // Copias is read from Util right after the selection; if it is 0, Imprimir
-                        // prints nothing.
-                        Copias = tipo == TipoImpressao.Nenhum ? Util.Copias : Copias;
                         break;
                     case TipoImpressao.Cupom:
                         stream = new MemoryStream(Properties.Resources.NotaCondicional);
                         _resourceAtual = "NotaCondicional.repx";
-                        Visualizar = tipo == TipoImpressao.Nenhum ? Util.Visualizar : vis;
-                        Copias = tipo == TipoImpressao.Nenhum ? Util.Copias : Copias;
                         break;
                     // Any other type, including a cancelled selection, yields no report.
                     default:
