@@ -1,4 +1,4 @@
-// LibBase's configuration reader, written from its caller in 038_RalsaVik (FrmConfig): a value of
+// LibBase's configuration reader, written from its caller in RalsaVik (FrmConfig): a value of
 // the program's appSettings, named after the enum member.
 using System;
 using System.Configuration;

@@ -1,5 +1,5 @@
-// The update center's client, written from its callers (030_ObveTor Program, 008_RalsaVikDomain
-// UpdateCenterController, 002_RalsaVikUCService ServiceController, 020_ZenveRaSvc SvcUcController),
+// The update center's client, written from its callers (ObveTor Program, RalsaVik.Domain
+// UpdateCenterController, RalsaVik.UCService ServiceController, ZenveRa.Svc SvcUcController),
 // which load it by name: asks the update server (setting UrlUpdateCenter) for a newer version of
 // a product and stages its files in the Update folder beside this library.
 using System;

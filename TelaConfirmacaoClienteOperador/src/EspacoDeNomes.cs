@@ -1,4 +1,4 @@
-// Namespace TelaConfirmacaoClienteOperador of the project's own: 032_OBTETIXTelas (FormNFeAvulsa.cs) names it in a using and calls nothing in it.
+// Namespace TelaConfirmacaoClienteOperador of the project's own: OBTETIX.Telas (FormNFeAvulsa.cs) names it in a using and calls nothing in it.
 namespace TelaConfirmacaoClienteOperador
 {
     // A namespace reaches other assemblies only through a type in it; this one holds nothing.

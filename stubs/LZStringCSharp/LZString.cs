@@ -1,4 +1,4 @@
-// Stands in for LZStringCSharp.LZString: the LZ-string decompression of Base64 text that 014_OBTETIXApis calls.
+// Stands in for LZStringCSharp.LZString: the LZ-string decompression of Base64 text that OBTETIX.Apis calls.
 using System;
 using System.Collections.Generic;
 using System.Text;

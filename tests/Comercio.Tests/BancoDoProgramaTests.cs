@@ -10,7 +10,7 @@ using Xunit;
 namespace Comercio.Tests
 {
     /// <summary>
-    /// The databases that the start makes on an empty server (017 Util.ValidarBancoExiste and
+    /// The databases that the start makes on an empty server (Comercio Util.ValidarBancoExiste and
     /// ValidarVersaoBancodeDados through the SQL Server replacement) hold what the code writes.
     /// </summary>
     public class BancoDoProgramaTests

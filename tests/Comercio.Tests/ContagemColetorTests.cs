@@ -1,4 +1,4 @@
-// The stock count's collector import (032 FormContagem, F7: the collector's file read into InfoProdutoColetor),
+// The stock count's collector import (OBTETIX.Telas FormContagem, F7: the collector's file read into InfoProdutoColetor),
 // on the replacement.
 using System.IO;
 using System.Linq;

@@ -1,6 +1,6 @@
-// Products registered as the product registration screen (032 CadastroDeProduto) saves a new one:
+// Products registered as the product registration screen (OBTETIX.Telas CadastroDeProduto) saves a new one:
 // ProdutoSelecionado.Salvar with its group, subgroup, manufacturer, unit, tax profile and initial stock;
-// a second store registered as 032 CadastroDeEmpresa saves a new company.
+// a second store registered as OBTETIX.Telas CadastroDeEmpresa saves a new company.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -141,7 +141,7 @@ namespace Comercio.Tests
         });
     
         /// <summary>
-        /// What the start's company choice (017 FormPdv.selecionarEmpresa) leaves when the user logs into the
+        /// What the start's company choice (Comercio FormPdv.selecionarEmpresa) leaves when the user logs into the
         /// given store; returns the store that was selected before, to go back to.
         /// </summary>
         public static EmpresaSelecionada Selecionar(EmpresaSelecionada loja)

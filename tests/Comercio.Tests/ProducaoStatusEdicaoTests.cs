@@ -1,4 +1,4 @@
-// In-house production's status register editing a status that its picker finds (032 FormCadastroStatusProducao's
+// In-house production's status register editing a status that its picker finds (OBTETIX.Telas FormCadastroStatusProducao's
 // Pesquisar: FormSelecionarStatus), on the replacement.
 using System.Linq;
 using System.Reflection;

@@ -10,7 +10,7 @@ using Xunit;
 namespace Comercio.Tests
 {
     /// <summary>
-    /// The start's own routines on an empty database (017 FormPdv's load, up to the licence check), through the
+    /// The start's own routines on an empty database (Comercio FormPdv's load, up to the licence check), through the
     /// SQL Server replacement: the company and its version record, the first user logged in, the default records.
     /// </summary>
     public class SistemaTests

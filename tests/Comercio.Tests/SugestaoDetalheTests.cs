@@ -1,4 +1,4 @@
-// The purchase suggestion's detail (032 FormSugestaoDeCompra, a double click on a product: FormDetalharItemSugestao,
+// The purchase suggestion's detail (OBTETIX.Telas FormSugestaoDeCompra, a double click on a product: FormDetalharItemSugestao,
 // the product by store, its quantity to buy changed), on the replacement.
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// A transfer between stores refused by the receiving store (032 FormListaTransferencia's pending list,
+// A transfer between stores refused by the receiving store (OBTETIX.Telas FormListaTransferencia's pending list,
 // FormFinalizarTransferencia's Recusar with its reason), on the replacement.
 using System.Linq;
 using System.Windows.Forms;

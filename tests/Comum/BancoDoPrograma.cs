@@ -1,4 +1,4 @@
-// The program's databases made as its start makes them (017 FormPDV's load): Comercio and IntegracaoPDV
+// The program's databases made as its start makes them (Comercio FormPDV's load): Comercio and IntegracaoPDV
 // created from the scripts in its resources, then the version check runs the update scripts.
 using OBTETIX.Conexao;
 using OBTETIX.Model;
@@ -18,7 +18,7 @@ namespace Testes.Comum
                 if (_criado)
                     return;
                 string stringConexao = BancoDeTeste.Iniciar();
-                // What the start takes from the configuration file (021 CarregarConfiguracaoArquivo).
+                // What the start takes from the configuration file (OBTETIX.Configuracao CarregarConfiguracaoArquivo).
                 Conexao.BancoLocal = false;
                 Conexao.stringConexao = stringConexao;
                 ConfiguracaoSistema._configuracoes = new ConfiguracaoApp { BancoLocal = false, StringConexaoBancodeDados = stringConexao };

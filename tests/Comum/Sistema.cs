@@ -1,4 +1,4 @@
-// What the program's start (017 FormPdv's load) leaves once the licence check has passed, made through the
+// What the program's start (Comercio FormPdv's load) leaves once the licence check has passed, made through the
 // program's own routines: the databases, a company registered and selected, the default records, a first user
 // logged in, and the licence's product list that a test names (set here, as nothing in the program does).
 using System;
@@ -110,7 +110,7 @@ namespace Testes.Comum
             CarregarConfiguracaoSistema.CarregarConfiguracaoBancoDeDados();
         }
 
-        // As 032 CadastroDeEmpresa.SalvarCadastro saves a new company: its person, address and company.
+        // As OBTETIX.Telas CadastroDeEmpresa.SalvarCadastro saves a new company: its person, address and company.
         private static void CadastrarEmpresa()
         {
             if (new Pessoa().GetEmpresa(null, true)?.Count > 0)
@@ -155,7 +155,7 @@ namespace Testes.Comum
             Conexao.qtdEmpresas = new Empresa().Count();
         }
 
-        // What 017 FormPdv.selecionarEmpresa leaves with one company registered.
+        // What Comercio FormPdv.selecionarEmpresa leaves with one company registered.
         private static void SelecionarEmpresa()
         {
             var empresas = new Pessoa().GetEmpresa(null, true);
@@ -182,7 +182,7 @@ namespace Testes.Comum
             Conexao.idComputador = ConfiguracaoSistema.idComputador;
         }
 
-        // As 032 CadastroDeUsuario.SalvarCadastro saves the first user (profile ADM).
+        // As OBTETIX.Telas CadastroDeUsuario.SalvarCadastro saves the first user (profile ADM).
         private static void CadastrarPrimeiroUsuario()
         {
             var municipio = new Municipios().GetIdMunicipio(3304557);
@@ -233,7 +233,7 @@ namespace Testes.Comum
             CarregarAcessos.Carregar(ConfiguracaoSistema.UsuarioLogado?.PessoaUsuario?.IdUsuario);
         }
 
-        // What 026 ValidarAcesso.Logar leaves after the login screen (FormUsuarioSenha) accepted the password.
+        // What OBTETIX.ControleDeAcesso ValidarAcesso.Logar leaves after the login screen (FormUsuarioSenha) accepted the password.
         private static void Logar()
         {
             CarregarAcessos.Carregar();

@@ -10,7 +10,7 @@ using Xunit;
 namespace Helpers.Tests
 {
     /// <summary>
-    /// 011 Conexao and ExecutarComandos on the SQL Server replacement: the database is made by a script, rows
+    /// OBTETIX.Conexao Conexao and ExecutarComandos on the SQL Server replacement: the database is made by a script, rows
     /// go in and out through Insert, Update, Query and Execute.
     /// </summary>
     public class BancoTests
@@ -74,7 +74,7 @@ namespace Helpers.Tests
         public void ChaveRepetidaChegaComAMensagemDoSqlServer()
         {
             var repetido = new ProdutoTeste { idProdutoTeste = "0000000001", Descricao = "Outro", Cadastro = DateTime.Today };
-            // 011 ExecutarIntegracao tells a command already applied by this message.
+            // OBTETIX.Conexao ExecutarIntegracao tells a command already applied by this message.
             var erro = Assert.Throws<Exception>(() => Conexao.Insert(repetido, "ProdutoTeste", integracao: false));
             Assert.Contains("Violation of PRIMARY KEY", erro.Message);
         }

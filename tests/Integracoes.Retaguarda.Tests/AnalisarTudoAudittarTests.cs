@@ -1,5 +1,5 @@
-// Issue 22, job 5: the back-office menu's fiscal tile (032 FormMenu, FormMenuFiscal) opens the Audittar screen
-// (FormAudittar), whose "Analisar tudo" (023 AudittarControl.AnalisarTudo) asks the Audittar replacement
+// Issue 22, job 5: the back-office menu's fiscal tile (OBTETIX.Telas FormMenu, FormMenuFiscal) opens the Audittar screen
+// (FormAudittar), whose "Analisar tudo" (OBTETIX.Audittar AudittarControl.AnalisarTudo) asks the Audittar replacement
 // (stubs/Audittar, setting UrlAudittar) about each product due for a review, shows the ones it classifies with their
 // differences, keeps the others' refusal as their status, and applies the classification.
 using System;

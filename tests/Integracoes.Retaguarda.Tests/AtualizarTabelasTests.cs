@@ -1,5 +1,5 @@
-// Issue 22, job 5: the fiscal menu's "Atualizar Tabelas" (032 FormMenuFiscal, FormAtualizarTabelas) downloads the
-// tax tables from the maker's central server (014 ApiVelvaTo, its replacement stubs/ApiVelvaTo through UrlHub.txt)
+// Issue 22, job 5: the fiscal menu's "Atualizar Tabelas" (OBTETIX.Telas FormMenuFiscal, FormAtualizarTabelas) downloads the
+// tax tables from the maker's central server (OBTETIX.Apis ApiVelvaTo, its replacement stubs/ApiVelvaTo through UrlHub.txt)
 // as compressed layouts, saves their rows (new ones added, known ones updated) and the history of each update.
 using System;
 using System.Linq;

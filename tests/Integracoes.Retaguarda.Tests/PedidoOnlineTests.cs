@@ -1,4 +1,4 @@
-// Issue 22 job 6: a store order opened from the e-commerce screen (032 FormEcommerce → FormPedidoOnline) against the
+// Issue 22 job 6: a store order opened from the e-commerce screen (OBTETIX.Telas FormEcommerce → FormPedidoOnline) against the
 // store replacement (stubs/LojaWoo): its items matched to the local products and its buyer shown; a tracking code sent
 // to the store (the order's meta data and a note to the buyer), a code of the wrong length sent nowhere; a note to the
 // buyer sent, the same note again refused. The order turned into a sale with its NF-e (Emitir NFe), then completed in

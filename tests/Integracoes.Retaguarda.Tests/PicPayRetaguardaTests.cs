@@ -1,4 +1,4 @@
-// Issue 22, job 6: the PicPay administration (032 FormAdmPicPay) lists a PicPay payment that the PDV recorded and
+// Issue 22, job 6: the PicPay administration (OBTETIX.Telas FormAdmPicPay) lists a PicPay payment that the PDV recorded and
 // cancels it at the PicPay replacement (stubs/PicPay, setting UrlPicPay).
 using System;
 using System.IO;
@@ -77,7 +77,7 @@ namespace Integracoes.Retaguarda.Tests
             }
         }
 
-        // The PDV's PicPay payment (032 FormPagamentoPicPay, as FormFinalizarVenda opens it): F5 again while the QR
+        // The PDV's PicPay payment (OBTETIX.Telas FormPagamentoPicPay, as FormFinalizarVenda opens it): F5 again while the QR
         // code waits makes no second charge, and cancelling the charge closes the wait screen.
         [Fact]
         public void CobrancaDoPdvFeitaUmaVezECancelada()

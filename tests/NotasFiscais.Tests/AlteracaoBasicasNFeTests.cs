@@ -26,7 +26,7 @@ namespace NotasFiscais.Tests
         public AlteracaoBasicasNFeTests()
         {
             Loja.Preparar();
-            // The local licence record that a passed check writes (036 LicencaAtivacao), which the manual note's check
+            // The local licence record that a passed check writes (OBTETIX.ValidaProduto LicencaAtivacao), which the manual note's check
             // reads; it is this computer's (the user's registry) and goes when the tests end.
             if (new OBTETIX.ValidaProduto.RegistroLicenca().Get() == null)
             {

@@ -49,7 +49,7 @@ namespace OperacoesPdv.Tests
             ouvinte.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)ouvinte.LocalEndpoint).Port;
             ouvinte.Stop();
-            // 014 ApiVelvaTo reads ".\UrlHub.txt" (UrlHub.txt under MONO_IOMAP=all).
+            // OBTETIX.Apis ApiVelvaTo reads ".\UrlHub.txt" (UrlHub.txt under MONO_IOMAP=all).
             string urlHub = Path.Combine(Environment.CurrentDirectory, "UrlHub.txt");
             File.WriteAllText(urlHub, url);
             try
@@ -273,7 +273,7 @@ namespace OperacoesPdv.Tests
             return Clicar(Controle<Button>(tela, "BtnSelecionar"));
         }
 
-        // As 032 CadastroDeUsuario saves a user marked for deliveries.
+        // As OBTETIX.Telas CadastroDeUsuario saves a user marked for deliveries.
         private static void Entregador(string nome, string login)
         {
             var pessoa = new Pessoa { CNPJ_CPF = "390.533.447-05", DataCadastro = DateTime.Now, Email = "", InscricaoEstadual = "", NomeFantasia = nome, RazaoSocial = nome, Telefone = "(21) 97777-1111" };

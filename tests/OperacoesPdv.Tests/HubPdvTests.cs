@@ -1,4 +1,4 @@
-// Issue 22's job 7, the store's API server hub (006 ConexaoSignalR_PDV) that the PDV starts with the API product
+// Issue 22's job 7, the store's API server hub (OBTETIX.ConexoesSignalr ConexaoSignalR_PDV) that the PDV starts with the API product
 // licensed, against its replacement (stubs/HubPdv) set by HostAPI and PortaServico: a pre-sale saved at one terminal
 // refreshes the other's tables screen, a line counted at one shows on the other's count, and the PDV's connection
 // indicator follows the connection. One process holds both terminals: the class keeps one connection, the last one
@@ -86,7 +86,7 @@ namespace OperacoesPdv.Tests
             }
         }
 
-        // As 032 CadastroDeProduto saves a new product (ProdutoSelecionado.Salvar), with its manufacturer.
+        // As OBTETIX.Telas CadastroDeProduto saves a new product (ProdutoSelecionado.Salvar), with its manufacturer.
         private static string Produto(string descricao, string idFabricante)
         {
             var empresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa;

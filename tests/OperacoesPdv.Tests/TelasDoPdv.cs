@@ -66,7 +66,7 @@ namespace OperacoesPdv.Tests
             }
         }
 
-        // As 032 CadastroDeProduto saves a new product (ProdutoSelecionado.Salvar) with its stock entry.
+        // As OBTETIX.Telas CadastroDeProduto saves a new product (ProdutoSelecionado.Salvar) with its stock entry.
         private static void Produto(string descricao, decimal preco, string ean)
         {
             var empresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa;
@@ -92,7 +92,7 @@ namespace OperacoesPdv.Tests
             }.Post();
         }
 
-        // As 032 CadastroDeCliente saves a client: person, address (Rio de Janeiro) and client.
+        // As OBTETIX.Telas CadastroDeCliente saves a client: person, address (Rio de Janeiro) and client.
         internal static void Cliente(string nome, string cpf, decimal limite)
         {
             var municipio = new Municipios().GetIdMunicipio(3304557);

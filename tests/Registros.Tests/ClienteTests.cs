@@ -1,4 +1,4 @@
-// Issue 19 job 2 (clients): the client register (032 CadastroDeCliente) with its CPF/CNPJ checks, the client's
+// Issue 19 job 2 (clients): the client register (OBTETIX.Telas CadastroDeCliente) with its CPF/CNPJ checks, the client's
 // profile (FormPerfilCliente) and the consumer's CPF at a sale (FormInformarCPFVenda), opened as the back-office
 // menu and the PDV open them, on the replacement.
 using System;
@@ -166,7 +166,7 @@ namespace Registros.Tests
             Assert.Equal(DFe.Classes.Flags.ModeloDocumento.NFCe, configuracao.ModeloDocumento);
             OBTETIX.Model.Venda.ClienteNFceVenda consumidor = null;
             var fim = false;
-            // As the PDV's key for the consumer (017 FormPdv) calls it.
+            // As the PDV's key for the consumer (Comercio FormPdv) calls it.
             Tela.Acao(() => { consumidor = ControleVenda.SelecionarConsumidor(); fim = true; });
             var tela = Tela.Janela<FormInformarCPFVenda>();
             void Informar(string numero, string aviso)

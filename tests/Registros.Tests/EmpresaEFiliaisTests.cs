@@ -19,8 +19,8 @@ using Xunit;
 namespace Registros.Tests
 {
     /// <summary>
-    /// The company register (032 CadastroDeEmpresa, as the back-office menu opens it) making a branch, and the
-    /// multi-store administration (032 FormMultLojaADM) over the integration commands that the saves write once
+    /// The company register (OBTETIX.Telas CadastroDeEmpresa, as the back-office menu opens it) making a branch, and the
+    /// multi-store administration (OBTETIX.Telas FormMultLojaADM) over the integration commands that the saves write once
     /// there are two companies, on the replacement.
     /// </summary>
     public class EmpresaEFiliaisTests : IDisposable

@@ -1,4 +1,4 @@
-// Issue 19 job 1, the product's pieces that ProdutoTests leaves: its grid (032 CadastroTipoGrade, FormCadastroGrade,
+// Issue 19 job 1, the product's pieces that ProdutoTests leaves: its grid (OBTETIX.Telas CadastroTipoGrade, FormCadastroGrade,
 // FormGerarGrade: ProdutoGrade rows), its taxes by CFOP per company (CadastroProdutoImposto, the company's row of the
 // product's tax grid) and its image (FormSelecionarImagem: Imagens), each run from the product screen, on the replacement.
 using System;
@@ -126,7 +126,7 @@ namespace Registros.Tests
             Tela.Esperar(() => Tela.Controle<Control>(produto, campo).Text.StartsWith(busca), campo);
         }
 
-        /// <summary>Answers the text prompt (029 InputBoxPdv) that the screen opened.</summary>
+        /// <summary>Answers the text prompt (OBTETIX.Dialogos InputBoxPdv) that the screen opened.</summary>
         private static void Digitar(string texto)
         {
             Form entrada = null;

@@ -14,7 +14,7 @@ using Xunit;
 namespace Registros.Tests
 {
     /// <summary>
-    /// Access profiles (026 FormAdministrarPerfil, FormCadastrarPerfil) and users (032 CadastroDeUsuario), as the
+    /// Access profiles (OBTETIX.ControleDeAcesso FormAdministrarPerfil, FormCadastrarPerfil) and users (OBTETIX.Telas CadastroDeUsuario), as the
     /// back-office menu opens them, on the replacement.
     /// </summary>
     public class UsuariosEPerfisTests : System.IDisposable

@@ -1,5 +1,5 @@
 // The maker's central server replacement (stubs/ApiVelvaTo) started in the test process on a free port, with the
-// UrlHub.txt that points the program (014 ApiVelvaTo) at it in the working folder, and what it serves written to
+// UrlHub.txt that points the program (OBTETIX.Apis ApiVelvaTo) at it in the working folder, and what it serves written to
 // its folder: the reports and dashboards of these tests.
 using System;
 using System.IO;
@@ -29,7 +29,7 @@ namespace Relatorios.Tests
                         ouvinte.Stop();
                         string url = "http://127.0.0.1:" + porta;
                         var servidor = new ApiVelvaTo.ServidorApiVelvaTo(_pasta, url);
-                        // 014 ApiVelvaTo reads ".\UrlHub.txt": one name under Mono without MONO_IOMAP.
+                        // OBTETIX.Apis ApiVelvaTo reads ".\UrlHub.txt": one name under Mono without MONO_IOMAP.
                         var arquivo = Path.Combine(Environment.CurrentDirectory, Path.DirectorySeparatorChar == '\\' ? "UrlHub.txt" : ".\\UrlHub.txt");
                         File.WriteAllText(arquivo, url);
                         AppDomain.CurrentDomain.DomainUnload += (s, e) =>

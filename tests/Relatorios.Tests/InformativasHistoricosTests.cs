@@ -1,4 +1,4 @@
-// Issue 22 job 3: the till's conference (032 Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
+// Issue 22 job 3: the till's conference (OBTETIX.Telas Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
 // the user's open till and a cash addition made through the program's own routine, its rows checked against the
 // database; a movement type's rows seen on FormVisualizarMovimentos. A product's stock history (TelaHistoricoProduto);
 // the quotes of the day (TelaOrcamento).

@@ -1,4 +1,4 @@
-// Issue 22 job 3: the history and information screens (032 Informativas) as the back-office menu opens them, on
+// Issue 22 job 3: the history and information screens (OBTETIX.Telas Informativas) as the back-office menu opens them, on
 // what the other jobs leave in the local database.
 using System;
 using System.Collections;

@@ -1,5 +1,5 @@
-// Issue 22 job 1: the reports that the back-office menu offers (032 FormCarregarRelatorio, FormPesquisarRelatorio,
-// 012), imported from the central server's replacement and run on the local database.
+// Issue 22 job 1: the reports that the back-office menu offers (OBTETIX.Telas FormCarregarRelatorio, FormPesquisarRelatorio,
+// OBTETIX.Relatorio), imported from the central server's replacement and run on the local database.
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;

@@ -47,7 +47,7 @@ namespace Retaguarda.Tests
         }
 
         /// <summary>
-        /// A crediário sale of the client at yesterday's till, as the PDV's save writes it (032 ControleVenda): the
+        /// A crediário sale of the client at yesterday's till, as the PDV's save writes it (OBTETIX.Telas ControleVenda): the
         /// sale (Dados.Venda) with its client and till, paid with the crediário, and one unpaid title an instalment.
         /// </summary>
         private Vendas VendaCrediario(Caixa caixa, ClienteSelecionado cliente, decimal[] parcelas, params (ProdutoSelecionado produto, decimal quantidade, decimal desconto)[] itens)

@@ -39,7 +39,7 @@ namespace Retaguarda.Tests
             return janela;
         }
 
-        // The program's window thread runs in pt-BR (017 Program.TraduzirComponentesDevExpress); Invoke runs
+        // The program's window thread runs in pt-BR (Comercio Program.TraduzirComponentesDevExpress); Invoke runs
         // each call in its caller's culture, so each sets it.
         private static readonly System.Globalization.CultureInfo Cultura = System.Globalization.CultureInfo.CreateSpecificCulture("pt-BR");
 
@@ -68,7 +68,7 @@ namespace Retaguarda.Tests
 
         /// <summary>
         /// What the start leaves behind the licence check (tests/Comum Sistema) with the licence's products, and
-        /// the local licence record that a passed check writes (036 LicencaAtivacao: the last opening).
+        /// the local licence record that a passed check writes (OBTETIX.ValidaProduto LicencaAtivacao: the last opening).
         /// </summary>
         public static void Iniciar(params string[] produtos)
         {
@@ -81,7 +81,7 @@ namespace Retaguarda.Tests
             }
         }
 
-        /// <summary>Answers the supervisor's password prompt (026 TelaSolicitarAcesso) with the logged-in user's, if it opens.</summary>
+        /// <summary>Answers the supervisor's password prompt (OBTETIX.ControleDeAcesso TelaSolicitarAcesso) with the logged-in user's, if it opens.</summary>
         public static bool Autorizar(int segundos = 5)
         {
             Form tela = null;
@@ -203,7 +203,7 @@ namespace Retaguarda.Tests
             return provider.GetError(Controle<Control>(form, nome));
         });
 
-        /// <summary>Picks in the open search screen (032 FormPesquisaLista) the first row that the text finds.</summary>
+        /// <summary>Picks in the open search screen (OBTETIX.Telas FormPesquisaLista) the first row that the text finds.</summary>
         public static void Pesquisar(string busca)
         {
             Form tela = null;
@@ -214,7 +214,7 @@ namespace Retaguarda.Tests
             Fechou(tela);
         }
 
-        // 032 FormPesquisaLista and the search screens of their own (FormPesquisar..., a text box and a button).
+        // OBTETIX.Telas FormPesquisaLista and the search screens of their own (FormPesquisar..., a text box and a button).
         private static bool EPesquisa(Type t) =>
             t != null && (t.IsGenericType && t.GetGenericTypeDefinition().Name.StartsWith("FormPesquisaLista")
                 || t.Name.StartsWith("FormPesquisar") || EPesquisa(t.BaseType));

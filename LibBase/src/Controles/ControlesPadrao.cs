@@ -1,4 +1,4 @@
-// LibBase's standard controls, written from the designer code of 038_RalsaVik: the properties the
+// LibBase's standard controls, written from the designer code of RalsaVik: the properties the
 // designers set, on the WinForms controls they extend.
 using System.Windows.Forms;
 

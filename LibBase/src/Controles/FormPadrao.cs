@@ -1,4 +1,4 @@
-// LibBase's base form, written from its callers in 038_RalsaVik (the agent's screens): messages,
+// LibBase's base form, written from its callers in RalsaVik (the agent's screens): messages,
 // questions and the controls' remembered values.
 using System;
 using System.IO;

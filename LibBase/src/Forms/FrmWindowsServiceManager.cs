@@ -1,4 +1,4 @@
-// LibBase's Windows service screen, written from its caller in 038_RalsaVik (FrmAgentes): shows
+// LibBase's Windows service screen, written from its caller in RalsaVik (FrmAgentes): shows
 // the state of one service and installs, starts, stops or removes it.
 using System;
 using System.Diagnostics;

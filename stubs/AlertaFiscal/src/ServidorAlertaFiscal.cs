@@ -1,4 +1,4 @@
-// Stands in for the AlertaFiscal tax web service (SOAP 1.1, namespace http://soap.alertafiscalintranet.com.br) as 027's
+// Stands in for the AlertaFiscal tax web service (SOAP 1.1, namespace http://soap.alertafiscalintranet.com.br) as OBTETIX.AlertaFiscal's
 // WsIntegracaoSoap calls it, each call with the client's Id and Token:
 //   ConsultarCodigosInternosAtualizados   the internal codes of the shop's products that it has classified (its folder's
 //                                         <code>.xml files), separated by ';'

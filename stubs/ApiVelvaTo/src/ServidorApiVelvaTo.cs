@@ -1,4 +1,4 @@
-// Stands in for the maker's central server that 014 ApiVelvaTo asks, which can't be had here; it answers the
+// Stands in for the maker's central server that OBTETIX.Apis ApiVelvaTo asks, which can't be had here; it answers the
 // calls of the PDV's start from its folder:
 // - Layout/GetSistema?tipo=<tipo>: the layout <folder>/layouts/<tipo>, sent as the server sends it (a JSON
 //   string of LZ-string Base64); an unknown layout is refused as the server refuses it ({"msg":"Requested

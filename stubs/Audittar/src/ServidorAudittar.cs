@@ -1,4 +1,4 @@
-// Stands in for the Audittar tax-classification web service (webservice/ of its address) as 014 APIAudittar calls it:
+// Stands in for the Audittar tax-classification web service (webservice/ of its address) as OBTETIX.Apis APIAudittar calls it:
 // each call needs the client's idClient and token. The classifications it holds are its folder's files, one a product
 // by barcode: <ean>.xml is the ProductSearch answer (the product's segment: details, state and federal taxes) and
 // <ean>.json the ConsultaJSON one; a product it lacks is answered as the service does (an Excecao, or an erro). The

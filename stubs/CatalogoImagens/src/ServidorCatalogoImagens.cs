@@ -1,4 +1,4 @@
-// Stands in for the image catalogue that the product image picker searches (014 ApiPDV.PesquisarImagem:
+// Stands in for the image catalogue that the product image picker searches (OBTETIX.Apis ApiPDV.PesquisarImagem:
 // GET <address>imagem?q=<text>, answered with a JSON list of {"url": ...}), which can't be had here. Its pictures are
 // the image files of its folder: a search finds those whose file name holds every word of the text (case and accents
 // aside), and each url found serves the file (GET <address>arquivo/<file name>).

@@ -1,5 +1,5 @@
 // Stands in for the store's API server, which can't be had here: its SignalR 2 hub "HubPDV", through which the
-// store's terminals (006 ConexaoSignalR_PDV, at HostAPI:PortaServico) tell one another what changed. SignalR 2's
+// store's terminals (OBTETIX.ConexoesSignalr ConexaoSignalR_PDV, at HostAPI:PortaServico) tell one another what changed. SignalR 2's
 // server packages are not served here, so it speaks the protocol that their SignalR 2 client uses (negotiate,
 // server-sent events, start, send, abort) on HttpListener, under /signalr.
 // What a terminal calls is handed on to the other terminals connected, as their client code listens for it:

@@ -1,4 +1,4 @@
-// Stands in for the PDV's SignalR Core hub (016 ConexaoSignalrPdvCore): the SignalR Core protocol (JSON) over
+// Stands in for the PDV's SignalR Core hub (OBTETIX.ConexoesSignalrCore ConexaoSignalrPdvCore): the SignalR Core protocol (JSON) over
 // long polling, on HttpListener. Each connected PDV is named by the query string it connects with (cnpj, modulo,
 // ...); each EnviarLog and EnviarStatusAPIServico it invokes is added as a line to <folder>/<method>.log.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for the IBGE lookup that 017 WebServiceIBGE asks at the start (its own address is a server that
+// Stands in for the IBGE lookup that Comercio WebServiceIBGE asks at the start (its own address is a server that
 // no longer answers): GET estado/UF gives each state's abbreviation and code, GET municipio?val=<UF> each
 // municipality of that state and its IBGE code, both as one JSON object, from a list of municipalities
 // (lines "UF;state code;IBGE code;name", '#' starting a comment) read on each request.

@@ -1,4 +1,4 @@
-// Stands in for the iMendes tax-rules service (api/v1/public/ of its address) as 025 ImendesControl calls it, each call
+// Stands in for the iMendes tax-rules service (api/v1/public/ of its address) as OBTETIX.Imendes ImendesControl calls it, each call
 // with the client's Login and Senha headers:
 //   GET  GetStatusCliente/{cnpj}   whether the client may ask
 //   POST RegrasFiscais             the tax rules of the products sent: each product goes to the group of its folder's

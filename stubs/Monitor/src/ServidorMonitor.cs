@@ -1,4 +1,4 @@
-// Stands in for the maker's monitor, which the PDV tells of its digital certificate (014 ApiCertificadoMonitor:
+// Stands in for the maker's monitor, which the PDV tells of its digital certificate (OBTETIX.Apis ApiCertificadoMonitor:
 // POST /TabCertificados/PostRegras with a TabCertificados record in JSON) and which can't be had here. It keeps one
 // record a company's CNPJ and system in <pasta>/TabCertificados.json (a record sent again replaces the earlier one,
 // keeping its id) and answers with the record kept; a record without a CNPJ is refused (400).

@@ -1,5 +1,5 @@
 // Stands in for PicPay's e-commerce payment service (appws.picpay.com/ecommerce/public), which can't be had here:
-// the calls that the PDV makes (024 ApiPicPay) answered from the charges it keeps, one JSON file each
+// the calls that the PDV makes (OBTETIX.PicPay ApiPicPay) answered from the charges it keeps, one JSON file each
 // (<referenceId>.json) in its folder:
 //   POST payments                          a charge for a buyer: its paymentUrl and a QR code (PNG) of it
 //   GET  payments/{referenceId}/status     created, paid (with its authorizationId) or refunded

@@ -1,5 +1,5 @@
 // Stands in for the phone top-up provider (its XML integration, version 4.30), which can't be had here. It
-// answers what 037 ConectaRV posts: the catalogue of operators and products (1), a top-up (5), a PIN sale (3)
+// answers what OBTETIX.Recargas ConectaRV posts: the catalogue of operators and products (1), a top-up (5), a PIN sale (3)
 // and the confirmation of a sale (7), from the data in its folder: operadoras.xml (the <operadoras> of the
 // catalogue), lojas.txt (one "store;user;password" a line, the accounts it accepts) and vendas.txt (the sales
 // it made, "store;purchase;nsu;online code;product;value;phone;status" a line, status PENDENTE or CONFIRMADA).
