@@ -1,4 +1,4 @@
-// Namespace Dive.NotFiscal of the project's own: OBTETIX.Telas (CadastroDeProduto.9.cs) names it in a using and calls nothing in it.
+// Namespace Dive.NotFiscal of the project's own: OBTETIX.Telas (CadastroDeProduto.ImendesCosmos.cs) names it in a using and calls nothing in it.
 namespace Dive.NotFiscal
 {
     // A namespace reaches other assemblies only through a type in it; this one holds nothing.
