@@ -43,7 +43,6 @@ namespace OBTETIX.Telas.EntradaDeNotas
             try
             {
                 /*******************************************************************************************************
-                ** issue # 8721    
                 ** agora a função recebe os dados da classe e não mais de gridview
                 *******************************************************************************************************/
                 TelaEspera.TelaEspera.Exibir();
@@ -98,7 +97,7 @@ namespace OBTETIX.Telas.EntradaDeNotas
                 // never stays open after an exception.
                 TelaEspera.TelaEspera.Fechar();
                 /*******************************************************************************************************
-                ** fim issue # 8721    
+                ** fim    
                 *******************************************************************************************************/
             }
             catch (Exception ex)
