@@ -527,7 +527,7 @@ namespace OBTETIX.Telas.Estoque
 
                     // The value is rounded to two decimals before the check, so anything below
                     // 0.005 counts as zero and is refused.
-                    if (Math.Round((decimal)numericUpDownMargem.Value, 2) <= 0)
+                    if (Math.Round(numericUpDownMargem.Value, 2) <= 0)
                     {
                         ErroProvider.ErroProvider.Exibir(labelMargem, "Margem igual a 0");
                         numericUpDownMargem.Focus();
