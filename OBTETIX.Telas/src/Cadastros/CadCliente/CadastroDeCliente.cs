@@ -449,7 +449,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                 {
                     // The customer is reloaded into ClienteAtual before closing so the caller can
                     // read it. After Close, the reset and the success message below still run.
-                    ClienteAtual = new ClienteSelecionado().Get((string)cliente.IdCliente);
+                    ClienteAtual = new ClienteSelecionado().Get(cliente.IdCliente);
                     Close();
                 }
 

@@ -78,7 +78,7 @@ public partial class FormRepasseProdutoLayout : Form
                         Inativo = false,
                         PrecoCusto = p.PrecoCusto,
                         Quantidade = 1,
-                        PercentualPromocao = (decimal)Math.Round((p.PrecoVenda - p.PrecoPromocao) / p.PrecoVenda * 100, 2)
+                        PercentualPromocao = Math.Round((p.PrecoVenda - p.PrecoPromocao) / p.PrecoVenda * 100, 2)
                     }.Post(toggleSwitchIntegracao.IsOn);
 
             }
