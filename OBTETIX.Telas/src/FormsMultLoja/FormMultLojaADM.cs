@@ -208,7 +208,7 @@ namespace OBTETIX.Telas.FormsMultLoja
                         {                            
                             // The cast throws when ServidorIntegracao is null, which stops the
                             // loop for every later entry in the same update.
-                            if ((bool)envioStatus.ServidorIntegracao)
+                            if (envioStatus.ServidorIntegracao)
                             {
                                 // Tiles are found by the name "PC" plus the computer id, so a tile
                                 // is reused on later updates instead of being added again; the
