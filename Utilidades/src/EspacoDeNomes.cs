@@ -1,4 +1,4 @@
-// Namespaces Utilidades and Utilidades.Helpers of the project's own: OBTETIX.Telas (FormContagem.cs, FormMDFe.2.cs) names them in a using and calls nothing in them.
+// Namespaces Utilidades and Utilidades.Helpers of the project's own: OBTETIX.Telas (FormContagem.cs, FormMDFe.Grids.cs) names them in a using and calls nothing in them.
 namespace Utilidades
 {
     // A namespace reaches other assemblies only through a type in it; this one holds nothing.
