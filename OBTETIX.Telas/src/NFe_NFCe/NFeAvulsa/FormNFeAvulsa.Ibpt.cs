@@ -28,7 +28,7 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
         /// federal totals. Each call adds again, so calling it twice for the same item counts that
         /// item twice.
         /// </summary>
-        private void metodoIbpt(det x)
+        private void SomarIbptDoItem(det x)
         {
 
             // Each local starts at zero because CalculoIbpt writes into them by ref, so only this

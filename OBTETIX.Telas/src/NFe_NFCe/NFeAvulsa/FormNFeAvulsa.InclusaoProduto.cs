@@ -161,13 +161,13 @@ namespace OBTETIX.Telas.NFe_NFCe.NFeAvulsa
         {
             try
             {
-                // The three accumulators are reset here because metodoIbpt adds to
+                // The three accumulators are reset here because SomarIbptDoItem adds to
                 // them for each item; without the reset, repeated calls would keep adding on top
                 // of earlier sums.
                 totalIbptMunicipal = 0;
                 totalIbptFederal = 0;
                 totalIbptEstadual = 0;
-                nfeProc?.NFe?.infNFe?.det?.ForEach(metodoIbpt);
+                nfeProc?.NFe?.infNFe?.det?.ForEach(SomarIbptDoItem);
             }
             catch (Exception ex)
             {
