@@ -481,7 +481,7 @@ namespace OBTETIX.ImpressaoDocumento
                 ManagementObjectCollection infos = query.GetInstances();
 
                 string WorkOffline = "";
-                bool flag = false;
+                bool impressoraDisponivel = false;
 
                 foreach (ManagementObject info in infos)
                 {
@@ -502,14 +502,14 @@ namespace OBTETIX.ImpressaoDocumento
                         // reports it as working offline.
                         if (!flag2 || WorkOffline.Equals("true"))
                         {
-                            flag = false;
+                            impressoraDisponivel = false;
                         }
                         else
                         {
-                            flag = true;
+                            impressoraDisponivel = true;
                         }
 
-                        if (!flag)
+                        if (!impressoraDisponivel)
                         {
                             // The user is asked before removal. Whether or not it is removed, an
                             // unusable printer makes the result false.
