@@ -497,10 +497,10 @@ namespace OBTETIX.ImpressaoDocumento
                         WorkOffline = info["WorkOffline"].ToString().ToLower();
                         PrintDocument printDocument = new PrintDocument();
                         printDocument.PrinterSettings.PrinterName = minhaImpressoraIterada;
-                        bool flag2 = printDocument.PrinterSettings.IsValid;
+                        bool configuracaoValida = printDocument.PrinterSettings.IsValid;
                         // A printer counts as unusable if the spooler rejects its settings or WMI
                         // reports it as working offline.
-                        if (!flag2 || WorkOffline.Equals("true"))
+                        if (!configuracaoValida || WorkOffline.Equals("true"))
                         {
                             impressoraDisponivel = false;
                         }
