@@ -106,7 +106,7 @@ namespace OBTETIX.ImpressaoDocumento
                 {
                     funcionarios = new PessoaUsuario().GetId(vendaSelected.IdUsuario, false).Login;
                 }
-                var list2 = new
+                var dados = new
                 {
                     vendas = vendaSelected,
                     vendasItens = new VendasItensImpressao().GerarLista(idVendas),
@@ -122,7 +122,7 @@ namespace OBTETIX.ImpressaoDocumento
                     ShowMostrarDesconto = ConfiguracaoSistema.ConfiguracaoGeralSistema?.Danfe_MostrarDesconto ?? true,
                     ShowMostrarAcrecimo = ConfiguracaoSistema.ConfiguracaoGeralSistema?.Danfe_MostrarAcrecimo ?? true
                 };
-                _relatorio.DataSource = new List<object> { list2 };
+                _relatorio.DataSource = new List<object> { dados };
                 // The layout may lack this control; FindControl then returns null and the logo
                 // step is skipped.
                 var imageLOgo = (DevExpress.XtraReports.UI.XRPictureBox)_relatorio.FindControl("pictureBoxLogoPdv", true);
@@ -319,7 +319,7 @@ namespace OBTETIX.ImpressaoDocumento
                     funcionarios = string.Join(",", funcionariosVenda.Select(n => n.Login).Distinct().ToArray());
                 }
 
-                var list2 = new
+                var dados = new
                 {
                     vendas = vendaSelected,
                     vendasItens = new VendasItensImpressao().GerarLista(idVendas),
@@ -336,7 +336,7 @@ namespace OBTETIX.ImpressaoDocumento
                     exibirDebitoAtual = exibirDebitoAtual,
                     ShowMostrarDesconto = ConfiguracaoSistema.ConfiguracaoGeralSistema?.Danfe_MostrarDesconto ?? true
                 };
-                _relatorio.DataSource = new List<object> { list2 };
+                _relatorio.DataSource = new List<object> { dados };
                 OBTETIX.ImpressaoDocumento.Ajustes.ValidarTarja.Validar(_relatorio);
                 if (ConfiguracaoSistema.ConfiguracaoGeralSistema.Danfe_NFCeComprimida ?? false)
                 {
