@@ -49,9 +49,7 @@ namespace OBTETIX.ImpressaoDocumento
                 // A null customer id becomes "", so the receipt then shows no customer, yet the
                 // open debt is still queried with "".
                 var clienteDefinido = !string.IsNullOrEmpty(idCliente);
-                var temp = new VendasCrediario();
-
-                decimal valorDebito = temp.GetTotalCreadiarioAberto(idCliente, cobrarJuros);
+                decimal valorDebito = new VendasCrediario().GetTotalCreadiarioAberto(idCliente, cobrarJuros);
 
                 // The stored setting only seeds the dialog; when it is unset the prompt falls back
                 // to yes.
