@@ -154,15 +154,15 @@ namespace OBTETIX.Telas.NFe_NFCe
                 var inutilizados = NFeUtil.NFeUtil.InutilizarNFe(modeloDocumentoFiscal, serie, start, final, desc);
                 if (inutilizados != null && inutilizados.Count > 0)
                 {
-                    var v1 = string.Empty;
+                    var plural = string.Empty;
                     // Adds the plural "s" to the Portuguese words in the message when more than
                     // one number was voided.
                     if (inutilizados.Count > 1)
-                        v1 = "s";
+                        plural = "s";
 
                     // The trailing arguments go to MessageBoxPDV as shown. The button captions
                     // appear with MessageBoxButtons.OK.
-                    MessageBoxPDV.Show($"Inutilizado{v1} {start} até {final}, na Série {serie}!\n\n{inutilizados.Count} número{v1} inutilizado{v1}!", "Sucesso - Inutilizar", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 10, "Sim", "Não", "Cancelar");
+                    MessageBoxPDV.Show($"Inutilizado{plural} {start} até {final}, na Série {serie}!\n\n{inutilizados.Count} número{plural} inutilizado{plural}!", "Sucesso - Inutilizar", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 10, "Sim", "Não", "Cancelar");
                     Close();
                 }
             }
