@@ -766,7 +766,7 @@ namespace OBTETIX.Telas.PreVenda
                 if (totalPagar > 0 && numericUpDownValorTotal.Value > totalPagar)
                 {
                     //Faz o acréscimo
-                    var diferenca = ((decimal)numericUpDownValorTotal.Value).Truncar() - _vendaCompleta.TotalLiquido();//acréscimo
+                    var diferenca = numericUpDownValorTotal.Value.Truncar() - _vendaCompleta.TotalLiquido();//acréscimo
                     // This converts the typed total into a truncated surcharge percentage for
                     // display. For example, a net of 100.00 with a target of 110.00 gives a
                     // difference of 10.00 and 10%. The exact difference is passed on so the cents
@@ -781,7 +781,7 @@ namespace OBTETIX.Telas.PreVenda
                 if (totalPagar > 0 && numericUpDownValorTotal.Value < totalPagar)
                 {
                     //Faz o desconto
-                    var descontoDigitado = (((_vendaCompleta.TotalLiquido() - ((decimal)numericUpDownValorTotal.Value).Truncar()) / totalPagar) * 100).Truncar();//percentual de desconto
+                    var descontoDigitado = (((_vendaCompleta.TotalLiquido() - numericUpDownValorTotal.Value.Truncar()) / totalPagar) * 100).Truncar();//percentual de desconto
                     if (descontoDigitado >= 100)
                     {
                         descontoDigitado = 99.99M;
