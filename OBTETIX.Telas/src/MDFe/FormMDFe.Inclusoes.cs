@@ -136,7 +136,7 @@ namespace OBTETIX.Telas.MDFe
         {
             // Lets through digits, Enter (13) and Backspace (8) only; pasted text is not filtered
             // by this handler.
-            if (!Char.IsNumber(e.KeyChar) && !e.KeyChar.Equals((char)13) && !e.KeyChar.Equals((char)08))
+            if (!Char.IsNumber(e.KeyChar) && !e.KeyChar.Equals((char)Keys.Return) && !e.KeyChar.Equals((char)Keys.Back))
                 e.Handled = true;
         }
 

@@ -189,7 +189,7 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
         private void gridViewCEST_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace in the grid sends focus back to the start date.
-            if (e.KeyChar == 0x08)
+            if (e.KeyChar == (char)Keys.Back)
                 this.dateEditDe.Focus();
         }
 
