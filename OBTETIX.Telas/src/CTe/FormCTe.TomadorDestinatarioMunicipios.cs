@@ -261,8 +261,7 @@ namespace OBTETIX.Telas.CTe
         private static int GetRandom()
         {
             Random rnd = new Random();
-            int montanteDaLoteriaDoGrandePrimeiro = rnd.Next(11111111, 99999999);
-            return montanteDaLoteriaDoGrandePrimeiro;
+            return rnd.Next(11111111, 99999999);
         }
 
         private void comboBoxTomadorServico_SelectedIndexChanged(object sender, EventArgs e)
