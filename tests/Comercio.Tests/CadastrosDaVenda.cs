@@ -1,6 +1,6 @@
 // What the PDV's sale reads, registered as the back office's screens save it (ProdutoSelecionado.Salvar for a
 // product, as CadastroDeProduto does; the group, kit, promotion and client models' own Post): the products of
-// issue 18's sale jobs, their stock, a kit offered with one of them, a promotion and a client with crediário.
+// the sale tests, their stock, a kit offered with one of them, a promotion and a client with crediário.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -16,7 +16,7 @@ using static Comercio.Tests.PdvDeTeste;
 namespace Comercio.Tests
 {
     /// <summary>
-    /// The till of issue 18's job 1 on the replacement: opened as the PDV opens it (ValidarCaixa, FormAbrirCaixa),
+    /// The till on the replacement: opened as the PDV opens it (ValidarCaixa, FormAbrirCaixa),
     /// a top-up and a withdrawal (FormSangriaSuprimento), closed from the closing screen (F10: FormEncerramentoCaixa,
     /// FormEncerrarCaixa) with its totals.
     /// </summary>

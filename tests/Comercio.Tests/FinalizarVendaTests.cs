@@ -25,7 +25,7 @@ using static Comercio.Tests.PdvDeTeste;
 namespace Comercio.Tests
 {
     /// <summary>
-    /// A sale finished at the PDV (issue 18's job 3, FormFinalizarVenda) on the replacement: paid in cash with change,
+    /// A sale finished at the PDV (FormFinalizarVenda) on the replacement: paid in cash with change,
     /// by card through TEF (the CliSiTef stand-in) and PicPay (its replacement, stubs/PicPay), by crediário and cheque;
     /// the NFC-e authorised by the local tax authority of the NFe stand-in with the test certificate that this code
     /// makes and chooses on the configuration screen (one of another company is refused there), the sale, its

@@ -13,7 +13,7 @@ using static Comercio.Tests.PdvDeTeste;
 namespace Comercio.Tests
 {
     /// <summary>
-    /// A sale at the PDV window (issue 18's job 2) on the replacement: products by code, by barcode with a
+    /// A sale at the PDV window on the replacement: products by code, by barcode with a
     /// quantity, by a scale label and by a wrong code; the kit offered with the coffee, the milk's promotions, an
     /// item changed (AlterarItemNaVenda) and one removed; the total.
     /// </summary>

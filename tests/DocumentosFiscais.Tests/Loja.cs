@@ -1,6 +1,6 @@
 // The store behind the licence check (Sistema.Iniciar) with its fiscal setup as the configuration screen saves it: a
 // test certificate in the tests' own store, the homologation environment, the XML folder and the series; and the
-// invoices the jobs start from, authorised by the NFe stand-in's local tax authority.
+// invoices the tests start from, authorised by the NFe stand-in's local tax authority.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-// Issue 22, job 5: the AlertaFiscal screen (OBTETIX.Telas FormAlertaFiscal, OBTETIX.AlertaFiscal AlertaFiscalControle) analyses the products that
+// The AlertaFiscal screen (OBTETIX.Telas FormAlertaFiscal, OBTETIX.AlertaFiscal AlertaFiscalControle) analyses the products that
 // the AlertaFiscal replacement (stubs/AlertaFiscal, the test service's address in the settings) has classified, shows
 // the suggested NCM and CEST, and applies them.
 using System;

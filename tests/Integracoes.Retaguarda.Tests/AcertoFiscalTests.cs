@@ -1,4 +1,4 @@
-// Issue 22, job 5: the tax review (OBTETIX.Telas FormAcertoFiscal, OBTETIX.AcertoFiscal AcertoFiscalControl) on the reviewed classifications that
+// The tax review (OBTETIX.Telas FormAcertoFiscal, OBTETIX.AcertoFiscal AcertoFiscalControl) on the reviewed classifications that
 // the review service leaves in the database (AcertoFiscalProdutos): each product's current and reviewed NCM and CEST
 // shown side by side, and the review applied to the product.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 22, job 5: the back-office menu's fiscal tile (OBTETIX.Telas FormMenu, FormMenuFiscal) opens the Audittar screen
+// The back-office menu's fiscal tile (OBTETIX.Telas FormMenu, FormMenuFiscal) opens the Audittar screen
 // (FormAudittar), whose "Analisar tudo" (OBTETIX.Audittar AudittarControl.AnalisarTudo) asks the Audittar replacement
 // (stubs/Audittar, setting UrlAudittar) about each product due for a review, shows the ones it classifies with their
 // differences, keeps the others' refusal as their status, and applies the classification.

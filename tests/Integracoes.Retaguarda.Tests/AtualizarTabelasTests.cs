@@ -1,4 +1,4 @@
-// Issue 22, job 5: the fiscal menu's "Atualizar Tabelas" (OBTETIX.Telas FormMenuFiscal, FormAtualizarTabelas) downloads the
+// The fiscal menu's "Atualizar Tabelas" (OBTETIX.Telas FormMenuFiscal, FormAtualizarTabelas) downloads the
 // tax tables from the maker's central server (OBTETIX.Apis ApiVelvaTo, its replacement stubs/ApiVelvaTo through UrlHub.txt)
 // as compressed layouts, saves their rows (new ones added, known ones updated) and the history of each update.
 using System;

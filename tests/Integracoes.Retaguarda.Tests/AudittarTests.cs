@@ -1,4 +1,4 @@
-// Issue 22, job 5: the Audittar lookup that the product registration offers (its Audittar button: 023
+// The Audittar lookup that the product registration offers (its Audittar button: 023
 // AudittarControl.ConsultarProduto by barcode and description) against the Audittar replacement (stubs/Audittar,
 // setting UrlAudittar): the classification it holds becomes the product's suggested NCM and CEST.
 using System;

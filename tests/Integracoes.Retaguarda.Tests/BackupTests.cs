@@ -1,4 +1,4 @@
-// Issue 22, job 7: the database backup that the PDV window makes (Ctrl+Shift+B, FormPdv.EfetuarBackupLocal) restored
+// The database backup that the PDV window makes (Ctrl+Shift+B, FormPdv.EfetuarBackupLocal) restored
 // as the configuration screen restores it (OBTETIX.Configuracao FormConfiguracao.RestaurarBackup, past its support password), and the
 // backup sent to the MEGA store (OBTETIX.ConexoesSignalrCore FuncoesBackup.EnviarBackupServidor) through the MegaApiClient stand-in.
 using System;

@@ -1,4 +1,4 @@
-// Issue 22 job 7: the PDV's certificate check (Comercio FormPdv.ValidarCertificado, as its start and the back-office menu
+// The PDV's certificate check (Comercio FormPdv.ValidarCertificado, as its start and the back-office menu
 // run it) tells the maker's monitor of the certificate (OBTETIX.Apis ApiCertificadoMonitor), here its replacement
 // (stubs/Monitor) at the setting UrlMonitor; a certificate that the store lacks is told nothing.
 using System;

@@ -1,4 +1,4 @@
-// Issue 22, job 8: the back office's configuration screen (OBTETIX.Configuracao FormConfiguracao, opened by the back office's
+// The back office's configuration screen (OBTETIX.Configuracao FormConfiguracao, opened by the back office's
 // configuration button) saved and read back: the general settings in the database, the local ones in the file.
 using System.Collections.Generic;
 using System.Windows.Forms;

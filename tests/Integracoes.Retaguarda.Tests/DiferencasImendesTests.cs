@@ -1,4 +1,4 @@
-// Issue 22, job 5: the iMendes screen's differences (OBTETIX.Telas FormImendes, its differences label opening FormDiferencas)
+// The iMendes screen's differences (OBTETIX.Telas FormImendes, its differences label opening FormDiferencas)
 // summarise, field by field, how the rules that the iMendes replacement (stubs/Imendes, setting UrlImendes) gives
 // for the products differ from their registration.
 using System;

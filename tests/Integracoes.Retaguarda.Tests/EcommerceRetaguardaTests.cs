@@ -1,4 +1,4 @@
-// Issue 22, job 6: the back office's e-commerce (OBTETIX.Telas FormPublicarProdutos, FormEcommerce; OBTETIX.eCommerce Woo) against the store
+// The back office's e-commerce (OBTETIX.Telas FormPublicarProdutos, FormEcommerce; OBTETIX.eCommerce Woo) against the store
 // replacement (stubs/LojaWoo) at the address that the configuration's WooCommerceURL gives.
 using System;
 using System.IO;

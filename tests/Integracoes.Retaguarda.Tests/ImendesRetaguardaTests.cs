@@ -1,4 +1,4 @@
-// Issue 22, job 5: the iMendes screen (OBTETIX.Telas FormImendes, OBTETIX.Imendes ImendesControl) sends the products to the iMendes
+// The iMendes screen (OBTETIX.Telas FormImendes, OBTETIX.Imendes ImendesControl) sends the products to the iMendes
 // replacement (stubs/Imendes, setting UrlImendes), shows each product's current and suggested NCM and CEST, and
 // applies them.
 using System;

@@ -1,4 +1,4 @@
-// Issue 22 job 6: a store order opened from the e-commerce screen (OBTETIX.Telas FormEcommerce → FormPedidoOnline) against the
+// A store order opened from the e-commerce screen (OBTETIX.Telas FormEcommerce → FormPedidoOnline) against the
 // store replacement (stubs/LojaWoo): its items matched to the local products and its buyer shown; a tracking code sent
 // to the store (the order's meta data and a note to the buyer), a code of the wrong length sent nowhere; a note to the
 // buyer sent, the same note again refused. The order turned into a sale with its NF-e (Emitir NFe), then completed in
@@ -208,7 +208,7 @@ namespace Integracoes.Retaguarda.Tests
                     pessoa.Put();
 
                     // An order of the client (the CPF that the store keeps in the order's meta data) for two products of
-                    // its own (the other jobs change the shared products' taxes), saved as the product register saves them.
+                    // its own (the other tests change the shared products' taxes), saved as the product register saves them.
                     Dados.Pessoas();
                     var unidade = new OBTETIX.Model.Produto.ProdutoUnidade().Get(null).First();
                     var ids = new[] { ("CAFE MOIDO 500G", 9.90m), ("ACUCAR CRISTAL 1KG", 2.49m) }.Select(p =>

@@ -1,4 +1,4 @@
-// Issue 22, job 6: the PicPay administration (OBTETIX.Telas FormAdmPicPay) lists a PicPay payment that the PDV recorded and
+// The PicPay administration (OBTETIX.Telas FormAdmPicPay) lists a PicPay payment that the PDV recorded and
 // cancels it at the PicPay replacement (stubs/PicPay, setting UrlPicPay).
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Job 3: the basic data of an NFe sale left without protocol edited before sending (FormAlteracaoBasicasNFe), as the
+// The basic data of an NFe sale left without protocol edited before sending (FormAlteracaoBasicasNFe), as the
 // sale's items screen (TelaItensPorVenda) offers it in place of the correction letter.
 using System;
 using System.Linq;

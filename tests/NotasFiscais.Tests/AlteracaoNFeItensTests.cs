@@ -1,4 +1,4 @@
-// Job 3: an item of an NFe edited before sending (FormAlteracaoNFeItens), as the stand-alone NFe opens it on a
+// An item of an NFe edited before sending (FormAlteracaoNFeItens), as the stand-alone NFe opens it on a
 // double click of its product row.
 using System;
 using System.Linq;

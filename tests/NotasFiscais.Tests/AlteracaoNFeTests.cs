@@ -1,4 +1,4 @@
-// Job 3: the NFe edit before sending (FormAlteracaoNFe), as the PDV opens it when a sale is finished as an NFe.
+// The NFe edit before sending (FormAlteracaoNFe), as the PDV opens it when a sale is finished as an NFe.
 using System;
 using System.Linq;
 using System.Reflection;

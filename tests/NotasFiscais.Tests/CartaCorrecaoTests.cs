@@ -10,7 +10,7 @@ using Xunit;
 namespace NotasFiscais.Tests
 {
     /// <summary>
-    /// Job 3: the correction letter of an authorised stand-alone NFe, from its list's "Carta de correção"
+    /// The correction letter of an authorised stand-alone NFe, from its list's "Carta de correção"
     /// (FormListaCartaCorrecao, which opens FormCartaCorrecao while the note has none): refused under 15 characters, then sent to the
     /// local tax authority, saved with its protocol, printed and listed.
     /// </summary>

@@ -1,4 +1,4 @@
-// Job 3: the complementary ICMS note of an authorised stand-alone NFe, from its list (FormConsultaNFeComplementar).
+// The complementary ICMS note of an authorised stand-alone NFe, from its list (FormConsultaNFeComplementar).
 using System;
 using System.Collections.Generic;
 using System.Linq;

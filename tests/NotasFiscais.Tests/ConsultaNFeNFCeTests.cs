@@ -17,7 +17,7 @@ using Xunit;
 namespace NotasFiscais.Tests
 {
     /// <summary>
-    /// Job 1: the sales made at the PDV found by the NFe/NFCe query (FormConsultaNfeNfCe, as the back office's
+    /// The sales made at the PDV found by the NFe/NFCe query (FormConsultaNfeNfCe, as the back office's
     /// "Listar notas" tile opens it), one's DANFE seen again (FormPrevizualisarDANFe), one cancelled through it with its reason (FormMotivoCancelamento), and a range
     /// of numbers voided (FormInutilizacaoNFe) at the local tax authority.
     /// </summary>

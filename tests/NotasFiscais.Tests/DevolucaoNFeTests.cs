@@ -1,4 +1,4 @@
-// Job 3: the return note to the supplier (FormConsultaNFeDevolucao, FormDevolucaoNFeItens) of an entered purchase invoice.
+// The return note to the supplier (FormConsultaNFeDevolucao, FormDevolucaoNFeItens) of an entered purchase invoice.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

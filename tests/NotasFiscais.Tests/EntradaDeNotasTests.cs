@@ -13,7 +13,7 @@ using Xunit;
 namespace NotasFiscais.Tests
 {
     /// <summary>
-    /// Job 4: a supplier's invoice fetched from the local tax authority (FormBuscarNFeSefaz) into the purchase
+    /// A supplier's invoice fetched from the local tax authority (FormBuscarNFeSefaz) into the purchase
     /// invoice entry (FormEntradaMercadoria, as the back office's tile opens it): refused while its products are not
     /// registered (FormProdutosCadastradoNFe), then its items linked to the store's products (FormVincularCadastros) and
     /// entered with its prices changed (FormAlteracaoPrecosNFe): stock, payables, prices and their history saved, listed.

@@ -1,4 +1,4 @@
-// The store the fiscal jobs run in: what the start leaves (Sistema), its certificate in the tests' own store and the
+// The store the fiscal tests run in: what the start leaves (Sistema), its certificate in the tests' own store and the
 // fiscal settings as the configuration screen saves them; products, the till and sales made through the program's
 // own routines (the PDV's test mode finishing a sale), and a supplier's invoice authorised by the local tax
 // authority for the store.

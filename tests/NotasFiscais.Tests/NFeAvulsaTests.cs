@@ -14,7 +14,7 @@ using Xunit;
 namespace NotasFiscais.Tests
 {
     /// <summary>
-    /// Job 2: a stand-alone NFe made from its list (FormConsultaNFeAvulsa, as the back office's tile opens it): its
+    /// A stand-alone NFe made from its list (FormConsultaNFeAvulsa, as the back office's tile opens it): its
     /// "Novo" opens FormNFeAvulsa, which refuses to send without a recipient, then takes the client picked in the
     /// person search and two products from the product search, is authorised by the local tax authority, saved and
     /// listed.

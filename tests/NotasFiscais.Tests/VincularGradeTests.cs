@@ -1,4 +1,4 @@
-// Job 4: the purchase invoice's items linked to the variants of products with a grid (FormVincularGrade), as the
+// The purchase invoice's items linked to the variants of products with a grid (FormVincularGrade), as the
 // invoice entry opens it when it is finished.
 using System.Linq;
 using System.Windows.Forms;

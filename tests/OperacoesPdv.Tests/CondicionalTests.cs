@@ -1,4 +1,4 @@
-// Issue 18's job 4, the conditional sale: two items sold with the conditional on (Alt+C) are saved on
+// The conditional sale: two items sold with the conditional on (Alt+C) are saved on
 // FormFinalizarCondicional (refused with no client, then the client picked in the client search); its slip's code
 // (VCOND + id) typed in the PDV's product field loads it into a sale, which is finished in cash and closes it.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 22's job 7, the store's API server hub (OBTETIX.ConexoesSignalr ConexaoSignalR_PDV) that the PDV starts with the API product
+// The store's API server hub (OBTETIX.ConexoesSignalr ConexaoSignalR_PDV) that the PDV starts with the API product
 // licensed, against its replacement (stubs/HubPdv) set by HostAPI and PortaServico: a pre-sale saved at one terminal
 // refreshes the other's tables screen, a line counted at one shows on the other's count, and the PDV's connection
 // indicator follows the connection. One process holds both terminals: the class keeps one connection, the last one

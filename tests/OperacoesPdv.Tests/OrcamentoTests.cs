@@ -1,4 +1,4 @@
-// Issue 18's job 4, the quote: two items sold with the quote on (Alt+F6) are saved as a quote on
+// The quote: two items sold with the quote on (Alt+F6) are saved as a quote on
 // FormFinalizarOrcamento; F6 (FormOrcamento) refuses a number of no quote, loads the quote into a sale, the sale is
 // finished in cash and the quote is closed.
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 18's job 4, the service order finished at the PDV: an order of the client (as the order screen saves it
+// The service order finished at the PDV: an order of the client (as the order screen saves it
 // and its services' screen finishes its services) finished on FormOrdemDeServico, which makes its pre-sale; F7
 // loads that pre-sale. With two services and no products FormFinalizarOrdemDeServico takes their payment as it
 // loads (an amount short of the services refused, then cash with change); with a product and a service the product

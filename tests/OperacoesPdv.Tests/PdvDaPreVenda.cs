@@ -1,6 +1,6 @@
 // The PDV window (FormPdv) on TelasDoPdv's window thread, as the start leaves it once the licence check has passed
 // (its load runs the steps that follow the check), with its keys pressed and its sale finished in cash; what the
-// pre-sale, quote and conditional jobs of issue 18 drive.
+// pre-sale, quote and conditional tests drive.
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -1,4 +1,4 @@
-// Issue 18's job 4, the pre-sale: a seller (a user who is not a cashier) finishes a sale of two items as a
+// The pre-sale: a seller (a user who is not a cashier) finishes a sale of two items as a
 // pre-sale on FormPreVenda; the cashier loads it with F7 (FormPreVenda, its search FormConsultaPreVenda, a number of
 // no pre-sale refused), finishes the sale in cash, and the pre-sale is closed.
 using System.Linq;

@@ -1,5 +1,5 @@
 // The PDV's screens run on one window thread kept for the tests (under Xvfb), their dialogs answered by a timer on
-// that thread; and what the PDV's jobs start from, made through the program's own routines: the start (Sistema),
+// that thread; and what the PDV's tests start from, made through the program's own routines: the start (Sistema),
 // products, a client with crediário, the till opened on its screen.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 19 job 2 (clients): the client register (OBTETIX.Telas CadastroDeCliente) with its CPF/CNPJ checks, the client's
+// Clients: the client register (OBTETIX.Telas CadastroDeCliente) with its CPF/CNPJ checks, the client's
 // profile (FormPerfilCliente) and the consumer's CPF at a sale (FormInformarCPFVenda), opened as the back-office
 // menu and the PDV open them, on the replacement.
 using System;

@@ -1,4 +1,4 @@
-// Issue 19 job 4 (agreements): the agreement register (OBTETIX.Telas FormCadastroConvenio, opened from the back-office menu)
+// Agreements: the agreement register (OBTETIX.Telas FormCadastroConvenio, opened from the back-office menu)
 // with its clients (FormClienteConvenio, from the agreement and from the client's register), on the replacement.
 using System;
 using System.ComponentModel;

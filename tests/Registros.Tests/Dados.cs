@@ -1,4 +1,4 @@
-// Records that other jobs' registers (issue 19 jobs 1 and 2) leave and these jobs use: a client, a supplier,
+// Records that the product, client and supplier registers' tests leave and these tests use: a client, a supplier,
 // two product groups and two products with their price, saved through the program's models.
 using System;
 using System.Linq;

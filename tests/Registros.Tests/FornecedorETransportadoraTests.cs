@@ -1,4 +1,4 @@
-// Issue 19 job 2 (suppliers and carriers): the supplier register (OBTETIX.Telas CadastroDeFornecedor) and the carrier register
+// Suppliers and carriers: the supplier register (OBTETIX.Telas CadastroDeFornecedor) and the carrier register
 // (CadastroDeTrasportadora) with their CPF/CNPJ checks, opened as the back-office menu opens them, on the replacement.
 using System;
 using System.ComponentModel;

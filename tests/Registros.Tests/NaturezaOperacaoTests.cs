@@ -1,4 +1,4 @@
-// Issue 19 job 4 (operation natures): the nature register (OBTETIX.Telas CadastroNaturezaOperacao) opened from the stand-alone
+// Operation natures: the nature register (OBTETIX.Telas CadastroNaturezaOperacao) opened from the stand-alone
 // NFe (FormNFeAvulsa), created, found, changed and deactivated, and picked on the NFe, on the replacement.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 19 job 4 (the other registers the menu offers): the NFe's additional information (OBTETIX.Telas FormEditarInfoAdicional,
+// The other registers the menu offers: the NFe's additional information (OBTETIX.Telas FormEditarInfoAdicional,
 // from the back-office menu) and the services (FormCadastroServico, from the service order's service screen),
 // created, found, changed and deactivated, on the replacement.
 using System;

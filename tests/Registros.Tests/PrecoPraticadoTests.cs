@@ -1,4 +1,4 @@
-// Issue 19 job 4 (practised prices): the price table by product group (OBTETIX.Telas FormCadastroPrecoPraticado, opened from
+// Practised prices: the price table by product group (OBTETIX.Telas FormCadastroPrecoPraticado, opened from
 // the client's register), given to a client and to an agreement, and taken by the PDV's sale (ControleVenda), on
 // the replacement.
 using System;

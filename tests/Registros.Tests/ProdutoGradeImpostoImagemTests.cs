@@ -1,4 +1,4 @@
-// Issue 19 job 1, the product's pieces that ProdutoTests leaves: its grid (OBTETIX.Telas CadastroTipoGrade, FormCadastroGrade,
+// The product's pieces that ProdutoTests leaves: its grid (OBTETIX.Telas CadastroTipoGrade, FormCadastroGrade,
 // FormGerarGrade: ProdutoGrade rows), its taxes by CFOP per company (CadastroProdutoImposto, the company's row of the
 // product's tax grid) and its image (FormSelecionarImagem: Imagens), each run from the product screen, on the replacement.
 using System;

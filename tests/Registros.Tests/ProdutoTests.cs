@@ -1,4 +1,4 @@
-// Issue 19 job 1: the product register (OBTETIX.Telas CadastroDeProduto: price, unit, barcodes, reference, tax profile, NCM)
+// The product register (OBTETIX.Telas CadastroDeProduto: price, unit, barcodes, reference, tax profile, NCM)
 // and the registers it uses (CadastroGrupo, CadastroSubGrupo, CadastroFabricante, CadastroColecao), opened as the
 // back-office menu and the product screen open them, on the replacement.
 using System;

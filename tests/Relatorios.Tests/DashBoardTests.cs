@@ -1,4 +1,4 @@
-// Issue 22 job 2: the BI dashboard (OBTETIX.Telas FormDashBoard, FormSalvarDashBoard, OBTETIX.BiDashboard): the dashboards imported from the
+// The BI dashboard (OBTETIX.Telas FormDashBoard, FormSalvarDashBoard, OBTETIX.BiDashboard): the dashboards imported from the
 // central server's replacement, a new one made in the designer, saved, opened again, its SQL data sources run on
 // the local database.
 using System;

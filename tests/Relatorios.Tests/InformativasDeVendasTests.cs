@@ -1,4 +1,4 @@
-// Issue 22 job 3: the information screens on sales (OBTETIX.Telas Informativas) as the back-office menu opens them: the
+// The information screens on sales (OBTETIX.Telas Informativas) as the back-office menu opens them: the
 // conditional sales of a period (TelaCondicionais) and a sale's items (TelaItensPorVenda, as the sales list opens it),
 // on data saved through the program's own routines and checked against the database; a purchase invoice's information
 // (InformacoesEntradaDeNF, as the invoice list opens a finished entry).

@@ -1,4 +1,4 @@
-// Issue 22 job 3: the till's conference (OBTETIX.Telas Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
+// The till's conference (OBTETIX.Telas Informativas FormEncerramentoCaixa, as the back-office menu opens it) on
 // the user's open till and a cash addition made through the program's own routine, its rows checked against the
 // database; a movement type's rows seen on FormVisualizarMovimentos. A product's stock history (TelaHistoricoProduto);
 // the quotes of the day (TelaOrcamento).
@@ -30,7 +30,7 @@ namespace Relatorios.Tests
         [Fact]
         public void ConferenciaDoCaixaMostraSeusMovimentos()
         {
-            // A cash addition on the user's till (opened for it unless another job left it open).
+            // A cash addition on the user's till (opened for it unless another test left it open).
             var dinheiro = new FrmPagamento().GetPagamentoNFe("fpDinheiro");
             Tela.Acao(() => OBTETIX.Telas.Util.SangriaUtil.LancarSuprimento(dinheiro, 40m, "TROCO DO DIA"));
             OrdemDeServicoProdutosTests.CaixaAberto();

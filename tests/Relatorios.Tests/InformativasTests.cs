@@ -1,5 +1,5 @@
-// Issue 22 job 3: the history and information screens (OBTETIX.Telas Informativas) as the back-office menu opens them, on
-// what the other jobs leave in the local database.
+// The history and information screens (OBTETIX.Telas Informativas) as the back-office menu opens them, on
+// what the other tests leave in the local database.
 using System;
 using System.Collections;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 22 job 3, profit: the till's sale items (OBTETIX.Telas FormEncerramentoCaixa, as the back-office menu opens it) shown by
+// Profit: the till's sale items (OBTETIX.Telas FormEncerramentoCaixa, as the back-office menu opens it) shown by
 // the profit screen (FormExibirLucro) that its Lucro button and Ctrl+L open, checked against the products' costs.
 using System;
 using System.Collections;

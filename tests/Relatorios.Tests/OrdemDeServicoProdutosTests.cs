@@ -1,4 +1,4 @@
-// Issue 22 job 4: a service order with its client's characteristic (a phone), a service and two products, made on
+// A service order with its client's characteristic (a phone), a service and two products, made on
 // FormOrdemDeServico as the back-office list opens it; a deposit on it seen and reversed on FormVisualizarSinal.
 using System;
 using System.ComponentModel;
@@ -72,7 +72,7 @@ namespace Relatorios.Tests
             Tela.Fechou(produto);
         }
 
-        // The till that a job asks for: opened by the user here unless another job of the process left one open.
+        // The till that a test asks for: opened by the user here unless another test of the process left one open.
         internal static void CaixaAberto()
         {
             Form aberta = null;

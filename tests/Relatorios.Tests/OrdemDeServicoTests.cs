@@ -1,4 +1,4 @@
-// Issue 22 job 4: service orders (OBTETIX.Telas TelasOrdemDeServico) as the back-office menu opens them: a new order with its
+// Service orders (OBTETIX.Telas TelasOrdemDeServico) as the back-office menu opens them: a new order with its
 // client and a service, saved, and found in the list.
 using System;
 using System.Collections;

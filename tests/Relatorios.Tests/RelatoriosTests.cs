@@ -1,4 +1,4 @@
-// Issue 22 job 1: the reports that the back-office menu offers (OBTETIX.Telas FormCarregarRelatorio, FormPesquisarRelatorio,
+// The reports that the back-office menu offers (OBTETIX.Telas FormCarregarRelatorio, FormPesquisarRelatorio,
 // OBTETIX.Relatorio), imported from the central server's replacement and run on the local database.
 using System.Data;
 using System.Linq;

@@ -13,7 +13,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 6: the scale products screen (back-office menu, Produtos balança) and the files that the
+    /// The scale products screen (back-office menu, Produtos balança) and the files that the
     /// scales load; the price-check terminal's file (OBTETIX.IntegracaoBuscaPreco) as the saves that change prices write it.
     /// </summary>
     public class BalancaTests : IDisposable

@@ -12,7 +12,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 8: cheques as the back office's Cheques tile opens them (FormConsultaCheque): registered,
+    /// Cheques as the back office's Cheques tile opens them (FormConsultaCheque): registered,
     /// refused when incomplete, asked about when repeated, and cleared to the bank.
     /// </summary>
     public class ChequesTests : IDisposable

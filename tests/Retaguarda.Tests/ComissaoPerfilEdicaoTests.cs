@@ -1,4 +1,4 @@
-// Issue 21 job 9: a saved commission profile picked in the profile register's search (OBTETIX.Telas FormCadastroPerfilComissao's
+// A saved commission profile picked in the profile register's search (OBTETIX.Telas FormCadastroPerfilComissao's
 // Selecionar: FormPesquisaPerfilComissao), loaded with its products, seller and bands, changed and saved again.
 using System;
 using System.Linq;

@@ -11,7 +11,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 9: commission, as the back office's Comissão tile opens it (FormListaComissao): a profile
+    /// Commission, as the back office's Comissão tile opens it (FormListaComissao): a profile
     /// with its products, seller and discount bands; the seller's commission on a sale, paid and listed.
     /// </summary>
     public class ComissaoTests : IDisposable

@@ -1,4 +1,4 @@
-// Records that other jobs leave and these jobs use: products saved as the product registration screen saves
+// Records that other tests leave and these tests use: products saved as the product registration screen saves
 // them (ProdutoSelecionado.Salvar, with group, subgroup, unit, price, stock and barcode), a supplier, and a sale
 // as the PDV closes it, through the program's models.
 using System;

@@ -1,4 +1,4 @@
-// Issue 21 job 7: a label line placed in the position screen, previewed and printed to the label printer stand-in.
+// A label line placed in the position screen, previewed and printed to the label printer stand-in.
 using System;
 using System.Drawing;
 using System.IO;
@@ -14,7 +14,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 7: a text line placed on the label by a click in the position screen (FormCapturaPosicalEtiqueta,
+    /// A text line placed on the label by a click in the position screen (FormCapturaPosicalEtiqueta,
     /// from the layout's screen), the layout's label previewed for a product (FormVizualisarEtiqueta, from the
     /// Etiquetas tile's screen) and printed there at that place through 005 to the label printer stand-in.
     /// </summary>

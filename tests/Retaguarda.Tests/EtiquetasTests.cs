@@ -12,7 +12,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 7: a label layout made in its screen (the layouts' settings, Etiquetas, Novo), then the scale products'
+    /// A label layout made in its screen (the layouts' settings, Etiquetas, Novo), then the scale products'
     /// labels printed with it through 005 to the label printer stand-in (a file per port, ETQ_IMPRESSORA).
     /// </summary>
     public class EtiquetasTests : IDisposable

@@ -12,7 +12,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 8: the chart of accounts and the payables, as the back office's Financeiro tiles open
+    /// The chart of accounts and the payables, as the back office's Financeiro tiles open
     /// them (Plano de contas, Contas a pagar), on the replacement.
     /// </summary>
     public class FinanceiroTests : IDisposable

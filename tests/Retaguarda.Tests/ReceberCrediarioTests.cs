@@ -1,4 +1,4 @@
-// Issue 21 job 8: the crediário receivables as the back office shows them (sales list, client profile, titles, one received).
+// The crediário receivables as the back office shows them (sales list, client profile, titles, one received).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ using Xunit;
 namespace Retaguarda.Tests
 {
     /// <summary>
-    /// Issue 21 job 8: the receivables of the crediário as the back office shows them: the client's sales in the
+    /// The receivables of the crediário as the back office shows them: the client's sales in the
     /// sales list (Listar Notas), the client's profile with the debt, its titles in the crediário screen, one settled.
     /// </summary>
     public class ReceberCrediarioTests : IDisposable
