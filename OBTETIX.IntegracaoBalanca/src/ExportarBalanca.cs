@@ -233,7 +233,7 @@ namespace OBTETIX.IntegracaoBalanca
                     // lowercase hex and left-padded to four digits. Example: bytes summing to 2748
                     // give "0abc". Longer packets whose sum exceeds 0xFFFF yield five hex digits
                     // and lengthen the line.
-                    var checksum = strInt.Sum(a => (int)a).ToString("X").ToLower().PadLeft(4, '0');
+                    var checksum = strInt.Sum(a => a).ToString("X").ToLower().PadLeft(4, '0');
 
                     // Each Urano record is framed by the control bytes 16 and 2, then the packet
                     // and checksum, then 3, CR and LF. The caller therefore uses Append, not
