@@ -60,14 +60,14 @@ namespace RalsaVik.Domain
                 lock (locker)
                 {
 
-                    var largual = File.GetLastWriteTime(e.FullPath);
+                    var lastWrite = File.GetLastWriteTime(e.FullPath);
 
                     // Editors often raise several events per save. The same file is sent again
                     // only if its write time moved more than 1 second. For example, events at
                     // 10:00:00.2 and 10:00:00.7 send once.
-                    if (e.FullPath != this.lastFile || (largual - lastRead).TotalSeconds > 1)
+                    if (e.FullPath != this.lastFile || (lastWrite - lastRead).TotalSeconds > 1)
                     {
-                        lastRead = largual;
+                        lastRead = lastWrite;
                         lastFile = e.FullPath;
 
                         var lines = File.ReadAllLines(e.FullPath);
