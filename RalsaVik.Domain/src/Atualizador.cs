@@ -119,9 +119,7 @@ namespace RalsaVik.Domain
             this.Start(null, null, eFormaIntegracao.Servico.ToString(), null);
 
             var c = new ApiIntegracaoV2(UrlApi, false);
-            var tsp= c.GetIntervaloConsulta(this.Chave, this.GetMachineName());
-
-            return tsp;
+            return c.GetIntervaloConsulta(this.Chave, this.GetMachineName());
         }
         /// <summary>
         /// Sobrescreve consultas a pegar 
@@ -151,8 +149,7 @@ namespace RalsaVik.Domain
         {
             ServicePointManager.Expect100Continue = false;
             var ws = GetWs(Diretorio);
-            var consultas = ws.GetConsultasList(Chave);
-            return consultas;
+            return ws.GetConsultasList(Chave);
         }
         /// <summary>
         /// Busca somente empresas de ws
@@ -161,8 +158,7 @@ namespace RalsaVik.Domain
         {
             ServicePointManager.Expect100Continue = false;
             var ws = GetWs(Diretorio);
-            var empresas = ws.GetEmpresas(Chave);
-            return empresas;
+            return ws.GetEmpresas(Chave);
         }
         /// <summary>
         /// Inicia processo
@@ -813,8 +809,7 @@ namespace RalsaVik.Domain
         /// </summary>
         private static IntegracaoClient GetWs(string dir)
         {
-            var ws = IntegracaoUteis.GetWs(dir);
-            return ws;
+            return IntegracaoUteis.GetWs(dir);
         }
 
         /// <summary>
@@ -822,8 +817,7 @@ namespace RalsaVik.Domain
         /// </summary>
         private static string GetWsApi(string dir)
         {
-            var ws = IntegracaoUteis.GetWsApi(dir);
-            return ws;
+            return IntegracaoUteis.GetWsApi(dir);
         }
         /// <summary>
         /// Busca nome do computador
@@ -924,8 +918,7 @@ namespace RalsaVik.Domain
 
                 using (var cmd = GetCommand(sql, con))
                 {
-                    var result = cmd.ExecuteScalar().ToString();
-                    return result;
+                    return cmd.ExecuteScalar().ToString();
                 }
             }
         }
