@@ -25,14 +25,12 @@ namespace RalsaVik.Domain
             if (IntegracaoUteis.ImportacaoArquivo(GetChave()))
             {
                 UI.FrmSelecionarPasta frm = new UI.FrmSelecionarPasta();
-                DialogResult res = frm.ShowDialog();
-                return res;
+                return frm.ShowDialog();
             }
             else
             {
                 UI.FrmConfig frm = new UI.FrmConfig();
-                DialogResult res = frm.ShowDialog();
-                return res;
+                return frm.ShowDialog();
             }
         }
 
