@@ -89,8 +89,7 @@ namespace OBTETIX.Recargas
             long CodigoCompra = ObterCodigoRecarga();
 
             Parametros.Clear();
-            var cod = ((int)Transacao.VendaRECARGA).ToString();
-            Parametros.Add("codigo_transacao", cod);
+            Parametros.Add("codigo_transacao", ((int)Transacao.VendaRECARGA).ToString());
             retorno.CodigoCompra = CodigoCompra.ToString();
             Parametros.Add("compra", retorno.CodigoCompra);
             Parametros.Add("produto", CodigoProduto);
