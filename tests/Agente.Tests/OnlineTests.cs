@@ -12,7 +12,7 @@ using Xunit;
 namespace Agente.Tests
 {
     /// <summary>
-    /// The online job: the hub hands the agent operations, the agent answers them back to the hub. Its
+    /// The online mode: the hub hands the agent operations, the agent answers them back to the hub. Its
     /// source is a MariaDB database (AGENTE_MY_SERVIDOR, AGENTE_MY_USUARIO, AGENTE_MY_SENHA and AGENTE_MY_DB,
     /// by default 127.0.0.1:3306, agente, agente, agente): movdetsys reads MySQL only.
     /// </summary>

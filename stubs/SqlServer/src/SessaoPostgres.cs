@@ -352,7 +352,7 @@ namespace SqlServer
                     Copia.Restaurar(_fabrica, this, r.DatabaseName.Value, Dispositivo(r.Devices, l));
                     _fabrica.Catalogo.Limpar();
                     break;
-                // Server administration that no job here needs: accepted, nothing done.
+                // Server administration that nothing here needs: accepted, nothing done.
                 case PredicateSetStatement _: case SetTransactionIsolationLevelStatement _: case SetRowCountStatement _: case SetCommandStatement _:
                 case SetOnOffStatement _: case AlterDatabaseStatement _: case AlterTableConstraintModificationStatement _:
                 case AlterTableSetStatement _: case DbccStatement _: case CreateLoginStatement _: case AlterLoginStatement _: case DropLoginStatement _:
