@@ -1,4 +1,4 @@
-// Namespace DataConexao.Classes of the project's own: Comercio (FormPdv.16.cs) names it in a using and calls nothing in it.
+// Namespace DataConexao.Classes of the project's own: Comercio (FormPdv.VendedorGradeEAjuda.cs) names it in a using and calls nothing in it.
 namespace DataConexao.Classes
 {
     // A namespace reaches other assemblies only through a type in it; this one holds nothing.

@@ -1,4 +1,4 @@
-// Namespaces SharedVendasAPI.Models and SharedVendasAPI.Models.Moedas of the project's own: Comercio (FormPdv.17.cs) names them in a using and calls nothing in them.
+// Namespaces SharedVendasAPI.Models and SharedVendasAPI.Models.Moedas of the project's own: Comercio (FormPdv.EventosSistema.cs) names them in a using and calls nothing in them.
 namespace SharedVendasAPI.Models
 {
     // A namespace reaches other assemblies only through a type in it; this one holds nothing.
