@@ -1,4 +1,4 @@
-// Namespace Utilitarios.NFe of the project's own: OBTETIX.Configuracao (FormConfiguracao.6.cs) names it in a using and calls nothing in it.
+// Namespace Utilitarios.NFe of the project's own: OBTETIX.Configuracao (FormConfiguracao.SalvarConfiguracaoArquivo.cs) names it in a using and calls nothing in it.
 namespace Utilitarios.NFe
 {
     // A namespace reaches other assemblies only through a type in it; this one holds nothing.
