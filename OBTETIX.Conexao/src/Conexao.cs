@@ -74,7 +74,7 @@ namespace OBTETIX.Conexao
         {
             try
             {
-                SqlConnection con = (SqlConnection)CreateConnection(false);
+                SqlConnection con = CreateConnection(false);
                 if (con == null)
                     return 0;
 
@@ -135,7 +135,7 @@ namespace OBTETIX.Conexao
         {
             try
             {
-                SqlConnection SqlCon = (SqlConnection)CreateConnection(false);
+                SqlConnection SqlCon = CreateConnection(false);
                 if (SqlCon == null)
                     return 0;
 
@@ -273,7 +273,7 @@ namespace OBTETIX.Conexao
                 Obj64_LOG = StringToBase64PDV.CompressText(ObjSerializado);
                 var comandoInsert = RetornarStringInsert();
 
-                using (var con = (SqlConnection)CreateConnection(true))
+                using (var con = CreateConnection(true))
                 {
                     if (con.Execute(comandoInsert, new
                     {
@@ -351,7 +351,7 @@ namespace OBTETIX.Conexao
 
                             var comandoInsert = RetornarStringInsert();
 
-                            using (var con = (SqlConnection)CreateConnection(true))
+                            using (var con = CreateConnection(true))
                             {
                                 if (con.Execute(comandoInsert, new
                                 {
@@ -419,7 +419,7 @@ namespace OBTETIX.Conexao
                     NullValueHandling = NullValueHandling.Include
                 });
 
-                using (var con = (SqlConnection)CreateConnection())
+                using (var con = CreateConnection())
                 {
                     con.Execute(strSql, objSerializado);
                 }
