@@ -241,7 +241,7 @@ namespace Comercio.Telas.PDV.NewPDV
 
                     stringBuilderMunicipiosDefault.Append(Comercio.Properties.Resources.MunicipiosDefault);
 
-                    ExecutarComandos.ExecutarStringBuildBanco((SqlConnection)Conexao.CreateConnection(), stringBuilderMunicipiosDefault);
+                    ExecutarComandos.ExecutarStringBuildBanco(Conexao.CreateConnection(), stringBuilderMunicipiosDefault);
 
                 }
 

@@ -228,7 +228,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 TelaEspera.DefinirMensagem("Efetuando backup...", "Conectando com o banco...");
                 // The connection is created with a 600 second timeout because BACKUP DATABASE on a
                 // large database can take a long time.
-                var con = (SqlConnection)Conexao.CreateConnection(false, 600);
+                var con = Conexao.CreateConnection(false, 600);
                 TelaEspera.DefinirMensagem("Efetuando backup...", "Efetuando backup...");
                 var fun = new FuncaoBackupBancodeDados(con, con.Database);
 
