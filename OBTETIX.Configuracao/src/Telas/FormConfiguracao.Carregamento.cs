@@ -71,8 +71,8 @@ namespace OBTETIX.Configuracao.Telas
             var tipoEmissao = ExEnum.GetCombo<NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao>();
             // Only normal and offline emission are offered, so any other saved type cannot be
             // selected in the combo.
-            tipoEmissao = tipoEmissao.Where(x => (NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao)x.Value == NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.
-                               teNormal || (NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao)x.Value == NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teOffLine).ToList();
+            tipoEmissao = tipoEmissao.Where(x => x.Value == NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.
+                               teNormal || x.Value == NFe.Classes.Informacoes.Identificacao.Tipos.TipoEmissao.teOffLine).ToList();
             comboBoxTipoEmissao.DataSource = tipoEmissao;
             comboBoxTipoEmissao.DisplayMember = "Key";
             comboBoxTipoEmissao.ValueMember = "Value";

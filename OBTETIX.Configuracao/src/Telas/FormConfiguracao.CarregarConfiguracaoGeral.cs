@@ -95,7 +95,7 @@ namespace OBTETIX.Configuracao.Telas
                 // The cast assumes ValidadeValeTroca holds a value; the NumericUpDown throws if
                 // the number falls outside its Minimum/Maximum, which ends the whole load through
                 // the catch.
-                numericValidadeTroca.Value = (int)configuracaogeralsistema.ValidadeValeTroca;
+                numericValidadeTroca.Value = configuracaogeralsistema.ValidadeValeTroca;
                 toggleSwitchValePresente.IsOn = configuracaogeralsistema.TrabalharComValePresente;
                 toggleSwitchPreVenda.IsOn = configuracaogeralsistema.TrabalharComPreVenda ?? false;
                 toggleSwitchSolicitarPreVenda.IsOn = configuracaogeralsistema.SolicitarPreVendaFimVenda ?? false;
