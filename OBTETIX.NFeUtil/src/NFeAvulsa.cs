@@ -444,17 +444,17 @@ namespace OBTETIX.NFeUtil
             {
                 orig = origem,
                 modBC = deterBase,
-                pICMS = (decimal)(item?.pIcms ?? 0),
-                vBC = (decimal)(item?.vBCIcms ?? 0),
-                vICMS = (decimal)(item?.vIcms ?? 0),
+                pICMS = item?.pIcms ?? 0,
+                vBC = item?.vBCIcms ?? 0,
+                vICMS = item?.vIcms ?? 0,
 
                 vBCFCP = ValorValidoImposto(item.vBCFCP),
                 pFCP = ValorValidoImposto(item.pFCP),
                 vFCP = ValorValidoImposto(item.vFCP),
 
-                vBCST = (decimal)(item?.vBCIcmsST ?? 0),
-                pICMSST = (decimal)(item?.pIcmsST ?? 0),
-                vICMSST = (decimal)(item?.vIcmsST ?? 0),
+                vBCST = item?.vBCIcmsST ?? 0,
+                pICMSST = item?.pIcmsST ?? 0,
+                vICMSST = item?.vIcmsST ?? 0,
 
                 vBCFCPST = ValorValidoImposto(item.vBCFCPST),
                 pFCPST = ValorValidoImposto(item.pFCPST),
@@ -959,7 +959,7 @@ namespace OBTETIX.NFeUtil
                     var cliente = new PessoaCliente().GetCnpj(pessoa.CNPJ_CPF.ApenasLetrasENumeros());
                     // A CPF recipient counts as an ICMS taxpayer only when registered as a rural
                     // producer.
-                    if ((((PessoaCliente)cliente)?.ProdutorRural) == true)
+                    if (cliente?.ProdutorRural == true)
                     {
                         nfeProc.NFe.infNFe.dest.IE = pessoa.InscricaoEstadual.ApenasLetrasENumeros();
                         nfeProc.NFe.infNFe.dest.indIEDest = indIEDest.ContribuinteICMS;
