@@ -314,7 +314,7 @@ namespace OBTETIX.CTeUtil
             // code.
             if (vendasNumero != null && (vendasCTeProc.nCT != vendasNumero.NumeroOnline || vendasCTeProc.serie != vendasNumero.SerieOnline) && vendasCTeProc.nCT != 0 && vendasCTeProc.serie != 0)
             {
-                vendasNumero.NumeroOnline = (long)vendasCTeProc.nCT;
+                vendasNumero.NumeroOnline = vendasCTeProc.nCT;
                 vendasNumero.SerieOnline = Convert.ToInt32(vendasCTeProc.serie);
                 cteProc.CTe.infCte.ide.cCT = Convert.ToInt32(vendasCTeProc.nCT);
                 cteProc.CTe.infCte.ide.serie = Convert.ToInt16(vendasCTeProc.serie);
