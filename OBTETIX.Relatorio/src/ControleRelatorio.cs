@@ -494,7 +494,7 @@ namespace OBTETIX.Relatorio
                 TextBox TextEdit = new TextBox();
                 // RegraTexto_Maximo sets the length limit; when it is absent the limit is 5000
                 // characters.
-                TextEdit.MaxLength = (int)(p.RegraTexto_Maximo ?? 5000);
+                TextEdit.MaxLength = p.RegraTexto_Maximo ?? 5000;
                 TextEdit.Name = p.Nome;
                 TextEdit.Dock = DockStyle.Fill;
                 TextEdit.Font = new Font("Segoe WP", 12f);
@@ -849,7 +849,7 @@ namespace OBTETIX.Relatorio
 
                     // A value read back from JSON arrives as a JArray and is turned into string[]
                     // so the count and the selection form work with a single type.
-                    if (((object)p.Valor).GetType() == typeof(JArray))
+                    if (p.Valor.GetType() == typeof(JArray))
                         valor = JsonConvert.DeserializeObject<string[]>(string.Format("{0}", p.Valor));
                     else valor = (string[])p.Valor;
 
