@@ -725,7 +725,7 @@ namespace OBTETIX.Etiquetas
                                 {
                                     decimal multiplicador = ((decimal)tamanho2 / (decimal)tamanho) * 100 / 100;
 
-                                    fonteH = (int)((int)fonteH * multiplicador);
+                                    fonteH = (int)(fonteH * multiplicador);
                                 }
                                 XRLabel textoLabel = new XRLabel();
                                 textoLabel.Text = textoReplace ?? texto;
