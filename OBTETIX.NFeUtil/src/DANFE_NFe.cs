@@ -44,7 +44,6 @@ namespace OBTETIX.NFeUtil
                         logomarca = ImageUtil.ImageUtil.ImageBase64ToArray(logo);
                     }
 
-                    NFe.Classes.nfeProc nfeProc1 = nfeProc;
                     ConfiguracaoDanfeNfe configuracaoDanfeNfe = new ConfiguracaoDanfeNfe(null, true)
                     {
                         Logomarca = logomarca,
@@ -64,7 +63,7 @@ namespace OBTETIX.NFeUtil
                         DecimaisValorUnitario = 2,
                         DataHoraImpressao = DateTime.Now,
                     };
-                    DanfeFrNfe danfe = new DanfeFrNfe(nfeProc1, configuracaoDanfeNfe, "Software Exemplo (OBTETIX)");
+                    DanfeFrNfe danfe = new DanfeFrNfe(nfeProc, configuracaoDanfeNfe, "Software Exemplo (OBTETIX)");
 
                     if (!string.IsNullOrEmpty(caminhoPdf))
                     {

@@ -121,9 +121,7 @@ namespace OBTETIX.NFeUtil
             internal bool MatchesInformacao(OBTETIX.Model.ConsultaNFENFCe.InformacoesAdicionais n)
             {
                 // A null id on the candidate throws; a null id on inf matches nothing.
-                string idInformacoesAdicionais = n.idInformacoesAdicionais;
-                string idInformacoesAdicionais2 = this.inf.idInformacoesAdicionais;
-                return idInformacoesAdicionais.Equals(idInformacoesAdicionais2);
+                return n.idInformacoesAdicionais.Equals(this.inf.idInformacoesAdicionais);
             }
         }
     }
