@@ -316,11 +316,11 @@ namespace OBTETIX.NFeUtil
         /// </summary>
         public static NFe.Classes.Informacoes.Detalhe.Tributacao.Federal.Tipos.COFINSBasico ObterCofinsBasico(ProdutosNotas item)
         {
-            const int setemil = 100;
+            const int cem = 100;
             var qtd = item.Qtd;
             var vlr = item.ValorUnitario * item.Qtd - item.ValorDesconto + item.ValorAcrescimo + item.ValorFrete + item.ValorOutro;
             var aliq = item.pCOFINS;
-            var valor = ((vlr * aliq) / setemil);
+            var valor = ((vlr * aliq) / cem);
 
             var cofins = (CSTCOFINS)Enum.Parse(typeof(CSTCOFINS), item.CSTCofins ?? ((int)CSTCOFINS.cofins01).ToString());
             var valorbcCalc = NFe.Classes.Valor.Arredondar(vlr, 2);
@@ -372,13 +372,13 @@ namespace OBTETIX.NFeUtil
         /// </summary>
         public static NFe.Classes.Informacoes.Detalhe.Tributacao.Federal.Tipos.PISBasico ObterPisBasico(ProdutosNotas item)
         {
-            const int setemil = 100;
+            const int cem = 100;
             var qtd = item.Qtd;
             var vlr = item.ValorUnitario * item.Qtd - item.ValorDesconto + item.ValorAcrescimo + item.ValorFrete + item.ValorOutro;
             var bc = vlr;
 
             var aliq = item.pPIS;
-            var valor = (bc * aliq) / setemil;
+            var valor = (bc * aliq) / cem;
             var pis = (CSTPIS)Enum.Parse(typeof(CSTPIS), item.CSTPIS ?? ((int)CSTPIS.pis01).ToString());
 
             var bcProp = NFe.Classes.Valor.Arredondar(bc, 2);
@@ -412,7 +412,7 @@ namespace OBTETIX.NFeUtil
         /// </summary>
         public static NFe.Classes.Informacoes.Detalhe.Tributacao.Federal.Tipos.IPIBasico ObterIPIBasico(ProdutosNotas item)
         {
-            const int setemil = 100;
+            const int cem = 100;
 
             CSTIPI ipi;
             if (string.IsNullOrEmpty(item.CSTIPI)) return null;
@@ -420,7 +420,7 @@ namespace OBTETIX.NFeUtil
 
             decimal? bcProp = vlr;
             decimal? aliq = item.pIPI;
-            decimal? valor = (bcProp * aliq) / setemil;
+            decimal? valor = (bcProp * aliq) / cem;
 
             ipi = (CSTIPI)Enum.Parse(typeof(CSTIPI), item.CSTIPI);
             var pIPIProp = NFe.Classes.Valor.Arredondar(aliq, 2);
