@@ -368,12 +368,12 @@ namespace OBTETIX.NFeUtil
 
             long? telefone = null;
 
-            var __tmptelefone = cliente.Pessoa.Telefone.ApenasNumero().Trim();
+            var digitosTelefone = cliente.Pessoa.Telefone.ApenasNumero().Trim();
 
-            if (!string.IsNullOrEmpty(__tmptelefone))
+            if (!string.IsNullOrEmpty(digitosTelefone))
             {
                 // Parsing the phone fails if the remaining digits exceed the range of long.
-                telefone = long.Parse(__tmptelefone);
+                telefone = long.Parse(digitosTelefone);
             }
 
             var cep = cliente.PessoaEndereco.CEP.ApenasNumero().Trim();
