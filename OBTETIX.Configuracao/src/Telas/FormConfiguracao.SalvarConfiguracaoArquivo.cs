@@ -209,7 +209,7 @@ namespace OBTETIX.Configuracao.Telas
                 {
                     // A price-checker model of 0 means no export. The export call is not awaited,
                     // so the message below can appear while the export is still running.
-                    if (_configuracoes?.BuscaPreco?.Modelo != 0)
+                    if (_configuracoes?.BuscaPreco?.Modelo != (int)EnumBuscaPreco.Nenhum)
                         ExportarBuscaPreco.ExportarLayoutAsync();
 
                     MessageBoxPDV.Show("Salva com sucesso!", $"Configuração sistema");
