@@ -157,7 +157,7 @@ namespace Comercio.Telas.PDV.NewPDV
             AjustarLabelCliente();
         }
 
-        private void EventoAbrirTelaConsultaNfeNfCe(object ee, EventArgs hhh)
+        private void EventoAbrirTelaConsultaNfeNfCe(object sender, EventArgs e)
         {
             AbrirTelaConsultaNfeNfCe(false);
         }
