@@ -429,11 +429,11 @@ namespace OBTETIX.Imendes.Controle
                 int intervalo = 0;
                 if (ImendesAnalise.Count > 100)
                 {
-                    intervalo = (int)ImendesAnalise.Count / 100;
+                    intervalo = ImendesAnalise.Count / 100;
                 }
                 else if (ImendesAnalise.Count > 10)
                 {
-                    intervalo = (int)ImendesAnalise.Count / 10;
+                    intervalo = ImendesAnalise.Count / 10;
                 }
                 int tamIntervalo = 0;
                 int porcentagem = 0;
