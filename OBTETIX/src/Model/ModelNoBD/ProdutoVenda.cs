@@ -40,7 +40,7 @@ namespace OBTETIX.Model.ModelNoBD
                 {
                     return 0;
                 }
-                return DFe.Classes.Valor.Arredondar((this.PrecoVenda - (this.ValorDesconto / this.Quantidade)) + ((decimal)this.ValorAcrescimo / this.Quantidade) + (this.ValorFrete / this.Quantidade),2);
+                return DFe.Classes.Valor.Arredondar((this.PrecoVenda - (this.ValorDesconto / this.Quantidade)) + (this.ValorAcrescimo / this.Quantidade) + (this.ValorFrete / this.Quantidade),2);
             }
         }
         public long ProdChamada { get; set; }

@@ -245,7 +245,7 @@ namespace OBTETIX.Model.ModelNoBD
             // The ternary picks the interstate or in-state CFOP first; the ?? then falls back to
             // the current CFOP when that path yields null. Example: interestadual false,
             // ProdutoCFOPRemCons null, current CFOP 5102 gives 5102.
-            this.CFOP = ((!interestadual) ? (int?)imposto?.ProdutoCFOPRemCons?.CFOP ?? CFOP : (int?)imposto?.ProdutoCFOPRemConsInterestadual?.CFOP ?? CFOP);
+            this.CFOP = ((!interestadual) ? imposto?.ProdutoCFOPRemCons?.CFOP ?? CFOP : imposto?.ProdutoCFOPRemConsInterestadual?.CFOP ?? CFOP);
             // An empty string counts as missing, the same as null, so a blank configured code
             // never wipes out the item's existing CST.
             this.CSTICMS = ((!string.IsNullOrEmpty(imposto?.ProdutoImposto?.RemCons_CSTICMS ?? string.Empty)) ? imposto?.ProdutoImposto?.RemCons_CSTICMS : CSTICMS);
