@@ -53,11 +53,11 @@ namespace OBTETIX.Model.OrdemDeServicoModel
         {
             this.IdUsuarioEmUso = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario.IdUsuario;
             this.NomeComputadorEmUso = Environment.MachineName;
-            this.DataFinalizacao = (DateTime?)null;
+            this.DataFinalizacao = null;
             this.EmUso = false;
             this.Cancelado = false;
             this.Finalizado = false;
-            this.DataInicio = (DateTime?)null;
+            this.DataInicio = null;
         }
 
         /// <summary>
@@ -92,9 +92,9 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                 // A null or empty id returns null without querying, the same as when no row
                 // matches.
                 if (string.IsNullOrEmpty(idOrdemDeServico))
-                    return (OrdemDeServico)null;
+                    return null;
                 return OBTETIX.Conexao.Conexao.Query<OrdemDeServico>("SELECT * FROM OrdemDeServico where IdOrdemDeServico = @idOrdemDeServico", 
-                    (object)new{ idOrdemDeServico = idOrdemDeServico}).FirstOrDefault();
+                    new{ idOrdemDeServico = idOrdemDeServico}).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -115,7 +115,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                 // IdEmpresa, so numbering runs separately for each company.
                 if (item.Numero == 0L)
                     item.Numero = GeradorCodigo.GerarCodigoChamada("OrdemDeServico", "Numero", item.IdEmpresa);
-                OBTETIX.Conexao.Conexao.Insert((object)item, "OrdemDeServico");
+                OBTETIX.Conexao.Conexao.Insert(item, "OrdemDeServico");
                 return item;
             }
             catch (Exception ex)
@@ -155,7 +155,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             try
             {
                 OrdemDeServico item = this;
-                OBTETIX.Conexao.Conexao.Update((object)this, "OrdemDeServico", "IdOrdemDeServico");
+                OBTETIX.Conexao.Conexao.Update(this, "OrdemDeServico", "IdOrdemDeServico");
                 return item;
             }
             catch (Exception ex)
@@ -171,9 +171,9 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                 // Returns null, not an empty list, for a null or empty customer id, so callers
                 // must check for null.
                 if (string.IsNullOrEmpty(IdCliente))
-                    return (List<OrdemDeServico>)null;
+                    return null;
                 return OBTETIX.Conexao.Conexao.Query<OrdemDeServico>("SELECT * FROM OrdemDeServico where IdCliente = @IdCliente", 
-                    (object)new {IdCliente= IdCliente }).ToList<OrdemDeServico>();
+                    new {IdCliente= IdCliente }).ToList<OrdemDeServico>();
             }
             catch (Exception ex)
             {
@@ -206,12 +206,12 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                 {
                     string[] array = source.ToArray();
                     string sql = string.Empty + "select * from OrdemDeServico\n" + "where IdOrdemDeServico in @ids\n";
-                    object Parametros = (object)new
+                    object Parametros = new
                     {
                         ids = array
                     };
                     List<OrdemDeServico> collection = OBTETIX.Conexao.Conexao.Query<OrdemDeServico>(sql, Parametros).ToList<OrdemDeServico>();
-                    ordemDeServicoList.AddRange((IEnumerable<OrdemDeServico>)collection);
+                    ordemDeServicoList.AddRange(collection);
                 }
                 return ordemDeServicoList;
             }

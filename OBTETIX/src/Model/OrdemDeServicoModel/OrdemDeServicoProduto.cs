@@ -60,7 +60,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             try
             {
                 return OBTETIX.Conexao.Conexao.Query<OrdemDeServicoProduto>("SELECT * FROM OrdemDeServicoProduto WHERE IdOrdemDeServicoProduto = @IdOrdemDeServicoProduto",
-                    (object)new {IdOrdemDeServicoProduto = IdOrdemDeServicoProduto}).FirstOrDefault();
+                    new {IdOrdemDeServicoProduto = IdOrdemDeServicoProduto}).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -73,7 +73,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             try
             {
                 return OBTETIX.Conexao.Conexao.Query<OrdemDeServicoProduto>("SELECT * FROM OrdemDeServicoProduto WHERE IdOrdemDeServico = @IdOrdemDeServico",
-                    (object)new { IdOrdemDeServico = IdOrdemDeServico }).ToList<OrdemDeServicoProduto>();
+                    new { IdOrdemDeServico = IdOrdemDeServico }).ToList<OrdemDeServicoProduto>();
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                     item.IdOrdemDeServicoProduto = GeradorCodigo.GerarCodigoID("OrdemDeServicoProduto", "IdOrdemDeServicoProduto", false);
                 // TextoAcrescimoDesconto and TextoQuantidade are left out of the insert, so they
                 // are never written to the table.
-                OBTETIX.Conexao.Conexao.Insert((object)item, "OrdemDeServicoProduto", new string[2]
+                OBTETIX.Conexao.Conexao.Insert(item, "OrdemDeServicoProduto", new string[2]
                 {
           "TextoAcrescimoDesconto",
           "TextoQuantidade"
@@ -109,7 +109,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             {
                 OrdemDeServicoProduto item = this;
                 // The same two text columns are excluded from the update, matching Post.
-                OBTETIX.Conexao.Conexao.Update((object)item, "OrdemDeServicoProduto", "IdOrdemDeServicoProduto", new string[2]
+                OBTETIX.Conexao.Conexao.Update(item, "OrdemDeServicoProduto", "IdOrdemDeServicoProduto", new string[2]
                 {
           "TextoAcrescimoDesconto",
           "TextoQuantidade"

@@ -68,7 +68,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             try
             {
                 return OBTETIX.Conexao.Conexao.Query<OrdemDeServicoProdutoServico>("SELECT * FROM OrdemDeServicoProdutoServico WHERE IdOrdemDeServicoProdutoServico = @IdOrdemDeServicoProdutoServico",
-                    (object)new { IdOrdemDeServicoProdutoServico = IdOrdemDeServicoProdutoServico}).FirstOrDefault();
+                    new { IdOrdemDeServicoProdutoServico = IdOrdemDeServicoProdutoServico}).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -82,9 +82,9 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             {
                 // Returns null, not an empty list, for a null or empty order id.
                 if (string.IsNullOrEmpty(IdOrdemDeServico))
-                    return (List<OrdemDeServicoProdutoServico>)null;
+                    return null;
                 return OBTETIX.Conexao.Conexao.Query<OrdemDeServicoProdutoServico>("SELECT * FROM OrdemDeServicoProdutoServico WHERE IdOrdemDeServico = @IdOrdemDeServico",
-                    (object)new { IdOrdemDeServico = IdOrdemDeServico}).ToList<OrdemDeServicoProdutoServico>();
+                    new { IdOrdemDeServico = IdOrdemDeServico}).ToList<OrdemDeServicoProdutoServico>();
             }
             catch (Exception ex)
             {
@@ -101,7 +101,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                     item.IdOrdemDeServicoProdutoServico = GeradorCodigo.GerarCodigoID("OrdemDeServicoProdutoServico", "IdOrdemDeServicoProdutoServico", false);
                 // Inserts every mapped property, unlike OrdemDeServicoProduto, which excludes its
                 // text columns.
-                OBTETIX.Conexao.Conexao.Insert((object)item, "OrdemDeServicoProdutoServico");
+                OBTETIX.Conexao.Conexao.Insert(item, "OrdemDeServicoProdutoServico");
                 return item;
             }
             catch (Exception ex)
@@ -115,7 +115,7 @@ namespace OBTETIX.Model.OrdemDeServicoModel
             try
             {
                 OrdemDeServicoProdutoServico item = this;
-                OBTETIX.Conexao.Conexao.Update((object)item, "OrdemDeServicoProdutoServico", "IdOrdemDeServicoProdutoServico");
+                OBTETIX.Conexao.Conexao.Update(item, "OrdemDeServicoProdutoServico", "IdOrdemDeServicoProdutoServico");
                 return item;
             }
             catch (Exception ex)
