@@ -131,7 +131,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                Empresa objeto = this as Empresa;
+                Empresa objeto = this;
                 if (string.IsNullOrEmpty(objeto.IdEmpresa))
                     objeto.IdEmpresa = GeradorCodigo.GerarCodigoID(nameof(Empresa), "IdEmpresa", false);
                 Conexao.Conexao.Insert(objeto, nameof(Empresa), null, null, integracao);
@@ -147,7 +147,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                Empresa objeto = this as Empresa;
+                Empresa objeto = this;
                 Conexao.Conexao.Update(objeto, nameof(Empresa), "idEmpresa", null, null, true);
                 return objeto;
             }

@@ -34,7 +34,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                Pessoa objeto = this as Pessoa;
+                Pessoa objeto = this;
                 if (string.IsNullOrEmpty(objeto.IdPessoa))
                     objeto.IdPessoa = GeradorCodigo.GerarCodigoID(GetType().Name, "IdPessoa", false);
                 Conexao.Conexao.Insert(objeto, nameof(Pessoa), null, null, integracao);
@@ -49,7 +49,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                Pessoa objeto = this as Pessoa;
+                Pessoa objeto = this;
                 Conexao.Conexao.Update(objeto, nameof(Pessoa), "idPessoa", null, null, true);
                 return objeto;
             }

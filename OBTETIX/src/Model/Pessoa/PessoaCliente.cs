@@ -142,7 +142,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaCliente objeto = this as PessoaCliente;
+                PessoaCliente objeto = this;
                 Conexao.Conexao.Update(objeto, nameof(PessoaCliente), "IdCliente", null, null, true);
                 return objeto;
             }

@@ -84,7 +84,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaClientePrecoGrupo objeto = this as PessoaClientePrecoGrupo;
+                PessoaClientePrecoGrupo objeto = this;
 
                 if (string.IsNullOrEmpty(objeto.idPessoaClientePrecoGrupo))
                     objeto.idPessoaClientePrecoGrupo = GeradorCodigo.GerarCodigoID(nameof(PessoaClientePrecoGrupo), "idPessoaClientePrecoGrupo", false);
@@ -105,7 +105,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaClientePrecoGrupo objeto = this as PessoaClientePrecoGrupo;
+                PessoaClientePrecoGrupo objeto = this;
                 return Conexao.Conexao.Update(objeto, nameof(PessoaClientePrecoGrupo), "idPessoaClientePrecoGrupo", null, null, true);
             }
             catch (Exception ex)

@@ -35,7 +35,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaEndereco objeto = this as PessoaEndereco;
+                PessoaEndereco objeto = this;
 
                 // The column name is passed in lower case here ("idEndereco"), unlike the
                 // property.
@@ -57,7 +57,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaEndereco objeto = this as PessoaEndereco;
+                PessoaEndereco objeto = this;
                 Conexao.Conexao.Update(objeto, nameof(PessoaEndereco), "IdEndereco", null, null, integracao);
                 return objeto;
             }

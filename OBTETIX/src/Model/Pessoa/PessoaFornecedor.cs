@@ -72,7 +72,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaFornecedor objeto = this as PessoaFornecedor;
+                PessoaFornecedor objeto = this;
 
                 if (string.IsNullOrEmpty(objeto.IdFornecedor))
                     objeto.IdFornecedor = GeradorCodigo.GerarCodigoID(nameof(PessoaFornecedor), "IdFornecedor", false);
@@ -89,7 +89,7 @@ namespace OBTETIX.Model.Pessoa
         {
             try
             {
-                PessoaFornecedor objeto = this as PessoaFornecedor;
+                PessoaFornecedor objeto = this;
                 Conexao.Conexao.Update(objeto, nameof(PessoaFornecedor), "IdFornecedor", null, null, true);
                 return objeto;
             }
