@@ -370,7 +370,7 @@ namespace OBTETIX.Model.Produto
                 }
 
                 sql += where;
-                var d = Conexao.Query<Model.Produto.Produto>(sql, parametro).ToList() as List<Model.Produto.Produto>;
+                var d = Conexao.Query<Model.Produto.Produto>(sql, parametro).ToList();
                 return d;
             }
             catch (Exception e)
@@ -1482,7 +1482,7 @@ namespace OBTETIX.Model.Produto
                 }
 
                 sql += where;
-                var d = Conexao.Query<Model.Produto.Produto>(sql, parametros).ToList() as List<Model.Produto.Produto>;
+                var d = Conexao.Query<Model.Produto.Produto>(sql, parametros).ToList();
                 return d;
             }
             catch (Exception e)
