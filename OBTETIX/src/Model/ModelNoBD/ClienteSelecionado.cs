@@ -150,17 +150,17 @@ namespace OBTETIX.Model.ModelNoBD
 				if (pessoa == null)
 					return null;
 
-				var idPessoa2 = (new PessoaCliente().GetPessoa(pessoa.IdPessoa));
+				var pessoaCliente = (new PessoaCliente().GetPessoa(pessoa.IdPessoa));
 
 				var pessoaEndereco = new PessoaEndereco().get(pessoa.IdPessoa)?.FirstOrDefault() ?? new PessoaEndereco();
 				var municipio = new Municipios().GetIdMunicipio(pessoaEndereco?.CodigoMunicipio);
-				var dataUltimoPagamento = new VendasCrediario().GetUltmoPagamento(idPessoa2?.IdCliente);
-				var precoCliente = new PessoaClientePreco().GetId(idPessoa2?.idPessoaClientePreco);
-				var convenios = new PessoaConvenioCliente().GetIdCliente(idPessoa2?.IdCliente, true);
+				var dataUltimoPagamento = new VendasCrediario().GetUltmoPagamento(pessoaCliente?.IdCliente);
+				var precoCliente = new PessoaClientePreco().GetId(pessoaCliente?.idPessoaClientePreco);
+				var convenios = new PessoaConvenioCliente().GetIdCliente(pessoaCliente?.IdCliente, true);
 
 				var cliente = new ClienteSelecionado
 				{
-					PessoaCliente = idPessoa2,
+					PessoaCliente = pessoaCliente,
 					Pessoa = pessoa,
 					PessoaEndereco = pessoaEndereco,
 					Municipios = municipio,
