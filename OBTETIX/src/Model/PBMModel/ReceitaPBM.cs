@@ -55,9 +55,9 @@ namespace OBTETIX.Model.PBMModel
 
                 // Only the parameter names DataInicial, DataFinal and cpf add conditions; other
                 // names are ignored for filtering but still sent with the query.
-                foreach (var paran1 in param.ParameterNames)
+                foreach (var parametro in param.ParameterNames)
                 {
-                    switch (paran1)
+                    switch (parametro)
                     {
                         case "DataInicial":
                             // Both sides are cast to date so a DataInicial carrying a time still
