@@ -99,7 +99,7 @@ namespace OBTETIX.Model.Configuracao
                         // Runs on a thread-pool thread with no lock; reads of the cache while this
                         // task runs can see the previous list until PreencherListaAuxiliar
                         // replaces it.
-                        var lista = new Produto.Produto().GetProdutosPesquisa2(EmpresaSelecionada?.Empresa?.IdEmpresa);
+                        var lista = new Produto.Produto().GetProdutosPesquisaAuxiliar(EmpresaSelecionada?.Empresa?.IdEmpresa);
                         if (lista?.Count > 0)
                         {
                             // Count is null only when the list itself is null, so the fresh rows

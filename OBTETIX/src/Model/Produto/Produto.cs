@@ -290,7 +290,7 @@ namespace OBTETIX.Model.Produto
         /// </summary>
         /// <param name="idEmpresa">empresa selecionada</param>
         /// <returns>Lista de Produto</returns>
-        public List<ProdutoPesquisa> GetProdutosPesquisa2(string idEmpresa, int NumeroPagina = 0, int LinhasPorPagina = 0)
+        public List<ProdutoPesquisa> GetProdutosPesquisaAuxiliar(string idEmpresa, int NumeroPagina = 0, int LinhasPorPagina = 0)
         {
             try
             {
