@@ -751,7 +751,7 @@ namespace OBTETIX.Audittar
                     },
                     federal = new Federal
                     {
-                        entrada = new Entrada2
+                        entrada = new EntradaFederal
                         {
                             cofins = p?.Segmento?.Federal?.entrada?.cofins,
                             cofinsCst = p?.Segmento?.Federal?.entrada?.cofinsCst,

@@ -242,7 +242,7 @@ namespace OBTETIX.Audittar.Model
 	/// Federal PIS/COFINS data for incoming goods. Its properties are the same as Saida2, but it is
 	/// kept as a separate type.
 	/// </summary>
-	public class Entrada2
+	public class EntradaFederal
 	{
 		public string pisSituacao { get; set; }
 		public string cofinsSituacao { get; set; }
@@ -263,12 +263,12 @@ namespace OBTETIX.Audittar.Model
 	}
 
 	/// <summary>
-	/// Federal PIS/COFINS block of the JSON reply. Its entrada and saida use the Entrada2 and
+	/// Federal PIS/COFINS block of the JSON reply. Its entrada and saida use the EntradaFederal and
 	/// Saida2 types, which differ from the state-level Entrada and Saida.
 	/// </summary>
 	public class Federal
 	{
-		public Entrada2 entrada { get; set; }
+		public EntradaFederal entrada { get; set; }
 		public Saida2 saida { get; set; }
 		public string natRec { get; set; }
 		public string piscofinsLei { get; set; }
