@@ -760,7 +760,7 @@ namespace OBTETIX.Audittar
                             pisCst = p?.Segmento?.Federal?.entrada?.pisCst,
                             pisSituacao = p?.Segmento?.Federal?.entrada?.pisSituacao
                         },
-                        saida = new Saida2
+                        saida = new SaidaFederal
                         {
                             cofins = p?.Segmento?.Federal?.saida?.cofins,
                             cofinsCst = p?.Segmento?.Federal?.saida?.cofinsCst,
@@ -1005,7 +1005,7 @@ namespace OBTETIX.Audittar
                         objAdd.estadual.saida = new Saida();
                         objAdd.estadual.entrada = new Entrada();
                         objAdd.federal = new Federal();
-                        objAdd.federal.saida = new Saida2();
+                        objAdd.federal.saida = new SaidaFederal();
                         objAdd.ChamadaProduto = spl[0];
                         if (produtos.Any(n => $"{n.Chamada}" == objAdd.ChamadaProduto))
                         {

@@ -239,7 +239,7 @@ namespace OBTETIX.Audittar.Model
 	}
 
 	/// <summary>
-	/// Federal PIS/COFINS data for incoming goods. Its properties are the same as Saida2, but it is
+	/// Federal PIS/COFINS data for incoming goods. Its properties are the same as SaidaFederal, but it is
 	/// kept as a separate type.
 	/// </summary>
 	public class EntradaFederal
@@ -252,7 +252,7 @@ namespace OBTETIX.Audittar.Model
 		public string cofins { get; set; }
 	}
 
-	public class Saida2
+	public class SaidaFederal
 	{
 		public string pisSituacao { get; set; }
 		public string cofinsSituacao { get; set; }
@@ -264,12 +264,12 @@ namespace OBTETIX.Audittar.Model
 
 	/// <summary>
 	/// Federal PIS/COFINS block of the JSON reply. Its entrada and saida use the EntradaFederal and
-	/// Saida2 types, which differ from the state-level Entrada and Saida.
+	/// SaidaFederal types, which differ from the state-level Entrada and Saida.
 	/// </summary>
 	public class Federal
 	{
 		public EntradaFederal entrada { get; set; }
-		public Saida2 saida { get; set; }
+		public SaidaFederal saida { get; set; }
 		public string natRec { get; set; }
 		public string piscofinsLei { get; set; }
 		public string piscofinsLeiLink { get; set; }
