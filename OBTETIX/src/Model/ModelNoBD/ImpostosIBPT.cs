@@ -150,15 +150,15 @@ namespace OBTETIX.Model.ModelNoBD
                 // never equals it, so the progress stays at 0%.
                 var part = lines.Length / 100;
                 var hundredPartCount = 0;
-                var part1 = 0;
-                TelaEspera.TelaEspera.DefinirMensagem($"{part1}%", "Populando tabela IBPT...");
+                var porcentagem = 0;
+                TelaEspera.TelaEspera.DefinirMensagem($"{porcentagem}%", "Populando tabela IBPT...");
                 foreach (var s in lines)
                 {
                     hundredPartCount++;
                     if (hundredPartCount == part)
                     {
-                        part1++;
-                        TelaEspera.TelaEspera.DefinirMensagem($"{part1}%", "Populando tabela IBPT...");
+                        porcentagem++;
+                        TelaEspera.TelaEspera.DefinirMensagem($"{porcentagem}%", "Populando tabela IBPT...");
                         hundredPartCount = 0;
                     }
                     ImpostosIBPT prdibpt;
