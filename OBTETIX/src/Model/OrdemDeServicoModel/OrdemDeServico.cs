@@ -195,9 +195,9 @@ namespace OBTETIX.Model.OrdemDeServicoModel
                 int quantidade = IdsOrdServico.Count<string>();
                 // The loop stops at the first empty slice, so the bound "<= quantidade" is never
                 // reached once all ids are consumed.
-                for (int index1 = 0; index1 <= quantidade; ++index1)
+                for (int i = 0; i <= quantidade; ++i)
                 {
-                    List<string> list = IdsOrdServico.Skip<string>(index1 * 2000).Take<string>(2000).ToList<string>();
+                    List<string> list = IdsOrdServico.Skip<string>(i * 2000).Take<string>(2000).ToList<string>();
                     if (list.Count <= 0)
                         break;
                     llIdsVendas.Add(list);
