@@ -81,19 +81,19 @@ namespace OBTETIX.Model.ModelPropaganda
         {
             try
             {
-                var modelModelTeltaRia = this;
+                var modelInsert = this;
 
                 // An id is generated only when none is set, so a caller may supply its own.
-                if (string.IsNullOrEmpty(modelModelTeltaRia.idTeltaRia))
+                if (string.IsNullOrEmpty(modelInsert.idTeltaRia))
                 {
-                    modelModelTeltaRia.idTeltaRia =
+                    modelInsert.idTeltaRia =
                         GeradorCodigo.GerarCodigoID("TeltaRia",
                             "idTeltaRia", false);
                 }
 
-                Conexao.Conexao.Insert(modelModelTeltaRia, nameof(TeltaRia));
+                Conexao.Conexao.Insert(modelInsert, nameof(TeltaRia));
 
-                return modelModelTeltaRia;
+                return modelInsert;
             }
             catch (System.Exception e)
             {
