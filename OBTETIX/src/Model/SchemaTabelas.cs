@@ -47,9 +47,9 @@ namespace OBTETIX.Model
         {
             try
             {
-                var tabela1 = Tabela(tabela);
+                var colunas = Tabela(tabela);
                 // Throws NullReferenceException when the table or the column is not found.
-                var lista = tabela1.Where(a => a.column_name.Equals(coluna)).FirstOrDefault().CHARACTER_MAXIMUM_LENGTH;
+                var lista = colunas.Where(a => a.column_name.Equals(coluna)).FirstOrDefault().CHARACTER_MAXIMUM_LENGTH;
                 return lista;
             }
             catch(Exception ex)
