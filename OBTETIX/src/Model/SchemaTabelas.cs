@@ -49,8 +49,7 @@ namespace OBTETIX.Model
             {
                 var colunas = Tabela(tabela);
                 // Throws NullReferenceException when the table or the column is not found.
-                var lista = colunas.Where(a => a.column_name.Equals(coluna)).FirstOrDefault().CHARACTER_MAXIMUM_LENGTH;
-                return lista;
+                return colunas.Where(a => a.column_name.Equals(coluna)).FirstOrDefault().CHARACTER_MAXIMUM_LENGTH;
             }
             catch(Exception ex)
             {
