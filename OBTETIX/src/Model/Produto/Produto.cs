@@ -370,8 +370,7 @@ namespace OBTETIX.Model.Produto
                 }
 
                 sql += where;
-                var d = Conexao.Query<Model.Produto.Produto>(sql, parametro).ToList();
-                return d;
+                return Conexao.Query<Model.Produto.Produto>(sql, parametro).ToList();
             }
             catch (Exception e)
             {
@@ -1482,8 +1481,7 @@ namespace OBTETIX.Model.Produto
                 }
 
                 sql += where;
-                var d = Conexao.Query<Model.Produto.Produto>(sql, parametros).ToList();
-                return d;
+                return Conexao.Query<Model.Produto.Produto>(sql, parametros).ToList();
             }
             catch (Exception e)
             {
@@ -1553,8 +1551,7 @@ namespace OBTETIX.Model.Produto
             {
                 // COUNT always returns one row. The nullable type and GetValueOrDefault only guard
                 // against a missing row.
-                var ct = Conexao.Query<decimal?>("SELECT COUNT(0) FROM Produto").FirstOrDefault().GetValueOrDefault();
-                return ct;
+                return Conexao.Query<decimal?>("SELECT COUNT(0) FROM Produto").FirstOrDefault().GetValueOrDefault();
             }
             catch (Exception e)
             {
