@@ -61,8 +61,7 @@ namespace OBTETIX.Model.Comissao.Consulta
                             break;
                     }
                 }
-                var ll = Conexao.Conexao.Query<ConsultaComissaoPaga>(sql, param).ToList();
-                return ll;
+                return Conexao.Conexao.Query<ConsultaComissaoPaga>(sql, param).ToList();
             }
             catch (Exception er)
             {

@@ -364,9 +364,7 @@ namespace OBTETIX.Model.Comissao.NoDB
                 // row for it.
                 sql += @"
                   GROUP BY vnum.NumeroOfline,vnum.NumeroOnline,vi.idVendasItens,vi.idVendas,vi.idProduto,vi.idUsuario,vi.idProdutoGrade,vi.DescricaoProduto,vi.Quantidade,vi.PrecoVenda,vi.PrecoCusto,vi.PercentualDesconto,vi.ValorDesconto,vi.PercentualAcrescimo,vi.ValorAcrescimo,vi.idPromocaoItens,vi.ValorComissao,vi.IdComissaoPaga,v.DataEncerramento,us.Login,vc.idVendasCanceladas,pc.Chamada";
-                var ll = Conexao.Conexao.Query<ComissaoVendasItens>(sql, new { idComissao, idEmpresa }, 60).ToList();
-
-                return ll;
+                return Conexao.Conexao.Query<ComissaoVendasItens>(sql, new { idComissao, idEmpresa }, 60).ToList();
             }
             catch (Exception er)
             {
