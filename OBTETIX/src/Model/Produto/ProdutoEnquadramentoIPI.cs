@@ -100,7 +100,7 @@ namespace OBTETIX.Model.Produto
                 {
                     CodigoEnq = 999,
                     Descricao = DescricaoOutros,
-                    Tipo = 3
+                    Tipo = (int)TipoEnquadramento.Outros
                 }.Post();
             }
             catch (Exception ex)

@@ -462,7 +462,7 @@ namespace OBTETIX.Model.Produto
                                                CodigoEnq = int.Parse(imendesProduto.Codenq ?? "999"),
                                                Descricao = string.Format($"Enquadramento IPI Cadastrado via importação Imendes dia {DateTime.Now.Date} as {DateTime.Now.Hour}").ToUpper(),
                                                idProdutoEnquadramentoIPI = null,
-                                               Tipo = 3
+                                               Tipo = (int)TipoEnquadramento.Outros
                                            };
                     enquadramentoIPI.Post();
                 }
