@@ -46,18 +46,18 @@ namespace OBTETIX.AlertaFiscal
             try
             {
                 var codbarras = prod?.ProdutoEan?.FirstOrDefault()?.EAN;
-                var perfume = prod?.DescricaoProduto;
+                var descricao = prod?.DescricaoProduto;
                 var indexador = prod?.DescricaoFabricante;
                 var categoria = prod?.Produto?.Apresentacao;
 
 
                 if (ConfiguracaoSistema.EmpresaSelecionada.Producao)
                 {
-                    WsP.SolicitarCadastroProduto(codbarras, perfume, indexador, categoria, null, null, false);
+                    WsP.SolicitarCadastroProduto(codbarras, descricao, indexador, categoria, null, null, false);
                 }
                 else
                 {
-                    WsH.SolicitarCadastroProduto(codbarras, perfume, indexador, categoria, null, null, false);
+                    WsH.SolicitarCadastroProduto(codbarras, descricao, indexador, categoria, null, null, false);
                 }
             }
             catch (Exception e)
