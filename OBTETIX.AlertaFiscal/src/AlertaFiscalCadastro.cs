@@ -47,17 +47,17 @@ namespace OBTETIX.AlertaFiscal
             {
                 var codbarras = prod?.ProdutoEan?.FirstOrDefault()?.EAN;
                 var descricao = prod?.DescricaoProduto;
-                var indexador = prod?.DescricaoFabricante;
+                var marca = prod?.DescricaoFabricante;
                 var categoria = prod?.Produto?.Apresentacao;
 
 
                 if (ConfiguracaoSistema.EmpresaSelecionada.Producao)
                 {
-                    WsP.SolicitarCadastroProduto(codbarras, descricao, indexador, categoria, null, null, false);
+                    WsP.SolicitarCadastroProduto(codbarras, descricao, marca, categoria, null, null, false);
                 }
                 else
                 {
-                    WsH.SolicitarCadastroProduto(codbarras, descricao, indexador, categoria, null, null, false);
+                    WsH.SolicitarCadastroProduto(codbarras, descricao, marca, categoria, null, null, false);
                 }
             }
             catch (Exception e)
