@@ -58,21 +58,21 @@ namespace OBTETIX.Model.Devolucao
         {
             try
             {
-                var var = this;
-                if (string.IsNullOrEmpty(var.idDevolucaoNF))
+                var modelInsert = this;
+                if (string.IsNullOrEmpty(modelInsert.idDevolucaoNF))
                 {
-                    var.idDevolucaoNF = GeradorCodigo.GerarCodigoID("DevolucaoNF", "idDevolucaoNF", false);
+                    modelInsert.idDevolucaoNF = GeradorCodigo.GerarCodigoID("DevolucaoNF", "idDevolucaoNF", false);
                 }
 
                 // A default DateTimeOffset read from an unset exit date is stored as NULL rather
                 // than as year one; the comparison is against the default DateTimeOffset itself.
-                if (var.dhSaiEnt == default(DateTimeOffset))
+                if (modelInsert.dhSaiEnt == default(DateTimeOffset))
                 {
-                    var.dhSaiEnt = null;
+                    modelInsert.dhSaiEnt = null;
                 }
 
-                Conexao.Conexao.Insert(var, "DevolucaoNF");
-                return var;
+                Conexao.Conexao.Insert(modelInsert, "DevolucaoNF");
+                return modelInsert;
             }
             catch (Exception e)
             {
@@ -339,10 +339,10 @@ namespace OBTETIX.Model.Devolucao
         {
             try
             {
-                var var = this;
+                var modelUpdate = this;
 
-                Conexao.Conexao.Update(var, "DevolucaoNF", "idDevolucaoNF");
-                return var;
+                Conexao.Conexao.Update(modelUpdate, "DevolucaoNF", "idDevolucaoNF");
+                return modelUpdate;
             }
             catch (Exception e)
             {

@@ -53,13 +53,13 @@ namespace OBTETIX.Model.Devolucao
         {
             try
             {
-                var var = this;
-                if (String.IsNullOrEmpty(var.IdDevolucaoNFItem))
+                var modelInsert = this;
+                if (String.IsNullOrEmpty(modelInsert.IdDevolucaoNFItem))
                 {
-                    var.IdDevolucaoNFItem = GeradorCodigo.GerarCodigoID("DevolucaoNFItem", "idDevolucaoNFItem", false);
+                    modelInsert.IdDevolucaoNFItem = GeradorCodigo.GerarCodigoID("DevolucaoNFItem", "idDevolucaoNFItem", false);
                 }
-                Conexao.Conexao.Insert(var, "DevolucaoNFItem");
-                return var;
+                Conexao.Conexao.Insert(modelInsert, "DevolucaoNFItem");
+                return modelInsert;
             }
             catch (Exception e)
             {
@@ -92,10 +92,10 @@ namespace OBTETIX.Model.Devolucao
         {
             try
             {
-                var var = this;
+                var modelUpdate = this;
 
-                Conexao.Conexao.Update(var, "DevolucaoNFItem", "idDevolucaoNFItem");
-                return var;
+                Conexao.Conexao.Update(modelUpdate, "DevolucaoNFItem", "idDevolucaoNFItem");
+                return modelUpdate;
             }
             catch (Exception e)
             {

@@ -81,15 +81,15 @@ namespace OBTETIX.Model.EntradaDeNF
         {
             try
             {
-                var var = this;
-                if (String.IsNullOrEmpty(var.idEntradaNFItem))
+                var modelInsert = this;
+                if (String.IsNullOrEmpty(modelInsert.idEntradaNFItem))
                 {
                     // A new id is generated only when none was set, so a preset id is kept and
                     // inserted as is.
-                    var.idEntradaNFItem = GeradorCodigo.GerarCodigoID("EntradaNFItem", "idEntradaNFItem", false);
+                    modelInsert.idEntradaNFItem = GeradorCodigo.GerarCodigoID("EntradaNFItem", "idEntradaNFItem", false);
                 }
-                Conexao.Conexao.Insert(var, "EntradaNFItem");
-                return var;
+                Conexao.Conexao.Insert(modelInsert, "EntradaNFItem");
+                return modelInsert;
             }
             catch (Exception e)
             {
