@@ -78,7 +78,7 @@ namespace OBTETIX.Model.ProducaoModel
                         Observacao = ""
                     }.Post();
 
-                    var quaseProdto = new StatusProducao()
+                    var quasePronto = new StatusProducao()
                     {
                         Descricao = "QUASE PRONTO",
                         Inativo = false,
@@ -103,7 +103,7 @@ namespace OBTETIX.Model.ProducaoModel
                     }.Post();
                     // The seeded list is built from the inserted objects, so it carries the ids
                     // that were generated.
-                    retorno = new List<StatusProducao>() { aguardando, emProducao, quaseProdto, naFila, naChapa };
+                    retorno = new List<StatusProducao>() { aguardando, emProducao, quasePronto, naFila, naChapa };
                 }
 
                 return retorno;
