@@ -7,7 +7,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
 {
     public partial class FormOrdemDeServico : Form
     {
-        private void atu()
+        private void ImprimirNotaOrdemDeServico()
         {
             // Null-conditional chain passes null as the id when no service or order is loaded; the
             // note is still built.
