@@ -58,17 +58,17 @@ namespace OBTETIX.Telas.TelaEntregas
 
                     // Copy the clamped quantity into the matching item of the focused sale. Saving
                     // and the pending calculation read ProdutosDaVenda, not the grid row.
-                    var test = vendaSelecionada.ProdutosDaVenda.FirstOrDefault(n => n.idVendasItens.Equals(itemSelecionado.idVendasItens));
-                    test.QtdEntregaAtual = quantidade;
+                    var itemDaVenda = vendaSelecionada.ProdutosDaVenda.FirstOrDefault(n => n.idVendasItens.Equals(itemSelecionado.idVendasItens));
+                    itemDaVenda.QtdEntregaAtual = quantidade;
 
                     // ProdutosDaEntrega only has entries once the delivery was saved before. Items
                     // that already exist get the new quantity too.
                     if (vendaSelecionada?.ProdutosDaEntrega?.Count > 0)
                     {
-                        var test2 = vendaSelecionada.ProdutosDaEntrega.FirstOrDefault(n => n.idVendasItens.Equals(itemSelecionado.idVendasItens));
-                        if (test2 != null)
+                        var itemDaEntrega = vendaSelecionada.ProdutosDaEntrega.FirstOrDefault(n => n.idVendasItens.Equals(itemSelecionado.idVendasItens));
+                        if (itemDaEntrega != null)
                         {
-                            test2.Quantidade = quantidade;
+                            itemDaEntrega.Quantidade = quantidade;
                         }
                     }
                     CalcularTotais();
@@ -95,10 +95,10 @@ namespace OBTETIX.Telas.TelaEntregas
                     }
 
 
-                    var test4 = vendaSelecionada.ProdutosDaEntrega.FirstOrDefault(n => n.idVendasItens.Equals(itemSelecionado.idVendasItens));
-                    if (test4 != null)
+                    var itemDaEntrega = vendaSelecionada.ProdutosDaEntrega.FirstOrDefault(n => n.idVendasItens.Equals(itemSelecionado.idVendasItens));
+                    if (itemDaEntrega != null)
                     {
-                        test4.Quantidade = itemSelecionado.QtdFoiEntregue;
+                        itemDaEntrega.Quantidade = itemSelecionado.QtdFoiEntregue;
                     }
 
                     // Only items that go out in this delivery count. If none has a quantity above
