@@ -704,15 +704,15 @@ namespace OBTETIX.Telas.TelasPDV
             // A price above the sale price becomes a markup. For example, a sale price of 10.00
             // typed as 12.50 gives 2.500 per unit, which is 25.000%. With 2 units, ValorAcrescimo
             // is 5.00.
-            decimal z1 = NFe.Classes.Valor.Arredondar(numericUpDownValorUnitario.Value - ItemAlterar.PrecoDeVenda, 3);
-            decimal z2 = NFe.Classes.Valor.Arredondar((z1 / ItemAlterar.PrecoDeVenda) * 100, 3);
+            decimal valorAcrescimoUnitario = NFe.Classes.Valor.Arredondar(numericUpDownValorUnitario.Value - ItemAlterar.PrecoDeVenda, 3);
+            decimal percentualAcrescimo = NFe.Classes.Valor.Arredondar((valorAcrescimoUnitario / ItemAlterar.PrecoDeVenda) * 100, 3);
 
-            ItemAlterar.Acrescimo = z2;
-            ItemAlterar.ValorAcrescimo = z1 * numericUpDownQuantidade.Value;
+            ItemAlterar.Acrescimo = percentualAcrescimo;
+            ItemAlterar.ValorAcrescimo = valorAcrescimoUnitario * numericUpDownQuantidade.Value;
             ItemAlterar.Desconto = 0;
             ItemAlterar.ValorDesconto = 0;
 
-            numericUpDownAcrescimo.Value = z2;
+            numericUpDownAcrescimo.Value = percentualAcrescimo;
             numericUpDownDesconto.Value = 0;
           }
           else if (numericUpDownValorUnitario.Value < ItemAlterar.PrecoDeVenda)
@@ -720,19 +720,19 @@ namespace OBTETIX.Telas.TelasPDV
             // A price below the sale price becomes a discount. For example, a sale price of 10.00
             // typed as 7.50 gives 2.500 per unit, which is 25.00%. With 3 units, ValorDesconto is
             // 7.50, truncated.
-            decimal z1 = NFe.Classes.Valor.Arredondar(ItemAlterar.PrecoDeVenda - numericUpDownValorUnitario.Value, 3);
-            decimal z2 = NFe.Classes.Valor.Arredondar((z1 / ItemAlterar.PrecoDeVenda) * 100, 2);
+            decimal valorDescontoUnitario = NFe.Classes.Valor.Arredondar(ItemAlterar.PrecoDeVenda - numericUpDownValorUnitario.Value, 3);
+            decimal percentualDesconto = NFe.Classes.Valor.Arredondar((valorDescontoUnitario / ItemAlterar.PrecoDeVenda) * 100, 2);
 
             // The discount percentage is capped at 99.99 so it stays below 100%, matching the cap
             // on the discount field.
-            if (z2 > 99.99M)
+            if (percentualDesconto > 99.99M)
             {
-              z2 = 99.99M;
+              percentualDesconto = 99.99M;
             }
-            numericUpDownDesconto.Value = z2;
+            numericUpDownDesconto.Value = percentualDesconto;
             numericUpDownAcrescimo.Value = 0;
             ItemAlterar.Desconto = numericUpDownDesconto.Value;
-            ItemAlterar.ValorDesconto = (z1 * ItemAlterar.Quantidade).Truncar();
+            ItemAlterar.ValorDesconto = (valorDescontoUnitario * ItemAlterar.Quantidade).Truncar();
             ItemAlterar.Acrescimo = 0;
             ItemAlterar.ValorAcrescimo = 0;
 
