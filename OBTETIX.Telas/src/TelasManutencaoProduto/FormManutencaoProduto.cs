@@ -233,8 +233,8 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					labelNenhumProduto.Visible = false;
 					panelBuscaGrid.Visible = true;
 					TelaEspera.TelaEspera.Exibir("Aguarde... 0%", "Carregando dados...");
-					int num = 0;
-					int num2 = 0;
+					int processados = 0;
+					int percentualExibido = 0;
 					bool flag = produtosselecionados != null && produtosselecionados.Count == 1;
 					labelProdutos.Text = $"Produtos: {produtosselecionados?.Count}";
 					ProdutosAlterar = new List<ProdutoManutencao>();
@@ -244,17 +244,17 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					ImpostosCarregados = new ProdutoImpostoEmpresa().GetArrayProd(produtosselecionados?.Select((ProdutoSelecionado n) => n.Produto.IdProduto)?.Distinct()?.ToArray());
 					foreach (ProdutoSelecionado current in produtosselecionados)
 					{
-						// Progress is computed before num is incremented, so it runs from 0 to
+						// Progress is computed before processados is incremented, so it runs from 0 to
 						// (n-1)*100/n and never reaches 100; e.g. with 4 products the screen shows
 						// 0, 25, 50 and 75 percent. The wait screen is only redrawn when the
 						// integer percentage rises.
-						int num3 = (int)(((produtosselecionados?.Count != 0) ? new int?(num * 100 / (produtosselecionados?.Count ?? 0)) : ((int?)null)) ?? 0);
-						if (num3 > num2)
+						int percentual = (int)(((produtosselecionados?.Count != 0) ? new int?(processados * 100 / (produtosselecionados?.Count ?? 0)) : ((int?)null)) ?? 0);
+						if (percentual > percentualExibido)
 						{
-							num2 = num3;
-							TelaEspera.TelaEspera.Exibir($"Aguarde... {num2}%", "Carregando dados...");
+							percentualExibido = percentual;
+							TelaEspera.TelaEspera.Exibir($"Aguarde... {percentualExibido}%", "Carregando dados...");
 						}
-						num++;
+						processados++;
 						ProdutoManutencao item = new ProdutoManutencao
 						{
 							Chamada = (current.ProdutoChamada?.Chamada ?? 0),
@@ -299,42 +299,42 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					ExGrid.FontePadrao(gridViewProdutos, "Segoe WP", 10f, FontStyle.Regular);
 					ExGrid.EfeitoZebra(gridViewProdutos);
 					ExGrid.OcultarColunas(gridViewProdutos);
-					int num4 = 1;
-					gridViewProdutos.Columns["Chamada"].VisibleIndex = num4++;
+					int posicaoColuna = 1;
+					gridViewProdutos.Columns["Chamada"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["Chamada"].OptionsColumn.AllowEdit = false;
-					gridViewProdutos.Columns["Descricao"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["Descricao"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["Descricao"].OptionsColumn.AllowEdit = false;
 					gridViewProdutos.Columns["Descricao"].Caption = "Descrição";
-					gridViewProdutos.Columns["idFabricante"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idFabricante"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idFabricante"].ColumnEdit = comboBoxFabricante;
 					gridViewProdutos.Columns["idFabricante"].Caption = "Fabricante";
-					gridViewProdutos.Columns["idGrupo"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idGrupo"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idGrupo"].ColumnEdit = comboBoxGrupo;
 					gridViewProdutos.Columns["idGrupo"].Caption = "Grupo";
-					gridViewProdutos.Columns["idProdutoLocalizacao"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idProdutoLocalizacao"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idProdutoLocalizacao"].ColumnEdit = comboBoxLocalizacao;
 					gridViewProdutos.Columns["idProdutoLocalizacao"].Caption = "Localização";
-					gridViewProdutos.Columns["idProdutoUnidade"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idProdutoUnidade"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idProdutoUnidade"].ColumnEdit = comboBoxUnidade;
 					gridViewProdutos.Columns["idProdutoUnidade"].Caption = "Unidade";
-					gridViewProdutos.Columns["idSubGrupo"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idSubGrupo"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idSubGrupo"].ColumnEdit = comboBoxSubGrupo;
 					gridViewProdutos.Columns["idSubGrupo"].Caption = "SubGrupo";
-					gridViewProdutos.Columns["idProdutoNCM"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idProdutoNCM"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idProdutoNCM"].ColumnEdit = comboBoxNCM;
 					gridViewProdutos.Columns["idProdutoNCM"].Caption = "NCM";
-					gridViewProdutos.Columns["idProdutoCEST"].VisibleIndex = num4++;
+					gridViewProdutos.Columns["idProdutoCEST"].VisibleIndex = posicaoColuna++;
 					gridViewProdutos.Columns["idProdutoCEST"].ColumnEdit = comboBoxCEST;
 					gridViewProdutos.Columns["idProdutoCEST"].Caption = "CEST";
 					ProgramaExibir programa = ConfiguracaoSistema.Programa;
 					if (ConfiguracaoSistema.Programa == ProgramaExibir.Parkana)
 					{
-						gridViewProdutos.Columns["SolicitarPesoBalanca"].VisibleIndex = num4++;
+						gridViewProdutos.Columns["SolicitarPesoBalanca"].VisibleIndex = posicaoColuna++;
 						gridViewProdutos.Columns["SolicitarPesoBalanca"].Caption = "Balança";
-						gridViewProdutos.Columns["CodigoBalanca"].VisibleIndex = num4++;
+						gridViewProdutos.Columns["CodigoBalanca"].VisibleIndex = posicaoColuna++;
 						gridViewProdutos.Columns["CodigoBalanca"].ColumnEdit = textEdiCodBalanca;
 						gridViewProdutos.Columns["CodigoBalanca"].Caption = "Código Balança";
-						gridViewProdutos.Columns["DiasValidadeBalanca"].VisibleIndex = num4++;
+						gridViewProdutos.Columns["DiasValidadeBalanca"].VisibleIndex = posicaoColuna++;
 						gridViewProdutos.Columns["DiasValidadeBalanca"].ColumnEdit = textEdiCodBalanca;
 						gridViewProdutos.Columns["DiasValidadeBalanca"].Caption = "Validade Balança";
 					}
@@ -542,19 +542,19 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					// Turning the scale flag off also zeroes this row's scale code and shelf-life
 					// days. This happens whether or not the user agrees to replicate, so a scale
 					// product never keeps a code after it leaves the scale.
-					bool flag = bool.Parse(text);
-					string text2 = flag ? "Sim" : "Não";
-					if (!flag)
+					bool solicitarPeso = bool.Parse(text);
+					string textoStatus = solicitarPeso ? "Sim" : "Não";
+					if (!solicitarPeso)
 					{
 						obj.DiasValidadeBalanca = 0L;
 						obj.CodigoBalanca = 0L;
 					}
-					if (MessageBoxPDV.Pergunta("Deseja alterar o status de balança de todos os produtos para " + text2 + "?") == DialogResult.Yes)
+					if (MessageBoxPDV.Pergunta("Deseja alterar o status de balança de todos os produtos para " + textoStatus + "?") == DialogResult.Yes)
 					{
 						foreach (ProdutoManutencao item9 in ProdutosAlterar)
 						{
-							item9.SolicitarPesoBalanca = flag;
-							if (!flag)
+							item9.SolicitarPesoBalanca = solicitarPeso;
+							if (!solicitarPeso)
 							{
 								item9.CodigoBalanca = 0L;
 								item9.DiasValidadeBalanca = 0L;
@@ -626,8 +626,8 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						return;
 					}
 					TelaEspera.TelaEspera.Exibir("Aguarde... 0%", "Salvando alterações...");
-					int num = 0;
-					int num2 = 0;
+					int processados = 0;
+					int percentualExibido = 0;
 					foreach (ProdutoManutencao item in ProdutosAlterar)
 					{
 						if (item.Alterado)
@@ -664,13 +664,13 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						ValidarAtualizarImpostos(item);
 						// Uses the same progress formula as loading, so the last value shown is
 						// below 100 percent.
-						int num3 = (int)(((ProdutosAlterar?.Count != 0) ? new int?(num * 100 / (ProdutosAlterar?.Count ?? 0)) : ((int?)null)) ?? 0);
-						if (num3 > num2)
+						int percentual = (int)(((ProdutosAlterar?.Count != 0) ? new int?(processados * 100 / (ProdutosAlterar?.Count ?? 0)) : ((int?)null)) ?? 0);
+						if (percentual > percentualExibido)
 						{
-							num2 = num3;
-							TelaEspera.TelaEspera.Exibir($"Aguarde... {num2}%", "Carregando dados...");
+							percentualExibido = percentual;
+							TelaEspera.TelaEspera.Exibir($"Aguarde... {percentualExibido}%", "Carregando dados...");
 						}
-						num++;
+						processados++;
 					}
 					TelaEspera.TelaEspera.Fechar();
 					MessageBoxPDV.Sucesso("Alterações salvas com sucesso!");
@@ -999,16 +999,16 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				GridColumn focusedColumn = obj.FocusedColumn;
 				string text = $"{e.Value}";
 				obj.GetFocusedRowCellDisplayText(focusedColumn);
-				string text2 = "Sim, repassar todos para este perfil.";
-				string text3 = "Sim, apenas na filial " + objImposto.DescricaoEmpresa;
-				string text4 = MessageBoxPDV.Escolha("Deseja repassar este perfil para todos os produtos?", "Não", new string[2]
+				string opcaoTodos = "Sim, repassar todos para este perfil.";
+				string opcaoFilial = "Sim, apenas na filial " + objImposto.DescricaoEmpresa;
+				string escolha = MessageBoxPDV.Escolha("Deseja repassar este perfil para todos os produtos?", "Não", new string[2]
 				{
-					text2,
-					text3
+					opcaoTodos,
+					opcaoFilial
 				}, MessageBoxIcon.Question);
 				// An empty choice means "Não". In that case only the edited profile and its own
 				// product are flagged Alterado.
-				if (string.IsNullOrEmpty(text4))
+				if (string.IsNullOrEmpty(escolha))
 				{
 					ProdutoManutencao dono = ProdutosAlterar?.FirstOrDefault((ProdutoManutencao p) => p.Impostos?.Contains(objImposto) == true);
 					if (dono != null)
@@ -1023,13 +1023,13 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					{
 						// "All" sets every branch profile of every product to the chosen tax. The
 						// other option changes only profiles on the same branch as the edited row.
-						if (text4 == text2)
+						if (escolha == opcaoTodos)
 						{
 							impost.Alterado = true;
 							impost.idImposto = text;
 							item.Alterado = true;
 						}
-						else if (text4 == text3 && impost.idEmpresa == objImposto.idEmpresa)
+						else if (escolha == opcaoFilial && impost.idEmpresa == objImposto.idEmpresa)
 						{
 							impost.Alterado = true;
 							impost.idImposto = text;
@@ -1077,14 +1077,14 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				}
 				// Only rows that are currently inactive are counted, both for the prompt and to
 				// stop early when there is nothing to restore.
-				int? num = rows?.Where((ProdutoManutencao n) => n.Inativo)?.Count();
-				if (!(num > 0))
+				int? quantidade = rows?.Where((ProdutoManutencao n) => n.Inativo)?.Count();
+				if (!(quantidade > 0))
 				{
 					MessageBoxPDV.Info("Todos os produtos selecionados já estão ativos!");
 					return;
 				}
-				string pergunta = $"Você quer mesmo restaurar estes {num} produtos?";
-				if (num == 1)
+				string pergunta = $"Você quer mesmo restaurar estes {quantidade} produtos?";
+				if (quantidade == 1)
 				{
 					pergunta = "Você quer mesmo restaurar este produto?";
 				}
@@ -1118,14 +1118,14 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					return;
 				}
-				int? num = rows?.Where((ProdutoManutencao n) => !n.Inativo)?.Count();
-				if (!(num > 0))
+				int? quantidade = rows?.Where((ProdutoManutencao n) => !n.Inativo)?.Count();
+				if (!(quantidade > 0))
 				{
 					MessageBoxPDV.Info("Todos os produtos selecionados já estão inativos!");
 					return;
 				}
-				string pergunta = $"Você quer mesmo inativar estes {num} produtos?";
-				if (num == 1)
+				string pergunta = $"Você quer mesmo inativar estes {quantidade} produtos?";
+				if (quantidade == 1)
 				{
 					pergunta = "Você quer mesmo inativar este produto?";
 				}
