@@ -709,14 +709,14 @@ Deseja substituir?") != DialogResult.Yes)
                         this._produtoAtual.ValorAcrescimo = new decimal?(0M);
                         this._produtoAtual.PercentualDesconto = new decimal?(0M);
                         this._produtoAtual.ValorDesconto = new decimal?(0M);
-                        decimal num = this._produtoSelecionado.ProdutoPreco.PrecoVenda * this.numericUpDownQuantidade.Value;
+                        decimal valorTotal = this._produtoSelecionado.ProdutoPreco.PrecoVenda * this.numericUpDownQuantidade.Value;
                         // The amount is capped at 999999999 before it is assigned, because a
                         // NumericUpDown throws when Value is above its Maximum.
-                        if (num > 999999999M)
+                        if (valorTotal > 999999999M)
                         {
-                            num = 999999999M;
+                            valorTotal = 999999999M;
                         }
-                        this.numericUpDownValor.Value = num;
+                        this.numericUpDownValor.Value = valorTotal;
                     }
                     else
                     {
@@ -727,17 +727,17 @@ Deseja substituir?") != DialogResult.Yes)
                         this._produtoAtual.PercentualDesconto = new decimal?(0M);
                         this._produtoAtual.ValorDesconto = new decimal?(0M);
                         this._produtoAtual.PercentualAcrescimo = new decimal?(this.numericUpDownAcrescimo.Value);
-                        decimal num2 = (this._produtoSelecionado.ProdutoPreco.PrecoVenda * this.numericUpDownQuantidade.Value) / 100M;
+                        decimal umPorCento = (this._produtoSelecionado.ProdutoPreco.PrecoVenda * this.numericUpDownQuantidade.Value) / 100M;
                         // The surcharge amount is rounded, not rounded down, to 3 places, unlike
                         // the discount.
-                        decimal? value = NFe.Classes.Valor.Arredondar((this._produtoAtual.PercentualAcrescimo != null) ? new decimal?(num2 * this._produtoAtual.PercentualAcrescimo.GetValueOrDefault()) : null, 3);
+                        decimal? value = NFe.Classes.Valor.Arredondar((this._produtoAtual.PercentualAcrescimo != null) ? new decimal?(umPorCento * this._produtoAtual.PercentualAcrescimo.GetValueOrDefault()) : null, 3);
                         this._produtoAtual.ValorAcrescimo = value;
-                        decimal num3 = (this._produtoSelecionado.ProdutoPreco.PrecoVenda * this.numericUpDownQuantidade.Value) + value.GetValueOrDefault();
-                        if (num3 > 999999999M)
+                        decimal valorTotal = (this._produtoSelecionado.ProdutoPreco.PrecoVenda * this.numericUpDownQuantidade.Value) + value.GetValueOrDefault();
+                        if (valorTotal > 999999999M)
                         {
-                            num3 = 999999999M;
+                            valorTotal = 999999999M;
                         }
-                        this.numericUpDownValor.Value = num3;
+                        this.numericUpDownValor.Value = valorTotal;
                     }
                     this.CalcularTotais();
                 }
@@ -790,29 +790,29 @@ Deseja substituir?") != DialogResult.Yes)
                 {
                     // If the base is zero and the typed Valor is higher, the division by zero
                     // throws and is only logged.
-                    decimal num = this._produtoAtual.PrecoVenda * this.numericUpDownQuantidade.Value;
-                    if (this.numericUpDownValor.Value > num)
+                    decimal valorBase = this._produtoAtual.PrecoVenda * this.numericUpDownQuantidade.Value;
+                    if (this.numericUpDownValor.Value > valorBase)
                     {
-                        decimal num2 = this.numericUpDownValor.Value - num;
+                        decimal valorAcrescimo = this.numericUpDownValor.Value - valorBase;
                         this.numericUpDownDesconto.Value = 0;
-                        decimal value = NFe.Classes.Valor.Arredondar((num2 / num) * 100M, 4);
+                        decimal value = NFe.Classes.Valor.Arredondar((valorAcrescimo / valorBase) * 100M, 4);
                         this.numericUpDownAcrescimo.Value = value;
                     }
                     else
                     {
-                        if (this.numericUpDownValor.Value < num)
+                        if (this.numericUpDownValor.Value < valorBase)
                         {
-                            decimal num3 = NFe.Classes.Valor.Arredondar(num - NFe.Classes.Valor.Arredondar(this.numericUpDownValor.Value, 3), 3);
+                            decimal valorDesconto = NFe.Classes.Valor.Arredondar(valorBase - NFe.Classes.Valor.Arredondar(this.numericUpDownValor.Value, 3), 3);
                             this.numericUpDownAcrescimo.Value = 0;
-                            decimal num4 = NFe.Classes.Valor.Arredondar((num3 / num) * 100M, 4);
+                            decimal percentualDesconto = NFe.Classes.Valor.Arredondar((valorDesconto / valorBase) * 100M, 4);
                             // The discount is capped at 99.99 to match the Maximum of
                             // numericUpDownDesconto; a larger value would make setting Value
                             // throw.
-                            if (num4 > 99.99M)
+                            if (percentualDesconto > 99.99M)
                             {
-                                num4 = 99.99M;
+                                percentualDesconto = 99.99M;
                             }
-                            this.numericUpDownDesconto.Value = NFe.Classes.Valor.Arredondar(num4, 3);
+                            this.numericUpDownDesconto.Value = NFe.Classes.Valor.Arredondar(percentualDesconto, 3);
                         }
                         else
                         {
