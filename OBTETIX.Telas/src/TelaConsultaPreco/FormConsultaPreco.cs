@@ -302,7 +302,7 @@ namespace OBTETIX.Telas.TelaConsultaPreco
                 {
                     // The spinner's minimum of 1 would refuse a weight under 1 kg.
                     numericUpDownQuantidade.Minimum = Math.Min(numericUpDownQuantidade.Minimum, prodselecionado.Quantidade);
-                    numericUpDownQuantidade.Value = (decimal)prodselecionado.Quantidade;
+                    numericUpDownQuantidade.Value = prodselecionado.Quantidade;
                 }
 
                 textBoxDescricaoProduto.SelectAll();
@@ -380,8 +380,8 @@ namespace OBTETIX.Telas.TelaConsultaPreco
                 // previous product's total.
                 labelValorComDesconto.Text = 0.ToString("C");
 
-                decimal qtd = (decimal)numericUpDownQuantidade.Value;
-                decimal desconto = (decimal)numericUpDownDesconto.Value;
+                decimal qtd = numericUpDownQuantidade.Value;
+                decimal desconto = numericUpDownDesconto.Value;
 
                 // The field starts as an empty ProdutoSelecionado, so ProdutoPreco can be null.
                 // TotalBruto is then null and the label shows zero.
