@@ -1583,7 +1583,7 @@ namespace OBTETIX.Telas.TelaContagem
 
                         if (retorno == null)
                         {
-                            var grade = new GradeSelecionada().GetId(busca) as ProdutoGrade;
+                            var grade = new GradeSelecionada().GetId(busca);
 
                             if (grade != null)
                             {
@@ -1597,7 +1597,7 @@ namespace OBTETIX.Telas.TelaContagem
                         {
                             if (!String.IsNullOrEmpty(validEan?.IdProdutoGrade))
                             {
-                                retorno.GradeSelecionada = new GradeSelecionada().GetId(validEan.IdProdutoGrade) as ProdutoGrade;
+                                retorno.GradeSelecionada = new GradeSelecionada().GetId(validEan.IdProdutoGrade);
                                 retorno.DescricaoProduto += " " + retorno.GradeSelecionada.GetDescricao();
                             }
 
