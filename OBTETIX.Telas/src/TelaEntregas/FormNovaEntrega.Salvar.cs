@@ -28,7 +28,7 @@ namespace OBTETIX.Telas.TelaEntregas
             {
                 DevExpress.XtraGrid.Views.Grid.GridView item = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
 
-                var itemSelecionado = (VendasItensEntrega)((ColumnView)item).GetFocusedRow();
+                var itemSelecionado = (VendasItensEntrega)item.GetFocusedRow();
                 var vendaSelecionada = gridViewProdutos.GetFocusedRow() as VendaCompletaEntrega;
 
 
@@ -52,7 +52,7 @@ namespace OBTETIX.Telas.TelaEntregas
                     {
                         quantidade = itemSelecionado.QtdFaltaEntregar;
                         itemSelecionado.QtdEntregaAtual = itemSelecionado.QtdFaltaEntregar;
-                        ((ColumnView)item).RefreshRow(((ColumnView)item).FocusedRowHandle);
+                        item.RefreshRow(item.FocusedRowHandle);
                     }
 
 
@@ -85,7 +85,7 @@ namespace OBTETIX.Telas.TelaEntregas
                     else if (quantidade > itemSelecionado.QtdEntregaAtual)
                     {
                         itemSelecionado.QtdFoiEntregue = itemSelecionado.QtdEntregaAtual;
-                        ((ColumnView)item).RefreshRow(((ColumnView)item).FocusedRowHandle);
+                        item.RefreshRow(item.FocusedRowHandle);
                     }
                     else if (quantidade < itemSelecionado.QtdEntregaAtual)
                     {
