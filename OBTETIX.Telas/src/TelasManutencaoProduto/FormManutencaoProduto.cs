@@ -248,7 +248,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						// (n-1)*100/n and never reaches 100; e.g. with 4 products the screen shows
 						// 0, 25, 50 and 75 percent. The wait screen is only redrawn when the
 						// integer percentage rises.
-						int percentual = (int)(((produtosselecionados?.Count != 0) ? new int?(processados * 100 / (produtosselecionados?.Count ?? 0)) : ((int?)null)) ?? 0);
+						int percentual = ((produtosselecionados?.Count != 0) ? new int?(processados * 100 / (produtosselecionados?.Count ?? 0)) : null) ?? 0;
 						if (percentual > percentualExibido)
 						{
 							percentualExibido = percentual;
@@ -664,7 +664,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						ValidarAtualizarImpostos(item);
 						// Uses the same progress formula as loading, so the last value shown is
 						// below 100 percent.
-						int percentual = (int)(((ProdutosAlterar?.Count != 0) ? new int?(processados * 100 / (ProdutosAlterar?.Count ?? 0)) : ((int?)null)) ?? 0);
+						int percentual = ((ProdutosAlterar?.Count != 0) ? new int?(processados * 100 / (ProdutosAlterar?.Count ?? 0)) : null) ?? 0;
 						if (percentual > percentualExibido)
 						{
 							percentualExibido = percentual;
@@ -794,7 +794,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 						// current value is included in this check, so re-entering the same code is
 						// also refused.
 						if ((from n in ProdutosAlterar
-							where (long?)n.CodigoBalanca == codigoPesquisar
+							where n.CodigoBalanca == codigoPesquisar
 							select n)?.Count() > 0)
 						{
 							e.ErrorText = "Você já preencheu este código para outro produto da lista";
