@@ -126,7 +126,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                 _produtoServicoSelecionado.DataHora = dataHora;
                 _produtoServicoSelecionado.IdOrdemDeServicoProdutoServico = productOrderId;
                 _produtoServicoSelecionado.Valor = numericUpDownValor.Value;
-                _produtoServicoSelecionado.Quantidade = (decimal)numericUpDownQuantidade.Value;
+                _produtoServicoSelecionado.Quantidade = numericUpDownQuantidade.Value;
                 _produtoServicoSelecionado.PrecoVenda = _servicoSelecionado.Valor;
                 _produtoServicoSelecionado.IdUsuario = _usuarioSelecionado.PessoaUsuario.IdUsuario;
                 _produtoServicoSelecionado.IdProdutoServico = _servicoSelecionado.IdProdutoServico;
@@ -380,7 +380,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
                     _produtoServicoSelecionado.ValorAcrescimo = 0;
 
                     _produtoServicoSelecionado.Valor = numericUpDownValor.Value;
-                    _produtoServicoSelecionado.Quantidade = (decimal)numericUpDownQuantidade.Value;
+                    _produtoServicoSelecionado.Quantidade = numericUpDownQuantidade.Value;
                     _produtoServicoSelecionado.PrecoVenda = _servicoSelecionado.Valor;
                     _produtoServicoSelecionado.IdUsuario = _usuarioSelecionado?.PessoaUsuario?.IdUsuario;
                     _produtoServicoSelecionado.IdProdutoServico = _servicoSelecionado.IdProdutoServico;
@@ -428,7 +428,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             {
                 if (_produtoServicoSelecionado != null)
                 {
-                    _produtoServicoSelecionado.Quantidade = (decimal)numericUpDownQuantidade.Value;
+                    _produtoServicoSelecionado.Quantidade = numericUpDownQuantidade.Value;
                 }
 
                 // Quantity never drops below 1, because the control's Minimum is 1. A unit value
