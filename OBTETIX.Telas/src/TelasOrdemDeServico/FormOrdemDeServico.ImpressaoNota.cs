@@ -14,7 +14,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             NotaOrdemDeServico nota = new NotaOrdemDeServico(this.ServicoAtual?.OrdemDeServico?.IdOrdemDeServico);
             // Printing runs inside the lambda so ControleImpressao can report failures on this
             // form with the given message.
-            ControleImpressao.Imprimir((Control)this, "Falha ao imprimir Ordem de serviço", (() =>
+            ControleImpressao.Imprimir(this, "Falha ao imprimir Ordem de serviço", (() =>
             {
                 nota.Imprimir(ConfiguracaoSistema._configuracoes.NomeImpressora);
             }));
