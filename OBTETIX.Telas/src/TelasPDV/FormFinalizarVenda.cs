@@ -385,7 +385,7 @@ namespace OBTETIX.Telas.TelasPDV
                 {
                     foreach (VendasValePresente vale in _VendaCompleta.ListaValePresente)
                     {
-                        var valor = (decimal)vale.Valor;
+                        var valor = vale.Valor;
 
                         // Gift-voucher change is the voucher value minus the remaining amount,
                         // when that is positive. Each voucher is added once, matched by its id.
