@@ -143,10 +143,10 @@ namespace OBTETIX.Telas.Util
 
                             // The scale code is first matched to the product's scale code, then to
                             // its short code.
-                            balancaPLU = new Produto().GetCodigoBalanca((long)_num);
+                            balancaPLU = new Produto().GetCodigoBalanca(_num);
                             if (balancaPLU == null)
                             {
-                                ProdutoChamada chamada2 = new ProdutoChamada().Get((long)_num, true);
+                                ProdutoChamada chamada2 = new ProdutoChamada().Get(_num, true);
                                 if (chamada2 != null)
                                 {
                                     balancaPLU = new Produto().GetProdutoId(chamada2.IdProduto);
