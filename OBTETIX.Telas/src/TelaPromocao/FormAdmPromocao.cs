@@ -99,10 +99,10 @@ namespace OBTETIX.Telas.TelaPromocao
             }
             else
             {
-                var p1 = new Promocao().GetID(idPromocao);
-                if (p1 != null)
+                var promocao = new Promocao().GetID(idPromocao);
+                if (promocao != null)
                 {
-                    ParseClasseTela(p1);
+                    ParseClasseTela(promocao);
                 }
             }
 
