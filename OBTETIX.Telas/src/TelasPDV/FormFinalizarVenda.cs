@@ -1507,8 +1507,8 @@ namespace OBTETIX.Telas.TelasPDV
                         decimal restanteDesconto = valor - acrescimoAplicado;
                         if (restanteDesconto != 0)
                         {
-                            var t1 = _VendaCompleta.ListaProdutoSelecionados.Where(n => !n.Cancelado).FirstOrDefault();
-                            t1.ValorAcrescimo = t1.ValorAcrescimo + restanteDesconto;
+                            var primeiroItem = _VendaCompleta.ListaProdutoSelecionados.Where(n => !n.Cancelado).FirstOrDefault();
+                            primeiroItem.ValorAcrescimo = primeiroItem.ValorAcrescimo + restanteDesconto;
                         }
                     }
 
