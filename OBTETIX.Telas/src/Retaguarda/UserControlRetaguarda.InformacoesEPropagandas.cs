@@ -219,22 +219,22 @@ namespace OBTETIX.Telas.Retaguarda
                     decimal _maiorQuantidade = lProdutoQnt.Max(n => n.Quantidade);
 
                     // ---------- Verificando se tem mais de um produto com a mesma quantidade ----------
-                    var _IC = lProdutoQnt.Where(n => n.Quantidade.Equals(_maiorQuantidade)).FirstOrDefault();
+                    var _maisVendido = lProdutoQnt.Where(n => n.Quantidade.Equals(_maiorQuantidade)).FirstOrDefault();
 
                     // ---------- Obtendo a unidade e descrição do produto selecionado acima ----------
-                    Produto _ProdSelecionado = new Produto().GetProdutoId(_IC.IdProduto);
+                    Produto _ProdSelecionado = new Produto().GetProdutoId(_maisVendido.IdProduto);
                     ProdutoUnidade _unidProd = new ProdutoUnidade().Get(_ProdSelecionado.idProdutoUnidade).FirstOrDefault();
                     string _descUnidProd = _unidProd.Descricao.ToUpperFirstLetter();
 
-                    _idprodutoMaisVendido = _IC.IdProduto;
+                    _idprodutoMaisVendido = _maisVendido.IdProduto;
 
                     labelCarregandoGrafico.BeginInvoke(new MethodInvoker(() =>
                     {
-                        tileItemProdutoMaisVendido.Elements[2].Text = _IC.Produto ?? "";
+                        tileItemProdutoMaisVendido.Elements[2].Text = _maisVendido.Produto ?? "";
                         // The quantity uses the unit's own decimal places. With CasasDecimais = 3, a
                         // quantity of 2.5 prints with three decimals, followed by the unit description
                         // plus "(s)".
-                        tileItemProdutoMaisVendido.Elements[1].Text = $"{_IC.Quantidade.ToString($"N{_unidProd.CasasDecimais}")} {_descUnidProd}(s)";
+                        tileItemProdutoMaisVendido.Elements[1].Text = $"{_maisVendido.Quantidade.ToString($"N{_unidProd.CasasDecimais}")} {_descUnidProd}(s)";
                     }));
                 }
                 else
