@@ -467,10 +467,10 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar o Grupo " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item2 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item2.idGrupo = text;
-							item2.Alterado = true;
+							item.idGrupo = text;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -478,10 +478,10 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar o SubGrupo " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item3 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item3.idSubGrupo = text;
-							item3.Alterado = true;
+							item.idSubGrupo = text;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -489,9 +489,9 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar a Família " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item4 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item4.Alterado = true;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -499,9 +499,9 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar a Precificação " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item5 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item5.Alterado = true;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -509,10 +509,10 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar a Localização " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item6 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item6.idProdutoLocalizacao = text;
-							item6.Alterado = true;
+							item.idProdutoLocalizacao = text;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -520,10 +520,10 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar a Unidade " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item7 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item7.idProdutoUnidade = text;
-							item7.Alterado = true;
+							item.idProdutoUnidade = text;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -531,9 +531,9 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar o Princípio Ativo " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item8 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item8.Alterado = true;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -551,15 +551,15 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					}
 					if (MessageBoxPDV.Pergunta("Deseja alterar o status de balança de todos os produtos para " + textoStatus + "?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item9 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item9.SolicitarPesoBalanca = solicitarPeso;
+							item.SolicitarPesoBalanca = solicitarPeso;
 							if (!solicitarPeso)
 							{
-								item9.CodigoBalanca = 0L;
-								item9.DiasValidadeBalanca = 0L;
+								item.CodigoBalanca = 0L;
+								item.DiasValidadeBalanca = 0L;
 							}
-							item9.Alterado = true;
+							item.Alterado = true;
 						}
 					}
 				}
@@ -568,14 +568,14 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 					long.TryParse(text, out long result);
 					if (MessageBoxPDV.Pergunta("Deseja alterar a validade de balança de todos os produtos para " + focusedRowCellDisplayText + "?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item10 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
 							// Shelf-life days are copied only to products that already request a
 							// scale weight, so non-scale products keep their zeroed value.
-							if (item10.SolicitarPesoBalanca)
+							if (item.SolicitarPesoBalanca)
 							{
-								item10.DiasValidadeBalanca = result;
-								item10.Alterado = true;
+								item.DiasValidadeBalanca = result;
+								item.Alterado = true;
 							}
 						}
 					}
@@ -584,19 +584,19 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				{
 					if (MessageBoxPDV.Pergunta("Deseja replicar o NCM " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 					{
-						foreach (ProdutoManutencao item11 in ProdutosAlterar)
+						foreach (ProdutoManutencao item in ProdutosAlterar)
 						{
-							item11.idProdutoNCM = text;
-							item11.Alterado = true;
+							item.idProdutoNCM = text;
+							item.Alterado = true;
 						}
 					}
 				}
 				else if (focusedColumn.FieldName.Equals("idProdutoCEST") && MessageBoxPDV.Pergunta("Deseja replicar o CEST " + focusedRowCellDisplayText + " para todos os produtos?") == DialogResult.Yes)
 				{
-					foreach (ProdutoManutencao item12 in ProdutosAlterar)
+					foreach (ProdutoManutencao item in ProdutosAlterar)
 					{
-						item12.idProdutoCEST = text;
-						item12.Alterado = true;
+						item.idProdutoCEST = text;
+						item.Alterado = true;
 					}
 				}
 				gridViewProdutos.RefreshData();
