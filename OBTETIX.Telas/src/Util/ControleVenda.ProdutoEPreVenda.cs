@@ -122,10 +122,10 @@ namespace OBTETIX.Telas.Util
                         {
                             var novaPesquisa = Pesquisar.Replace(" ", "").Trim();
 
-                            int _num;
+                            int _codigoBalanca;
                             // Digits 1 to 6 of the label. A parse failure leaves 0, which is then
                             // looked up as scale code 0.
-                            _num = int.TryParse(novaPesquisa.Substring(1, 6), out _num) ? _num : 0;
+                            _codigoBalanca = int.TryParse(novaPesquisa.Substring(1, 6), out _codigoBalanca) ? _codigoBalanca : 0;
                             decimal _pesoBalanca;
                             _pesoBalanca = default(decimal);
                             Produto balancaPLU;
@@ -143,10 +143,10 @@ namespace OBTETIX.Telas.Util
 
                             // The scale code is first matched to the product's scale code, then to
                             // its short code.
-                            balancaPLU = new Produto().GetCodigoBalanca(_num);
+                            balancaPLU = new Produto().GetCodigoBalanca(_codigoBalanca);
                             if (balancaPLU == null)
                             {
-                                ProdutoChamada chamada2 = new ProdutoChamada().Get(_num, true);
+                                ProdutoChamada chamada2 = new ProdutoChamada().Get(_codigoBalanca, true);
                                 if (chamada2 != null)
                                 {
                                     balancaPLU = new Produto().GetProdutoId(chamada2.IdProduto);
