@@ -15,7 +15,7 @@ namespace Comercio.Tests
     /// </summary>
     public class BancoDoProgramaTests
     {
-        // The tables of Comercio that the code saves through 011 Conexao.Insert/Update, each with its model
+        // The tables of Comercio that the code saves through OBTETIX.Conexao Conexao.Insert/Update, each with its model
         // class, and after ':' the columns that the code's Insert leaves out.
         private static readonly string[] TabelasDoCodigo = @"
             AcertoFiscalProdutos Acessos AcessosAuditoria AcessosPerfil AcessosPerfilPermitido AcessosUsuarios

@@ -1,4 +1,4 @@
-// The Audittar lookup that the product registration offers (its Audittar button: 023
+// The Audittar lookup that the product registration offers (its Audittar button: OBTETIX.Audittar
 // AudittarControl.ConsultarProduto by barcode and description) against the Audittar replacement (stubs/Audittar,
 // setting UrlAudittar): the classification it holds becomes the product's suggested NCM and CEST.
 using System;

@@ -1,5 +1,5 @@
 // The receipt printed: a sale of two items finished in cash at the PDV, its NFC-e authorised, and its
-// receipt (the compact NFC-e layout, OBTETIX.ImpressaoDocumento DanfeNFCePDV6cm) printed on the configured printer: the printer check (033
+// receipt (the compact NFC-e layout, OBTETIX.ImpressaoDocumento DanfeNFCePDV6cm) printed on the configured printer: the printer check (OBTETIX.ImpressaoDocumento
 // Util.ValidarImpressoras, through the System.Management stand-in) finds it among CUPS's printers and the job reaches
 // it. The printer is CUPS's file-backed test printer that .ci/run adds (ImpressoraTeste, writing /tmp/impressora-teste.prn).
 using System;

@@ -16,7 +16,7 @@ namespace Retaguarda.Tests
     /// <summary>
     /// A text line placed on the label by a click in the position screen (FormCapturaPosicalEtiqueta,
     /// from the layout's screen), the layout's label previewed for a product (FormVizualisarEtiqueta, from the
-    /// Etiquetas tile's screen) and printed there at that place through 005 to the label printer stand-in.
+    /// Etiquetas tile's screen) and printed there at that place through OBTETIX.Etiquetas to the label printer stand-in.
     /// </summary>
     public class EtiquetaPosicaoTests : IDisposable
     {

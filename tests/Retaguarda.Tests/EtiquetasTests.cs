@@ -13,7 +13,7 @@ namespace Retaguarda.Tests
 {
     /// <summary>
     /// A label layout made in its screen (the layouts' settings, Etiquetas, Novo), then the scale products'
-    /// labels printed with it through 005 to the label printer stand-in (a file per port, ETQ_IMPRESSORA).
+    /// labels printed with it through OBTETIX.Etiquetas to the label printer stand-in (a file per port, ETQ_IMPRESSORA).
     /// </summary>
     public class EtiquetasTests : IDisposable
     {

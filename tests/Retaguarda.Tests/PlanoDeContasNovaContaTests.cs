@@ -1,4 +1,4 @@
-// A new account of the chart of accounts made from the payable's registration (032
+// A new account of the chart of accounts made from the payable's registration (OBTETIX.Telas
 // FormCadastroContasAPagar's "+" beside the account: FormCadastroPlanoDeContasDetalhe), on the replacement.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stands in for the WooCommerce store's REST API v3 (wp-json/wc/v3) as 039 eCommerce calls it through WooCommerceNET:
+// Stands in for the WooCommerce store's REST API v3 (wp-json/wc/v3) as OBTETIX.eCommerce calls it through WooCommerceNET:
 // categories, products and their variations, orders and their notes, each kept as <folder>/<resource>.json (a JSON
 // list; the store's orders are placed there, or by POST orders). Reads, filters (sku, search, status, include), pages,
 // creates, updates, deletes and batches; ids are given as the store gives them.
