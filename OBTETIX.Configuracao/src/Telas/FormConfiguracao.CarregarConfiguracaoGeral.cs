@@ -92,9 +92,8 @@ namespace OBTETIX.Configuracao.Telas
                 toggleSwitchExibirTotaisListaVenda.IsOn = configuracaogeralsistema.ExibirTotalListaVenda ?? true;
                 toggleSwitchListaVendaSimples.IsOn = configuracaogeralsistema.ExibirListaVendaSimples ?? false;
 
-                // The cast assumes ValidadeValeTroca holds a value; the NumericUpDown throws if
-                // the number falls outside its Minimum/Maximum, which ends the whole load through
-                // the catch.
+                // The NumericUpDown throws if the number falls outside its Minimum/Maximum, which
+                // ends the whole load through the catch.
                 numericValidadeTroca.Value = configuracaogeralsistema.ValidadeValeTroca;
                 toggleSwitchValePresente.IsOn = configuracaogeralsistema.TrabalharComValePresente;
                 toggleSwitchPreVenda.IsOn = configuracaogeralsistema.TrabalharComPreVenda ?? false;

@@ -206,8 +206,6 @@ namespace OBTETIX.Telas.FormsMultLoja
 
                         foreach (var envioStatus in listaStatusIntegracao)
                         {                            
-                            // The cast throws when ServidorIntegracao is null, which stops the
-                            // loop for every later entry in the same update.
                             if (envioStatus.ServidorIntegracao)
                             {
                                 // Tiles are found by the name "PC" plus the computer id, so a tile
