@@ -205,7 +205,7 @@ namespace OBTETIX.Conexao
                     if (!tratarServer)
                         return stringConexaoMaster = $"{splitStringConexao[0].Trim()}; {splitStringConexao[1].Trim()}; {splitStringConexao[2].Trim()};{splitStringConexao[3].Trim()};";
 
-                    else if (primeiroParametroStringConexao == "." || primeiroParametroStringConexao.ToLower().Contains("localhost") || primeiroParametroStringConexao.ToLower().Contains("127.0.0.1") || primeiroParametroStringConexao.ToLower().Contains(Environment.MachineName))
+                    else if (primeiroParametroStringConexao == "." || primeiroParametroStringConexao.ToLower().Contains("localhost") || primeiroParametroStringConexao.ToLower().Contains("127.0.0.1") || primeiroParametroStringConexao.ToLower().Contains(Environment.MachineName.ToLower()))
                     {
                         stringConexaoMaster = $"{splitStringConexao[0].Trim()}; {splitStringConexao[1].Trim()}; {splitStringConexao[2].Trim()};{splitStringConexao[3].Trim()};";
                     }
