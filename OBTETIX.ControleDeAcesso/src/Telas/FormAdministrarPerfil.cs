@@ -484,7 +484,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                     }
                     foreach (var focusedRow in focusedRows)
                     {
-                        var idUsuarioInativar = GridViewUsuariosDoPerfil.GetRowCellValue(focusedRow, "IdUsuario");
+                        var idUsuarioInativar = GridViewUsuariosDoPerfil.GetRowCellValue(focusedRow, "idUsuario");
                         CarregarAcessos.UsuariosDosPerfis.FirstOrDefault(a => a.idAcessosPerfil.Equals(_PerfilSelecionado.idAcessosPerfil) && a.idUsuario.Equals(idUsuarioInativar)).Inativo = true;
                     }
                 }
