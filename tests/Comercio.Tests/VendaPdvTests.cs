@@ -15,7 +15,7 @@ namespace Comercio.Tests
     /// <summary>
     /// A sale at the PDV window on the replacement: products by code, by barcode with a
     /// quantity, by a scale label and by a wrong code; the kit offered with the coffee, the milk's promotions, an
-    /// item changed (AlterarItemNaVenda) and one removed; the total.
+    /// item changed (AlterarItemNaVenda) and one removed; the total; the list's menu on a sale with no products.
     /// </summary>
     public class VendaPdvTests
     {
@@ -103,6 +103,17 @@ namespace Comercio.Tests
             Assert.Equal(25.20m, leite.TotalProduto);
             Assert.Equal(25.50m + 19.95m + 13.50m + 8.00m + 25.20m, venda.TotalLiquido());
             Assert.Equal("R$ 92,15", Campo<Control>(pdv, "LabelTotalVenda").Text);
+        }
+
+        [Fact]
+        public void MenuDaListaAbertoComVendaVazia()
+        {
+            var pdv = Abrir();
+            Executar(() => pdv.IniciarVenda());
+            // A right click on the product list of a sale with no products opens its menu.
+            var menu = Campo<Control>(pdv, "gridControlProdutosVenda").ContextMenu;
+            Executar(() => Chamar(menu, "OnPopup", System.EventArgs.Empty));
+            Assert.False(menu.MenuItems[7].Visible);
         }
 
         [Fact]

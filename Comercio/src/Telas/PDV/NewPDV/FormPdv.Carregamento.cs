@@ -439,8 +439,8 @@ namespace Comercio.Telas.PDV.NewPDV
                 menuListaItens.Popup += (s, ee) =>
                 {
 
-                    // The focused row is cast without a null check, so opening the menu with no
-                    // focused row throws inside this handler.
+                    // With no focused row (a sale with no products) the handler stops once the kit
+                    // option is hidden; the removal options then find no product and do nothing.
                     var produtoVenda = ((ProdutoVenda)gridViewProdutosVenda.GetFocusedRow());
 
                     // Items are addressed by position, so the order of the Add calls above is a
@@ -448,6 +448,8 @@ namespace Comercio.Telas.PDV.NewPDV
                     // except selected, 6 promotion, 7 kit quantity. Inserting or reordering an
                     // item shifts every index used here.
                     menuListaItens.MenuItems[7].Visible = false;
+                    if (produtoVenda == null)
+                        return;
 
                     // A kit line only offers removing the whole kit and changing its quantity;
                     // every other option is hidden and the handler returns before the count and

@@ -230,7 +230,7 @@ namespace Comercio.Telas.PDV.NewPDV
                 OBTETIX.Model.ModelNoBD.ProdutoVenda produto = gridViewProdutosVenda.GetFocusedRow() as OBTETIX.Model.ModelNoBD.ProdutoVenda;
 
                 // Rows with no product id, such as an empty focused row, are ignored.
-                if (string.IsNullOrEmpty(produto.idProduto))
+                if (string.IsNullOrEmpty(produto?.idProduto))
                     return;
 
                 int nIten;
