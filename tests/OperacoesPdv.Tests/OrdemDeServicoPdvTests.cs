@@ -2,7 +2,8 @@
 // and its services' screen finishes its services) finished on FormOrdemDeServico, which makes its pre-sale; F7
 // loads that pre-sale. With two services and no products FormFinalizarOrdemDeServico takes their payment as it
 // loads (an amount short of the services refused, then cash with change); with a product and a service the product
-// is sold on F5 and the service paid after it. The payments are saved and the pre-sale closed.
+// is sold on F5 and the service paid after it. The payments are saved and the pre-sale closed, by a user with no
+// till open too.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -120,6 +121,22 @@ namespace OperacoesPdv.Tests
             Assert.Equal(150m, (decimal)pagamento.Valor);
             Assert.Equal(30m, (decimal)pagamento.Troco);
             Assert.Empty(pdv.VendasCompleta.ListaProdutoSelecionados);
+        }
+
+        [Fact]
+        public void OrdemPagaNoPdvPorUsuarioSemCaixa()
+        {
+            var pdv = Abrir();
+            var (idOrdem, idPreVenda, numero) = OrdemFinalizada(new[] { ("TROCA DE TELA", 60m) });
+
+            // A user who is not a cashier has no till open: the services are paid all the same.
+            var usuario = ConfiguracaoSistema.UsuarioLogado.PessoaUsuario;
+            usuario.Caixa = false;
+            try { Tecla(pdv, Keys.F7, CarregarOrdem(numero).Concat(new Func<bool>[] { () => PagarServicos(60) }).ToArray()); }
+            finally { usuario.Caixa = true; }
+
+            Assert.True(Conexao.Query<bool>("SELECT Baixada FROM VendasPreVenda WHERE idPreVenda = @id", new { id = idPreVenda }).Single());
+            Assert.Equal(60m, (decimal)PagamentoDosServicos(idOrdem).Valor);
         }
 
         [Fact]

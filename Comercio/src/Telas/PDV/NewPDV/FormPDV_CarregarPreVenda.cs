@@ -234,14 +234,13 @@ namespace Comercio.Telas.PDV.NewPDV
                                 }
 
                                 // When no register is open, the second lookup returns null again
-                                // and the read of caxa.idCaixa on the following line throws; the
-                                // outer catch then logs it and nothing after this point runs.
+                                // and the movement and its payments are saved with no register.
                                 caixa = ValidarCaixa.ValidarCaixaAberto();
                                 if (caixa == null)
                                 {
                                     caixa = new OBTETIX.Model.Financeiro.Caixa();
                                     caixa = ValidarCaixa.ValidarCaixaAberto();
-                                    ServicoCompleto.FinanceiroMovimentoServico.idCaixa = caixa.idCaixa;
+                                    ServicoCompleto.FinanceiroMovimentoServico.idCaixa = caixa?.idCaixa;
                                 }
                                 if (caixa != null)
                                 {
