@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Comercio.Telas.PDV.NewPDV;
 using NFe.Classes.Informacoes.Pagamento;
 using OBTETIX.Conexao;
 using OBTETIX.Model;
@@ -31,6 +34,18 @@ namespace Comercio.Tests
                 Assert.True(Conexao.Query<int>($"SELECT COUNT(*) FROM {tabela}").Single() > 0, tabela);
             // A payment form for each of the invoice library's, then the O.S. deposit and PicPay.
             Assert.Equal(Enum.GetValues(typeof(FormaPagamento)).Length + 2, Conexao.Query<int>("SELECT COUNT(*) FROM FrmPagamento").Single());
+        }
+
+        [Fact]
+        public void NcmVazioComCfopCadastradoRecebeONcmPadrao()
+        {
+            Sistema.Iniciar();
+            Conexao.Execute("DELETE FROM ProdutoNCM");
+            // FormPdv's start check of the default taxes; it uses nothing of the form's.
+            var pdv = FormatterServices.GetUninitializedObject(typeof(FormPdv));
+            GC.SuppressFinalize(pdv);
+            typeof(FormPdv).GetMethod("ValidarImpostos", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pdv, null);
+            Assert.True(Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoNCM").Single() > 0);
         }
     }
 }

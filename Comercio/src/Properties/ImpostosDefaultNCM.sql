@@ -1,4 +1,4 @@
--- NCMs that the start writes when the CFOP table is empty (017 FormPdv ValidarImpostos): a few goods of a shop.
+-- NCMs that the start writes when the NCM table is empty (017 FormPdv ValidarImpostos): a few goods of a shop.
 INSERT INTO [dbo].[ProdutoNCM] ([idProdutoNCM], [NCM], [Descricao], [DataVigenciaInicio]) VALUES
 ('0000000001', '09012100', 'Café torrado, não descafeinado', '2000-01-01'),
 ('0000000002', '17019900', 'Outros açúcares de cana ou de beterraba', '2000-01-01'),

@@ -370,6 +370,7 @@ namespace Comercio.Telas.PDV.NewPDV
 				// 600 as its second argument.
 				int countCest = new ProdutoCEST().GetCountTabela();
 				int countCfop = new ProdutoCFOP().GetCountTabela();
+				int countNcm = new ProdutoNCM().GetCountTabela();
 				int countImposto = new ProdutoImposto().GetCountTabela();
 				int countIbpt = new ImpostosIBPT().GetCountTabela();
 				if (countCest == 0)
@@ -386,7 +387,7 @@ namespace Comercio.Telas.PDV.NewPDV
 					scriptCfop.Append(Resources.ImpostosDefaultCFOP);
 					ExecutarComandos.ExecutarStringBuildBanco(Conexao.CreateConnection(false, 600), scriptCfop);
 				}
-				if (countCfop == 0)
+				if (countNcm == 0)
 				{
 					LogPdv.Instance.Warn("Criando cadastro padrão de NCM!");
 					StringBuilder scriptNcm = new StringBuilder();
