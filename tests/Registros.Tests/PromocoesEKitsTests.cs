@@ -8,6 +8,7 @@ using OBTETIX.Conexao;
 using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.ModelKit.NoDB;
 using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Model.PromocaoModel;
 using OBTETIX.Telas.Ajustes;
 using OBTETIX.Telas.Cadastros.CadKit;
 using OBTETIX.Telas.TelaPromocao;
@@ -81,6 +82,19 @@ namespace Registros.Tests
             Assert.Equal(new[] { ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, filial.IdEmpresa }.OrderBy(x => x),
                 Conexao.Query<string>("SELECT idEmpresa FROM PromocaoEmpresa WHERE idPromocao = @id_ AND Inativo = 0", new { id_ }).OrderBy(x => x));
             Assert.True(Conexao.Query<bool>("SELECT Inativo FROM Promocao WHERE idPromocao = @id_", new { id_ }).Single());
+        }
+
+        [Fact]
+        public void LojasDaPromocaoEncontradasPeloProduto()
+        {
+            var produto = Dados.Produtos()[0];
+            var empresa = ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
+            var promocao = new Promocao { Descricao = "QUINZENA DO REFRIGERANTE", idEmpresa = empresa, DataCadastro = DateTime.Now, DataInicio = DateTime.Today, Editavel = true };
+            promocao.Post();
+            var loja = new PromocaoEmpresa { idEmpresa = empresa, idPromocao = promocao.idPromocao }.Post();
+            new PromocaoItens { idPromocao = promocao.idPromocao, idProduto = produto, idEmpresa = empresa, DataCadastro = DateTime.Now, PrecoVenda = 9.90m, PrecoPromocao = 8.90m, Quantidade = 1 }.Post();
+
+            Assert.Equal(loja.idPromocaoEmpresa, new PromocaoEmpresa().GetidProduto(produto, false, empresa).Single(p => p.idPromocao == promocao.idPromocao).idPromocaoEmpresa);
         }
 
         [Fact]

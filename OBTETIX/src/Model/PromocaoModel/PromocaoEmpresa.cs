@@ -78,7 +78,7 @@ namespace OBTETIX.Model.PromocaoModel
         {
             try
             {
-                string cmd = "SELECT promoi.* FROM PromocaoEmpresa as promoi INNER JOIN Promocao as promo on promo.IdPromocao = promoi.IdPromocao AND promo.Inativo = 0 WHERE promoi.idProduto = @idProduto ";
+                string cmd = "SELECT promoi.* FROM PromocaoEmpresa as promoi INNER JOIN Promocao as promo on promo.IdPromocao = promoi.IdPromocao AND promo.Inativo = 0 WHERE promoi.idPromocao IN (SELECT idPromocao FROM PromocaoItens WHERE idProduto = @idProduto) ";
 
                 if (filtrarInativo)
                 {
