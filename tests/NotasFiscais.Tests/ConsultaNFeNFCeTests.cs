@@ -106,6 +106,38 @@ namespace NotasFiscais.Tests
                 Conexao.Query<string>("SELECT MotivoCancelamento FROM VendasCanceladas WHERE IdVendas = @id", new { id = segunda }).Single());
         }
 
+        [Fact]
+        public void DevolucaoContadaUmaVezNaBuscaPorFormaDePagamento()
+        {
+            var sabao = Loja.Produto("SABAO PAGAMENTO 1KG", "7895550002047", 5.00m, 10.00m, 30);
+            var venda = Loja.Vender((sabao, 2));
+            Cliente(venda, "SP");
+            // The sale paid in two parts of the same method, and one of its items returned.
+            var movimento = Conexao.Query<string>("SELECT idFinanceiroMovimento FROM FinanceiroMovimento WHERE IdVendas = @venda AND idFinanceiroMovimentoTipo = '0000000001'", new { venda }).Single();
+            var pagamento = new OBTETIX.Model.Financeiro.FinanceiroPagamento().GetidFinanceiroMovimento(movimento).Single();
+            pagamento.Valor = 10m;
+            pagamento.Put();
+            new OBTETIX.Model.Financeiro.FinanceiroPagamento { idFinanceiroMovimento = movimento, idFormaPagamento = pagamento.idFormaPagamento, idCaixa = pagamento.idCaixa, Valor = 10m }.Post();
+            new OBTETIX.Model.Devolucao.DevolucaoNF { idEmpresa = Loja.IdEmpresa, idVendas = venda, vProd = 10m, vNF = 10m, dhEmi = System.DateTimeOffset.Now }.Salvar();
+
+            var filtro = new Dapper.DynamicParameters();
+            filtro.Add("@FormaPagamento", new[] { pagamento.idFormaPagamento });
+            Assert.Equal(10m, new Consulta_NFe_NFCe().Get(filtro).Single(n => n.idVendas == venda).ValorDevolvido);
+            var chave = new Dapper.DynamicParameters();
+            chave.Add("@ChaveNFe", new OBTETIX.Model.Venda.VendasNFeProc().GetIdVendas(venda).ChaveNFe);
+            Assert.Equal(10m, new ConsultaTransporte().GetParam(chave).Single().ValorDevolvido);
+        }
+
+        // A customer with an address in the given state, as the customer register saves one, given to the sale.
+        private static void Cliente(string venda, string uf)
+        {
+            var pessoa = new OBTETIX.Model.Pessoa.Pessoa { CNPJ_CPF = "111.444.777-35", RazaoSocial = "CLIENTE DA NOTA", NomeFantasia = "CLIENTE DA NOTA", DataCadastro = System.DateTime.Now, Email = "", InscricaoEstadual = "", Telefone = "" };
+            pessoa.Post(true);
+            new OBTETIX.Model.Pessoa.PessoaEndereco { IdPessoa = pessoa.IdPessoa, Logradouro = "RUA B", Numero = "2", Bairro = "CENTRO", CodigoMunicipio = 3550308, Municipio = "Sao Paulo", UF = uf, CEP = "01001-000", CodigoPais = "1058", Pais = "Brasil", DataCadastro = System.DateTime.Now }.Post(true);
+            var cliente = new OBTETIX.Model.Pessoa.PessoaCliente { IdPessoa = pessoa.IdPessoa, DataCadastro = System.DateTime.Now }.Post(true);
+            Conexao.Execute("UPDATE Vendas SET idCliente = @idCliente WHERE idVendas = @venda", new { cliente.IdCliente, venda });
+        }
+
         // The row's colour as the grid's RowCellStyle handler paints it.
         private static Color Cor(Form f, GridView grade, int linha)
         {

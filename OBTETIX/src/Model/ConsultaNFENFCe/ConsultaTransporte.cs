@@ -52,7 +52,7 @@ namespace OBTETIX.Model.ConsultaNFENFCe
                             	    vnumero.NumeroOfline,
                             	    v.Cancelado,
                             	    v.idCliente,
-                            	    SUM(devolucao.vNF) as ValorDevolvido,
+                            	    (SELECT SUM(devolucao.vNF) FROM DevolucaoNF as devolucao WHERE devolucao.idvendas = v.IdVendas and devolucao.idEmpresa = v.idEmpresa) as ValorDevolvido,
                             	    IIF(COUNT(frp.IdFormaPagamento) > 1,'MULTIPLA', MAX(frp.DescricaoFormaPagamento)) as DescricaoFormaPagamento,
 				                    CAST(vnfeproc.XML_NFeProc as varchar(max))  as XML_NFeProc
                               FROM Vendas as v
@@ -64,7 +64,6 @@ namespace OBTETIX.Model.ConsultaNFENFCe
                                   inner  join PessoaEndereco           as ender      on (ender.IdPessoa = cli.IdPessoa) 
                                   inner  join Empresa                  as emp        on (emp.IdEmpresa = v.IdEmpresa) 
                                   inner  join PessoaEndereco           as enderEmp   on (enderEmp.IdPessoa = emp.IdPessoa) 
-                                  left  join DevolucaoNF               as devolucao  on (devolucao.idvendas = v.IdVendas  and devolucao.idEmpresa = v.idEmpresa) 
                                   left  join FinanceiroPagamento       as fp         on (fp.idFinanceiroMovimento = fm.idFinanceiroMovimento) 
                                   left  join frmPagamento              as frp        on (frp.idFormaPagamento = fp.idFormaPagamento) 
                               WHERE fmtp.Entrada = 1 AND fm.idFinanceiroMovimentoTipo = '0000000001'

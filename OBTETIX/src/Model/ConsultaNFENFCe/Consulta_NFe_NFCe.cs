@@ -272,13 +272,13 @@ namespace OBTETIX.Model.ConsultaNFENFCe
                 left  join VendasNFeProc            as vnfeproc     on (vnfeproc.IdVendas = v.IdVendas and vnfeproc.idEmpresa = v.idEmpresa) 
                 inner  join Vendasnumero             as vnumero    on (vnumero.idvendas = v.IdVendas  and vnumero.idEmpresa = v.idEmpresa) 
                 left  join DevolucaoNF               as devolucao  on (devolucao.idvendas = v.IdVendas  and devolucao.idEmpresa = v.idEmpresa and isnull(devolucao.Inativo,0) <> 1 and isnull(devolucao.Cancelado ,0) <> 1) ";   
-                // The payment joins are added only with this filter, since "frp" appears in the
-                // WHERE only then; they can give one row per payment before the GROUP BY.
+                // The payment join is added only with this filter, since "frp" appears in the
+                // WHERE only then; it gives one row per movement with a chosen payment, so the
+                // returns summed below are not repeated per payment.
                 if (Parametros.ParameterNames.Contains("FormaPagamento"))
                 {
                     Sql += @"
-                 left  join FinanceiroPagamento       as fp         on (fp.idFinanceiroMovimento = fm.idFinanceiroMovimento) 
-                 left  join frmPagamento              as frp        on (frp.idFormaPagamento = fp.idFormaPagamento) ";
+                 left  join (select distinct fp.idFinanceiroMovimento from FinanceiroPagamento as fp where fp.idFormaPagamento in @FormaPagamento) as frp on (frp.idFinanceiroMovimento = fm.idFinanceiroMovimento) ";
                 }
                 Parametros.Add("IdEmpresaSelecionada", ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa);
                      Sql += @"
@@ -364,10 +364,10 @@ namespace OBTETIX.Model.ConsultaNFENFCe
  AND vnumero.ModeloDocumento = @ModeloDocumento ";
                             break;
                         case "FormaPagamento":
-                            // Dapper expands "in @FormaPagamento" from a list into one parameter
-                            // per item.
+                            // Keeps the movements the payment join above matched; Dapper expands
+                            // its "in @FormaPagamento" from a list into one parameter per item.
                             Sql += @"
- AND frp.IdFormaPagamento in @FormaPagamento ";
+ AND frp.idFinanceiroMovimento is not null ";
                             break;
                         case "ChaveNFe":
                             Sql += @"
