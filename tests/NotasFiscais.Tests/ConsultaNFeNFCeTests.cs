@@ -128,6 +128,19 @@ namespace NotasFiscais.Tests
             Assert.Equal(10m, new ConsultaTransporte().GetParam(chave).Single().ValorDevolvido);
         }
 
+        [Fact]
+        public void NotaParaOTransporteComOsEstadosDeOrigemEDestino()
+        {
+            var sal = Loja.Produto("SAL TRANSPORTE 1KG", "7895550002054", 1.50m, 2.99m, 30);
+            var venda = Loja.Vender((sal, 4));
+            Cliente(venda, "SP");
+
+            var chave = new Dapper.DynamicParameters();
+            chave.Add("@ChaveNFe", new OBTETIX.Model.Venda.VendasNFeProc().GetIdVendas(venda).ChaveNFe);
+            var nota = new ConsultaTransporte().GetParam(chave).Single();
+            Assert.Equal(("RJ", "SP"), (nota.UFOrigem, nota.UFDestino));
+        }
+
         // A customer with an address in the given state, as the customer register saves one, given to the sale.
         private static void Cliente(string venda, string uf)
         {

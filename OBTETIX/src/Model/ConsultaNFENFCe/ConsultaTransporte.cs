@@ -54,6 +54,8 @@ namespace OBTETIX.Model.ConsultaNFENFCe
                             	    v.idCliente,
                             	    (SELECT SUM(devolucao.vNF) FROM DevolucaoNF as devolucao WHERE devolucao.idvendas = v.IdVendas and devolucao.idEmpresa = v.idEmpresa) as ValorDevolvido,
                             	    IIF(COUNT(frp.IdFormaPagamento) > 1,'MULTIPLA', MAX(frp.DescricaoFormaPagamento)) as DescricaoFormaPagamento,
+                            	    MAX(enderEmp.UF) as UFOrigem,
+                            	    MAX(ender.UF) as UFDestino,
 				                    CAST(vnfeproc.XML_NFeProc as varchar(max))  as XML_NFeProc
                               FROM Vendas as v
                                   inner join FinanceiroMovimento       as fm         on (fm.IdVendas = v.IdVendas and fm.idEmpresa = v.idEmpresa) 
@@ -111,6 +113,8 @@ namespace OBTETIX.Model.ConsultaNFENFCe
                         	    NULL as idCliente,
                         	    NULL as ValorDevolvido,
                         	    'DINHEIRO' as DescricaoFormaPagamento,
+                        	    (SELECT MAX(enderEmp.UF) FROM Empresa as emp INNER JOIN PessoaEndereco as enderEmp on (enderEmp.IdPessoa = emp.IdPessoa) WHERE emp.IdEmpresa = nfe.IdEmpresa) as UFOrigem,
+                        	    (SELECT MAX(ender.UF) FROM PessoaEndereco as ender WHERE ender.IdPessoa = nfe.IdPessoa) as UFDestino,
 			                    CAST(nfe.XML_NFeProc as varchar(max)) as XML_NFeProc
                         	FROM NFeAvulsaNFeProc as nfe
                         ) as notas 
