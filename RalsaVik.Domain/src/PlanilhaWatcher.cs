@@ -67,10 +67,12 @@ namespace RalsaVik.Domain
                     // 10:00:00.2 and 10:00:00.7 send once.
                     if (e.FullPath != this.lastFile || (lastWrite - lastRead).TotalSeconds > 1)
                     {
+                        var lines = File.ReadAllLines(e.FullPath);
+
+                        // Recorded only once the file was read: a read that fails while the writer
+                        // still holds the file leaves the next event free to send it.
                         lastRead = lastWrite;
                         lastFile = e.FullPath;
-
-                        var lines = File.ReadAllLines(e.FullPath);
 
                         
 
