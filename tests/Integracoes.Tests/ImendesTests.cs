@@ -63,6 +63,24 @@ namespace Integracoes.Tests
         }
 
         [Fact]
+        public void ReducaoDeBaseFracionadaDaRegraNaoEArredondada()
+        {
+            const string resposta = @"{""cabecalho"":{""cnpj"":""11222333000181"",""transacao"":""1"",""dthr"":""2024-05-02T10:00:00-03:00""},
+                ""grupo"":[{""codigo"":4021,""ncm"":""22029900"",""piscofins"":{""cstSai"":""04""},""ipi"":{""cstSai"":""53""},
+                ""regra"":[{""uf"":""MG"",""cst"":""020"",""aliqicms"":18,""reducaobcicms"":33.33,""reducaobcicmsst"":41.67}],
+                ""produto"":[""07891234567895""]}]}";
+            using (new ServidorLocal(Servico, p => (200, resposta)))
+            {
+                var pacote = new List<ProdutoEnvio> { new ProdutoEnvio { Codigo = "7891234567895", Descricao = "CAFE TORRADO 500G", idProduto = "P1" } };
+
+                var produto = Assert.Single(new ImendesControl().EnviarSincrono(pacote));
+
+                Assert.Equal(33.33m, produto.PRedBcicms);
+                Assert.Equal(41.67m, produto.PRedBcicmsst);
+            }
+        }
+
+        [Fact]
         public void StatusComFalhaDoServicoDaNulo()
         {
             using (new ServidorLocal(Servico, p => (503, "indisponível")))

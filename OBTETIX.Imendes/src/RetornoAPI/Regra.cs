@@ -37,14 +37,14 @@ namespace OBTETIX.Imendes.Model.RetornoAPI
         public decimal Aliqicms { get; set; }
 
         /// <summary>
-        /// Also a long, while the flat Produto keeps base reductions as decimals. Fractional
-        /// percentages would fail here.
+        /// A decimal, as the flat Produto keeps base reductions, so fractional percentages come
+        /// through whole.
         /// </summary>
         [JsonProperty("reducaobcicms")]
-        public long Reducaobcicms { get; set; }
+        public decimal Reducaobcicms { get; set; }
 
         [JsonProperty("reducaobcicmsst")]
-        public long Reducaobcicmsst { get; set; }
+        public decimal Reducaobcicmsst { get; set; }
 
         [JsonProperty("aliqicmsst")]
         public decimal Aliqicmsst { get; set; }
