@@ -216,13 +216,13 @@ namespace OBTETIX.NFeUtil
                 icmsprop.motDesICMS = item.motDesICMS ?? MotivoDesoneracaoIcms.MdiOutros;
                 icmsprop.vICMSDeson = item.vIcmsDeson;
             }
-            if (icmsprop.vICMSSTRet > 0)
+            if (item.vIcmsStRet > 0)
             {
                 icmsprop.vBCSTRet = item.vBCSTRet;
-                icmsprop.vICMSSTRet = item.vBCSTRet;
+                icmsprop.vICMSSTRet = item.vIcmsStRet;
             }
             //ICMS Destino
-            if (icmsprop.vICMSSTDest > 0)
+            if (item.vIcmsStDest > 0)
             {
                 icmsprop.vBCSTDest = item.vBcStDest ?? 0m;
                 icmsprop.vICMSSTDest = item.vIcmsStDest ?? 0m;

@@ -396,15 +396,13 @@ namespace OBTETIX.NFeUtil
                 if (BasicoIcms.pMVAST == 0) BasicoIcms.pMVAST = null;
             }
 
-            // Checks fields of BasicoIcms that this method has not set yet. As written, they
-            // depend only on the ICMSGeral defaults.
-            if (BasicoIcms.vICMSSTRet > 0)
+            if (item.vIcmsStRet > 0)
             {
                 BasicoIcms.vBCSTRet = CalcularValorPorQtdnota(item.vBCSTRet,item.QtdNota,item.QtdeDevolucao);
                 BasicoIcms.vICMSSTRet = CalcularValorPorQtdnota(item.vIcmsStRet, item.QtdNota, item.QtdeDevolucao);
             }
 
-            if (BasicoIcms.vICMSSTDest > 0)
+            if (item.vIcmsStDest > 0)
             {
                 BasicoIcms.vBCSTDest = CalcularValorPorQtdnota(item.vBcStDest, item.QtdNota, item.QtdeDevolucao);
                 BasicoIcms.vICMSSTDest = CalcularValorPorQtdnota(item.vIcmsStDest, item.QtdNota, item.QtdeDevolucao);

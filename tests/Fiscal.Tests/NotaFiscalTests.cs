@@ -150,6 +150,17 @@ namespace Fiscal.Tests
         }
 
         [Fact]
+        public void STRetidoDoItemVaiParaOGrupoDoICMS()
+        {
+            var item = new OBTETIX.Model.ModelNoBD.ProdutosNotas { Qtd = 1m, ValorUnitario = 100m, CSOSN = "Csosn500", vBCSTRet = 140m, vIcmsStRet = 7.20m };
+
+            var icms = (ICMSSN500)AbstractNFe.ObterIcmsBasico(item);
+
+            Assert.Equal(140m, icms.vBCSTRet);
+            Assert.Equal(7.20m, icms.vICMSSTRet);
+        }
+
+        [Fact]
         public void PisECofinsPorQuantidadeLevamOValorPorUnidade()
         {
             var item = new OBTETIX.Model.ModelNoBD.ProdutosNotas { Qtd = 10m, ValorUnitario = 5m, pPIS = 1.6m, pCOFINS = 7.6m, CSTPIS = "3", CSTCofins = "3" };
