@@ -191,8 +191,7 @@ namespace OBTETIX.Tef.Control
                 var Fpg = FormaPagamento;
 
                 var repetir = true;
-                // This method runs with the same transaction type as the debit sale.
-                var tipoTransacao = TEF_TipoTransacao.CARTAO_DEBITO;
+                var tipoTransacao = TEF_TipoTransacao.Cheque;
                 do
                 {
                     using (var _FormTransacaoTEF = new FormTransacaoTEF(DateTime.Now, FormaPagamento, Informarcao) { TipoTransacao = tipoTransacao })

@@ -2691,6 +2691,7 @@ namespace OBTETIX.Tef.Telas
             // before configuration.
             switch (TipoTransacao)
             {
+                case TEF_TipoTransacao.Cheque:
                 case TEF_TipoTransacao.TEF_CreditoAVista:
                 case TEF_TipoTransacao.TEF_CreditoParcelado:
                 case TEF_TipoTransacao.TEF_CreditoParceladoADM:
