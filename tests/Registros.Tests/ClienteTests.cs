@@ -1,7 +1,8 @@
 // Clients: the client register (OBTETIX.Telas CadastroDeCliente) with its CPF/CNPJ checks, the client's
-// profile (FormPerfilCliente) and the consumer's CPF at a sale (FormInformarCPFVenda), opened as the back-office
-// menu and the PDV open them, on the replacement.
+// profile (FormPerfilCliente), the consumer's CPF at a sale (FormInformarCPFVenda) and the check of a client
+// handover's balances (FormConferirValores), opened as the back-office menu and the PDV open them, on the replacement.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -9,8 +10,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using OBTETIX.Conexao;
 using OBTETIX.Model.ModelNoBD;
+using OBTETIX.Model.Repasse.Cliente;
 using OBTETIX.Telas.Cadastros;
 using OBTETIX.Telas.Cadastros.CadCliente;
+using OBTETIX.Telas.Cadastros.CadCliente.Repasse;
 using OBTETIX.Telas.Util;
 using Xunit;
 
@@ -191,6 +194,27 @@ namespace Registros.Tests
             Tela.Esperar(() => fim, "o consumidor não foi informado");
             Assert.Equal("22233344405", consumidor.CNPJ_CPF);
             Assert.Equal("ANA CLIENTE SILVA", consumidor.Nome);
+        }
+
+        [Fact]
+        public void ConferenciaDoRepasseNaoDeixaATelaDeEsperaAberta()
+        {
+            var clientes = new List<ClienteRepasse>
+            {
+                new ClienteRepasse { Codigo = "15", RazaoSocial = "CLIENTE DO SISTEMA ANTIGO", DebitoAtual = 120m }
+            };
+            var tela = Tela.Abrir(() => new FormConferirValores(clientes, System.IO.Path.GetTempFileName()));
+            Tela.Clicar(tela, "buttonEfetuarRepasse");
+            Assert.Equal("Deseja realmente prosseguir sem conferir nenhum valor?", Tela.Responder("Sim"));
+            Assert.Equal("Existem valores divergentes, deseja continuar?", Tela.Responder("Sim"));
+            Form suporte = null;
+            Tela.Esperar(() => (suporte = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "suporte pedido");
+            Tela.Ui(() => Tela.Campo<TextBox>(suporte, "textBoxInfo").Text = "CARLOS SUPORTE");
+            Tela.Ui(() => Tela.Campo<Button>(suporte, "buttonOk").PerformClick());
+            Tela.Fechou(suporte);
+            // No mail account is set here: the sending fails, the screen stays open unconfirmed.
+            Tela.Esperar(() => Tela.Ui(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible)), "a tela de espera ficou aberta");
+            Assert.False(Tela.Ui(() => tela.Conferido));
         }
     }
 }

@@ -160,8 +160,10 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
                     Assincrono = false,
                 };
                 // Assincrono is false, so the form closes only after sending returns; if it
-                // throws, the catch below logs it and the form stays open with Conferido false.
+                // throws, the catch below logs it, closes the wait screen and the form stays open
+                // with Conferido false.
                 email.Enviar();
+                TelaEspera.TelaEspera.Fechar();
 
                 // Callers read Conferido after the form closes; it is set only on this path, so
                 // closing by Escape or Sair leaves it false.
@@ -171,6 +173,7 @@ namespace OBTETIX.Telas.Cadastros.CadCliente.Repasse
             catch (Exception ex)
             {
                 ConexoesSignalrCore.LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
             }
         }
 
