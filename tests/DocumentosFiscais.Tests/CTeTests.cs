@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Model.Produto;
@@ -110,6 +111,29 @@ namespace DocumentosFiscais.Tests
             Assert.Contains(chave2, cte.XMLCTeProc);
             Assert.Contains("CT-e cancelado com sucesso!", Mensagens);
             Assert.True(new VendasCTeProc().Get().Single(c => c.id == cte.id).Cancelado);
+        }
+
+        [Fact]
+        public void CidadeDoDestinatarioVaziaMarcadaNoEnvio()
+        {
+            Loja.Iniciar();
+            string cidadeEmitente = null, erro = null;
+            Rodar(() =>
+            {
+                using (var f = new FormCTe())
+                {
+                    f.Show();
+                    Clicar(f, "buttonEnviar_Click");
+                    cidadeEmitente = Campo<TextBox>(f, "textBoxEmitenteEndCidade").Text;
+                    erro = ((ErrorProvider)typeof(OBTETIX.ErroProvider.ErroProvider).GetField("_provider", BindingFlags.NonPublic | BindingFlags.Static)
+                        .GetValue(null)).GetError(Campo<Label>(f, "labelDestEndCidade"));
+                }
+            });
+
+            // The issuer's city comes from the company; the recipient's, left empty, is marked.
+            Assert.False(string.IsNullOrEmpty(cidadeEmitente));
+            Assert.Contains("Algumas informações necessárias não foram preenchidas", Mensagens);
+            Assert.Equal("Preencha este campo", erro);
         }
     }
 }

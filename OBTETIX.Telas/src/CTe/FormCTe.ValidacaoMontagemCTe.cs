@@ -250,11 +250,11 @@ namespace OBTETIX.Telas.CTe
                 ErroProvider.Focar(labelDestEndUF);
                 retorno = false;
             }
-            if (string.IsNullOrEmpty(textBoxEmitenteEndCidade.Text))
+            if (string.IsNullOrEmpty(textBoxDestEndCidade.Text))
             {
-                ErroProvider.Exibir(labelTomaEndCidade, "Preencha este campo", true,
+                ErroProvider.Exibir(labelDestEndCidade, "Preencha este campo", true,
                     System.Windows.Forms.ErrorIconAlignment.MiddleRight);
-                ErroProvider.Focar(labelTomaEndCidade);
+                ErroProvider.Focar(labelDestEndCidade);
                 retorno = false;
             }
 
