@@ -135,5 +135,29 @@ namespace DocumentosFiscais.Tests
             Assert.Contains("Algumas informações necessárias não foram preenchidas", Mensagens);
             Assert.Equal("Preencha este campo", erro);
         }
+
+        [Fact]
+        public void SemRecebedorLimpaOCepDoRecebedorEMantemODoExpedidor()
+        {
+            Loja.Iniciar();
+            string expedidor = null, recebedor = null;
+            Rodar(() =>
+            {
+                using (var f = new FormCTe())
+                {
+                    f.Show();
+                    Campo<ComboBox>(f, "comboBoxExpe").SelectedItem = "Com Expedidor";
+                    Campo<MaskedTextBox>(f, "maskedTextBoxExpedidorEndCEP").Text = "24020000";
+                    Campo<ComboBox>(f, "comboBoxRecebedor").SelectedItem = "Com Recebedor";
+                    Campo<MaskedTextBox>(f, "maskedTextBoxRecebedorCEP").Text = "25600000";
+                    Campo<ComboBox>(f, "comboBoxRecebedor").SelectedItem = "Sem Recebedor";
+                    expedidor = Campo<MaskedTextBox>(f, "maskedTextBoxExpedidorEndCEP").Text;
+                    recebedor = Campo<MaskedTextBox>(f, "maskedTextBoxRecebedorCEP").Text;
+                }
+            });
+
+            Assert.Equal("24020000", expedidor.Replace("-", "").Trim());
+            Assert.Equal("", recebedor.Replace("-", "").Trim());
+        }
     }
 }

@@ -356,7 +356,7 @@ namespace OBTETIX.Telas.CTe
                 textBoxRecebedorEndCidade.Clear();
                 textBoxRecebedorEndUF.Clear();
                 textBoxRecebedorEndBairro.Clear();
-                maskedTextBoxExpedidorEndCEP.Clear();
+                maskedTextBoxRecebedorCEP.Clear();
             }
         }
 
