@@ -159,5 +159,25 @@ namespace DocumentosFiscais.Tests
             Assert.Equal("24020000", expedidor.Replace("-", "").Trim());
             Assert.Equal("", recebedor.Replace("-", "").Trim());
         }
+
+        [Fact]
+        public void DestinatarioPessoaVoltaComSeuCpfAoAbrirOCTeSalvo()
+        {
+            Loja.Iniciar();
+            string tipo = null, cpf = null;
+            // A document saved with a recipient typed in (no client picked): a person, by CPF.
+            var salvo = new VendasCTeProc { XMLCTeProc = "<cteProc xmlns=\"http://www.portalfiscal.inf.br/cte\"><CTe><infCte><ide/><dest><CPF>52998224725</CPF><xNome>CLIENTE PESSOA</xNome></dest>"
+                + "<infCTeNorm><infDoc><infNFe><chave>1</chave></infNFe></infDoc></infCTeNorm></infCte></CTe></cteProc>" };
+            Rodar(() =>
+            {
+                using (var f = new FormCTe(salvo))
+                {
+                    tipo = Campo<ComboBox>(f, "comboBoxDestTipoDoc").Text;
+                    cpf = Campo<MaskedTextBox>(f, "maskedTextBoxDestCnpjCpf").Text;
+                }
+            });
+            Assert.Equal("Física", tipo);
+            Assert.Equal("52998224725", new string(cpf.Where(char.IsDigit).ToArray()));
+        }
     }
 }

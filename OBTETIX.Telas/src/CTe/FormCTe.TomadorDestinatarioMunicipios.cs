@@ -215,7 +215,11 @@ namespace OBTETIX.Telas.CTe
             // When ide is missing, UFFim.ToString() runs on a null result, which yields an empty
             // string.
             textBoxLocalTerminoPrestUFCTe.Text = Cte?.infCte?.ide?.UFFim.ToString();
-            maskedTextBoxDestCnpjCpf.Text = Cte?.infCte?.dest?.CNPJ ?? string.Empty;
+            // The person type follows the stored number, as for the shipper and the receiver, so a
+            // CPF comes back in its own layout and is written again as a CPF.
+            if (Cte?.infCte?.dest != null)
+                comboBoxDestTipoDoc.SelectedIndex = Cte.infCte.dest.CNPJ != null ? 1 : 0;
+            maskedTextBoxDestCnpjCpf.Text = Cte?.infCte?.dest?.CNPJ ?? Cte?.infCte?.dest?.CPF ?? string.Empty;
             textBoxDestIE.Text = Cte?.infCte?.dest?.IE;
             maskedTextBoxDestTel.Text = Cte?.infCte?.dest?.fone ?? string.Empty;
             textBoxDestRazaoSocial.Text = Cte?.infCte?.dest?.xNome;
