@@ -103,6 +103,19 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void FabricanteNaoSalvoPedeParaDescartarAoFechar()
+        {
+            var cad = Tela.Abrir(() => new CadastroFabricante(false));
+            // No phone: nothing is saved, so closing asks before losing what was typed.
+            Tela.Texto(cad, "TxtBoxDescricao", "ACME BEBIDAS");
+            Tela.Clicar(cad, "BtnSalvar");
+            Tela.Esperar(() => Tela.Erro(cad, "LabelTelefone") == "Preencha este campo", "sem telefone");
+            Tela.Acao(() => cad.Close());
+            Assert.Equal("Descartar alterações?", Tela.Responder("Não"));
+            Assert.Equal("ACME BEBIDAS", Tela.Controle<Control>(cad, "TxtBoxDescricao").Text);
+        }
+
+        [Fact]
         public void ColecaoCadastradaPesquisadaEInativada()
         {
             var cad = Tela.Abrir(() => new CadastroColecao(false));

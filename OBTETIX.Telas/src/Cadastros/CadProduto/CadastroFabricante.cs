@@ -84,15 +84,15 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 // A null result means validation failed; the errors are already shown and neither
                 // branch below runs.
                 produtoFabricante = ParseFormularioClasse();
-                // Cleared before Close so FormClosing does not ask to discard data that is being
-                // saved.
-                DescartarAlteracoes = false;
 
                 // A null idFabricante means the record did not come from a search, so it is
                 // inserted; otherwise the existing record is updated.
                 if (produtoFabricante != null && produtoFabricante.idFabricante == null)
                 {
                     produtoFabricante.Post(true);
+                    // Cleared once saved, before Close, so FormClosing does not ask to discard
+                    // saved data; a refused or failed save keeps the question.
+                    DescartarAlteracoes = false;
                     MessageBoxPDV.Show("Cadastro salvo com sucesso!", "Cadastro de fabricante", MessageBoxButtons.OK);
                     if (_fecharAoCadastrar)
                         Close();
@@ -102,6 +102,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 else if(produtoFabricante != null)
                 {
                     produtoFabricante.Put();
+                    DescartarAlteracoes = false;
                     MessageBoxPDV.Show("Cadastro atualizado com sucesso!", "Cadastro de fabricante", MessageBoxButtons.OK);
 
                     if (_fecharAoCadastrar)
