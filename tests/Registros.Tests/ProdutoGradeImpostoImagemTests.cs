@@ -394,6 +394,29 @@ namespace Registros.Tests
         }
     
 
+        [Fact]
+        public void PerfilDeImpostoRecusaCfopDeEntradaDeDevolucaoComCsosnDeSubstituicao()
+        {
+            var perfil = Tela.Abrir(() => new CadastroProdutoImposto(false));
+            Tela.Texto(perfil, "textBoxDescricao", "DEVOLUCAO COM ST");
+            Combo(perfil, "comboBoxOrigemMercadoria", "OmNacional");
+            Combo(perfil, "ComboBoxCSOSN", "Csosn500");
+            Combo(perfil, "comboBoxCSTICMS", "Cst60");
+            Combo(perfil, "ComboBoxCstPis", "pis04");
+            Combo(perfil, "ComboBoxCstCofins", "cofins04");
+            Combo(perfil, "ComboBoxCstIpi", "ipi53");
+            Cfop(perfil, "ButtonPesquisarCFOP_Click", "5405", "TextBoxCFOPVenda");
+            Cfop(perfil, "buttonCfopInterestadual_Click", "6102", "textBoxCfopInterestadual");
+            Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeVenda_Click", "1202", "textBoxCFOPDevolucaoSaida");
+            Cfop(perfil, "buttonPesquisaCFOPDevolucaoDeVendaInterestadual_Click", "2202", "textBoxCFOPDevolucaoDeVendaInterestadual");
+            Cfop(perfil, "ButtonPesquisaCFOPDevolucaoDeEntrada_Click", "5202", "TextBoxCFOPDevolucaoEntrada");
+            // A sale's return (1202) as the purchase CFOP: its group takes no CSOSN of substitution.
+            Cfop(perfil, "ButtonPesquisarCfopEntrada_Click", "1202", "TextBoxCFOPEntrada");
+            Tela.Chamar(perfil, "BtnSalvar_Click", EventArgs.Empty);
+            Tela.Esperar(() => Tela.Erro(perfil, "LabelCFOPEntrada") == "CFOP incompatível com CSOSN", "CFOP incompatível");
+            Assert.Equal(0, Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoImposto WHERE Descricao = 'DEVOLUCAO COM ST'").Single());
+        }
+
         /// <summary>Adds the image through the picker's URL button (InputBoxPdv); gives the picker's tiles afterwards.</summary>
         private static DevExpress.XtraEditors.TileItem[] ImagemPorUrl(Form seletor, string url)
         {

@@ -135,8 +135,6 @@ namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
             cfopExpRemessaEntrada.Add("2124");
             cfopExpRemessaEntrada.Add("2125");
 
-            // The groups declared inside this block are only tested when this outer condition
-            // holds.
             if (cfopExpRemessaEntrada.Contains(TextBoxCFOPEntrada.Text.Trim()))
             {
                 if (OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.Empresa.CRT != "SimplesNacional")
@@ -167,7 +165,7 @@ namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
                         ok = false;
                     }
                 }
-
+            }
 
                 List<string> cfopVendaForaEstDifIcms = new List<string>();
 
@@ -754,8 +752,6 @@ namespace OBTETIX.Telas.Cadastros.Impostos.FormProdutoImposto
                         }
                     }
                 }
-
-            }
 
             // This group sits outside the block above, so it is tested for every entry CFOP.
             List<string> cfopRemessaEntradaDiferenteVenda = new List<string>();
