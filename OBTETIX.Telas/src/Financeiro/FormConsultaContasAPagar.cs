@@ -669,7 +669,7 @@ namespace OBTETIX.Telas.Financeiro
                                         // the bill is only saved with its payment data cleared.
                                         if (new Model.MovimentacaoBancaria.ContaMovimentacao().GetIdContasAPagar(contaNC.IdContasAPagar) != null)
                                         {
-                                            Model.Pessoa.Pessoa pessoa = new Model.Pessoa.Pessoa().GetId(contaNC.IdFornecedor);
+                                            Model.Pessoa.PessoaFornecedor pessoa = new Model.Pessoa.PessoaFornecedor().GetId(contaNC.IdFornecedor);
 
                                             Model.MovimentacaoBancaria.ContaMovimentacao contaMovimentacao =
                                             new Model.MovimentacaoBancaria.ContaMovimentacao(idConta, contaNC.IdEmpresa, null, contaNC.idFormaPagamento,
