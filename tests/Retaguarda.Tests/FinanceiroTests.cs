@@ -4,8 +4,12 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using OBTETIX.Conexao;
+using OBTETIX.Model.Cheques;
+using OBTETIX.Model.Configuracao;
+using OBTETIX.Model.Financeiro;
 using OBTETIX.Model.Financeiro.ContasAPagar;
 using OBTETIX.Model.Financeiro.ContasAPagar.NoDB;
+using OBTETIX.Model.MovimentacaoBancaria;
 using OBTETIX.Telas.Financeiro;
 using Xunit;
 
@@ -155,6 +159,63 @@ namespace Retaguarda.Tests
             Assert.True(estornado.Estornado);
             Assert.Null(estornado.DataPagamento);
             Assert.NotNull(Conexao.Query<ContasAPagar>("SELECT * FROM ContasAPagar WHERE NumeroDocumento = 'NF-1001'").Single().DataPagamento);
+        }
+
+        [Fact]
+        public void TituloPagoNoBancoEstornadoComSuaFormaDePagamento()
+        {
+            // The company's account that the settings name, and the debit card posted to it.
+            var empresa = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
+            var conta = new OBTETIX.Model.Cheques.Conta
+            {
+                IdEmpresa = empresa, IdBanco = new Banco().Get().First().IdBanco,
+                Agencia = "0003", Numero = 67890, Digito = 2, Nome = "CONTA PAGAMENTOS", Tipo = 0, ContaEmpresa = true,
+            }.Post();
+            var debito = new FrmPagamento().Get().First(f => f.FormaPagamentoNFe == "fpCartaoDebito");
+            new ContasAPagar
+            {
+                IdEmpresa = empresa, IdFornecedor = Dados.Fornecedor().IdFornecedor, NumeroDocumento = "BOL-2002", Descricao = "ALUGUEL",
+                DataEmissao = DateTime.Now, DataVencimento = DateTime.Now, Valor = 120m, ValorTotal = 120m,
+            }.Post();
+            var idConta = ConfiguracaoSistema.ConfiguracaoGeralSistema.IdConta;
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.IdConta = conta.IdConta;
+            debito.LancarMovBancario = true;
+            debito.Put();
+            try
+            {
+                var consulta = Tela.Abrir(() => new FormConsultaContasAPagar());
+                Tela.Texto(consulta, "TextBoxNumDoc", "BOL-2002");
+                Tela.Clicar(consulta, "ButtonFiltrar");
+                var grid = Tela.Campo<GridView>(consulta, "gridViewContasAPagar");
+                Tela.Marcar(grid, r => ((ContasAPagarConsulta)r).NumeroDocumento == "BOL-2002");
+                Tela.Clicar(consulta, "buttonBaixar");
+                var baixa = Tela.Janela<FormBaixarContasAPagar>();
+                Tela.Ui(() =>
+                {
+                    var c = Tela.Controle<ComboBox>(baixa, "comboBoxFPagamento");
+                    c.SelectedIndex = c.Items.Cast<FrmPagamento>().ToList().FindIndex(f => f.idFormaPagamento == debito.idFormaPagamento);
+                });
+                Tela.Clicar(baixa, "buttonConfirmar");
+                Assert.Equal("Deseja realmente baixar este titulo?", Tela.Responder("Sim"));
+                Assert.Equal("Baixa concluída com sucesso!", Tela.Responder());
+                Tela.Fechou(baixa);
+                Tela.Esperar(() => Tela.Ui(() => grid.RowCount) == 1, "recarregada");
+                Tela.Marcar(grid, r => ((ContasAPagarConsulta)r).NumeroDocumento == "BOL-2002");
+                Tela.Clicar(consulta, "buttonEstornar");
+                Assert.Equal("Deseja estornar o(s) título(s) selecionado(s)?", Tela.Responder("Sim"));
+                Assert.Equal("Título(s) estornado(s) com sucesso!", Tela.Responder());
+            }
+            finally
+            {
+                ConfiguracaoSistema.ConfiguracaoGeralSistema.IdConta = idConta;
+                debito.LancarMovBancario = false;
+                debito.Put();
+            }
+
+            // The payment's debit and the reversal's credit, both by the debit card.
+            var movimentos = new ContaMovimentacao().Get(conta.IdConta).OrderBy(m => m.DC).ToList();
+            Assert.Equal(new[] { "C 120.00", "D -120.00" }, movimentos.Select(m => $"{m.DC} {m.Valor:0.00}".Replace(',', '.')));
+            Assert.All(movimentos, m => Assert.Equal(debito.idFormaPagamento, m.IdFormaPagamento));
         }
     }
 }

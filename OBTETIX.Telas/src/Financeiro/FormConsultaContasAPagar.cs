@@ -655,10 +655,12 @@ namespace OBTETIX.Telas.Financeiro
                                     contaNC.Estornado = true;
                                     contaNC.DataPagamento = null;
                                     contaNC.ValorPago = null;
+                                    // The payment method and account ids are kept before the
+                                    // fields are cleared, so the reversing bank movement can still
+                                    // be posted to that account by that method after the bill is
+                                    // saved without them.
+                                    string idFormaPagamento = contaNC.idFormaPagamento;
                                     contaNC.idFormaPagamento = null;
-                                    // The account id is kept before the field is cleared, so the
-                                    // reversing bank movement can still be posted to that account
-                                    // after the bill is saved without it.
                                     string idConta = contaNC.idConta;
                                     contaNC.idConta = null;
                                     
@@ -672,7 +674,7 @@ namespace OBTETIX.Telas.Financeiro
                                             Model.Pessoa.PessoaFornecedor pessoa = new Model.Pessoa.PessoaFornecedor().GetId(contaNC.IdFornecedor);
 
                                             Model.MovimentacaoBancaria.ContaMovimentacao contaMovimentacao =
-                                            new Model.MovimentacaoBancaria.ContaMovimentacao(idConta, contaNC.IdEmpresa, null, contaNC.idFormaPagamento,
+                                            new Model.MovimentacaoBancaria.ContaMovimentacao(idConta, contaNC.IdEmpresa, null, idFormaPagamento,
                                             DateTime.Now, contaNC.NumeroDocumento, null, contaNC.IdContasAPagar, pessoa.IdPessoa, contaNC.Observacao, contaNC.ValorTotal, "C", Model.MovimentacaoBancaria.EnumOrigemMovimentacao.ContasAPagar);
 
                                             // The bill is saved before the reversing movement is
