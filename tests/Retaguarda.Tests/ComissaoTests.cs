@@ -94,6 +94,15 @@ namespace Retaguarda.Tests
             Assert.All(Tela.Ui(() => Enumerable.Range(0, 2).Select(i => ((ComissaoVendasItens)itens.GetRow(i)).DataVenda.Date).ToList()), d => Assert.Equal(DateTime.Today, d));
             Tela.Fechar(vendedor);
 
+            // Ticked, then unticked or the grid rebound: F5 pays nothing.
+            foreach (var desfazer in new Action[] { () => grid.UnselectRow(0), () => Tela.Controle<DevExpress.XtraEditors.ToggleSwitch>(comissao, "toggleSwitchApenasComissao").Toggle() })
+            {
+                Tela.Marcar(grid, r => true);
+                Tela.Ui(desfazer);
+                Tela.Chamar(comissao, "FormListaComissao_KeyDown", new KeyEventArgs(Keys.F5));
+                Assert.False(Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "MensagemPDV")), "pagar sem seleção");
+            }
+
             Tela.Marcar(grid, r => true);
             Tela.Clicar(comissao, "buttonPagar");
             Assert.Equal("Deseja realmente pagar esta comissão?", Tela.Responder("Sim"));

@@ -370,8 +370,10 @@ namespace OBTETIX.Telas.TelaComissao
                 Totais();
                 Grafico();
 
-                // Any previous selection is gone after rebinding, so Pagar goes back to its
-                // disabled style until SelectionChanged enables it.
+                // Any previous selection is gone after rebinding, so the sellers to pay are
+                // dropped and Pagar goes back to its disabled style until SelectionChanged
+                // enables it.
+                SelecionadosParaPagar = null;
                 Estilo.Estilo.BtnDesativado(buttonPagar);
 
                 groupBoxDetalhado.Enabled = true;
@@ -928,6 +930,7 @@ namespace OBTETIX.Telas.TelaComissao
                 }
                 else
                 {
+                    SelecionadosParaPagar = null;
                     Estilo.Estilo.BtnDesativado(buttonPagar);
                     buttonImprimir.Visible = false;
                     buttonExportarPDF.Visible = false;
