@@ -129,6 +129,33 @@ namespace NotasFiscais.Tests
         }
 
         [Fact]
+        public void DevolucaoDeVendaSemXmlGuardadoAbreSeusItens()
+        {
+            var leite = Loja.Produto("LEITE DEVOLUCAO 1L", "7895550002061", 3.10m, 4.49m, 30);
+            var venda = Loja.Vender((leite, 2));
+            // A sale whose processed XML was never stored.
+            Conexao.Execute("DELETE FROM VendasNFeProc WHERE idVendas = @venda", new { venda });
+            var idCaixa = new OBTETIX.Model.Financeiro.Caixa().GetAbertoidUsuario(ConfiguracaoSistema.UsuarioLogado.PessoaUsuario, Loja.IdEmpresa)?.idCaixa;
+
+            string titulo = null;
+            Tela.Executar(() => new FormConsultaNfeNfCe(idCaixa, false).Abrir(),
+                Tela.Em("FormConsultaNfeNfCe", f =>
+                {
+                    var grade = Loja.Campo<GridView>(f, "gridViewVendas");
+                    var linha = Enumerable.Range(0, grade.RowCount).First(i => ((Consulta_NFe_NFCe)grade.GetRow(i)).idVendas == venda);
+                    grade.FocusedRowHandle = linha;
+                    grade.SelectRow(linha);
+                    Tela.Controle<Button>(f, "buttonDevolver").PerformClick();
+                }),
+                Tela.Em("TelaItensPorVenda", f => { titulo = f.Text; Tela.Clicar(f, "Sair"); }),
+                Tela.Em("FormConsultaNfeNfCe", f => Tela.Clicar(f, "Sair")),
+                Tela.Responder("Deseja realmente sair?", "Sim"));
+
+            Assert.Equal("Devolução", titulo);
+            Assert.NotNull(new OBTETIX.Model.Venda.VendasNFeProc().GetIdVendas(venda));
+        }
+
+        [Fact]
         public void NotaParaOTransporteComOsEstadosDeOrigemEDestino()
         {
             var sal = Loja.Produto("SAL TRANSPORTE 1KG", "7895550002054", 1.50m, 2.99m, 30);

@@ -577,11 +577,10 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 						// return goes on.
 						if (vendasNFeProc == null)
 						{
-							VendasNFeProc vendasNFeProc2 = CriarVendasNFeProc(consulta_NFe_NFCe);
-							consulta_NFe_NFCe.XML_NFeProc = vendasNFeProc2.XML_NFeProc;
+							vendasNFeProc = CriarVendasNFeProc(consulta_NFe_NFCe);
+							consulta_NFe_NFCe.XML_NFeProc = vendasNFeProc.XML_NFeProc;
 						}
-						// The result of the lookup is checked here even when the lookup above
-						// returned null.
+						// The stored or newly created record is regenerated when its XML is not valid.
 						if (!vendasNFeProc.IsXmlValido())
 						{
 							GerarNFeProc(consulta_NFe_NFCe, vendasNFeProc);
