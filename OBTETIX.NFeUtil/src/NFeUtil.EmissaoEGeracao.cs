@@ -251,11 +251,16 @@ namespace OBTETIX.NFeUtil
         }
         private static NFe.Classes.NFe GetNfVendas(VendaCompleta venda,VersaoServico versao)
         {
-            // The shared static _nfe is reused and only infNFe is replaced. Other fields set on it
-            // earlier stay in place.
+            // The shared static _nfe is reused and only infNFe is replaced. Outside a resend the
+            // earlier document's infNFe is dropped first, so GetInf finds no key to sign and the
+            // new document does not take the earlier one's signature.
             if (_nfe == null)
             {
                 _nfe = new NFe.Classes.NFe();
+            }
+            else if (!IsReenvio)
+            {
+                _nfe.infNFe = null;
             }
            _nfe.infNFe = GetInf(versao, venda);
             return _nfe;

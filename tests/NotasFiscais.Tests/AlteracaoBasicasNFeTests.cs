@@ -10,6 +10,7 @@ using OBTETIX.Model.Configuracao;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Venda;
+using OBTETIX.NFeUtil;
 using OBTETIX.Telas.Informativas.ItensPorVenda;
 using OBTETIX.Util.Extendidos;
 using Xunit;
@@ -163,6 +164,20 @@ namespace NotasFiscais.Tests
             Assert.Equal(new[] { 1m, 3m }, proc.NFe.infNFe.det.Select(d => d.prod.qCom).ToArray());
             Assert.Equal("12345678909", proc.NFe.infNFe.dest.CPF);
             Assert.Contains("RETIRADA PELO CLIENTE;PEDIDO 4471", proc.NFe.infNFe.infAdic.infCpl);
+        }
+
+        [Fact]
+        public void NFeManualDepoisDeOutraNotaSaiSemAAssinaturaDela()
+        {
+            var sal = Loja.Produto("SAL BASICAS 1KG", "7895550006038", 1m, 2.49m, 20);
+            NFeAvulsaTests.Cliente("MARIA DESTINATARIO BASICAS", "714.602.380-01");
+            // An earlier sale's note built and signed, as its items screen or the list of notes builds one when none is stored.
+            NFeUtil.GerarNFe(new VendaCompleta().Get(Loja.Vender((sal, 1m))));
+            var idVendas = VenderNFeManual("MARIA DESTINATARIO BASICAS", (sal, 2m));
+
+            var nota = DFe.Utils.FuncoesXml.XmlStringParaClasse<NFe.Classes.nfeProc>(new VendasNFeProc().GetIdVendas(idVendas).XMLNFeProc);
+            Assert.Equal(new[] { 2m }, nota.NFe.infNFe.det.Select(d => d.prod.qCom).ToArray());
+            Assert.Null(nota.NFe.Signature);
         }
     }
 }
