@@ -159,6 +159,45 @@ namespace OperacoesPdv.Tests
             }
         }
 
+        [Fact]
+        public void VendaEscolhidaNaoVoltaAsPendentesAoTrocarDeFilial()
+        {
+            Preparar();
+            var venda = VendaParaEntregar("RUA DAS LARANJEIRAS", "50", "LARANJEIRAS", (EanCafe, 1));
+            try
+            {
+                int antes = 0;
+                Responder(() =>
+                {
+                    using (var form = new FormNovaEntrega(""))
+                        form.ShowDialog();
+                    return 0;
+                }, () =>
+                {
+                    var form = Aberta<FormNovaEntrega>();
+                    if (form == null || form.Carregando) return false;
+                    var pendentes = (GridView)Controle<DevExpress.XtraGrid.GridControl>(form, "gridControlVendasEntregas").MainView;
+                    antes = pendentes.RowCount;
+                    pendentes.FocusedRowHandle = Enumerable.Range(0, antes).Single(i => ((VendasEntrega)pendentes.GetRow(i)).idVendas == venda);
+                    PdvDaPreVenda.Chamar(form, "SelecionarVenda");
+                    // All branches: the pending sales are read again, without the one taken.
+                    return Clicar(Controle<Button>(form, "buttonSelecionarEmpresa"));
+                }, () =>
+                {
+                    var form = Aberta<FormNovaEntrega>();
+                    if (form == null || Controle<Label>(form, "labelEmpresaSelecionada").Text != "Todas as empresas") return false;
+                    Assert.Equal(antes - 1, ((GridView)Controle<DevExpress.XtraGrid.GridControl>(form, "gridControlVendasEntregas").MainView).RowCount);
+                    form.Close();
+                    return true;
+                });
+            }
+            finally
+            {
+                // The sale went in no delivery: out of the pending list, so the other tests count only theirs.
+                Conexao.Execute("UPDATE VendasEntrega SET Pendente = 0 WHERE idVendas = @venda", new { venda });
+            }
+        }
+
         private static void SaidaERetorno()
         {
             Responder(() =>

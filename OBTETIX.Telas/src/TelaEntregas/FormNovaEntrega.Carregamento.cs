@@ -341,9 +341,10 @@ namespace OBTETIX.Telas.TelaEntregas
                 FormatarGridVendas();
                 if (vendasSelecionadas?.Count > 0)
                 {
-                    // Removal happens after binding the grid, so the grid shows the filtered list
-                    // only once it refreshes.
+                    // Removal happens after binding the grid, so the grid is refreshed to show the
+                    // filtered list.
                     vendasSelecionadas.ForEach(n => { vendasPendentes.RemoveAll(x => x.idVendas.Equals(n.Vendas.IdVendas)); });
+                    gridViewVendasEntregas.RefreshData();
                     if (salvar)
                     {
                         ValidarSalvar(false);
