@@ -621,10 +621,12 @@ namespace OBTETIX.Telas.FormsTransferencia
                             balanca.Device.Baud = ConfiguracaoSistema._configuracoes.BaudBalanca;
                         }
 
-                        // This waits up to 3000 ms for a weight. Any error is only logged, so the
-                        // quantity is kept as it was.
+                        // This waits up to 3000 ms for a weight, which goes into the quantity box
+                        // that the insert reads. Any error is only logged, so the quantity is kept
+                        // as it was.
                         decimal valProd = balanca.LePeso(3000);
                         prodselecionado.Quantidade = valProd;
+                        numericUpDownQtdIncluir.Value = valProd;
                     }
                     catch (Exception e)
                     {
