@@ -166,6 +166,42 @@ namespace Comercio.Tests
         }
 
         [Fact]
+        public void PrecoDeVendaApagadoNaGradeDaNotaERecusado()
+        {
+            Sistema.Iniciar();
+            var arroz = EstoqueDeTeste.Produto("VAZIO ARROZ", 10m, 12m, 18m, 5m, ean: "7890000000031");
+            var tela = PdvDeTeste.Executar(() => new FormAlteracaoPrecosNFe(ConfiguracaoSistema.EmpresaSelecionada,
+                new List<ProdutosNotas> { Linha(1, "7890000000031", arroz, 10m, 11m, 0m) }));
+            GridView grid = null;
+            decimal? antes = null;
+            var editando = typeof(GridView).GetProperty("ActiveEditor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+            new RoteiroDeTela()
+                .Quando("aberta", () => tela.Visible, () =>
+                {
+                    // The user empties the sale price cell and leaves it.
+                    grid = Campo<GridView>(tela, "gridViewProdutos");
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["PrecoVenda"];
+                    antes = ((ProdutosAlterarPreco)grid.GetRow(0)).PrecoVenda;
+                    grid.ShowEditor();
+                    ((BaseEdit)editando.GetValue(grid)).EditValue = null;
+                    grid.CloseEditor();
+                })
+                .Quando("recusado", () => PdvDeTeste.Abertas().Any(f => f.Visible && f.Text == "Erro"),
+                    () => Todos(PdvDeTeste.Abertas().Last(f => f.Visible && f.Text == "Erro")).OfType<Button>().First().PerformClick())
+                .Fazer("Esc e sai", () =>
+                {
+                    Chamar(grid, "HideEditor");
+                    tela.Close();
+                })
+                .Rodar(() => tela.ShowDialog());
+
+            Assert.NotNull(antes);
+            Assert.Equal(antes, ((ProdutosAlterarPreco)grid.GetRow(0)).PrecoVenda);
+        }
+
+        [Fact]
         public void ManutencaoReplicaSubgrupoEInativaSoOSelecionado()
         {
             Sistema.Iniciar();

@@ -127,12 +127,11 @@ namespace OBTETIX.Telas.AlteracaoDePreco
         {
             try
             {
-                // The check reads the focused column of the stock info grid, not of the products
-                // grid, so it only runs when that grid's focused column is the sale price.
-                if (gridViewInfoProduto.FocusedColumn.FieldName != nameof(Model.Produto.ProdutoPreco.PrecoVenda)) return;
+                // Only the sale price column of the products grid is checked.
+                if (gridViewProdutos.FocusedColumn.FieldName != nameof(Model.Produto.ProdutoPreco.PrecoVenda)) return;
                 // Blank text counts as empty as well as null, so the cell cannot be left without a
                 // sale price.
-                if (e.Value.Equals(null) || e.Value.Equals(string.Empty))
+                if (e.Value == null || e.Value.Equals(string.Empty))
                 {
                     e.ErrorText = "Campo não pode ser vazio";
                     e.Valid = false;
