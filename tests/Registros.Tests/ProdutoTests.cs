@@ -386,5 +386,39 @@ namespace Registros.Tests
             Assert.True(Conexao.Query<bool>("SELECT Inativo FROM Produto WHERE IdProduto = @id", new { id }).Single());
             Tela.Fechar(produto);
         }
+
+        [Fact]
+        public void PrecoEmPromocaoCanceladoNaPerguntaFicaComoEra()
+        {
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa;
+            var produto = new Produto { Descricao = "BISCOITO PROMOCAO", DataCadastro = DateTime.Now, idProdutoUnidade = new ProdutoUnidade().Get(null).First().idProdutoUnidade };
+            produto.Post();
+            var promocao = new OBTETIX.Model.PromocaoModel.Promocao { Descricao = "SEMANA DO BISCOITO", idEmpresa = empresa, DataCadastro = DateTime.Now, DataInicio = DateTime.Today, Editavel = true };
+            promocao.Post();
+            new OBTETIX.Model.PromocaoModel.PromocaoEmpresa { idEmpresa = empresa, idPromocao = promocao.idPromocao }.Post();
+            new OBTETIX.Model.PromocaoModel.PromocaoItens { idPromocao = promocao.idPromocao, idProduto = produto.IdProduto, idEmpresa = empresa, DataCadastro = DateTime.Now, PrecoVenda = 4m, PrecoPromocao = 3.50m, Quantidade = 1 }.Post();
+            // The product screen's price row, as it hands it to the dialog.
+            var preco = new ProdutoPreco { IdProduto = produto.IdProduto, IdEmpresa = empresa, PrecoVenda = 4m, PrecoCusto = 2m, PrecoCompra = 2m, PrecoMargem = 100m };
+
+            var tela = Tela.Abrir(() => new FormAlterarPreco(preco, 1, false));
+            Tela.Ui(() =>
+            {
+                Tela.Controle<NumericUpDown>(tela, "numericUpDownMargem").Value = 150m;
+                Tela.Controle<NumericUpDown>(tela, "numericPrecoVenda").Value = 5m;
+            });
+            Tela.Clicar(tela, "BtnSalvarProduto");
+            // The promotion question left with Esc: Cancel.
+            Form pergunta = null;
+            Tela.Esperar(() => (pergunta = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MensagemPDV"))) != null, "pergunta");
+            Tela.Acao(() => { pergunta.DialogResult = DialogResult.Cancel; pergunta.Close(); });
+            // Disposed once the dialog's save has gone on from the answer.
+            Tela.Esperar(() => Tela.Ui(() => pergunta.IsDisposed), "pergunta fechada");
+            Assert.Equal(4m, preco.PrecoVenda);
+            // Saved again, the promotion is asked again and the answer confirms the price.
+            Tela.Clicar(tela, "BtnSalvarProduto");
+            Assert.StartsWith("Este produto está cadastrado em 1 promoção", Tela.Responder("Manter valor"));
+            Tela.Fechou(tela);
+            Assert.Equal((5m, false), (preco.PrecoVenda, tela.AlterarPrecoPromocao));
+        }
     }
 }

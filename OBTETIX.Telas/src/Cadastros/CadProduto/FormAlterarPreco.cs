@@ -10,6 +10,7 @@ using OBTETIX.Model.ModelNoBD;
 using OBTETIX.Model.Pessoa;
 using OBTETIX.Model.Produto;
 using OBTETIX.Model.PromocaoModel;
+using OBTETIX.Util.Extendidos;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,6 +28,11 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
         /// itself is overwritten on confirmation.
         /// </summary>
         private readonly decimal _PrecoPromocao;
+        /// <summary>
+        /// The prices as the dialog opened with them. A save cancelled at the promotion question
+        /// puts them back into ProdutoPreco, which is the caller's object.
+        /// </summary>
+        private readonly ProdutoPreco _ProdutoPreco;
         public bool DividirFracionado;
         public bool Alterado { get; set; }
         private string _vencimentoPromocao { get; set; }
@@ -39,6 +45,7 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
             InitializeComponent();
             ProdSelecionado = prodSelecionado;
             ProdutoPreco = preco;
+            _ProdutoPreco = preco.Copiar();
             // A zero unit split becomes 1 because the split control's Minimum is at least 0.0001,
             // and setting Value below Minimum throws. A zero split would also mean no split at
             // all.
@@ -166,8 +173,8 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                 }
 
                 // The promotion question is asked only when something changed and the product
-                // already has an id. Choosing Cancel returns before Confirmado and DialogResult
-                // are set, so the dialog stays open.
+                // already has an id. Choosing Cancel puts the opened prices back and returns
+                // before Confirmado and DialogResult are set, so the dialog stays open.
                 if (Alterado && !string.IsNullOrEmpty(ProdutoPreco.IdProduto))
                 {
                     var ProdutoPromocao = new PromocaoItens().GetidProduto(ProdutoPreco.IdProduto, true, ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa, true);
@@ -187,6 +194,14 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
                         }
                         else
                         {
+                            ProdutoPreco.PrecoCompra = _ProdutoPreco.PrecoCompra;
+                            ProdutoPreco.PrecoCusto = _ProdutoPreco.PrecoCusto;
+                            ProdutoPreco.PrecoVenda = _ProdutoPreco.PrecoVenda;
+                            ProdutoPreco.PrecoDesconto = _ProdutoPreco.PrecoDesconto;
+                            ProdutoPreco.EstoqueMaximo = _ProdutoPreco.EstoqueMaximo;
+                            ProdutoPreco.EstoqueMinimo = _ProdutoPreco.EstoqueMinimo;
+                            ProdutoPreco.PrecoMargem = _ProdutoPreco.PrecoMargem;
+                            PrecoPromocao = _PrecoPromocao;
                             return;
                         }
                     }
