@@ -40,6 +40,12 @@ namespace Registros.Tests
         [Fact]
         public void PerfilCriadoComAcessoEUsuarioPassaAValerDepoisDeSalvo()
         {
+            // The start's access sync, run again as the next start runs it: each access keeps its own row and description.
+            new Acessos().ValidarAcessos();
+            var catalogo = new Acessos().Get();
+            Assert.Equal("Cadastro de Médico", catalogo.Single(a => a.CodigoAcesso == "CAD-MEDICO").DescricaoAcesso);
+            Assert.Equal("Cadastro de Médico - Inativar", catalogo.Single(a => a.CodigoAcesso == "CAD-MEDICO-INATIVAR").DescricaoAcesso);
+
             var adm = Tela.Abrir(() => new FormAdministrarPerfil(null));
             // An empty description and one already taken are refused on the profile's own screen.
             Tela.Clicar(adm, "ButtonCadastrarPerfil");

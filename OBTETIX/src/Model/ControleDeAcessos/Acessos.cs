@@ -2778,7 +2778,7 @@ namespace OBTETIX.Model.ControleDeAcessos
             listaPadrao.Add(new Acessos()
             {
                 idAcessos = (cont++).ToString().PadLeft(10, '0'),
-                CodigoAcesso = "CAD-MEDICO",
+                CodigoAcesso = "CAD-MEDICO-INATIVAR",
                 Sistema = "OBTETIX",
                 Bloquear = true,
                 PedeSenha = true,
