@@ -69,6 +69,11 @@ namespace Registros.Tests
             }, "perfil escolhido");
             Tela.Texto(adm, "TextBoxFiltroAcessosDoSistema", "CADASTRO DE PRODUTO");
             var sistema = Tela.Campo<GridView>(adm, "GridViewAcessosDoSistema");
+            // Two accesses whose switches are on, ticked together: ticking changes none of their switches.
+            Tela.Marcar(sistema, a => ((Acessos)a).CodigoAcesso == "CAD-PROD-PRECO-FILIAL");
+            Tela.Marcar(sistema, a => ((Acessos)a).CodigoAcesso == "CAD-PROD-ESTOQUE-FILIAL");
+            Assert.All(CarregarAcessos.AcessosDoSistema.Where(a => a.CodigoAcesso == "CAD-PROD-PRECO-FILIAL" || a.CodigoAcesso == "CAD-PROD-ESTOQUE-FILIAL"),
+                a => Assert.True(a.Bloquear && a.PedeSenha && a.PermitirToken, a.CodigoAcesso));
             Tela.Marcar(sistema, a => ((Acessos)a).CodigoAcesso == "CAD-PROD");
             Tela.Clicar(adm, "ButtonIncluirAcessos");
             Tela.Clicar(adm, "ButtonAddUsuario");

@@ -21,6 +21,11 @@ namespace OBTETIX.ControleDeAcesso.Telas
         /// </summary>
         private           bool _descartarAlteracoes;
         /// <summary>
+        /// True while the switches are set to show the selection, so their Toggled handlers leave
+        /// the selected accesses as they are.
+        /// </summary>
+        private           bool _exibindoSelecao;
+        /// <summary>
         /// Optional text put into the system-access filter once the data is loaded, so the form can
         /// open already searching for one access.
         /// </summary>
@@ -545,7 +550,8 @@ namespace OBTETIX.ControleDeAcesso.Telas
 
         /// <summary>
         /// With one row selected, the switches mirror that row's flags. With several rows, the
-        /// switches are reset to off. All editing controls show only while something is selected.
+        /// switches are reset to off without changing the rows. All editing controls show only
+        /// while something is selected.
         /// </summary>
         private void GridViewAcessosDoSistema_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
@@ -554,6 +560,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                 var focusedRows = GridViewAcessosDoSistema.GetSelectedRows();
                 if (focusedRows != null && focusedRows.Count() > 0)
                 {
+                    _exibindoSelecao = true;
                     if (focusedRows.Count() == 1)
                     {
                         var focusedRow = GridViewAcessosDoSistema.GetRow(focusedRows.FirstOrDefault()) as Acessos;
@@ -567,6 +574,7 @@ namespace OBTETIX.ControleDeAcesso.Telas
                         toggleSwitchBloquear.IsOn      = false;
                         toggleSwitchPermitirToken.IsOn = false;
                     }
+                    _exibindoSelecao = false;
                     ButtonIncluirAcessos.Visible         = true;
                     groupBoxPedirSenha.Visible           = true;
                     groupBoxPermitirToken.Visible        = true;
@@ -625,6 +633,8 @@ namespace OBTETIX.ControleDeAcesso.Telas
         /// </summary>
         private void CheckBoxAcessoBloqueado_Toggled(object sender, EventArgs e)
         {
+            if (_exibindoSelecao)
+                return;
             try
             {
                 var focusedRows = GridViewAcessosDoSistema.GetSelectedRows();
@@ -670,6 +680,8 @@ namespace OBTETIX.ControleDeAcesso.Telas
         /// </summary>
         private void CheckBoxPedirSenha_Toggled(object sender, EventArgs e)
         {
+            if (_exibindoSelecao)
+                return;
             try
             {
                 var focusedRows = GridViewAcessosDoSistema.GetSelectedRows();
@@ -954,6 +966,8 @@ namespace OBTETIX.ControleDeAcesso.Telas
         /// </summary>
         private void toggleSwitchPermitirToken_Toggled(object sender, EventArgs e)
         {
+            if (_exibindoSelecao)
+                return;
             try
             {
                 var focusedRows = GridViewAcessosDoSistema.GetSelectedRows();
