@@ -37,7 +37,6 @@ namespace Integracoes.Retaguarda.Tests
             {
                 using (var loja = new ServidorLoja(pasta, porta))
                 {
-                    loja.Iniciar();
                     // As the configuration screen's e-commerce tab saves them.
                     geral.WooCommerceURL = $"http://127.0.0.1:{porta}/wp-json/wc/v3";
                     geral.WooCommerceChave = "ck_loja";
@@ -50,6 +49,12 @@ namespace Integracoes.Retaguarda.Tests
                     var incluir = typeof(FormPublicarProdutos).GetMethod("IncluirProduto", BindingFlags.NonPublic | BindingFlags.Instance);
                     Tela.Ui(() => { foreach (var id in ids.Concat(ids)) incluir.Invoke(tela, new object[] { new ProdutoSelecionado().Get(id), null }); });
                     Assert.Equal(ids.Length, tela.Produtos.Count);
+                    // The store out of reach: the failure is shown, the wait screen closed, the screen usable again.
+                    Tela.Clicar(tela, "buttonPublicar");
+                    Assert.StartsWith("Falha ao publicar os produtos!", Tela.Responder());
+                    Tela.Esperar(() => Tela.Ui(() => tela.Enabled), "a tela ficou desabilitada");
+                    Assert.False(Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible)), "a tela de espera ficou aberta");
+                    loja.Iniciar();
                     Tela.Clicar(tela, "buttonPublicar");
                     Assert.Equal("Produtos publicados!", Tela.Responder());
                     // Back on the e-commerce screen: the publish screen closed, its wait screen gone.

@@ -147,8 +147,8 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                     TelaEspera.TelaEspera.Fechar();
                     MessageBoxPDV.Sucesso("Produtos publicados!");
 
-                    // Mono ignores Close on a disabled form: it is enabled again to be closed. Nothing
-                    // turns Enabled back on when publishing throws.
+                    // Mono ignores Close on a disabled form: it is enabled again to be closed. When
+                    // publishing throws, the form is only enabled again, after the error is shown.
                     this.BeginInvoke(new MethodInvoker(() =>
                     {
                         this.Enabled = true;
@@ -159,6 +159,9 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Falha ao publicar os produtos!\n" + ex.Message);
+                this.BeginInvoke(new MethodInvoker(() => this.Enabled = true));
             }
         }
 
@@ -206,7 +209,7 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
                 }
 
                 // From here on the code may run off the UI thread, so Enabled is restored through
-                // BeginInvoke. If publishing throws, the form stays disabled.
+                // BeginInvoke, also after the error is shown when publishing throws.
                 await eCommerce.Woo.Categorias.Publicar(categorias).ConfigureAwait(false);
 
                 this.BeginInvoke(new MethodInvoker(() =>
@@ -221,6 +224,9 @@ namespace OBTETIX.Telas.TelasEcommerce.TelasAcoes
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Falha ao publicar as categorias!\n" + ex.Message);
+                this.BeginInvoke(new MethodInvoker(() => this.Enabled = true));
             }
         }
     }
