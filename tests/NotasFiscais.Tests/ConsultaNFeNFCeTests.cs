@@ -129,6 +129,22 @@ namespace NotasFiscais.Tests
         }
 
         [Fact]
+        public void VendaPendenteComDuasDevolucoesListadaEContadaUmaVez()
+        {
+            var oleo = Loja.Produto("OLEO PENDENTE 900ML", "7895550002078", 4.00m, 7.99m, 30);
+            var venda = Loja.Vender((oleo, 3));
+            // The sale still to be sent, and two of its items returned apart.
+            Conexao.Execute("UPDATE VendasNFeProc SET ProtocoloNFe = NULL WHERE idVendas = @venda", new { venda });
+            var pendentes = new Consulta_NFe_NFCe().ContarPendentesDeEnvio();
+            new OBTETIX.Model.Devolucao.DevolucaoNF { idEmpresa = Loja.IdEmpresa, idVendas = venda, vProd = 7.99m, vNF = 7.99m, dhEmi = System.DateTimeOffset.Now }.Salvar();
+            new OBTETIX.Model.Devolucao.DevolucaoNF { idEmpresa = Loja.IdEmpresa, idVendas = venda, vProd = 15.98m, vNF = 15.98m, dhEmi = System.DateTimeOffset.Now }.Salvar();
+
+            Assert.Equal(23.97m, new Consulta_NFe_NFCe().GetPendentesDeEnvio().Single(n => n.idVendas == venda).ValorDevolvido);
+            Assert.Equal(23.97m, new Consulta_NFe_NFCe().GetByIdVenda(venda).ValorDevolvido);
+            Assert.Equal(pendentes, new Consulta_NFe_NFCe().ContarPendentesDeEnvio());
+        }
+
+        [Fact]
         public void DevolucaoDeVendaSemXmlGuardadoAbreSeusItens()
         {
             var leite = Loja.Produto("LEITE DEVOLUCAO 1L", "7895550002061", 3.10m, 4.49m, 30);

@@ -434,10 +434,9 @@ namespace OBTETIX.Model.ConsultaNFENFCe
  inner  join Vendasnumero              as vnumero    on (vnumero.idvendas = v.IdVendas  and vnumero.idEmpresa = v.idEmpresa)
  left  join DevolucaoNF               as devolucao  on (devolucao.idvendas = v.IdVendas  and devolucao.idEmpresa = v.idEmpresa)
  WHERE v.IdEmpresa = @IdEmpresaSelecionada  and fmtp.Entrada = 1 AND fm.idFinanceiroMovimentoTipo = '0000000001' and vnfeproc.ProtocoloNFe is null AND isnull(v.Cancelado,0) = 0 and vnfeproc.DigestValue is not null";
-             // Grouping by devolucao.vNF splits a sale with several different return values into
-             // several rows.
+             // The returns are summed per sale, so a sale with several returns stays one row.
              Sql += @"
- GROUP BY v.DataEncerramento,fm.TotalDesconto,fm.TotalAcrescimo,fm.TotalBruto,TotalLiquido,vnfeproc.ChaveNFe,vnfeproc.CNF,vnfeproc.TpEmis,vnfeproc.DescricaoMotivo,vnfeproc.ProtocoloNFe,v.IdVendas,vnfeproc.ModeloDocumento,v.IdEmpresa,vnumero.SerieOnline,NumeroOnline,vnumero.SerieOfline,vnumero.NumeroOfline,v.Cancelado,devolucao.vNF ";
+ GROUP BY v.DataEncerramento,fm.TotalDesconto,fm.TotalAcrescimo,fm.TotalBruto,TotalLiquido,vnfeproc.ChaveNFe,vnfeproc.CNF,vnfeproc.TpEmis,vnfeproc.DescricaoMotivo,vnfeproc.ProtocoloNFe,v.IdVendas,vnfeproc.ModeloDocumento,v.IdEmpresa,vnumero.SerieOnline,NumeroOnline,vnumero.SerieOfline,vnumero.NumeroOfline,v.Cancelado ";
 
                 return Conexao.Conexao.Query<Consulta_NFe_NFCe>(Sql, new { IdEmpresaSelecionada = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa }).ToList();
             }
@@ -484,7 +483,7 @@ namespace OBTETIX.Model.ConsultaNFENFCe
  left  join DevolucaoNF               as devolucao  on (devolucao.idvendas = v.IdVendas  and devolucao.idEmpresa = v.idEmpresa)
  WHERE v.IdEmpresa = @IdEmpresaSelecionada  and fmtp.Entrada = 1 AND fm.idFinanceiroMovimentoTipo = '0000000001' and vnfeproc.ProtocoloNFe is null AND isnull(v.Cancelado,0) = 0 and v.IdVendas = @idVendas ";
                                                  Sql += @"
- GROUP BY v.DataEncerramento,fm.TotalDesconto,fm.TotalAcrescimo,fm.TotalBruto,TotalLiquido,vnfeproc.ChaveNFe,vnfeproc.CNF,vnfeproc.TpEmis,vnfeproc.DescricaoMotivo,vnfeproc.ProtocoloNFe,v.IdVendas,vnfeproc.ModeloDocumento,v.IdEmpresa,vnumero.SerieOnline,NumeroOnline,vnumero.SerieOfline,vnumero.NumeroOfline,v.Cancelado,devolucao.vNF ";
+ GROUP BY v.DataEncerramento,fm.TotalDesconto,fm.TotalAcrescimo,fm.TotalBruto,TotalLiquido,vnfeproc.ChaveNFe,vnfeproc.CNF,vnfeproc.TpEmis,vnfeproc.DescricaoMotivo,vnfeproc.ProtocoloNFe,v.IdVendas,vnfeproc.ModeloDocumento,v.IdEmpresa,vnumero.SerieOnline,NumeroOnline,vnumero.SerieOfline,vnumero.NumeroOfline,v.Cancelado ";
                 return Conexao.Conexao.Query<Consulta_NFe_NFCe>(Sql, new { idVendas, IdEmpresaSelecionada = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa }).ToList().FirstOrDefault();
             }
             catch (Exception ex)
@@ -503,14 +502,13 @@ namespace OBTETIX.Model.ConsultaNFENFCe
             {
                 var Sql = new StringBuilder();
 
-                Sql.AppendLine(@"  SELECT COUNT(*)");
+                Sql.AppendLine(@"  SELECT COUNT(DISTINCT v.idVendas)");
                 Sql.AppendLine(@"  FROM Vendas as v");
                 Sql.AppendLine(@"  inner  join FinanceiroMovimento       as fm         on (fm.idVendas = v.idVendas and fm.idEmpresa = v.idEmpresa)");
                 Sql.AppendLine(@"  inner  join FinanceiroMovimentoTipo   as fmtp       on (fmtp.idFinanceiroMovimentoTipo = fm.idFinanceiroMovimentoTipo)");
                 Sql.AppendLine(@"  inner  join VendasNFeProc             as vnfeproc   on (vnfeproc.idVendas = v.idVendas and vnfeproc.idEmpresa = v.idEmpresa)");
                 Sql.AppendLine(@"  inner  join Vendasnumero              as vnumero    on (vnumero.idVendas = v.idVendas  and vnumero.idEmpresa = v.idEmpresa)");
-                // Each matching return adds a row, so a sale with returns counts more than once in
-                // COUNT(*).
+                // Each matching return adds a row, so the sales are counted distinct.
                 Sql.AppendLine(@"  left  join DevolucaoNF				  as devolucao  on (devolucao.idVendas = v.idVendas  and devolucao.idEmpresa = v.idEmpresa)");
                 Sql.AppendLine(@" WHERE v.IdEmpresa = @IdEmpresaSelecionada");
                 Sql.AppendLine(@"  and fmtp.Entrada = 1");
