@@ -145,6 +145,44 @@ namespace NotasFiscais.Tests
         }
 
         [Fact]
+        public void VendaDuplicadaEmPreVendaSemDeixarATelaDeEspera()
+        {
+            var cafe = Loja.Produto("CAFE DUPLICADO 500G", "7895550002085", 9.00m, 14.90m, 30);
+            var venda = Loja.Vender((cafe, 2));
+            var idCaixa = new OBTETIX.Model.Financeiro.Caixa().GetAbertoidUsuario(ConfiguracaoSistema.UsuarioLogado.PessoaUsuario, Loja.IdEmpresa)?.idCaixa;
+            // The configuration screen's "work with pre-sales" option, in homologation.
+            var preVenda = ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComPreVenda;
+            ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComPreVenda = true;
+            bool? esperaAberta = null;
+            try
+            {
+                Tela.Executar(() => new FormConsultaNfeNfCe(idCaixa, false).Abrir(),
+                    Tela.Em("FormConsultaNfeNfCe", f =>
+                    {
+                        var grade = Loja.Campo<GridView>(f, "gridViewVendas");
+                        grade.FocusedRowHandle = Enumerable.Range(0, grade.RowCount).First(i => ((Consulta_NFe_NFCe)grade.GetRow(i)).idVendas == venda);
+                        Loja.Campo<Control>(f, "gridVendas").ContextMenu.MenuItems[0].PerformClick();
+                    }),
+                    Tela.Responder("Deseja realmente duplicar a venda", "Sim"),
+                    Tela.Responder("gerada com sucesso", "OK"),
+                    Tela.Em("FormConsultaNfeNfCe", f =>
+                    {
+                        esperaAberta = Application.OpenForms.Cast<Form>().Any(t => t.GetType().Name == "FormTelaEspera" && t.Visible);
+                        Tela.Clicar(f, "Sair");
+                    }),
+                    Tela.Responder("Deseja realmente sair?", "Sim"));
+            }
+            finally
+            {
+                ConfiguracaoSistema.ConfiguracaoGeralSistema.TrabalharComPreVenda = preVenda;
+                OBTETIX.TelaEspera.TelaEspera.Fechar();
+            }
+
+            Assert.False(esperaAberta, "a tela de espera ficou aberta");
+            Assert.Equal(2m, Conexao.Query<decimal>("SELECT i.Quantidade FROM VendasItens i INNER JOIN Vendas v ON v.IdVendas = i.idVendas INNER JOIN VendasPreVenda p ON p.idPreVenda = v.IdPreVenda WHERE p.EmUso = 0 AND i.idProduto = @cafe", new { cafe }).Single());
+        }
+
+        [Fact]
         public void DevolucaoDeVendaSemXmlGuardadoAbreSeusItens()
         {
             var leite = Loja.Produto("LEITE DEVOLUCAO 1L", "7895550002061", 3.10m, 4.49m, 30);

@@ -548,10 +548,12 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 				// If a step above throws, this is not reached and the pre-sale stays marked in
 				// use.
 				vendasPreVenda.MarcarUso(status: false);
+				TelaEspera.TelaEspera.Fechar();
 				MessageBoxPDV.Sucesso($"Pré-Venda Nº{vendasPreVenda.Numero} gerada com sucesso!");
 			}
 			catch (Exception ex)
 			{
+				TelaEspera.TelaEspera.Fechar();
 				LogPdv.Instance.Error(ex);
 			}
 		}
