@@ -19,7 +19,7 @@ namespace OBTETIX.Telas.AdmCartao
     public partial class FormBaixarCartao : Form
     {
         /// <summary>
-        /// True only once every card is processed; an exception is logged and leaves it false.
+        /// True only once every card is processed; an exception is logged and shown, and leaves it false.
         /// </summary>
         public bool Baixado { get; set; }
         private List<CartaoBandeiraPagamento> _cartoes;
@@ -105,6 +105,7 @@ namespace OBTETIX.Telas.AdmCartao
             {
                 TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro(ex.Message);
             }
         }
 
