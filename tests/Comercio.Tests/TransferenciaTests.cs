@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using OBTETIX.Conexao;
+using OBTETIX.ControleDeAcesso.Controls;
 using OBTETIX.Model.ModelTransferencia;
 using OBTETIX.SharedModel.SharedTransferencia;
 using OBTETIX.Telas.FormsTransferencia;
@@ -62,20 +63,41 @@ namespace Comercio.Tests
             var feijao = EstoqueDeTeste.Produto("TRANSFERIDO FEIJAO", 5m, 6m, 9m, 10m);
             var lista = PdvDeTeste.Executar(() => new FormListaTransferencia());
             FormTransferencia tela = null;
-
-            new RoteiroDeTela()
-                .Fazer("nova", () => Chamar(lista, "buttonNovo_Click", null, null))
-                .Quando("transferencia", () => (tela = (FormTransferencia)Aberta("FormTransferencia")) != null, () => Chamar(tela, "buttonSalvar_Click", null, null))
-                .Responder("incluir um produto na transferência antes de salvar", "OK")
-                .Fazer("codigo que nao existe", () => Pesquisa(tela, "999999"))
-                .Responder("Nenhum produto encontrado", "OK")
-                .Fazer("arroz pelo codigo", () => { Pesquisa(tela, arroz.ProdutoChamada.Chamada.ToString()); Incluir(tela, 5); })
-                .Fazer("feijao pela descricao", () => { Pesquisa(tela, "TRANSFERIDO FEIJAO"); Incluir(tela, 3); })
-                .Fazer("finalizar", () => Chamar(tela, "buttonFinalizar_Click", null, null))
-                .Responder("finalizar esta transferência", "Sim")
-                .Responder("Imprimir comprovante", "Não")
-                .Quando("lista", () => Aberta("FormTransferencia") == null, () => lista.Close())
-                .Rodar(() => lista.ShowDialog());
+            // The user's profile lacks the transfer beyond stock, and the access asks for no password.
+            var semEstoque = CarregarAcessos.AcessosDoSistema.Single(a => a.CodigoAcesso == "TRANSFERENCIA-ESTOQUE-ZERADO");
+            var (permitidos, pedeSenha) = (CarregarAcessos.AcessosDoPerfil, semEstoque.PedeSenha);
+            CarregarAcessos.AcessosDoPerfil = permitidos.Where(a => a.idAcessos != semEstoque.idAcessos).ToList();
+            semEstoque.PedeSenha = false;
+            try
+            {
+                new RoteiroDeTela()
+                    .Fazer("nova", () => Chamar(lista, "buttonNovo_Click", null, null))
+                    .Quando("transferencia", () => (tela = (FormTransferencia)Aberta("FormTransferencia")) != null, () => Chamar(tela, "buttonSalvar_Click", null, null))
+                    .Responder("incluir um produto na transferência antes de salvar", "OK")
+                    .Fazer("codigo que nao existe", () => Pesquisa(tela, "999999"))
+                    .Responder("Nenhum produto encontrado", "OK")
+                    .Fazer("arroz pelo codigo", () => { Pesquisa(tela, arroz.ProdutoChamada.Chamada.ToString()); Incluir(tela, 5); })
+                    .Fazer("feijao pela descricao", () => { Pesquisa(tela, "TRANSFERIDO FEIJAO"); Incluir(tela, 3); })
+                    .Fazer("arroz alterado alem do estoque", () =>
+                    {
+                        var grid = Campo<GridView>(tela, "gridViewProdutos");
+                        grid.FocusedRowHandle = grid.LocateByValue("Descricao", "TRANSFERIDO ARROZ");
+                        Chamar(tela, "gridViewProdutos_RowClick", grid, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), grid.FocusedRowHandle));
+                        Incluir(tela, 50);
+                    })
+                    .Quando("acesso negado", () => Aberta("FormAcessoNegado") != null, () => Chamar(Aberta("FormAcessoNegado"), "ButtonOk_Click", null, null))
+                    .Responder("Produto sem estoque", "OK")
+                    .Fazer("finalizar", () => Chamar(tela, "buttonFinalizar_Click", null, null))
+                    .Responder("finalizar esta transferência", "Sim")
+                    .Responder("Imprimir comprovante", "Não")
+                    .Quando("lista", () => Aberta("FormTransferencia") == null, () => lista.Close())
+                    .Rodar(() => lista.ShowDialog());
+            }
+            finally
+            {
+                CarregarAcessos.AcessosDoPerfil = permitidos;
+                semEstoque.PedeSenha = pedeSenha;
+            }
 
             var enviada = Conexao.Query<Transferencia>("SELECT * FROM Transferencia WHERE idTransferencia = @id",
                 new { id = Campo<Transferencia>(tela, "_transferenciaAtual").idTransferencia }).Single();

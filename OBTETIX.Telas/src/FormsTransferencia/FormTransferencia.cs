@@ -693,7 +693,7 @@ namespace OBTETIX.Telas.FormsTransferencia
                     }
 
                     // The previous quantity is kept so the edit can be undone if the user is
-                    // denied the change permission.
+                    // denied the zero-stock or the change permission.
                     var qtdAntes = prodselecionado.Quantidade;
                     prodselecionado.Quantidade = qtd;
 
@@ -714,6 +714,7 @@ namespace OBTETIX.Telas.FormsTransferencia
 
                         if (!ValidarAcesso.ValidarFuncao("TRANSFERENCIA-ESTOQUE-ZERADO", chamada))
                         {
+                            prodselecionado.Quantidade = qtdAntes;
                             MessageBoxPDV.Atencao($"Produto sem estoque!", "Venda");
                             return;
                         }
