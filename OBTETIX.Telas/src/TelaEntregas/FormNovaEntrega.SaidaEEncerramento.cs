@@ -16,8 +16,8 @@ namespace OBTETIX.Telas.TelaEntregas
     {
         /// <summary>
         /// Handles both phases of a delivery: if no departure time is recorded it dispatches the
-        /// courier, otherwise it closes the delivery. Any exception is only logged, so a failure
-        /// partway can leave some items already saved.
+        /// courier, otherwise it closes the delivery. An exception closes the wait screen and is
+        /// shown to the user; items saved before it stay saved and are saved again on the next try.
         /// </summary>
         private void buttonEntrega_Click(object sender, EventArgs e)
         {
@@ -181,6 +181,8 @@ namespace OBTETIX.Telas.TelaEntregas
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Erro("Falha ao salvar a entrega!", DetalheErro: ex.Message);
             }
         }
     }
