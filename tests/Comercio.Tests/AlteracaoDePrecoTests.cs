@@ -238,5 +238,28 @@ namespace Comercio.Tests
             Assert.Equal((subGrupo.idSubGrupo, false), (produtoA.idSubGrupo, produtoA.Inativo));
             Assert.Equal((subGrupo.idSubGrupo, true), (produtoB.idSubGrupo, produtoB.Inativo));
         }
+
+        [Fact]
+        public void ManutencaoDeUmaPrecificacaoListaSoOsSeusProdutos()
+        {
+            Sistema.Iniciar();
+            var a = EstoqueDeTeste.Produto("PRECIFICADO A", 1m, 1m, 2m, 0m);
+            EstoqueDeTeste.Produto("PRECIFICADO B", 1m, 1m, 2m, 0m);
+            var precificacao = "PREC" + a.Produto.IdProduto;
+            Conexao.Execute("UPDATE Produto SET IdPrecificacao = @precificacao WHERE IdProduto = @id", new { precificacao, id = a.Produto.IdProduto });
+            var tela = PdvDeTeste.Executar(() => new FormManutencaoProduto(precificacao));
+            string[] listados = null;
+
+            new RoteiroDeTela()
+                .Quando("lista", () => tela.Visible, () =>
+                {
+                    var grid = Campo<GridView>(tela, "gridViewProdutos");
+                    listados = Enumerable.Range(0, grid.RowCount).Select(h => $"{grid.GetRowCellValue(h, "Descricao")}").ToArray();
+                    tela.Close();
+                })
+                .Rodar(() => tela.ShowDialog());
+
+            Assert.Equal(new[] { "PRECIFICADO A" }, listados);
+        }
     }
 }

@@ -389,6 +389,7 @@ namespace OBTETIX.Telas.TelasManutencaoProduto
 				TelaEspera.TelaEspera.Exibir();
 				TelaEspera.TelaEspera.DefinirMensagem("Buscando...", "");
 				DynamicParameters parametros = new DynamicParameters();
+				parametros.Add("IdPrecificacao", idprecificacao);
 				IdEmpresaAtual = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa;
 				_produtosListados = new ProdutoSelecionado().GetFiltroAvancado(parametros, IdEmpresaAtual);
 				TelaEspera.TelaEspera.Fechar();

@@ -1384,6 +1384,9 @@ namespace OBTETIX.Model.Produto
                         case "inativo":
                             sql += "\n AND prod.Inativo = @inativo ";
                             break;
+                        case "IdPrecificacao":
+                            sql += "\n AND prod.IdPrecificacao = @IdPrecificacao ";
+                            break;
                         default:
                             break;
                     }
