@@ -265,6 +265,8 @@ public partial class FormRetiradaDeReserva : Form {
             Close();
         } catch (Exception ex) {
             LogPdv.Instance.Error(ex);
+            TelaEspera.TelaEspera.Fechar();
+            MessageBoxPDV.Erro("Falha ao salvar a retirada!", DetalheErro: ex.Message);
         } finally {
             TelaEspera.TelaEspera.Fechar();
         }
