@@ -33,9 +33,11 @@ namespace Comercio.Tests
             preco.EstoqueMinimo = 20m;
             preco.Put(true);
             var arquivo = Path.Combine(Path.GetTempPath(), "sugestao-" + arroz.Produto.IdProduto + ".txt");
+            var filial = EstoqueDeTeste.Filial();
             var lista = PdvDeTeste.Executar(() => new FormListaSugestao());
             Form filtro = null, grupos = null, exportar = null;
             FormSugestaoDeCompra tela = null;
+            decimal totalOrdenado = 0;
 
             new RoteiroDeTela()
                 .Fazer("nova", () => Chamar(lista, "buttonNovo_Click", null, null))
@@ -43,7 +45,7 @@ namespace Comercio.Tests
                 {
                     var empresas = Controle<CheckedComboBoxEdit>(filtro, "checkedComboBoxEditEmpresas");
                     foreach (CheckedListBoxItem item in empresas.Properties.Items)
-                        if ((string)item.Value == ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa)
+                        if ((string)item.Value == ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa || (string)item.Value == filial.Empresa.IdEmpresa)
                             item.CheckState = CheckState.Checked;
                     Chamar(filtro, "buttonConfirmar_Click", null, null);
                 })
@@ -59,6 +61,12 @@ namespace Comercio.Tests
                 .Quando("grupo escolhido", () => Aberta("FormPesquisarGrupo") == null, () => Chamar(filtro, "buttonConfirmar_Click", null, null))
                 .Quando("sugestao", () => (tela = (FormSugestaoDeCompra)Aberta("FormSugestaoDeCompra")) != null, () =>
                 {
+                    // Sorted by the branch's stock column, where nothing is suggested.
+                    var coluna = Campo<GridView>(tela, "gridViewSugestao").Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>()
+                        .Single(c => c.FieldName.StartsWith("Estoque") && (c.Tag as OBTETIX.Model.Pessoa.Empresa)?.IdEmpresa == filial.Empresa.IdEmpresa);
+                    Chamar(tela, "GridViewSugestao_SubstituteSortInfo", null, new DevExpress.Data.SubstituteSortInfoEventArgs(new[]
+                        { new DevExpress.Data.DataColumnSortInfo(new DevExpress.Data.DataColumnInfo(coluna.FieldName, typeof(decimal), coluna), DevExpress.Data.ColumnSortOrder.Ascending) }));
+                    totalOrdenado = tela.SugestaoAtual.Produtos.Single(p => p.idProduto == arroz.Produto.IdProduto).Quantidade;
                     Controle<TextBox>(tela, "textBoxSugestao").Text = "REPOSICAO DO TESTE";
                     Chamar(tela, "buttonSalvar_Click", null, null);
                 })
@@ -83,8 +91,9 @@ namespace Comercio.Tests
                 .Quando("lista", () => Aberta("FormSugestaoDeCompra") == null, () => lista.Close())
                 .Rodar(() => lista.ShowDialog());
 
-            var item = Conexao.Query<SugestaoCompraItens>("SELECT * FROM SugestaoCompraItens WHERE idSugestaoCompra = @id AND idProduto = @p",
-                new { id = tela.SugestaoAtual.Sugestao.idSugestaoCompra, p = arroz.Produto.IdProduto }).Single();
+            Assert.Equal(7m, totalOrdenado);
+            var item = Conexao.Query<SugestaoCompraItens>("SELECT * FROM SugestaoCompraItens WHERE idSugestaoCompra = @id AND idProduto = @p AND idEmpresa = @e",
+                new { id = tela.SugestaoAtual.Sugestao.idSugestaoCompra, p = arroz.Produto.IdProduto, e = ConfiguracaoSistema.EmpresaSelecionada.Empresa.IdEmpresa }).Single();
             Assert.Equal((7m, 13m), (item.Quantidade, item.Estoque));
             Assert.Contains(File.ReadAllLines(arquivo), l => l.Contains("SUGERIDO ARROZ"));
         }

@@ -371,12 +371,14 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                     }
                     if (novaOrdem?.Count > 0)
                     {
-                        // The rebuilt products carry only the fields listed below; Salvar,
-                        // Fracionado, Unidade and Manual are not copied, so they return to their
-                        // defaults.
+                        // The rebuilt products carry only the fields listed below; the total
+                        // quantity and Salvar come from the product they replace, while
+                        // Fracionado, Unidade and Manual return to their defaults.
+                        var anteriores = SugestaoAtual.Produtos.ToList();
                         SugestaoAtual.Produtos.Clear();
                         foreach (SugestaoCompraItens produto in novaOrdem)
                         {
+                            var anterior = anteriores.FirstOrDefault(n => n.nItem == produto.nItem);
                             SugestaoAtual.Produtos.Add(new SugestaoProdutos
                             {
                                 nItem = produto.nItem,
@@ -386,7 +388,8 @@ namespace OBTETIX.Telas.TelaSugestaoDeCompra
                                 Chamada = produto.Chamada,
                                 DescricaoProduto = produto.DescricaoProduto,
                                 Inativo = produto.Inativo,
-                                Quantidade = produto.Quantidade,
+                                Quantidade = anterior?.Quantidade ?? produto.Quantidade,
+                                Salvar = anterior?.Salvar ?? false,
                             });
                         }
                         novaOrdem = null;
