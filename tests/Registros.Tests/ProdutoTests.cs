@@ -142,6 +142,51 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void ProdutoAdicionadoDuasVezesAColecaoESalvoUmaVez()
+        {
+            var unidade = new ProdutoUnidade().Get(null).First();
+            var produto = new Produto { Descricao = "COLOMBA PASCAL 400G", DataCadastro = DateTime.Now, idProdutoUnidade = unidade.idProdutoUnidade };
+            produto.Post();
+            new ProdutoChamada { IdProduto = produto.IdProduto, IdEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa }.Post();
+            // The product search lists what the program's background refresh has read: one started after the products.
+            OBTETIX.Model.Configuracao.ConfiguracaoSistema.taskpesquisarProdutosAux?.Wait();
+            _ = OBTETIX.Model.Configuracao.ConfiguracaoSistema.ProdutoPesquisaAuxiliar;
+            OBTETIX.Model.Configuracao.ConfiguracaoSistema.taskpesquisarProdutosAux.Wait();
+            new Colecao { DescricaoColecao = "PASCOA 2027", Encarte = "", DataLancamento = DateTime.Now, idEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.idEmpresa }.Post(false);
+            var cad = Tela.Abrir(() => new CadastroColecao(false));
+            Tela.Clicar(cad, "BtnPesquisar");
+            Tela.Pesquisar("PASCOA 2027");
+            Tela.Esperar(() => Tela.Controle<Control>(cad, "TxtBoxDescricao").Text == "PASCOA 2027", "pesquisada");
+            // The same product and company added twice before saving, through the plain product search.
+            Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "toggleSwitchPesquisaAvancada").IsOn = false);
+            for (var i = 0; i < 2; i++)
+            {
+                Tela.Chamar(cad, "labelAdicionarProduto_Click");
+                Form entrada = null;
+                Tela.Esperar(() => (entrada = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "InputBoxPdv"))) != null, "página pedida");
+                Tela.Ui(() => Tela.Campo<TextBox>(entrada, "textBoxInfo").Text = "2");
+                Tela.Ui(() => Tela.Campo<Button>(entrada, "buttonOk").PerformClick());
+                var pesquisa = Tela.Janela<FormPesquisarProduto>();
+                Tela.Texto(pesquisa, "textBoxPesquisa", "COLOMBA PASCAL");
+                var achados = Tela.Campo<GridView>(pesquisa, "gridViewProdutos");
+                Tela.Esperar(() => Tela.Ui(() => achados.RowCount == 1), "produto pesquisado");
+                System.Threading.Thread.Sleep(300);
+                Tela.Ui(() => achados.FocusedRowHandle = 0);
+                Tela.Clicar(pesquisa, "buttonSelecionar");
+                Tela.Fechou(pesquisa);
+                var empresas = Tela.Janelas("Pesquisar Empresa");
+                Tela.Marcar(Tela.Campo<GridView>(empresas, "gridViewPesquisa"), _ => true);
+                Tela.Clicar(empresas, "BtnSelecionar");
+                Tela.Fechou(empresas);
+                Tela.Esperar(() => Tela.Ui(() => Tela.Campo<GridView>(cad, "gridViewColecao").RowCount == 1), "produto na coleção");
+            }
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            Assert.Equal(1, Conexao.Query<int>("SELECT COUNT(*) FROM ProdutoColecao pc JOIN Colecao c ON c.idColecao = pc.idColecao WHERE pc.idProduto = @id AND c.DescricaoColecao = 'PASCOA 2027'", new { id = produto.IdProduto }).Single());
+            Tela.Fechar(cad);
+        }
+
+        [Fact]
         public void ColecaoRepetidaNaoEAdicionadaDuasVezes()
         {
             new Colecao { DescricaoColecao = "PASCOA 2026", Encarte = "", DataLancamento = DateTime.Now, idEmpresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.ConfiguracaoGeralSistema.idEmpresa }.Post(false);

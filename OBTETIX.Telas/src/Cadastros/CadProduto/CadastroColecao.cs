@@ -504,16 +504,17 @@ namespace OBTETIX.Telas.Cadastros.CadProduto
 
                 TelaEspera.TelaEspera.Exibir();
                 TelaEspera.TelaEspera.DefinirMensagem("Carregando produtos", "Aguarde...");
-                // Builds the product × company cross product. A pair is only added when the lookup
-                // finds no existing entry for that product and company in this collection, so
-                // existing pairs are not duplicated. New entries carry the collection's active
-                // state and are flagged for saving.
+                // Builds the product × company cross product. A pair is only added when neither the
+                // lookup nor the screen's list holds an active entry for that product and company
+                // in this collection, so existing pairs are not duplicated. New entries carry the
+                // collection's active state and are flagged for saving.
                 foreach (var prod in produtosSelecionados)
                     // Percorre cada empresa foi selecionada
                 foreach (var empr in empresaselecionada)
                     // Verifica se o produto informado não possui cadastro na coleção selecionada
                     if (new ColecaoSelecionada().GetColecao(colecao.idColecao, prod.Produto.IdProduto, empr.IdEmpresa, true)
-                            .Count <= 0)
+                            .Count <= 0 && !colecaoselecionada.Any(a =>
+                            !a.Inativo && a.idProduto == prod.Produto.IdProduto && a.idEmpresa == empr.IdEmpresa))
                         colecaoselecionada.Add(new ColecaoSelecionada()
                         {
                             DataInclusao = colecao.DataLancamento,
