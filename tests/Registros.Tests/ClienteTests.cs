@@ -41,7 +41,7 @@ namespace Registros.Tests
         }
 
         private static dynamic Cliente(string cpf) =>
-            Conexao.Query<dynamic>("SELECT c.IdCliente, c.Inativo, c.LimiteCompra, c.Observacao, p.RazaoSocial, p.Telefone FROM PessoaCliente c JOIN Pessoa p ON p.IdPessoa = c.IdPessoa WHERE p.CNPJ_CPF = @cpf", new { cpf }).SingleOrDefault();
+            Conexao.Query<dynamic>("SELECT c.IdCliente, c.Inativo, c.LimiteCompra, c.DataNascimento, c.Observacao, p.RazaoSocial, p.Telefone FROM PessoaCliente c JOIN Pessoa p ON p.IdPessoa = c.IdPessoa WHERE p.CNPJ_CPF = @cpf", new { cpf }).SingleOrDefault();
 
         private static void Preencher(Form cad, string cpf, string nome)
         {
@@ -80,12 +80,14 @@ namespace Registros.Tests
 
             Preencher(cad, "12345678909", "MARIA DA SILVA SOUZA");
             Tela.Ui(() => Tela.Controle<NumericUpDown>(cad, "textBoxLimiteCompra").Value = 500);
+            Tela.Ui(() => Tela.Controle<DateEdit>(cad, "textBoxDtNascimento").EditValue = new DateTime(1950, 4, 10));
             Tela.Clicar(cad, "BtnSalvar");
             Assert.Equal("Cadastro salvo com sucesso!", Tela.Responder());
             var salvo = Cliente("123.456.789-09");
             Assert.NotNull(salvo);
             Assert.Equal("MARIA DA SILVA SOUZA", (string)salvo.RazaoSocial);
             Assert.Equal(500m, (decimal)salvo.LimiteCompra);
+            Assert.Equal(new DateTime(1950, 4, 10), (DateTime?)salvo.DataNascimento);
             Assert.Equal("Niterói", Conexao.Query<string>("SELECT e.Municipio FROM PessoaEndereco e JOIN Pessoa p ON p.IdPessoa = e.IdPessoa WHERE p.CNPJ_CPF = '123.456.789-09'").Single());
 
             // Found through its search, changed.

@@ -340,11 +340,11 @@ namespace OBTETIX.Telas.Cadastros.CadCliente
                 }
 
                 // The birth-date cutoff check runs only when a new customer is created. The update
-                // branch applies its own check after parsing.
+                // branch applies the same cutoff after parsing.
                 if (string.IsNullOrEmpty(cliente?.IdCliente))
                 {
-                    // Caso a data de nascimento seja menor que 01/03/1953 o campo é setado vazio (como se o cliente não tivesse data de nascimento)
-                    if (DateTime.Parse(textBoxDtNascimento.DateTime.ToString()) < DateTime.Parse("01/03/1953"))
+                    // Caso a data de nascimento seja menor que 01/03/1853 o campo é setado vazio (como se o cliente não tivesse data de nascimento)
+                    if (DateTime.Parse(textBoxDtNascimento.DateTime.ToString()) < DateTime.Parse("01/03/1853"))
                     {
                         textBoxDtNascimento.Text = string.Empty;
                     }
