@@ -161,5 +161,25 @@ namespace Registros.Tests
             Assert.False(Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "checkBoxInativo").IsOn));
             Tela.Fechar(cad);
         }
+
+        [Fact]
+        public void PrimeiroUsuarioNaoPodeSerInativado()
+        {
+            // No active user: the screen opens to register the first one, who must stay active.
+            var ativos = Conexao.Query<string>("SELECT IdUsuario FROM PessoaUsuario WHERE Inativo = 0").ToList();
+            Conexao.Execute("UPDATE PessoaUsuario SET Inativo = 1");
+            try
+            {
+                var cad = Tela.Abrir(() => new CadastroDeUsuario(false, false));
+                Assert.True(Tela.Ui(() => Tela.Controle<Label>(cad, "LabelPrimeiroUsuario").Visible));
+                Assert.True(Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "checkBoxInativo").IsOn));
+                Assert.False(Tela.Ui(() => Tela.Controle<ToggleSwitch>(cad, "checkBoxInativo").Enabled));
+                Tela.Fechar(cad);
+            }
+            finally
+            {
+                Conexao.Execute("UPDATE PessoaUsuario SET Inativo = 0 WHERE IdUsuario IN @ativos", new { ativos });
+            }
+        }
     }
 }

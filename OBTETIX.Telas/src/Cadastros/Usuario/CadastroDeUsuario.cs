@@ -527,7 +527,7 @@ namespace OBTETIX.Telas.Cadastros.Usuario
             textBoxPerfilSelecionado.Text = "Nenhum perfil selecionado!";
             labelUsuarioLogado.Visible = false;
             checkBoxInativo.IsOn = true;
-            checkBoxInativo.Enabled = true;
+            checkBoxInativo.Enabled = !primeiroUsuario;
             checkBoxEntregador.Checked = _entregador;
             buttonRemoverFoto.Visible = false;
             pictureBoxFoto.Image = Properties.Resources.IconFotoSemFoto;
