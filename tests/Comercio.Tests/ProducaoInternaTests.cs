@@ -171,5 +171,65 @@ namespace Comercio.Tests
             var pago = venda.FinanceiroPagamentoParcialCompleto.Single();
             Assert.Equal((18.66m, 0m), (pago.Valor, pago.Troco));
         }
+
+        [Fact]
+        public void ValesDaMesaEntramUmaVezESaemDaContaAoRemover()
+        {
+            Sistema.Iniciar();
+            var geral = ConfiguracaoSistema.ConfiguracaoGeralSistema;
+            geral.TrabalharComValePresente = true;
+            // The voucher payment method, switched on in the payment methods' register.
+            var formaVale = new FrmPagamento().GetPagamentoNFe("fpValePresente");
+            formaVale.Inativo = false;
+            formaVale.Put();
+            try
+            {
+                var lanche = EstoqueDeTeste.Produto("MESA VALE LANCHE", 8m, 9m, 20m, 50m, producaoInterna: true);
+                // 2 x 20.00 = 40.00, with a voucher of 10.00 already on the table's sale.
+                var venda = PedidoDaMesa(23, (lanche, 2m));
+                var primeiro = new VendasValePresente().EmitirNovo(10m, "VALE MESA 1", null);
+                var segundo = new VendasValePresente().EmitirNovo(5m, "VALE MESA 2", null);
+                venda.ListaValePresente = new List<VendasValePresente> { primeiro };
+                var tela = PdvDeTeste.Executar(() => new FormFinalizarVendaParcial(venda));
+                decimal comVales = 0, restante = 0;
+
+                new RoteiroDeTela()
+                    .Quando("aberta", () => tela.Visible, () => Chamar(tela, "FormFinalizarVenda_KeyDown", tela, new KeyEventArgs(Keys.F7)))
+                    .Quando("código", () => Aberta("InputBoxPdv") != null, () =>
+                    {
+                        var codigo = Aberta("InputBoxPdv");
+                        Campo<TextBox>(codigo, "textBoxInfo").Text = segundo.CodigoImpressao;
+                        Campo<Button>(codigo, "buttonOk").PerformClick();
+                    })
+                    .Quando("segundo vale", () => Aberta("InputBoxPdv") == null, () =>
+                    {
+                        comVales = tela.PagamentosSelecionados.Sum(p => p.Valor);
+                        // The first voucher's row is deleted from the grid.
+                        Campo<DevExpress.XtraGrid.Views.Grid.GridView>(tela, "gridViewPagamentos").FocusedRowHandle = 0;
+                        Chamar(tela, "gridViewPagamentos_KeyDown", null, new KeyEventArgs(Keys.Delete));
+                        restante = Controle<NumericUpDown>(tela, "textBoxValorPago").Value;
+                        // 40.00 in cash for the 35.00 left.
+                        var formas = Controle<ComboBox>(tela, "comboBoxFPagamento");
+                        formas.SelectedItem = formas.Items.Cast<FrmPagamento>().First(f => f.FormaPagamentoNFe == "fpDinheiro");
+                        Controle<NumericUpDown>(tela, "textBoxValorPago").Value = 40m;
+                        Chamar(tela, "buttonAddFormaPagamento_Click", null, null);
+                        Chamar(tela, "BtnSalvar_Click", null, null);
+                    })
+                    .Responder("O valor pago é maior", "Gerar troco")
+                    .Rodar(() => tela.ShowDialog());
+
+                Assert.Equal((15m, 35m), (comVales, restante));
+                Assert.Equal(segundo.IdVendasValePresente, venda.ListaValePresente.Single().IdVendasValePresente);
+                Assert.True(tela.VendaConfirmada);
+                var vale = venda.FinanceiroPagamentoParcialCompleto.Single(p => p.PagamentoNfe == "fpValePresente");
+                Assert.Equal((segundo.IdVendasValePresente, 5m), (vale.IdVendasValePresente, vale.Valor));
+            }
+            finally
+            {
+                geral.TrabalharComValePresente = false;
+                formaVale.Inativo = true;
+                formaVale.Put();
+            }
+        }
     }
 }

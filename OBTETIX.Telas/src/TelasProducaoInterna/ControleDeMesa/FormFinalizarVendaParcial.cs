@@ -143,13 +143,15 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                         // list, even though that method may be hidden from the combo.
                         _FrmPagamento = _listaFormaPagamento.FirstOrDefault(n => n.FormaPagamentoNFe.Equals("fpValePresente"));
 
-                        // A voucher already present among the selected entries, matched by
+                        // A voucher already present among the selected payments, matched by
                         // IdVendasValePresente, is not added a second time.
-                        if (!(_listaFormPagamentoSelecionada?.Any(n => !string.IsNullOrEmpty(n.IdVendasValePresente) && n.IdVendasValePresente.Equals(vale.IdVendasValePresente)) ?? false))
+                        if (!(PagamentosSelecionados?.Any(n => !string.IsNullOrEmpty(n.IdVendasValePresente) && n.IdVendasValePresente.Equals(vale.IdVendasValePresente)) ?? false))
                         {
                             var pagamento = new FinanceiroPagamentoCompleto()
                             {
                                 idFormaPagamento = _FrmPagamento.idFormaPagamento,
+                                PagamentoNfe = _FrmPagamento.FormaPagamentoNFe,
+                                IdVendasValePresente = vale.IdVendasValePresente,
                                 Valor = valorUtilizado,
                                 Troco = valorTroco,
                                 Descricao = _FrmPagamento.DescricaoFormaPagamento,
@@ -389,9 +391,8 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                             {
                                 _VendaCompleta.ListaValePresente.Add(vale);
                                 ValidarValePresente();
-                                // evento is invoked without a null check, so the owner must set it
-                                // before any voucher is added or removed.
-                                evento.Invoke(null, null);
+                                // The owner is notified through evento when it has set one.
+                                evento?.Invoke(null, null);
                                 return true;
                             }
 
@@ -693,13 +694,13 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                 var linhaRemover = (FinanceiroPagamentoCompleto)gridViewPagamentos.GetFocusedRow();
                 if (linhaRemover != null)
                 {
-                    // Voucher rows are removed from the sale's voucher list, not from
-                    // PagamentosSelecionados, and the owner is notified through evento. All other
-                    // rows are removed from the payment list directly.
+                    // Voucher rows are also removed from the sale's voucher list, and the owner is
+                    // notified through evento. All other rows are removed from the payment list only.
                     if (!string.IsNullOrEmpty(linhaRemover.IdVendasValePresente))
                     {
+                        PagamentosSelecionados.Remove(linhaRemover);
                         _VendaCompleta.ListaValePresente.RemoveAll(n => n.IdVendasValePresente.Equals(linhaRemover.IdVendasValePresente));
-                        evento.Invoke(null, null);
+                        evento?.Invoke(null, null);
                     }
                     else
                     {
