@@ -223,6 +223,8 @@ namespace Comercio.Tests
                 Assert.True(tela.VendaConfirmada);
                 var vale = venda.FinanceiroPagamentoParcialCompleto.Single(p => p.PagamentoNfe == "fpValePresente");
                 Assert.Equal((segundo.IdVendasValePresente, 5m), (vale.IdVendasValePresente, vale.Valor));
+                // The cash kept is what the voucher leaves of the 40.00; the 5.00 over is change.
+                Assert.Equal(35m, venda.FinanceiroPagamentoParcialCompleto.Single(p => p.PagamentoNfe == "fpDinheiro").Valor);
             }
             finally
             {

@@ -276,13 +276,13 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                     switch (resposta)
                     {
                         // "Generate change" sets the first cash or cheque payment to what is due
-                        // now (the selected share, or what is left of the sale) and clears its
-                        // change. "Leave credit" keeps the payments as they are. Any other answer
+                        // now (the selected share, or what is left of the sale) less the other
+                        // payments, and clears its change. "Leave credit" keeps the payments as they are. Any other answer
                         // aborts the confirmation.
                         case DialogResult.Yes:
                             {
                                 var dinheiroCheque = PagamentosSelecionados.FirstOrDefault(n => n.PagamentoNfe.Equals("fpDinheiro") || n.PagamentoNfe.Equals("fpCheque"));
-                                dinheiroCheque.Valor = _divisaoSelecionada == 0 ? _VendaCompleta.TotalLiquido() - _VendaCompleta.TotalPagoParcial() : _divisaoSelecionada;
+                                dinheiroCheque.Valor = (_divisaoSelecionada == 0 ? _VendaCompleta.TotalLiquido() - _VendaCompleta.TotalPagoParcial() : _divisaoSelecionada) - PagamentosSelecionados.Where(n => n != dinheiroCheque).Sum(n => n.Valor);
                                 dinheiroCheque.Troco = 0;
                                 break;
                             }
