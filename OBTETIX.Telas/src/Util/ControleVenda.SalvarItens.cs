@@ -215,6 +215,7 @@ namespace OBTETIX.Telas.Util
                 if (SalvandoVendasItens == null)
                     SalvandoVendasItens = new Dictionary<string, bool>();
 
+                var itensSalvos = true;
                 if (VendasCompleta?.ListaProdutoSelecionados != null)
                 {
                     // Registers this sale as being saved. Dictionary.Add throws if the same
@@ -225,7 +226,7 @@ namespace OBTETIX.Telas.Util
                     foreach (var ps in VendasCompleta?.ListaProdutoSelecionados)
                     {
                         // Each item has its own try, so one failing item is logged and skipped
-                        // while the rest of the sale is still saved.
+                        // while the rest of the sale is still saved; the method then returns false.
                         try
                         {
                             // Existing rows are matched to selected products by item number
@@ -494,6 +495,7 @@ namespace OBTETIX.Telas.Util
                         }
                         catch (Exception ex)
                         {
+                            itensSalvos = false;
                             LogPdv.Instance.Error(ex);
                         }
                     }
@@ -530,7 +532,10 @@ namespace OBTETIX.Telas.Util
 
                 //Backup
                 Backup(VendasCompleta);
-                return true;
+                // A failed item closes the waiting screen, as a failure of the whole save does.
+                if (!itensSalvos)
+                    TelaEspera.TelaEspera.Fechar();
+                return itensSalvos;
             }
             catch (Exception ex)
             {

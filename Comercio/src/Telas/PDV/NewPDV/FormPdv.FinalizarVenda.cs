@@ -848,7 +848,10 @@ namespace Comercio.Telas.PDV.NewPDV
 
                 TelaEspera.DefinirMensagem("Salvando Itens", "");
 
-                ControleVenda.SalvarVendasItens(VendasCompleta, VendasCompleta.GerandoOrcamento, VendasCompleta.GerandoCondicional);
+                if (!ControleVenda.SalvarVendasItens(VendasCompleta, VendasCompleta.GerandoOrcamento, VendasCompleta.GerandoCondicional))
+                {
+                    return;
+                }
 
                 #region Servico
 
