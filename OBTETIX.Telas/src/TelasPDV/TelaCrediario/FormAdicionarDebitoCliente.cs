@@ -258,7 +258,13 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             }
             catch (Exception ex)
             {
+                // A failure closes the wait screen, gives the form back and warns the operator.
+                // Instalments posted before it stay saved.
+                TelaEspera.TelaEspera.Fechar();
+                foreach (Control controle in Controls)
+                    controle.Enabled = true;
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao("Falha ao gerar débito!");
             }
         }
 
