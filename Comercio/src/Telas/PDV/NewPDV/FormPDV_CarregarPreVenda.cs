@@ -225,12 +225,12 @@ namespace Comercio.Telas.PDV.NewPDV
                                     // Instalment data is validated and saved before the cash
                                     // movement is written, so a rejected instalment leaves no
                                     // movement or payment rows behind.
-                                    if (!ValidarDadosCrediario(ServicoCompleto, telaExibi._valorCrediario))
+                                    if (!ValidarDadosCrediario(ServicoCompleto, telaExibi._valorCrediario)
+                                        || !SalvarCrediarioServico(ServicoCompleto, telaExibi._valorCrediario))
                                     {
                                         IniciarVenda(0, false);
                                         return;
                                     }
-                                    SalvarCrediarioServico(ServicoCompleto, telaExibi._valorCrediario);
                                 }
 
                                 // When no register is open, the second lookup returns null again

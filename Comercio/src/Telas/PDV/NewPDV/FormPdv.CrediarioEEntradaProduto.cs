@@ -57,13 +57,13 @@ namespace Comercio.Telas.PDV.NewPDV
             }
         }
 
-        private void SalvarCrediarioServico(OBTETIX.Model.ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, decimal valorCrediario)
+        private bool SalvarCrediarioServico(OBTETIX.Model.ModelNoBD.ServicoNoDB.ServicoCompleto servicoCompleto, decimal valorCrediario)
         {
             try
             {
                 // A null service makes the save a no-op.
                 if (servicoCompleto == null)
-                    return;
+                    return true;
                 // Each instalment is posted as a new record. Its ids are cleared, payment,
                 // interest, discount and returned amounts start at zero, and it is tied to the
                 // service order rather than to a sale.
@@ -91,12 +91,15 @@ namespace Comercio.Telas.PDV.NewPDV
                     vendasCrediario.Post();
 
                 }
+                return true;
             }
             catch (Exception ex)
             {
-                // A failure while posting is only logged. Instalments posted before the failure
-                // stay saved.
+                // A failure while posting is logged and shown, and false stops the finalisation.
+                // Instalments posted before the failure stay saved.
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao("Falha ao salvar o crediário!");
+                return false;
             }
         }
 

@@ -584,13 +584,12 @@ namespace Comercio.Telas.PDV.NewPDV
 
                                                 if (telaFinalizarOs._crediario)
                                                 {
-                                                    if (!ValidarDadosCrediario(ServicoCompleto, telaFinalizarOs._valorCrediario))
+                                                    if (!ValidarDadosCrediario(ServicoCompleto, telaFinalizarOs._valorCrediario)
+                                                        || !SalvarCrediarioServico(ServicoCompleto, telaFinalizarOs._valorCrediario))
                                                     {
                                                         ControleServico.ResetarSinal(ServicoCompleto);
                                                         return;
                                                     }
-
-                                                    SalvarCrediarioServico(ServicoCompleto, telaFinalizarOs._valorCrediario);
                                                 }
 
                                                 // The sale is marked as finishing before anything is
