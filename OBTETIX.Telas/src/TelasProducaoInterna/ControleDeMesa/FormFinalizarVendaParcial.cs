@@ -277,8 +277,8 @@ namespace OBTETIX.Telas.TelasProducaoInterna.ControleDeMesa
                     {
                         // "Generate change" sets the first cash or cheque payment to what is due
                         // now (the selected share, or what is left of the sale) less the other
-                        // payments, and clears its change. "Leave credit" keeps the payments as they are. Any other answer
-                        // aborts the confirmation.
+                        // payments, and clears its change. "Leave credit" keeps the payments as
+                        // they are. Any other answer aborts the confirmation.
                         case DialogResult.Yes:
                             {
                                 var dinheiroCheque = PagamentosSelecionados.FirstOrDefault(n => n.PagamentoNfe.Equals("fpDinheiro") || n.PagamentoNfe.Equals("fpCheque"));
