@@ -466,5 +466,38 @@ namespace Comercio.Tests
             Assert.Equal(vendas, Conexao.Query<int>("SELECT COUNT(*) FROM Vendas").Single());
             PdvDeTeste.Executar(() => pdv.IniciarVenda());
         }
+
+        // A 10% surcharge (or discount), two payments, then a 5% discount (or surcharge) whose question about
+        // dropping the payments is declined: the sale keeps the first one and its payments.
+        [Theory]
+        [InlineData("Acrescimo", "Desconto")]
+        [InlineData("Desconto", "Acrescimo")]
+        public void AlteracaoRecusadaComDoisPagamentosMantemAcrescimoOuDesconto(string primeiro, string segundo)
+        {
+            var pdv = AbrirComFiscal();
+            FormFinalizarVenda Tela() => Aberta<FormFinalizarVenda>();
+            Func<bool> Aplicar(string campo, decimal valor) => () =>
+            {
+                if (Tela() == null) return false;
+                Controle<NumericUpDown>(Tela(), "numericUpDown" + campo).Value = valor;
+                return Adiar(Tela(), "Aplicar" + campo + "NaVenda", false);
+            };
+            decimal? mantido = null;
+            Vender(pdv, CadastrosDaVenda.CodigoArroz, CadastrosDaVenda.EanFeijao);
+            PdvDeTeste.Executar(() => Chamar(pdv, "FinalizarVenda", false, null), Passos(
+                Aplicar(primeiro, 10m), () => Campo<decimal>(Tela(), "_ultimo" + primeiro + "Aplicado") == 10m,
+                Pagar("fpDinheiro", 10m), Pago(10m), Pagar("fpCartaoCredito", 10m), Pago(20m),
+                Aplicar(segundo, 5m), () => Mensagem()?.EndsWith("As formas de pagamento lançadas serão removidas.\nProsseguir?") == true && Responder("Não"),
+                () =>
+                {
+                    if (Mensagem() != null) return false;
+                    mantido = (decimal?)Chamar(Campo<object>(Tela(), "_VendaCompleta"), "Total" + primeiro);
+                    Clicar(Controle<Button>(Tela(), "BtnSair"));
+                    return true;
+                },
+                () => Tela() == null));
+            PdvDeTeste.Executar(() => pdv.IniciarVenda());
+            Assert.Equal(3.44m, mantido);
+        }
     }
 }

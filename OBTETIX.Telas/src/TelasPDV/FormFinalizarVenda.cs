@@ -1262,14 +1262,10 @@ namespace OBTETIX.Telas.TelasPDV
                     desconto = 99.99m;
                 }
 
-                // A discount and a surcharge are never kept together. Changing the discount clears
-                // the surcharge first and restores the items' original surcharge values.
+                // A discount and a surcharge are never kept together. Once the new discount is
+                // accepted, the surcharge is cleared and the items' original surcharge values restored.
                 if (desconto != _ultimoDescontoAplicado)
                 {
-                    numericUpDownAcrescimo.Value = 0;
-                    _ultimoAcrescimoAplicado = 0;
-                    RestaurarAcrescimo();
-
                     // This only reports whether the percentage exceeds the configured final
                     // maximum. The extra permission is requested further down, after the basic
                     // permission passes.
@@ -1315,7 +1311,6 @@ namespace OBTETIX.Telas.TelasPDV
                         if (valorMaxDesconto >= Teste)
                         {
                             MessageBoxPDV.Atencao("O valor total de desconto excede o valor total dos itens que podem receber desconto!");
-                            _ultimoAcrescimoAplicado = 0;
                             numericUpDownDesconto.Value = 0;
                             return;
                         }
@@ -1343,6 +1338,9 @@ namespace OBTETIX.Telas.TelasPDV
 
                         }
                         
+                        numericUpDownAcrescimo.Value = 0;
+                        _ultimoAcrescimoAplicado = 0;
+                        RestaurarAcrescimo();
                         RestaurarDesconto();
                         
                         foreach (ProdutoSelecionado n in _VendaCompleta.ListaProdutoSelecionados.Where(n =>  !n.Cancelado && (AplicarPromocao || n.PromocaoVenda == null)))
@@ -1464,12 +1462,8 @@ namespace OBTETIX.Telas.TelasPDV
                         return;
                     }
 
-                    // Mirrors the discount path: a surcharge clears any discount and restores the
-                    // original item discounts before it is applied.
-                    numericUpDownDesconto.Value = 0;
-                    _ultimoDescontoAplicado = 0;
-                    RestaurarDesconto();
-                      
+                    // Mirrors the discount path: once accepted, a surcharge clears any discount and
+                    // restores the original item discounts before it is applied.
                     if (_pagamentosSelecionados?.Count > 1)
                     {
                         var resp = MessageBoxPDV.Pergunta("Acréscimo alterado!\nAs formas de pagamento lançadas serão removidas.\nProsseguir?", null, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2, 10, "Sim", "Não", "Cancelar");
@@ -1485,6 +1479,9 @@ namespace OBTETIX.Telas.TelasPDV
                         evento(null, null);
                     }
 
+                    numericUpDownDesconto.Value = 0;
+                    _ultimoDescontoAplicado = 0;
+                    RestaurarDesconto();
                     RestaurarAcrescimo();
 
                     decimal acrescimoAplicado = 0;
