@@ -450,6 +450,10 @@ namespace Comercio.Telas.PDV.NewPDV
                     menuListaItens.MenuItems[7].Visible = false;
                     if (produtoVenda == null)
                         return;
+                    // A service line renames the first option and hides this one; both are put
+                    // back for the other lines.
+                    menuListaItens.MenuItems[0].Text = "Remover todos os produtos acima";
+                    menuListaItens.MenuItems[1].Visible = true;
 
                     // A kit line only offers removing the whole kit and changing its quantity;
                     // every other option is hidden and the handler returns before the count and
