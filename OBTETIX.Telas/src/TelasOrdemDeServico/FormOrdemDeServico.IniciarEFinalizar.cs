@@ -338,6 +338,7 @@ namespace OBTETIX.Telas.TelasOrdemDeServico
             {
                 TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Erro("Falha ao finalizar a Ordem de Serviço!\n" + ex.Message);
             }
             finally
             {
