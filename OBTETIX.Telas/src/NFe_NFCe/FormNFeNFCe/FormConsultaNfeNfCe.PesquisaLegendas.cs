@@ -555,6 +555,7 @@ namespace OBTETIX.Telas.NFe_NFCe.FormNFeNFCe
 			{
 				TelaEspera.TelaEspera.Fechar();
 				LogPdv.Instance.Error(ex);
+				MessageBoxPDV.Erro("Falha ao duplicar a venda!\n" + ex.Message);
 			}
 		}
 
