@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -26,20 +27,17 @@ namespace DocumentosFiscais.Tests
             Em("PesquisarMunicipio", f => { Campo<TextBox>(f, "TxtBoxDescricao").Text = nome; Campo<Button>(f, "BtnSelecionar").PerformClick(); }),
         };
 
-        [Fact]
-        public void CTeFeitoAutorizadoListadoECancelado()
+        private static void Iniciar()
         {
             Loja.Iniciar();
             // The transport CFOP, as its registration screen (CadastroCFOP) saves it.
             if (new ProdutoCFOP().ComboCTe().Count == 0)
                 new ProdutoCFOP { CFOP = 5353, Descricao = "Prestação de serviço de transporte a estabelecimento comercial", DataVigenciaInicio = new DateTime(2000, 1, 1) }.Post();
-            var chave1 = Loja.Venda(250m);
-            var chave2 = Loja.Venda(80m);
-            string emitente = null;
-            VendasCTeProc cte = null;
+        }
 
-            var novo = new[] { Passo(f => { emitente = Campo<TextBox>(f, "textBoxEmitenteRazaoSocial").Text; Clicar(f, "buttonEnviar_Click"); }) }
-                .Concat(Cidade("buttonLocalEmissMuniciCTe_Click", "Niterói"))
+        /// <summary>The "Novo" screen filled in for the two invoices' keys, then its last button (fim).</summary>
+        private static IEnumerable<Func<Form, bool>> Preencher(string chave1, string chave2, Action<Form> fim) =>
+            Cidade("buttonLocalEmissMuniciCTe_Click", "Niterói")
                 .Concat(Cidade("buttonLocalInicPrestMuniciCTe_Click", "Niterói"))
                 .Concat(Cidade("buttonTerminoPrestMuniciCTe_Click", "Petrópolis"))
                 .Concat(new[] { Passo(f =>
@@ -66,10 +64,22 @@ namespace DocumentosFiscais.Tests
                         Campo<DevExpress.XtraEditors.TextEdit>(f, "textBoxRNTRC").Text = "12345678";
                         Campo<ComboBox>(f, "comboBoxCFOP").SelectedIndex = 0;
                         Campo<NumericUpDown>(f, "numericUpDownCargaValor").Value = 330m;
-                        Clicar(f, "buttonEnviar_Click");
+                        fim(f);
                     }),
-                    Em("FormPreviewNFe", f => f.Close()),
-                }).ToArray();
+                });
+
+        [Fact]
+        public void CTeFeitoAutorizadoListadoECancelado()
+        {
+            Iniciar();
+            var chave1 = Loja.Venda(250m);
+            var chave2 = Loja.Venda(80m);
+            string emitente = null;
+            VendasCTeProc cte = null;
+
+            var novo = new[] { Passo(f => { emitente = Campo<TextBox>(f, "textBoxEmitenteRazaoSocial").Text; Clicar(f, "buttonEnviar_Click"); }) }
+                .Concat(Preencher(chave1, chave2, f => Clicar(f, "buttonEnviar_Click")))
+                .Concat(new[] { Em("FormPreviewNFe", f => f.Close()) }).ToArray();
 
             Rodar(() =>
             {
@@ -111,6 +121,39 @@ namespace DocumentosFiscais.Tests
             Assert.Contains(chave2, cte.XMLCTeProc);
             Assert.Contains("CT-e cancelado com sucesso!", Mensagens);
             Assert.True(new VendasCTeProc().Get().Single(c => c.id == cte.id).Cancelado);
+        }
+
+        [Fact]
+        public void DoisCTeSalvosSelecionadosEnviadosJuntos()
+        {
+            Iniciar();
+            var chave1 = Loja.Venda(120m);
+            var chave2 = Loja.Venda(60m);
+            // Saved, not sent: the screen then asks whether to leave.
+            var salvar = Preencher(chave1, chave2, f => Clicar(f, "buttonSalvar_Click")).Concat(new[] { Botao("Sim") }).ToArray();
+            string[] salvos = null;
+            Rodar(() =>
+            {
+                var antes = new VendasCTeProc().Get().Select(c => c.idVendasCTeProc).ToList();
+                var consulta = new FormConsultaCTe();
+                consulta.Show();
+                Responder(salvar);
+                Clicar(consulta, "buttonNovo_Click");
+                Responder(salvar);
+                Clicar(consulta, "buttonNovo_Click");
+                salvos = new VendasCTeProc().Get().Select(c => c.idVendasCTeProc).Except(antes).ToArray();
+
+                // Both unsent documents checked in the list, then "Enviar": each DACTE is shown.
+                var lista = Campo<GridView>(consulta, "gridViewCTe");
+                foreach (var i in Enumerable.Range(0, lista.RowCount).Where(i => salvos.Contains(((VendasCTeProc)lista.GetRow(i)).idVendasCTeProc)))
+                    lista.SelectRow(i);
+                Responder(Em("FormPreviewNFe", f => f.Close()), Em("FormPreviewNFe", f => f.Close()));
+                Clicar(consulta, "BtnEnviar_Click");
+                consulta.Dispose();
+            });
+
+            Assert.Equal(2, salvos.Length);
+            Assert.All(new VendasCTeProc().Get().Where(c => salvos.Contains(c.idVendasCTeProc)), c => Assert.False(string.IsNullOrEmpty(c.ProtocoloCTe), c.DescricaoMotivo));
         }
 
         [Fact]

@@ -262,42 +262,44 @@ namespace OBTETIX.Telas.CTe
 
                 if (_listaSelecionada?.Count > 0)
                 {
-                    // The counter stays at 1 and only the first selected row is passed to
-                    // CTeUtil.Enviar. Any other selected rows are left unsent by this call.
+                    // Each selected row is passed to CTeUtil.Enviar in turn, the counter showing
+                    // which one is being sent.
                     var naoOrta = 1;
-                    TelaEspera.TelaEspera.DefinirMensagem("Enviando... " + $"{naoOrta}/{_listaSelecionada?.Count}");
-
-                    var first = _listaSelecionada.FirstOrDefault();
                     var util = new CTeUtil.CTeUtil();
-                    var retorno = util.Enviar(first);
-                    if (retorno != null)
+                    foreach (var first in _listaSelecionada)
                     {
-                        var protCTes = retorno.RetConsReciCTe.protCTe;
-                        // A cStat of 100 on the first protocol is read as the SEFAZ "authorized"
-                        // answer. Any other value, or no protocol at all, falls to the warning
-                        // branch, which shows the returned xMotivo.
-                        if (protCTes?.FirstOrDefault()?.infProt.cStat == 100)
+                        TelaEspera.TelaEspera.Exibir("Enviando... " + $"{naoOrta++}/{_listaSelecionada?.Count}");
+
+                        var retorno = util.Enviar(first);
+                        if (retorno != null)
                         {
-                            TelaEspera.TelaEspera.Fechar();
-                            // The DACTE is printed from the XML already stored on the selected
-                            // row, and the screen then closes. BtnEnviar_Click still calls
-                            // FiltrarCTes after this method returns.
-                            var proc = FuncoesXml.XmlStringParaClasse<cteProc>(first.XMLCTeProc);
-                            util.ImprimirDacte(proc);
-                            Close();
+                            var protCTes = retorno.RetConsReciCTe.protCTe;
+                            // A cStat of 100 on the first protocol is read as the SEFAZ "authorized"
+                            // answer. Any other value, or no protocol at all, falls to the warning
+                            // branch, which shows the returned xMotivo.
+                            if (protCTes?.FirstOrDefault()?.infProt.cStat == 100)
+                            {
+                                TelaEspera.TelaEspera.Fechar();
+                                // The DACTE is printed from the XML already stored on the selected
+                                // row, and the screen then closes. BtnEnviar_Click still calls
+                                // FiltrarCTes after this method returns.
+                                var proc = FuncoesXml.XmlStringParaClasse<cteProc>(first.XMLCTeProc);
+                                util.ImprimirDacte(proc);
+                                Close();
+                            }
+                            else
+                            {
+                                TelaEspera.TelaEspera.Fechar();
+                                MessageBoxPDV.Atencao("Ocorreu um comportamento inesperado ao processar CTe-e\n" +
+                                    retorno?.RetConsReciCTe?.protCTe?.First()?.infProt?.xMotivo);
+                            }
                         }
                         else
                         {
                             TelaEspera.TelaEspera.Fechar();
-                            MessageBoxPDV.Atencao("Ocorreu um comportamento inesperado ao processar CTe-e\n" +
-                                retorno?.RetConsReciCTe?.protCTe?.First()?.infProt?.xMotivo);
-                        }
-                    }
-                    else
-                    {
-                        TelaEspera.TelaEspera.Fechar();
-                        MessageBoxPDV.Atencao("Ocorreu uma falha ao processar CTe" + retorno?.RetConsReciCTe?.protCTe?.First()?.infProt?.xMotivo);
+                            MessageBoxPDV.Atencao("Ocorreu uma falha ao processar CTe" + retorno?.RetConsReciCTe?.protCTe?.First()?.infProt?.xMotivo);
 
+                        }
                     }
                 }
             }
