@@ -340,11 +340,12 @@ namespace OBTETIX.Telas.NFe_NFCe.Complementar
 
                 if (procRetornada != null)
                 {
-                    // A returned entry note (tpNF entrada) is reported as created and closes the
-                    // form even when cStat is not 100.
+                    // A returned entry note (tpNF entrada) closes the form even when cStat is not
+                    // 100: the complement is already saved with its rejection, and the user is sent
+                    // to the list, where it can be opened and sent again.
                     if (procRetornada.NFe?.infNFe?.ide?.tpNF == TipoNFe.tnEntrada)
                     {
-                        MessageBoxPDV.Sucesso("NFe Crida com sucesso!", "Criar NFe.");
+                        MessageBoxPDV.Atencao("NFe salva, porém com rejeições fiscais.\nFavor verificar a lista de NF-e complementares!", "Criar NFe.");
                         DescartarAlteracoes = false;
                         Close();
                     }
