@@ -53,10 +53,10 @@ namespace OBTETIX.ImpressaoDocumento.ChequeNota
                         Copias = Util.Copias;
                         break;
                     case TipoImpressao.Cupom:
-                        // The receipt case loads the cheque list layout, whose bindings may not
-                        // match the Cadastrados and Atualizados properties.
-                        stream = new MemoryStream(Properties.Resources.NotaListaCheque);
-                        _resourceAtual = "NotaListaOS48.repx";
+                        // There is no receipt variant of this layout, so the receipt case loads the
+                        // same summary layout, bound to Cadastrados and Atualizados.
+                        stream = new MemoryStream(Properties.Resources.NotaResumoRepasseCliente);
+                        _resourceAtual = "NotaResumoRepasseCliente.repx";
                         Visualizar = Util.Visualizar;
                         Copias = Util.Copias;
                         break;
