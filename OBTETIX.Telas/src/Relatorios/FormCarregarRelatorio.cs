@@ -358,13 +358,14 @@ namespace OBTETIX.Telas.Relatorios
                 List<object> dados = null;
                 try
                 {
-                    // Runs with a 60000 timeout. A failure is only logged and leaves dados null,
-                    // which falls through to the "no result" branch below.
+                    // Runs with a 60000 timeout. A failure is rethrown to buttonCarregar_Click,
+                    // which logs it, shows the load as failed and skips the BI load.
                     dados = Conexao.Conexao.Query<object>(ComandoSqlAtual, ParametrosSQL, 60000, true).ToList();
                 }
                 catch (Exception e)
                 {
                     LogPdv.Instance.Error<string>(e.Message ?? "");
+                    throw;
                 }
 
                 if (dados != null)
