@@ -58,12 +58,12 @@ namespace OBTETIX.Etiquetas
                     mult = 10;
                     // The first queued command is kept and three lines are appended: Q with height
                     // and gap, q with width, all in dots. A MargemColuna1 below 1 is replaced by 1
-                    // before scaling, so the value comes out as 1 * PontosPmm.
+                    // before scaling, so the value comes out as 1 * mult * PontosPmm.
                     var cabecalho = string.Format(
                         "{0}\nQ{1},{2}\nq{3}",
                         etq.ETQ.ListaCmd[0],
                         (int)(_etiqueta.Altura * mult * (_etiqueta.PontosPmm ?? 0)),
-                        (int)((_etiqueta.MargemColuna1 < 1 ? 1 : _etiqueta.MargemColuna1 * mult) *
+                        (int)((_etiqueta.MargemColuna1 < 1 ? 1 : _etiqueta.MargemColuna1) * mult *
                               (_etiqueta.PontosPmm ?? 0)),
                         (int)(_etiqueta.Largura * mult * (_etiqueta.PontosPmm ?? 0)));
                     // The whole command list is replaced by this header, so anything past the
