@@ -61,8 +61,9 @@ namespace OBTETIX.Model.ModelNoBD.ConvenioNoDB
             }
         }
         /// <summary>
-        /// Full load by agreement id. An empty id returns null. The agreement, its person and its
-        /// first address are then read without null checks, so a missing one throws.
+        /// Full load by agreement id. An empty id returns null. The agreement and its person are
+        /// then read without null checks, so a missing one throws; a person with no address loads
+        /// without address or city.
         /// </summary>
         public ConvenioSelecionado Get(string idConvenio)
         {
@@ -74,7 +75,7 @@ namespace OBTETIX.Model.ModelNoBD.ConvenioNoDB
                 PessoaConvenio pessoaConvenio = new PessoaConvenio().GetId(idConvenio);
                 Pessoa.Pessoa pessoa = new Pessoa.Pessoa().GetId(pessoaConvenio.IdPessoa);
                 PessoaEndereco pessoaEndereco = new PessoaEndereco().get(pessoa?.IdPessoa).FirstOrDefault();
-                Municipios municipio = new Municipios().GetIdMunicipio(pessoaEndereco.CodigoMunicipio);
+                Municipios municipio = new Municipios().GetIdMunicipio(pessoaEndereco?.CodigoMunicipio);
                 List<PessoaConvenioCliente> pessoaConvenioCliente = new PessoaConvenioCliente().GetIdConvenio(pessoaConvenio.IdPessoaConvenio);
                 PessoaClientePreco precoPraticado = new PessoaClientePreco().GetId(pessoaConvenio?.idPessoaClientePreco);
                 // Benefits are looked up by the agreement's person, not by the agreement id.
