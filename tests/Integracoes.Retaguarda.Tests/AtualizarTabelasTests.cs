@@ -3,6 +3,7 @@
 // as compressed layouts, saves their rows (new ones added, known ones updated) and the history of each update.
 using System;
 using System.Linq;
+using System.Text;
 using DevExpress.XtraEditors;
 using OBTETIX.Conexao;
 using OBTETIX.Model.ModelAtualizacaoTabelas;
@@ -119,6 +120,18 @@ namespace Integracoes.Retaguarda.Tests
             {
                 Tela.FecharTudo();
             }
+        }
+
+        [Fact]
+        public void BeneficiosDeOutroEstadoImportadosFicamNesseEstado()
+        {
+            // The store is in RJ; a table of SP imported twice keeps its row under SP, once.
+            Conexao.Execute("DELETE FROM ImpostoBeneficio WHERE codigo = 'SP830001'");
+            var tabela = "CÓDIGO;CST 00;CST 10;CST 20;CST 30;CST 40;CST 41;CST 50;CST 51;CST 60;CST 70;CST 90;DATA INÍCIO;DATA FIM;DESCRIÇÃO;OBSERVAÇÃO\n"
+                + "SP830001;SIM;;;;;;;;;;;01/01/2024;;BENEFICIO DE SP;\n";
+            new ImpostoBeneficio().ImportarIBPTResource(new StringBuilder(tabela), "SP");
+            new ImpostoBeneficio().ImportarIBPTResource(new StringBuilder(tabela), "SP");
+            Assert.Equal(new[] { "SP" }, Conexao.Query<string>("SELECT Estado FROM ImpostoBeneficio WHERE codigo = 'SP830001'"));
         }
     }
 }

@@ -159,15 +159,16 @@ namespace OBTETIX.Model.Produto
         }
 
         /// <summary>
-        /// Estado always becomes the selected company's UF, overwriting any value set earlier,
-        /// including the one the importer sets.
+        /// An empty Estado becomes the selected company's UF; one set earlier, such as the
+        /// importer's, is kept.
         /// </summary>
         public ImpostoBeneficio Post()
         {
             try
             {
                 var modelo = this;
-                modelo.Estado = Configuracao.ConfiguracaoSistema.EmpresaSelecionada.PessoaEndereco.UF;
+                if (string.IsNullOrEmpty(modelo.Estado))
+                    modelo.Estado = Configuracao.ConfiguracaoSistema.EmpresaSelecionada.PessoaEndereco.UF;
                 if (string.IsNullOrEmpty(modelo.idImpostoBeneficio))
                     modelo.idImpostoBeneficio = GeradorCodigo.GerarCodigoID("ImpostoBeneficio", "idImpostoBeneficio");
 
