@@ -731,7 +731,7 @@ namespace OBTETIX.Audittar
                         {
                             aliqIcmsSaida = p?.Segmento?.Saida?.aliqIcmsSaida,
                             aliqIpiSaida = p?.Segmento?.Saida?.aliqIpiSaida,
-                            aliquotadesoneracao = p?.Segmento?.Saida?.aliqIpiSaida,
+                            aliquotadesoneracao = p?.Segmento?.Saida?.aliquotadesoneracao,
                             cfopSaida = p?.Segmento?.Saida?.cfopSaida,
                             codigobeneficio = p?.Segmento?.Saida?.codigobeneficio,
                             csosn = p?.Segmento?.Saida?.csosn,

@@ -19,7 +19,7 @@ namespace Integracoes.Retaguarda.Tests
   <segmento>
     <produto><codigoEan>7891000000014</codigoEan><descricaoProduto>REFRIGERANTE COLA 2L</descricaoProduto></produto>
     <detalhes><ncm>2202.10.00</ncm><cest>03.007.00</cest></detalhes>
-    <saida><aliqIcmsSaida>20</aliqIcmsSaida><icmsCstSaida>60</icmsCstSaida><csosn>500</csosn><cfopSaida>5405</cfopSaida><origem>0</origem></saida>
+    <saida><aliqIcmsSaida>20</aliqIcmsSaida><icmsCstSaida>60</icmsCstSaida><csosn>500</csosn><cfopSaida>5405</cfopSaida><origem>0</origem><aliqIpiSaida>5</aliqIpiSaida><aliquotadesoneracao>12</aliquotadesoneracao></saida>
   </segmento>
   <dtSolicitacao>13/12/2026</dtSolicitacao>
 </tributacoes>";
@@ -41,6 +41,7 @@ namespace Integracoes.Retaguarda.Tests
                     var analise = Tela.Ui(() => new AudittarControl().ConsultarProduto("7891000000014", "REFRIGERANTE COLA 2L"));
                     Assert.Equal("22021000", analise.Impostos.ProdutoNCM[1].NCM.Replace(".", ""));
                     Assert.Equal("0300700", analise.Impostos.ProdutoCEST[1].CEST);
+                    Assert.Equal(new decimal?[] { 12, 5 }, new[] { analise.ProdutoAudittar.AliquotaDesoneracao, analise.ProdutoAudittar.IPI_pIPI });
 
                     // A barcode that the service doesn't know, and one whose check digit is wrong (refused before asking).
                     Tela.Acao(() => new AudittarControl().ConsultarProduto("7891000000021", "DETERGENTE NEUTRO 500ML"));
