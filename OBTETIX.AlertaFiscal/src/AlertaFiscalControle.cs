@@ -353,11 +353,11 @@ namespace OBTETIX.AlertaFiscal
                         beneficiosAlertaFiscal.Post();
                     }
 
-                    cfopVendaAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto.idProdutoCFOPVenda);
-                    cfopEntradaAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto.idProdutoCFOPEntrada);
-                    cfopDevolucaoEntraAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto.idProdutoCFOPDevolucaoEntrada);
-                    cfopDevolucaoSaidaAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto.idProdutoCFOPDevolucaoSaida);
-                    enquadramentoIPIAlertaFiscal = new ProdutoEnquadramentoIPI().Get(imposto.idProdutoEnquadramentoIPI);
+                    cfopVendaAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto?.idProdutoCFOPVenda);
+                    cfopEntradaAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto?.idProdutoCFOPEntrada);
+                    cfopDevolucaoEntraAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto?.idProdutoCFOPDevolucaoEntrada);
+                    cfopDevolucaoSaidaAlertaFiscal = new ProdutoCFOP().GetidCFOP(imposto?.idProdutoCFOPDevolucaoSaida);
+                    enquadramentoIPIAlertaFiscal = new ProdutoEnquadramentoIPI().Get(imposto?.idProdutoEnquadramentoIPI);
 
                     // Every comparison list holds exactly two entries: index 0 is the local value
                     // and index 1 is the service value. Either entry may be null.
