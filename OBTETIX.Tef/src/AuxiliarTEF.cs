@@ -474,6 +474,7 @@ namespace OBTETIX.Tef
                     Uri uri = new Uri(url);
                     string filename = uri.Segments[uri.Segments.Length - 1];
                     wc.DownloadFile(uri, local.FullName);
+                    TelaEspera.TelaEspera.Fechar();
                 }
             }
             catch (Exception ex)

@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DFe.Classes.Flags;
 using OBTETIX.Model.Configuracao;
@@ -101,6 +107,47 @@ namespace Acesso.Tests
             Assert.False(tela.ResultadoTEF);
             Assert.False(tela.DadosTef.Sucesso);
             Assert.Null(tela.DadosTef.NSU_SiTef);
+        }
+
+        [Fact]
+        public void DllDoSiTefBaixadaFechaATelaDeEspera()
+        {
+            // A till without the SiTef library downloads it (here from a local server that the proxy leads to), and the
+            // wait screen shown meanwhile closes once it has come.
+            Configurar("42");
+            var pasta = Path.Combine(Path.GetTempPath(), "Testes.Tef." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(pasta, "x86"));
+            var servidor = new TcpListener(IPAddress.Loopback, 0);
+            servidor.Start();
+            Task.Run(() =>
+            {
+                using (var cliente = servidor.AcceptTcpClient())
+                using (var fluxo = cliente.GetStream())
+                {
+                    var pedido = new StreamReader(fluxo);
+                    while (!string.IsNullOrEmpty(pedido.ReadLine())) { }
+                    var resposta = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nMZ");
+                    fluxo.Write(resposta, 0, resposta.Length);
+                }
+            });
+            var proxy = WebRequest.DefaultWebProxy;
+            var antes = Environment.CurrentDirectory;
+            try
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)servidor.LocalEndpoint).Port);
+                Environment.CurrentDirectory = pasta;
+                // Asked on the window thread, as the till's payment screen asks it.
+                Assert.True(Dialogos.Responder(() => ControleTef.ValidarArquivos(), () => true));
+                Assert.True(SpinWait.SpinUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible), 5000), "a tela de espera ficou aberta");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = antes;
+                WebRequest.DefaultWebProxy = proxy;
+                servidor.Stop();
+                OBTETIX.TelaEspera.TelaEspera.Fechar();
+                Directory.Delete(pasta, true);
+            }
         }
 
         [Fact]
