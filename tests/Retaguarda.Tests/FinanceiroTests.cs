@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -159,6 +161,27 @@ namespace Retaguarda.Tests
             Assert.True(estornado.Estornado);
             Assert.Null(estornado.DataPagamento);
             Assert.NotNull(Conexao.Query<ContasAPagar>("SELECT * FROM ContasAPagar WHERE NumeroDocumento = 'NF-1001'").Single().DataPagamento);
+        }
+
+        [Fact]
+        public void RepasseQueFalhaFechaAEsperaEAvisa()
+        {
+            // The transfer file's first line passes the check; the blank line that ends it fails the import.
+            var arquivo = Path.Combine(Path.GetTempPath(), "repasse-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(arquivo, "ALUGUEL;REP-3003;ALUGUEIS;12345678000199;150,00;10/01/2027||#||\r\n\r\n");
+            var consulta = Tela.Abrir(() => new FormConsultaContasAPagar());
+            Tela.Chamar(consulta, "FormConsultaContasAPagar_KeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.R));
+            Form janela = null;
+            Tela.Esperar(() => (janela = Tela.Ui(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "DialogForm"))) != null, "sem diálogo de arquivo");
+            Tela.Ui(() =>
+            {
+                const BindingFlags campo = BindingFlags.Instance | BindingFlags.NonPublic;
+                var dialogo = (FileDialog)janela.GetType().GetField("owner", campo).GetValue(janela);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", campo).GetValue(dialogo)).Text = arquivo;
+                janela.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", campo).GetValue(dialogo)).PerformClick));
+            });
+            Assert.StartsWith("Falha ao efetuar repasse!", Tela.Responder());
+            Tela.Esperar(() => !Tela.Ui(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "FormTelaEspera" && f.Visible)), "a tela de espera ficou aberta");
         }
 
         [Fact]

@@ -410,10 +410,19 @@ namespace OBTETIX.Telas.Financeiro
                             return;
                         }
 
-                        // If the transfer throws, the exception escapes this handler and the wait
-                        // screen is not closed here.
+                        // If the transfer throws, the wait screen is closed and the failure shown.
                         TelaEspera.TelaEspera.Exibir("Efetuando repasse...", "Por favor, aguarde...");
-                        new ContasAPagar().LerArquivoEEfetuarRepasse(dlg.FileName, Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa);
+                        try
+                        {
+                            new ContasAPagar().LerArquivoEEfetuarRepasse(dlg.FileName, Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada.IdEmpresa);
+                        }
+                        catch (Exception ex)
+                        {
+                            TelaEspera.TelaEspera.Fechar();
+                            LogPdv.Instance.Error(ex);
+                            MessageBoxPDV.Atencao("Falha ao efetuar repasse!\n" + ex.Message);
+                            return;
+                        }
                         TelaEspera.TelaEspera.Fechar();
 
                         MessageBoxPDV.Sucesso("Repasse efetuado com sucesso!");
