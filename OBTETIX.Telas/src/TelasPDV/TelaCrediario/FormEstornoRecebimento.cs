@@ -233,14 +233,19 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             }
             catch (Exception ex)
             {
-                // Failures are only logged, so the user gets no error message.
+                // A failure closes the wait screen, warns the operator and closes the form as a
+                // success does, so the caller reloads the titles and the selection is not run again.
+                // What was reversed before the failure stays saved.
+                TelaEspera.TelaEspera.Fechar();
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao("Falha ao estornar recebimento!\n" + ex.Message);
+                Close();
             }
         }
 
         /// <summary>
         /// Reopens one instalment, gives back any store credit it used, and flags the receipt row
-        /// as reversed. Errors are logged per instalment and do not stop the caller's loop.
+        /// as reversed. An error is logged and passed on, so the caller stops and reports it.
         /// </summary>
         private static void EstornarRecebimento(string _motivo, VendasCrediarioRecebido rec)
         {
@@ -276,6 +281,7 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             catch (Exception ex)
             {
                 LogPdv.Instance.Error(ex);
+                throw;
             }
         }
 
