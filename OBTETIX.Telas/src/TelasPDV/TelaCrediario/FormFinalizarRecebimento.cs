@@ -754,8 +754,15 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             }
             catch (Exception ex)
             {
+                // A failure gives the form back, warns the operator and closes it, so the caller
+                // reloads the titles and the receipt is not recorded again. What was written
+                // before the failure stays saved.
                 TelaEspera.TelaEspera.Fechar();
+                foreach (Control controle in Controls)
+                    controle.Enabled = true;
                 LogPdv.Instance.Error(ex);
+                MessageBoxPDV.Atencao("Falha ao finalizar recebimento!\n" + ex.Message);
+                Close();
             }
         }
 
