@@ -412,8 +412,13 @@ namespace OBTETIX.Telas.TelasPDV.TelaCrediario
             }
             catch (Exception ex)
             {
+                // A failure warns the operator and closes the form as a success does, so the
+                // caller reloads the credits and the entry is not posted again. What was posted
+                // before the failure stays saved.
                 LogPdv.Instance.Error(ex);
                 TelaEspera.TelaEspera.Fechar();
+                MessageBoxPDV.Atencao("Falha ao lançar crédito!\n" + ex.Message);
+                Close();
             }
         }
 
