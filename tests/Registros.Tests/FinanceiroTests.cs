@@ -93,6 +93,26 @@ namespace Registros.Tests
         }
 
         [Fact]
+        public void BandeiraSemContaNaoHerdaAContaDaCarregadaAntes()
+        {
+            var empresa = OBTETIX.Model.Configuracao.ConfiguracaoSistema.EmpresaSelecionada;
+            var conta = new Conta { IdEmpresa = empresa.IdEmpresa, Agencia = "0003", Numero = 55503L, Digito = 1, Nome = "CONTA DAS BANDEIRAS", ContaEmpresa = true }.Post();
+            foreach (var (descricao, idConta) in new[] { ("BANDEIRA COM CONTA", conta.IdConta), ("BANDEIRA SEM CONTA", null) })
+                new CartaoBandeira { Descricao = descricao, IndicadorPagamento = "ipVista", BandeiraCartaoNFe = "bcElo", Editavel = true,
+                    DataCadastro = System.DateTime.Now, ParcelasMaximas = 1, IdConta = idConta }.Post();
+            var cad = Tela.Abrir(() => new CadastroBandeiraCartao());
+            foreach (var descricao in new[] { "BANDEIRA COM CONTA", "BANDEIRA SEM CONTA" })
+            {
+                Tela.Clicar(cad, "BtnPesquisar");
+                Tela.Pesquisar(descricao);
+                Tela.Esperar(() => Tela.Controle<Control>(cad, "TxtBoxDescricao").Text == descricao, "pesquisada");
+            }
+            Tela.Clicar(cad, "BtnSalvar");
+            Assert.Equal("Cadastro atualizado com sucesso!", Tela.Responder());
+            Assert.Null(new CartaoBandeira().GetDescricao("BANDEIRA SEM CONTA").Single().IdConta);
+        }
+
+        [Fact]
         public void ContaComBancoNovoRecebeLancamentoTransferenciaEEstorno()
         {
             Dados.Pessoas();

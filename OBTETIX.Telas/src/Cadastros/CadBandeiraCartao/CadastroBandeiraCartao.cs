@@ -393,10 +393,14 @@ namespace OBTETIX.Telas.Cadastros.CadBandeiraCartao
                 numericUpDownMaxParcelas.Value = bandeira.ParcelasMaximas;
             }
 
-            // A null account leaves the combo's current selection as it is.
+            // A null account clears the combo's selection, so the previous record's account is not kept.
             if (bandeira.IdConta != null)
             {
                 comboBoxContaBancaria.SelectedValue = bandeira.IdConta;
+            }
+            else
+            {
+                comboBoxContaBancaria.SelectedIndex = -1;
             }
 
             TxtBoxDescricao.Focus();
