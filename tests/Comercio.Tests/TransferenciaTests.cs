@@ -32,8 +32,10 @@ namespace Comercio.Tests
             Chamar(tela, "buttonIncluir_Click", null, null);
         }
 
-        [Fact]
-        public void EmUsoNoutroComputadorAvisaEFechaSemLiberarOUso()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EmUsoNoutroComputadorAvisaEFechaSemLiberarOUso(bool edicao)
         {
             Sistema.Iniciar(LicencaAtivacao.IdProdutoApiMultLoja);
             var filial = EstoqueDeTeste.Filial();
@@ -47,7 +49,7 @@ namespace Comercio.Tests
 
             new RoteiroDeTela()
                 .Responder("em uso no computador OUTRO-CAIXA", "OK")
-                .Rodar(() => new FormFinalizarTransferencia(emUso.idTransferencia).ShowDialog());
+                .Rodar(() => (edicao ? (Form)new FormTransferencia(emUso.idTransferencia) : new FormFinalizarTransferencia(emUso.idTransferencia)).ShowDialog());
 
             var depois = Conexao.Query<Transferencia>("SELECT * FROM Transferencia WHERE idTransferencia = @id", new { id = emUso.idTransferencia }).Single();
             Assert.Equal((true, "OUTRO-CAIXA"), (depois.EmUso, depois.NomeComputadorEmUso));

@@ -38,7 +38,7 @@ namespace OBTETIX.Telas.FormsTransferencia
 
         /// <summary>
         /// Opening an existing transfer locks it to this machine and user. If another computer
-        /// holds the lock, the form closes. The same computer may reopen it.
+        /// holds the lock, the form closes as soon as it loads. The same computer may reopen it.
         /// </summary>
         public FormTransferencia(string idTransferencia = null)
         {
@@ -52,7 +52,7 @@ namespace OBTETIX.Telas.FormsTransferencia
                     if ((_transferenciaAtual?.NomeComputadorEmUso ?? "") != Environment.MachineName)
                     {
                         MessageBoxPDV.Atencao("Esta transferência está em uso no computador " + _transferenciaAtual?.NomeComputadorEmUso);
-                        Close();
+                        Load += (s, e) => Close();
                         return;
                     }
                 }
@@ -1502,8 +1502,11 @@ namespace OBTETIX.Telas.FormsTransferencia
         {
             try
             {
-                // Releases the in-use lock taken in the constructor. For a new transfer that was
-                // never saved, Put runs on an object with no id.
+                // Releases the in-use lock taken in the constructor; another computer's lock is
+                // left as it is. For a new transfer that was never saved, Put runs on an object
+                // with no id.
+                if (_transferenciaAtual.EmUso && _transferenciaAtual.NomeComputadorEmUso != Environment.MachineName)
+                    return;
                 _transferenciaAtual.EmUso = false;
                 _transferenciaAtual.NomeComputadorEmUso = null;
                 _transferenciaAtual.IdUsuarioEmUso = null;
