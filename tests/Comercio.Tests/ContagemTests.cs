@@ -134,5 +134,19 @@ namespace Comercio.Tests
             Assert.Null(Campo<Contagem>(tela, "_contagem").IdContagem);
             Assert.Equal(antes, Conexao.Query<int>("SELECT COUNT(*) FROM Contagem").Single());
         }
+
+        [Fact]
+        public void FechadaDeixaDeOuvirAsLinhasContadas()
+        {
+            Sistema.Iniciar();
+            var evento = typeof(OBTETIX.ConexoesSignalr.ConexaoSignalR_PDV).GetField("EventoHandlerContagemItem",
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            Func<int> ouvintes = () => ((Delegate)evento.GetValue(null))?.GetInvocationList().Length ?? 0;
+            var antes = ouvintes();
+            var tela = PdvDeTeste.Executar(() => new FormContagem());
+            new RoteiroDeTela().Quando("aberta", () => tela.Visible, () => tela.Close()).Rodar(() => tela.ShowDialog());
+
+            Assert.Equal(antes, ouvintes());
+        }
     }
 }

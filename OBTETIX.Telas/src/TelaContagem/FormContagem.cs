@@ -110,7 +110,7 @@ namespace OBTETIX.Telas.TelaContagem
 
 
                 //DECLARAÇÃO DE EVENTOS
-                ConexaoSignalR_PDV.EventoHandlerContagemItem += (o, s) =>
+                EventHandler linhaContada = (o, s) =>
                 {
                     ContagemItemViewModel obj = (ContagemItemViewModel)o;
 
@@ -158,6 +158,10 @@ namespace OBTETIX.Telas.TelaContagem
                         }));
                     }
                 };
+                // The event is static: the handler is removed when the form closes, so a closed
+                // form is not kept alive nor updated.
+                ConexaoSignalR_PDV.EventoHandlerContagemItem += linhaContada;
+                FormClosed += (o, s) => ConexaoSignalR_PDV.EventoHandlerContagemItem -= linhaContada;
             }
         }
 
