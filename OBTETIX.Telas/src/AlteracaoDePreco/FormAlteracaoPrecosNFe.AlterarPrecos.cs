@@ -217,11 +217,12 @@ namespace OBTETIX.Telas.AlteracaoDePreco
                     foreach (var produtosAlterarPreco in listaProdutosAlterarPreco)
                     {
                         // Products are processed one at a time in list order, and each one goes
-                        // through its main price, then its branches, then its variant. Each step
-                        // runs on the thread pool so the form stays responsive, but each step is
-                        // awaited before the next one starts.
+                        // through its main price, then its branches, its history entry and its
+                        // variant. Each step runs on the thread pool so the form stays responsive,
+                        // but each step is awaited before the next one starts.
                         await Task.Run(() => AtualizarProdutoPreco(produtosAlterarPreco, alterarPrecoPromocao));
                         await Task.Run(() => AplicarPrecoFilial(produtosAlterarPreco, alterarPrecoPromocao));
+                        await Task.Run(() => SalvarHistoricoProdutoPreco(produtosAlterarPreco));
                         await Task.Run(() => AtualizarPrecoGrade(produtosAlterarPreco));
                     }
                 }
